@@ -1,0 +1,17 @@
+using Android.OS;
+using D5ConfigApp.Persistence;
+
+namespace D5ConfigApp.Droid.Persistence
+{
+    public class OsVersion : IOsVersion
+    {
+        /// <summary>
+        /// Returns the Android API level, not the release version string.
+        /// </summary>
+        public int GetOsVersion()
+        {
+            int sdkInt = (int)Build.VERSION.SdkInt;
+            return sdkInt;
+        }
+    }
+}

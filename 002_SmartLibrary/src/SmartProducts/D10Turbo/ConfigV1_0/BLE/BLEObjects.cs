@@ -1,0 +1,387 @@
+using System;
+using System.Collections.Generic;
+using SmartLibrary.Enums;
+using SmartLibrary.SmartProducts.D5.ConfigV5_0;
+
+namespace SmartLibrary.SmartProducts.D10Turbo.ConfigV1_0.BLE
+{
+    /// <summary>
+    /// The D10Turbo BLE table for config V1.0 reuses the D5 config V5.0 BLE objects and overrides
+    /// only the two address maps below. The controller looks these values up by enum, so each value
+    /// must match the firmware's numbering exactly.
+    /// </summary>
+    public class BLEObjects : D5.ConfigV5_0.BLE.BLEObjects
+    {
+        /// <summary>
+        /// Builds a new dictionary on every call, so callers can change the result without touching
+        /// other callers. Keys are boxed enums, so a lookup must pass the same enum type and
+        /// member; a value from another enum type with the same number is not a match. Adding a key
+        /// twice throws when the initializer runs.
+        /// </summary>
+        public override Dictionary<Enum, uint> GetCommandAddresses()
+        {
+            // The entries are not in numeric order, since the later diagnostic, firmware-transfer
+            // and URC codes sit at the end. Before adding a code, check the whole list for a
+            // clash. Duplicate values are not rejected, only duplicate keys.
+            return new Dictionary<Enum, uint>
+            {
+                { BLECommands.StartLogsTransfer, 0x08000002 },
+                { BLECommands.AuthMobilePhoneA, 0x08000004 },
+                { BLECommands.AuthMobilePhoneB, 0x08000005 },
+                { BLECommands.AuthMobilePhoneFromLCDSingleSession, 0x08000006 },
+                { BLECommands.AuthMobilePhoneFromLCDPermanentsession, 0x08000007 },
+                { BLECommands.EnterGateLimitSetup, 0x08000008 },
+                { BLECommands.ExitGateLimitSetup, 0x08000009 },
+                { BLECommands.StartTransferToOperator, 0x0800000A },
+                { BLECommands.SendRSSIToOpperator, 0x0800000B },
+                { BLECommands.EnterGateAnalysisMode, 0x08000010 },
+                { BLECommands.ExitGateAnalysisMode, 0x08000011 },
+                { BLECommands.EndStopGateLimitSetup, 0x08000012 },
+                { BLECommands.OpenClosedGateLimitSetup, 0x08000013 },
+                { BLECommands.EnterRemotesSetupMode, 0x08000014 },
+                { BLECommands.ExitRemotesSetupMode, 0x08000015 },
+                { BLECommands.AllConfigFilesTransferredToOpperator, 0x08000016 },
+                { BLECommands.StartBootloadProcess, 0x08000017 },
+                { BLECommands.VerifyFileCRC, 0x08000018 },
+                { BLECommands.SetTime, 0x08000019 },
+                { BLECommands.KeepaAlive, 0x08000020 },
+                { BLECommands.ClearMaxCollisions, 0x08000021 },
+                { BLECommands.EnterStatusOverviewMode, 0x08000022 },
+                { BLECommands.ExitStatusOverviewMode, 0x08000023 },
+                { BLECommands.Trigger, 0x08000024 },
+                { BLECommands.UnsetGateLimits, 0x08000025 },
+                { BLECommands.CompressUserLogs, 0x08000026 },
+                { BLECommands.CompressEngLogs, 0x08000027 },
+                { BLECommands.Reboot, 0x08000028 },
+                { BLECommands.RebootAndFormat, 0x08000029 },
+                { BLECommands.EnterRFmode, 0x08000030 },
+                { BLECommands.ExitRFmode, 0x08000031 },
+                { BLECommands.EnterXMRMode, 0x08000032 },
+                { BLECommands.ExitXMRMode, 0x08000033 },
+                { BLECommands.LimitsDone, 0x08000034 },
+                { BLECommands.EnterStatusOverviewModeV2, 0x08000035 },
+                { BLECommands.ExitStatusOverviewModeV2, 0x08000036 },
+                { BLECommands.EnterStatusIoMode, 0x08000037 },
+                { BLECommands.ExitStatusIoMode, 0x08000038 },
+                { BLECommands.D5ToPhoneURC, 0x40000001 },
+                { BLECommands.PhotonEnterAlignmentMode, 0x0FFFFFF4 },
+                { BLECommands.PhotonExitAlignmentMode, 0x0FFFFFF5 },
+                { BLECommands.DisconnectAndUnpairPhoton, 0x0FFFFFF6 },
+                { BLECommands.ConnectToPhoton, 0x0FFFFFF7 },
+                { BLECommands.StopScanForPhotons, 0x0FFFFFF8 },
+                { BLECommands.StartScanForPhotons, 0x0FFFFFF9 },
+                { BLECommands.Disconnect, 0x0FFFFFFA },
+                { BLECommands.ChangeAdvertisingName, 0x0FFFFFFB },
+                { BLECommands.ChangeBLEConnectionParameters, 0x0FFFFFFC },
+                { BLECommands.AbortServerToClientTransfer, 0x0FFFFFFD },
+                { BLECommands.ComandEndList, 0xFFFFFFFF },
+                { BLECommands.DiagnosticBatterymode, 0x08000039 },
+                { BLECommands.DiagnosticioLoopmode, 0x08000040 },
+                { BLECommands.Diagnostic12vMode, 0x08000041 },
+                { BLECommands.Diagnostic24vMode, 0x08000042 },
+                { BLECommands.DiagnosticLengthMode, 0x08000043 },
+                { BLECommands.DiagnosticIOStart, 0x08000044 },
+                { BLECommands.DiagnosticIOEnd, 0x08000045 },
+                { BLECommands.ResetOverCurrent, 0x08000046 },
+                { BLECommands.DiagnosticSlippage, 0x08000047 },
+                { BLECommands.DiagnosticExitLengthMode, 0x08000048 },
+                { BLECommands.FirmwareTransferStart, 0x0800002A },
+                { BLECommands.FirmwareTransferEnd, 0x0800002B },
+                { BLECommands.PhotonPairingComplete, 0x0FFFFFFE },
+                { BLECommands.EnterOtaMode, 0x0FFFFFFF },
+                { BLECommands.GetBlePeriphInfo, 0x0800000C },
+                { 
+                    BLECommands.APPIPPMM_CMD_INFRATP_DXCONFIG, 
+                    0x0800000D 
+                },
+                { BLECommands.EnableURCBlock, 0x0800002C },
+                { BLECommands.DisableURCBlock, 0x0800002D },
+            };
+        }
+        /// <summary>
+        /// Maps each logical area and file to its address on the controller, and builds a new
+        /// dictionary on every call. Values are uint, so an address above 0x7FFFFFFF still fits
+        /// without a cast.
+        /// </summary>
+        public override Dictionary<Enum, uint> GetLogicalAddresses()
+        {
+            // The config file addresses are not spaced evenly, so one file's size is the distance
+            // to the next address. For example, 0x10000202 - 0x10000000 = 0x202, which is 514
+            // bytes for the device config file. Moving or resizing a file shifts every later
+            // address, so those must change together.
+            return new Dictionary<Enum, uint>
+            {
+                { LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_BIG_TEST_VARIABLE, 0x00000000 },
+                { LogicalAddresses.APPIPPMM_LOGADDR_CP_LOGS_VARIABLE, 0x900000 },
+                {
+                    LogicalAddresses.APPIPPMM_LOGADDR_CP_LOGS_PREVIOUS_PACKET,
+                    0x900100
+                },
+                {
+                    LogicalAddresses.APPIPPMM_LOGADDR_CP_BLE_CONNECTION_STATUS,
+                    0x900200
+                },
+                { LogicalAddresses.APPIPPMM_LOGADDR_CP_D5_INFO_FOR_APP, 0x900300 },
+                { LogicalAddresses.APPIPPMM_LOGADDR_CP_VERSION_INFO, 0x900400 },
+                {
+                    LogicalAddresses.APPIPPMM_LOGADDR_CP_FILE_UPLOAD_READY_STATUS,
+                    0x900500
+                },
+                {
+                    LogicalAddresses.APPIPPMM_LOGADDR_CP_GATE_READY_STATUS,
+                    0x900550
+                },
+                { LogicalAddresses.APPIPPMM_LOGADDR_CP_GSM_INFO, 0x900600 },
+                { LogicalAddresses.APPIPPMM_LOGADDR_CP_CONTROLLER_INFO, 0x900A00 },
+                { LogicalAddresses.APPIPPMM_LOGADRR_CP_STATS, 0x900B00 },
+                {
+                    LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_PSU_TEST_VARIABLE,
+                    0x07FFFDFD
+                },
+                {
+                    LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_BLE_TEST_VARIABLE,
+                    0x07FFFDFE
+                },
+                {
+                    LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_MOT_TEST_VARIABLE,
+                    0x07FFFDFF
+                },
+                {
+                    LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_PROFILING,
+                    0x1011_F000
+                },
+                {
+                    LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_COREFW,
+                    0x1012_0000
+                },
+                { LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_MCFW, 0x1022_E100 },
+                { LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_PSUFW, 0x1024_D100 },
+                {
+                    LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_BLEFW,
+                    0x1025_A800
+                },
+                { LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_BLEINITFW, 0x1029_2D00 },
+                { LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_EXPFW, 0x1029_2E00 },
+                {
+                    LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_USER_LOGS_FILE,
+                    0x1032_2F00
+                },
+                {
+                    LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_ENG_LOGS_FILE,
+                    0x1035_F600
+                },
+                {
+                    LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_CRC_FILE,
+                    0x108A_0000
+                },
+                { LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_MOTOR_TEST, 0x2000_0000 },
+                { LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_TEST, 0x3000_0000 },
+                { LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_TABLE_END, 0xFFFFFFF },
+                {
+                    LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_CP_BLE_PERIPHERAL_INFO,
+                    0x901800
+                },
+                {
+                    LogicalAddresses.APPIPPMM_LOGADRR_CP_DXCONFIG_FLASH,
+                    0x8000800
+                },
+                {
+                    LogicalAddresses.FILE_APPCONFIG_DEVICE,
+                    0x10000000
+                },
+                {
+                    LogicalAddresses.FILE_APPPOWER_CONFIG,
+                    0x10000202
+                },
+                {
+                    LogicalAddresses.FILE_INFRALOG_CONFIG,
+                    0x1000021A
+                },
+                {
+                    LogicalAddresses.FILE_APPGATE_AUTO_CONFIG,
+                    0x1000023B
+                },
+                {
+                    LogicalAddresses.FILE_APPGATE_CONFIG,
+                    0x100002CC
+                },
+                {
+                    LogicalAddresses.FILE_APPXMR_CONFIG,
+                    0x1000038F
+                },
+                {
+                    LogicalAddresses.FILE_GALTELIO_SPECIAL_DAYS_CONFIG,
+                    0x100003AB
+                },
+                {
+                    LogicalAddresses.FILE_GALTELIO_WINDOW,
+                    0x100008AA
+                },
+                {
+                    LogicalAddresses.FILE_GALTELIO_SCHEDULE,
+                    0x10001C45  
+                },
+                {
+                    LogicalAddresses.FILE_APPPHONE_ADMIN,
+                    0x10001D0C
+                },
+                {
+                    LogicalAddresses.FILE_APPREMOTE_CONFIG,
+                    0x100033F9
+                },
+                {
+                    LogicalAddresses.FILE_APPREMOTE_TEMPLATE,
+                    0x10003415
+                },
+                {
+                    LogicalAddresses.FILE_APPREMOTE_BUTTON_CONFIG,
+                    0x1000477E
+                },
+                {
+                    LogicalAddresses.FILE_APPREMOTE_SERIAL,
+                    0x10006AB9
+                },
+                {
+                    LogicalAddresses.FILE_APPREMOTE_REMOTE,
+                    0x10009FBE
+                },
+                {
+                    LogicalAddresses.FILE_APPREMOTE_SMART_GUARD_AIR,
+                    0x1001C1DB
+                },
+                {
+                    LogicalAddresses.FILE_APPPHONE_TEMPLATE,
+                    0x1001CFE8
+                },
+                {
+                    LogicalAddresses.FILE_APPPHONE_USER_NUMBER,
+                    0x1002C997
+                },
+                {
+                    LogicalAddresses.FILE_APPPHONE_USER,
+                    0x100318D2    
+                },
+                {
+                    LogicalAddresses.FILE_APPIO_CONFIG,
+                    0x1005FB2D
+                },
+                {
+                    LogicalAddresses.FILE_APPGATE_SUMMARY,
+                    0x1005FC8D    
+                },
+                {
+                    LogicalAddresses.FILE_APPBEAM_STATUS_TRIGGER,
+                    0x1006031D    
+                },
+                {
+                    LogicalAddresses.FILE_APPGATE_STATUS_TRIGGER,
+                    0x10060362    
+                },
+                {
+                    LogicalAddresses.FILE_APPEVENT_TRIGGER_CONFIG,
+                    0x10060387
+                },
+                {
+                    LogicalAddresses.FILE_APPEVENT_MAP,
+                    0x10062A46
+                },
+                {
+                    LogicalAddresses.FILE_APPTIME_TIMER_ACTION,
+                    0x1006580D
+                },
+                {
+                    LogicalAddresses.FILE_APPTIME_CANCEL_TIMER,
+                    0x10065D30
+                },
+                {
+                    LogicalAddresses.FILE_APPTIME_CONDITION,
+                    0x10065D79
+                },
+                {
+                    LogicalAddresses.FILE_APPEVENT_SPLIT_ACTION,
+                    0x10065DE6
+                },
+                {
+                    LogicalAddresses.FILE_APPCONFIG_ACTION,
+                    0x1006695D
+                },
+                {
+                    LogicalAddresses.FILE_INFRALOG_NOTIF_ACTION,
+                    0x10066AC6
+                },
+                {
+                    LogicalAddresses.FILE_INFRALOG_CLEAR_NOTIF,
+                    0x10066B06
+                },
+                {
+                    LogicalAddresses.FILE_APPGATE_STATUS_CONDITION,
+                    0x10066B46
+                },
+                {
+                    LogicalAddresses.FILE_APPCONFIG_CONDITION,
+                    0x100670C3
+                },
+                {
+                    LogicalAddresses.FILE_APPBEAM_CONDITION,
+                    0x10067A11
+                },
+                {
+                    LogicalAddresses.FILE_APPOUTPUT_ACTION,
+                    0x10067EBB
+                },
+                {
+                    LogicalAddresses.FILE_APPXMR_ARM_ACTION,
+                    0x100680A2
+                },
+                {
+                    LogicalAddresses.FILE_APPIO_CONDITION,
+                    0x100680BE
+                },
+                {
+                    LogicalAddresses.FILE_APPBUZZER_EVENT_ACTION,
+                    0x10068107
+                },
+                {
+                    LogicalAddresses.FILE_APPGATE_ACTION,
+                    0x10068150
+                },
+                {
+                    LogicalAddresses.FILE_APPGATE_SET_DEPENDENT,
+                    0x100687DB
+                },
+                {
+                    LogicalAddresses.FILE_APPBEAM_SET_DEPENDENT,
+                    0x10068C3D
+                },
+                {
+                    LogicalAddresses.FILE_APPPOWER_CONDITION,
+                    0x10068D51
+                },
+                {
+                    LogicalAddresses.FILE_APPPOWER_BATT_CONDITION,
+                    0x10068F14
+                },
+                {
+                    LogicalAddresses.FILE_APPGATE_POS_CONDITION,
+                    0x100690D7
+                },
+                {
+                    LogicalAddresses.FILE_APPPHONE_FEEDBACK_ACTION,
+                    0x100692D0
+                },
+                {
+                    LogicalAddresses.FILE_INFRALOG_ACTION,
+                    0x10069366
+                },
+                {
+                    LogicalAddresses.FILE_APPINPUT_ARM_ACTION,
+                    0x100693EA
+                },
+                {
+                    LogicalAddresses.FILE_APPPOWER_BATT_DEPENDENT,
+                    0x10069433
+                }
+            };
+        }
+    }
+}

@@ -1,0 +1,110 @@
+using SmartLibrary.Attributes;
+using SmartLibrary.Enums;
+
+// All structs defined in this file must have members in one 'row' per line (for XML documentation extraction)
+
+namespace SmartLibrary.SmartProducts.D20.ConfigV2_0.FirmwareFiles
+{
+    // Same as D5
+    [BasicInfo(FwCategory.Structure, Block.infraTp, "io loop diagnostics")]
+    public class INFRATP_DIAG_IOLOOP : D5.ConfigV6_0.FirmwareFiles.INFRATP_DIAG_IOLOOP
+    {
+    }
+
+    // Same as D5
+    [BasicInfo(FwCategory.Structure, Block.infraTp, "12V source diagnostics")]
+    public class INFRATP_DIAG_SOURCE : D5.ConfigV6_0.FirmwareFiles.INFRATP_DIAG_SOURCE
+    {
+    }
+
+    // Same as D5
+    [BasicInfo(FwCategory.Structure, Block.infraTp, "Gate report sent from motor control")]
+    public class INFRATP_GATE_REPORT : D5.ConfigV6_0.FirmwareFiles.INFRATP_GATE_REPORT { }
+
+    // Same as D5
+    [BasicInfo(FwCategory.Structure, Block.infraTp, "Remote command information")]
+    public class INFRATP_REMOTE_COMMAND : D5.ConfigV6_0.FirmwareFiles.INFRATP_REMOTE_COMMAND { }
+
+    // Same as D5
+    [BasicInfo(FwCategory.Structure, Block.infraTp, "Information for requesting logs")]
+    public class INFRATP_LOG_REQUEST : D5.ConfigV6_0.FirmwareFiles.INFRATP_LOG_REQUEST { }
+
+    // Same as D5
+    [BasicInfo(FwCategory.Structure, Block.infraTp, "Log file")]
+    public class INFRATP_LOG_ENTRY : D5.ConfigV6_0.FirmwareFiles.INFRATP_LOG_ENTRY { }
+
+    // Same as D5
+    [BasicInfo(FwCategory.Structure, Block.infraTp, "Set time info")]
+    public class INFRATP_SET_TIME : D5.ConfigV6_0.FirmwareFiles.INFRATP_SET_TIME { }
+
+    // Same as D5
+    [BasicInfo(FwCategory.Structure, Block.infraTp, "Set limits fail")]
+    public class INFRATP_SET_LIMIT_FAIL : D5.ConfigV6_0.FirmwareFiles.INFRATP_SET_LIMIT_FAIL { }
+
+    // Same as D5
+    [BasicInfo(FwCategory.Structure, Block.infraTp, "Information needed for confirming photon beams")]
+    public class APPPHOPRO_PHOTON_BEAM : D5.ConfigV6_0.FirmwareFiles.APPPHOPRO_PHOTON_BEAM
+    {
+    }
+
+    // Same as D5
+    [BasicInfo(FwCategory.Structure, Block.infraTp, "Struct containing type, version and serial number info of Bluetooth peripheral")]
+    public class INFRATP_BLE_PERIPHERAL_INFO : D5.ConfigV6_0.FirmwareFiles.INFRATP_BLE_PERIPHERAL_INFO
+    {
+    }
+
+    // Same as D5
+    [BasicInfo(FwCategory.Structure, Block.infraTp, "Struct containing type, version and serial number info of Bluetooth peripheral")]
+    public class INFRATP_BLE_PERIPHERALS : D5.ConfigV6_0.FirmwareFiles.INFRATP_BLE_PERIPHERALS
+    {
+
+    }
+
+    // Same as D5
+    [BasicInfo(FwCategory.Structure, Block.infraTp, "Overview info")]
+    public class INFRATP_OVERVIEW : D5.ConfigV6_0.FirmwareFiles.INFRATP_OVERVIEW
+    {
+    }
+
+    // Same as D5
+    [BasicInfo(FwCategory.Structure, Block.infraTp, "Overview info")]
+    public class INFRATP_OVERVIEW_V2 : D5.ConfigV6_0.FirmwareFiles.INFRATP_OVERVIEW_V2
+    {
+    }
+
+    // Same as D5
+    [BasicInfo(FwCategory.Structure, Block.infraTp, "Overview info")]
+    public class INFRATP_IOVIEW : D5.ConfigV6_0.FirmwareFiles.INFRATP_IOVIEW
+    {
+    }
+
+    // Same as D5
+    [BasicInfo(FwCategory.Structure, Block.infraTp, "Trigger")]
+    public class INFRATP_TRIGGER : D5.ConfigV6_0.FirmwareFiles.INFRATP_TRIGGER
+    {
+    }
+
+    // Same as D5
+    [BasicInfo(FwCategory.Structure, Block.infraTp, "File upload status")]
+    public class INFRATP_FILE_UPLOAD_STATUS : D5.ConfigV6_0.FirmwareFiles.INFRATP_FILE_UPLOAD_STATUS
+    {
+    }
+
+    // Same as D5
+    [BasicInfo(FwCategory.Structure, Block.infraTp, "File upload status")]
+    public class INFRATP_BOOTLOAD_STATUS : D5.ConfigV6_0.FirmwareFiles.INFRATP_BOOTLOAD_STATUS
+    {
+    }
+
+    // Same as D5
+    [BasicInfo(FwCategory.Structure, Block.infraTp, "RF Trigger")]
+    public class INFRATP_RF_TRIGGER : D5.ConfigV6_0.FirmwareFiles.INFRATP_RF_TRIGGER
+    {
+    }
+
+    // Same as D5
+    [BasicInfo(FwCategory.Structure, Block.infraTp, "")]
+    public class INFRATP_XMR : D5.ConfigV6_0.FirmwareFiles.INFRATP_XMR
+    {
+    }
+}

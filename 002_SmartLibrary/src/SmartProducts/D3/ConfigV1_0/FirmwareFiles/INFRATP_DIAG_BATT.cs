@@ -1,0 +1,14 @@
+using SmartLibrary.Enums;
+
+namespace SmartLibrary.SmartProducts.D3.ConfigV1_0.FirmwareFiles
+{
+    /// <summary>
+    /// Battery diagnostics reuse the D5 structure without changes.
+    /// </summary>
+    [BasicInfo(FwCategory.Structure, 
+        Block.infraTp, 
+        "battery diagnostics")]
+    public class INFRATP_DIAG_BATT : D5.ConfigV5_0.FirmwareFiles.INFRATP_DIAG_BATT
+    {
+    }
+}

@@ -1,0 +1,7 @@
+using SmartLibrary.DB.Abstractions;
+using SQLite;
+using SQLiteNetExtensions.Attributes;
+
+namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.DB
+{
+}

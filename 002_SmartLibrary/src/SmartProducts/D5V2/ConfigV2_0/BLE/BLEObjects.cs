@@ -1,0 +1,329 @@
+using SmartLibrary.Enums;
+using System;
+using System.Collections.Generic;
+using static SmartLibrary.Firmware.GlobalFw;
+using static SmartLibrary.SmartProducts.D5.ConfigV5_0.BLE.BLEObjects;
+
+namespace SmartLibrary.SmartProducts.D5V2.ConfigV2_0.BLE
+{
+    /// <summary>
+    /// Controller-specific address tables for this configuration. Beam decoding expects the V2
+    /// overview layout, and any member not overridden here keeps the base class behaviour.
+    /// </summary>
+    public class BLEObjects : D5.ConfigV6_0.BLE.BLEObjects
+    {
+        /// <summary>
+        /// Builds a new dictionary on every call, so a caller can change its copy without affecting
+        /// other callers. The cost is one allocation per call. The keys are boxed enum values, and
+        /// Enum equality includes the enum type, so keys from different enums never match each
+        /// other even when their numbers are equal.
+        /// </summary>
+        public override Dictionary<Enum, uint> GetLogicalAddresses()
+        {
+            // A repeated key makes the collection initializer throw ArgumentException, and it
+            // throws on every call, not at build time. Check for duplicates before adding an
+            // entry. The order of entries has no effect on lookups.
+            return new Dictionary<Enum, uint>()
+            {
+                { LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_BIG_TEST_VARIABLE, 0x00000000 },
+                { LogicalAddresses.APPIPPMM_LOGADDR_CP_LOGS_VARIABLE, 0x00900000 },
+                { LogicalAddresses.APPIPPMM_LOGADDR_CP_LOGS_PREVIOUS_PACKET, 0x00900100 },
+                { LogicalAddresses.APPIPPMM_LOGADDR_CP_BLE_CONNECTION_STATUS, 0x00900200 },
+                { LogicalAddresses.APPIPPMM_LOGADDR_CP_D5_INFO_FOR_APP, 0x00900300 },
+                { LogicalAddresses.APPIPPMM_LOGADDR_CP_VERSION_INFO, 0x00900400 },
+                { LogicalAddresses.APPIPPMM_LOGADDR_CP_FILE_UPLOAD_READY_STATUS, 0x00900500 },
+                { LogicalAddresses.APPIPPMM_LOGADDR_CP_GATE_READY_STATUS, 0x00900550 },
+                { LogicalAddresses.APPIPPMM_LOGADDR_CP_GSM_INFO, 0x00900600 },
+                { LogicalAddresses.APPIPPMM_LOGADDR_CP_CONTROLLER_INFO, 0x00900A00 },
+                { LogicalAddresses.APPIPPMM_LOGADRR_CP_STATS, 0x00900B00 },
+                { LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_PSU_TEST_VARIABLE, 0x07FFFDFD },
+                { LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_BLE_TEST_VARIABLE, 0x07FFFDFE },
+                { LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_MOT_TEST_VARIABLE, 0x07FFFDFF },
+                { LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_PROFILING, 0x1011F000 },
+                { LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_COREFW, 0x10120000 },
+                { LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_MCFW, 0x1022E100 },
+                { LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_PSUFW, 0x1024D100 },
+                { LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_BLEFW, 0x1025A800 },
+                { LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_BLEINITFW, 0x10292D00 },
+                { LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_EXPFW, 0x10292E00 },
+                { LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_USER_LOGS_FILE, 0x10322F00 },
+                { LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_ENG_LOGS_FILE, 0x1035F600 },
+                { LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_CRC_FILE, 0x108A0000 },
+                { LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_MOTOR_TEST, 0x20000000 },
+                { LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_TEST, 0x30000000 },
+                { LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_TABLE_END, 0x0FFFFFFF },
+                { LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_CP_BLE_PERIPHERAL_INFO, 0x00901800 },
+                { LogicalAddresses.APPIPPMM_LOGADRR_CP_DXCONFIG_FLASH, 0x08000800 },
+                { LogicalAddresses.FILE_APPCONFIG_DEVICE, 0x10000000 },
+                { LogicalAddresses.FILE_APPPOWER_CONFIG, 0x10000202 },
+                { LogicalAddresses.FILE_INFRALOG_CONFIG, 0x1000021A },
+                { LogicalAddresses.FILE_APPGATE_AUTO_CONFIG, 0x1000023B },
+                { LogicalAddresses.FILE_APPGATE_CONFIG, 0x100002CC },
+                { LogicalAddresses.FILE_APPXMR_CONFIG, 0x1000038F },
+                { LogicalAddresses.FILE_GALTELIO_SPECIAL_DAYS_CONFIG, 0x100003AB },
+                { LogicalAddresses.FILE_GALTELIO_WINDOW, 0x100008AA },
+                { LogicalAddresses.FILE_GALTELIO_SCHEDULE, 0x10001C45 },
+                { LogicalAddresses.FILE_APPPHONE_ADMIN, 0x10001D0C },
+                { LogicalAddresses.FILE_APPREMOTE_CONFIG, 0x100033F9 },
+                { LogicalAddresses.FILE_APPREMOTE_TEMPLATE, 0x10003415 },
+                { LogicalAddresses.FILE_APPREMOTE_BUTTON_CONFIG, 0x1000477E },
+                { LogicalAddresses.FILE_APPREMOTE_SERIAL, 0x10006AB9 },
+                { LogicalAddresses.FILE_APPREMOTE_REMOTE, 0x10009FBE },
+                { LogicalAddresses.FILE_APPREMOTE_SMART_GUARD_AIR, 0x1001C1DB },
+                { LogicalAddresses.FILE_APPPHONE_TEMPLATE, 0x1001CFE8 },
+                { LogicalAddresses.FILE_APPPHONE_USER_NUMBER, 0x1002C997 },
+                { LogicalAddresses.FILE_APPPHONE_USER, 0x100318D2 },
+                { LogicalAddresses.FILE_APPIO_CONFIG, 0x1005FB2D },
+                { LogicalAddresses.FILE_APPGATE_SUMMARY, 0x1005FC8D },
+                { LogicalAddresses.FILE_APPBEAM_STATUS_TRIGGER, 0x1006031D },
+                { LogicalAddresses.FILE_APPGATE_STATUS_TRIGGER, 0x10060362 },
+                { LogicalAddresses.FILE_APPEVENT_TRIGGER_CONFIG, 0x10060387 },
+                { LogicalAddresses.FILE_APPEVENT_MAP, 0x10062A46 },
+                { LogicalAddresses.FILE_APPTIME_TIMER_ACTION, 0x1006580D },
+                { LogicalAddresses.FILE_APPTIME_CANCEL_TIMER, 0x10065D30 },
+                { LogicalAddresses.FILE_APPTIME_CONDITION, 0x10065D79 },
+                { LogicalAddresses.FILE_APPEVENT_SPLIT_ACTION, 0x10065DE6 },
+                { LogicalAddresses.FILE_APPCONFIG_ACTION, 0x1006695D },
+                { LogicalAddresses.FILE_INFRALOG_NOTIF_ACTION, 0x10066AC6 },
+                { LogicalAddresses.FILE_INFRALOG_CLEAR_NOTIF, 0x10066B06 },
+                { LogicalAddresses.FILE_APPGATE_STATUS_CONDITION, 0x10066B46 },
+                { LogicalAddresses.FILE_APPCONFIG_CONDITION, 0x100670C3 },
+                { LogicalAddresses.FILE_APPBEAM_CONDITION, 0x10067A11 },
+                { LogicalAddresses.FILE_APPOUTPUT_ACTION, 0x10067EBB },
+                { LogicalAddresses.FILE_APPXMR_ARM_ACTION, 0x100680A2 },
+                { LogicalAddresses.FILE_APPIO_CONDITION, 0x100680BE },
+                { LogicalAddresses.FILE_APPBUZZER_EVENT_ACTION, 0x10068107 },
+                { LogicalAddresses.FILE_APPGATE_ACTION, 0x10068150 },
+                { LogicalAddresses.FILE_APPGATE_SET_DEPENDENT, 0x100687DB },
+                { LogicalAddresses.FILE_APPBEAM_SET_DEPENDENT, 0x10068C3D },
+                { LogicalAddresses.FILE_APPPOWER_CONDITION, 0x10068D51 },
+                { LogicalAddresses.FILE_APPPOWER_BATT_CONDITION, 0x10068F14 },
+                { LogicalAddresses.FILE_APPGATE_POS_CONDITION, 0x100690D7 },
+                { LogicalAddresses.FILE_APPPHONE_FEEDBACK_ACTION, 0x100692D0 },
+                { LogicalAddresses.FILE_INFRALOG_ACTION, 0x10069366 },
+                { LogicalAddresses.FILE_APPINPUT_ARM_ACTION, 0x100693EA },
+                { LogicalAddresses.FILE_APPPOWER_BATT_DEPENDENT, 0x10069433}
+            };
+        }
+
+        /// <summary>
+        /// Maps each command to the address that is written to trigger it. Like the logical map, it
+        /// is rebuilt on each call and is keyed by boxed enum values.
+        /// </summary>
+        public override Dictionary<Enum, uint> GetCommandAddresses()
+        {
+            // Entries are not sorted by address, and the diagnostic and transfer commands come
+            // after the end-of-list marker. A Dictionary ignores insertion order, so a new command
+            // can go anywhere as long as its key is not already present, because a repeated key
+            // throws on every call.
+            return new Dictionary<Enum, uint>()
+            {
+                { BLECommands.StartLogsTransfer, 0x08000002},
+                { BLECommands.AuthMobilePhoneA, 0x08000004},
+                { BLECommands.AuthMobilePhoneB, 0x08000005},
+                { BLECommands.AuthMobilePhoneFromLCDSingleSession, 0x08000006},
+                { BLECommands.AuthMobilePhoneFromLCDPermanentsession, 0x08000007},
+                { BLECommands.EnterGateLimitSetup, 0x08000008},
+                { BLECommands.ExitGateLimitSetup, 0x08000009},
+                { BLECommands.StartTransferToOperator, 0x0800000A},
+                { BLECommands.SendRSSIToOpperator, 0x0800000B},
+                { BLECommands.EnterGateAnalysisMode, 0x08000010 },
+                { BLECommands.ExitGateAnalysisMode, 0x08000011},
+                { BLECommands.EndStopGateLimitSetup, 0x08000012},
+                { BLECommands.OpenClosedGateLimitSetup, 0x08000013},
+                { BLECommands.EnterRemotesSetupMode, 0x08000014},
+                { BLECommands.ExitRemotesSetupMode, 0x08000015},
+                { BLECommands.AllConfigFilesTransferredToOpperator, 0x08000016},
+                { BLECommands.StartBootloadProcess, 0x08000017},
+                { BLECommands.VerifyFileCRC, 0x08000018},
+                { BLECommands.SetTime, 0x08000019},
+                { BLECommands.KeepaAlive, 0x08000020},
+                { BLECommands.ClearMaxCollisions, 0x08000021},
+                { BLECommands.EnterStatusOverviewMode, 0x08000022},
+                { BLECommands.ExitStatusOverviewMode, 0x08000023},
+                { BLECommands.Trigger, 0x08000024},
+                { BLECommands.UnsetGateLimits, 0x08000025},
+                { BLECommands.CompressUserLogs, 0x08000026},
+                { BLECommands.CompressEngLogs, 0x08000027},
+                { BLECommands.Reboot, 0x08000028},
+                { BLECommands.RebootAndFormat, 0x08000029},
+                { BLECommands.EnterRFmode, 0x08000030},
+                { BLECommands.ExitRFmode, 0x08000031},
+                { BLECommands.EnterXMRMode, 0x08000032},
+                { BLECommands.ExitXMRMode, 0x08000033},
+                { BLECommands.LimitsDone, 0x08000034},
+                { BLECommands.EnterStatusOverviewModeV2, 0x08000035},
+                { BLECommands.ExitStatusOverviewModeV2, 0x08000036},
+                { BLECommands.EnterStatusIoMode, 0x08000037},
+                { BLECommands.ExitStatusIoMode, 0x08000038},
+                { BLECommands.D5ToPhoneURC, 0x40000001},
+                { BLECommands.PhotonEnterAlignmentMode, 0x0FFFFFF4},
+                { BLECommands.PhotonExitAlignmentMode, 0x0FFFFFF5},
+                { BLECommands.DisconnectAndUnpairPhoton, 0x0FFFFFF6},
+                { BLECommands.ConnectToPhoton, 0x0FFFFFF7},
+                { BLECommands.StopScanForPhotons, 0x0FFFFFF8},
+                { BLECommands.StartScanForPhotons, 0x0FFFFFF9},
+                { BLECommands.Disconnect, 0x0FFFFFFA},
+                { BLECommands.ChangeAdvertisingName, 0x0FFFFFFB},
+                { BLECommands.ChangeBLEConnectionParameters, 0x0FFFFFFC},
+                { BLECommands.AbortServerToClientTransfer, 0x0FFFFFFD },
+				{ BLECommands.ComandEndList, 0xFFFFFFFF},
+                {BLECommands.DiagnosticBatterymode,0x08000039},
+				{BLECommands.DiagnosticioLoopmode,0x08000040},
+                {BLECommands.Diagnostic12vMode, 0x08000041},
+                {BLECommands.Diagnostic24vMode,0x08000042},
+                {BLECommands.DiagnosticLengthMode, 0x08000043 },
+                { BLECommands.DiagnosticIOStart, 0x08000044 },
+                { BLECommands.DiagnosticIOEnd, 0x08000045 },
+                { BLECommands.ResetOverCurrent, 0x08000046 },
+                { BLECommands.DiagnosticSlippage, 0x08000047 },
+                { BLECommands.DiagnosticExitLengthMode, 0x08000048 },
+                { BLECommands.FirmwareTransferStart, 0x0800002A },
+                { BLECommands.FirmwareTransferEnd, 0x0800002B },
+                { BLECommands.PhotonPairingComplete, 0x0FFFFFFE },
+                { BLECommands.EnterOtaMode, 0x0FFFFFFF },
+                { BLECommands.GetBlePeriphInfo, 0x0800000C },
+                { BLECommands.APPIPPMM_CMD_INFRATP_DXCONFIG, 0x0800000D },
+                { BLECommands.EnableURCBlock, 0x0800002C },
+                { BLECommands.DisableURCBlock, 0x0800002D },
+            };
+		}
+
+        /// <summary>
+        /// Converts the opening-beam status in the overview into the app's beam status. The
+        /// argument must be an INFRATP_OVERVIEW_V2, and any other type makes the cast throw
+        /// InvalidCastException. Status numbers with no named APPBEAM_DISPLAY member are not
+        /// rejected; they fall through to Unknown.
+        /// </summary>
+        public override BeamStatuses GetIRBOStatus(object overviewObj)
+        {
+            // The cast is unchecked against the configuration version, so the caller has to pass
+            // the overview decoded for this version.
+            INFRATP_OVERVIEW_V2 overview = (INFRATP_OVERVIEW_V2)overviewObj;
+            // Casting the raw status number to the enum never throws. Any number without a case
+            // below returns Unknown.
+            switch ((APPBEAM_DISPLAY)overview.irboStatus)
+            {
+                case APPBEAM_DISPLAY.DISABLED:
+                    return BeamStatuses.Disabled;
+                case APPBEAM_DISPLAY.NEVER_ACTIVATED:
+                    return BeamStatuses.NeverActivated;
+                case APPBEAM_DISPLAY.MADE:
+                    return BeamStatuses.Made;
+                case APPBEAM_DISPLAY.BROKEN:
+                    return BeamStatuses.Broken;
+                case APPBEAM_DISPLAY.IO_MADE_BLE_NC:
+                    return BeamStatuses.IO_MADE_BLE_NC;
+                case APPBEAM_DISPLAY.IO_MADE_BLE_MADE:
+                    return BeamStatuses.IO_MADE_BLE_MADE;
+                case APPBEAM_DISPLAY.IO_MADE_BLE_BROKEN:
+                    return BeamStatuses.IO_MADE_BLE_BROKEN;
+                case APPBEAM_DISPLAY.IO_MADE_BLE_WAITING:
+                    return BeamStatuses.IO_MADE_BLE_WAITING;
+                case APPBEAM_DISPLAY.IO_MADE_BLE_DISCONNECTED:
+                    return BeamStatuses.IO_MADE_BLE_DISCONNECTED;
+                case APPBEAM_DISPLAY.IO_BROKEN_BLE_NC:
+                    return BeamStatuses.IO_BROKEN_BLE_NC;
+                case APPBEAM_DISPLAY.IO_BROKEN_BLE_BROKEN:
+                    return BeamStatuses.IO_BROKEN_BLE_BROKEN;
+                case APPBEAM_DISPLAY.IO_BROKEN_BLE_MADE:
+                    return BeamStatuses.IO_BROKEN_BLE_MADE;
+                case APPBEAM_DISPLAY.IO_BROKEN_BLE_WAITING:
+                    return BeamStatuses.IO_BROKEN_BLE_WAITING;
+                case APPBEAM_DISPLAY.IO_BROKEN_BLE_DISCONNECTED:
+                    return BeamStatuses.IO_BROKEN_BLE_DISCONNECTED;
+                case APPBEAM_DISPLAY.IO_NC_BLE_MADE:
+                    return BeamStatuses.IO_NC_BLE_MADE;
+                case APPBEAM_DISPLAY.IO_NC_BLE_BROKEN:
+                    return BeamStatuses.IO_NC_BLE_BROKEN;
+                case APPBEAM_DISPLAY.IO_NC_BLE_WAITING:
+                    return BeamStatuses.IO_NC_BLE_WAITING;
+                case APPBEAM_DISPLAY.IO_NC_BLE_DISCONNECTED:
+                    return BeamStatuses.IO_NC_BLE_DISCONNECTED;
+                case APPBEAM_DISPLAY.IO_8K2ERR_BLE_NC:
+                    return BeamStatuses.IO_8K2ERR_BLE_NC;
+                case APPBEAM_DISPLAY.IO_8K2ERR_BLE_MADE:
+                    return BeamStatuses.IO_8K2ERR_BLE_MADE;
+                case APPBEAM_DISPLAY.IO_8K2ERR_BLE_BROKEN:
+                    return BeamStatuses.IO_8K2ERR_BLE_BROKEN;
+                case APPBEAM_DISPLAY.IO_8K2ERR_BLE_WAITING:
+                    return BeamStatuses.IO_8K2ERR_BLE_WAITING;
+                case APPBEAM_DISPLAY.IO_8K2ERR_BLE_DISCONNECTED:
+                    return BeamStatuses.IO_8K2ERR_BLE_DISCONNECTED;
+                // TOTAL_NUMBER is a count of members rather than a state, and Invalid marks a bad
+                // reading. Both are reported as Unknown together with unnamed values.
+                case APPBEAM_DISPLAY.TOTAL_NUMBER:
+                case APPBEAM_DISPLAY.Invalid:
+                default:
+                    return BeamStatuses.Unknown;
+            }
+        }
+
+        /// <summary>
+        /// Converts the closing-beam status using the same table as the opening beam. If a member
+        /// is added to APPBEAM_DISPLAY or BeamStatuses, both switches need the same change, or the
+        /// two beams will report different results for the same number.
+        /// </summary>
+        public override BeamStatuses GetIRBCStatus(object overviewObj)
+        {
+            INFRATP_OVERVIEW_V2 overview = (INFRATP_OVERVIEW_V2)overviewObj;
+            // The fully qualified name refers to the same APPBEAM_DISPLAY as the using static
+            // import used for the opening beam, so the two switches match on identical values.
+            switch ((SmartLibrary.Firmware.GlobalFw.APPBEAM_DISPLAY)overview.irbcStatus)
+            {
+                case SmartLibrary.Firmware.GlobalFw.APPBEAM_DISPLAY.DISABLED:
+                    return BeamStatuses.Disabled;
+                case SmartLibrary.Firmware.GlobalFw.APPBEAM_DISPLAY.NEVER_ACTIVATED:
+                    return BeamStatuses.NeverActivated;
+                case SmartLibrary.Firmware.GlobalFw.APPBEAM_DISPLAY.MADE:
+                    return BeamStatuses.Made;
+                case SmartLibrary.Firmware.GlobalFw.APPBEAM_DISPLAY.BROKEN:
+                    return BeamStatuses.Broken;
+                case SmartLibrary.Firmware.GlobalFw.APPBEAM_DISPLAY.IO_MADE_BLE_NC:
+                    return BeamStatuses.IO_MADE_BLE_NC;
+                case SmartLibrary.Firmware.GlobalFw.APPBEAM_DISPLAY.IO_MADE_BLE_MADE:
+                    return BeamStatuses.IO_MADE_BLE_MADE;
+                case SmartLibrary.Firmware.GlobalFw.APPBEAM_DISPLAY.IO_MADE_BLE_BROKEN:
+                    return BeamStatuses.IO_MADE_BLE_BROKEN;
+                case SmartLibrary.Firmware.GlobalFw.APPBEAM_DISPLAY.IO_MADE_BLE_WAITING:
+                    return BeamStatuses.IO_MADE_BLE_WAITING;
+                case SmartLibrary.Firmware.GlobalFw.APPBEAM_DISPLAY.IO_MADE_BLE_DISCONNECTED:
+                    return BeamStatuses.IO_MADE_BLE_DISCONNECTED;
+                case SmartLibrary.Firmware.GlobalFw.APPBEAM_DISPLAY.IO_BROKEN_BLE_NC:
+                    return BeamStatuses.IO_BROKEN_BLE_NC;
+                case SmartLibrary.Firmware.GlobalFw.APPBEAM_DISPLAY.IO_BROKEN_BLE_BROKEN:
+                    return BeamStatuses.IO_BROKEN_BLE_BROKEN;
+                case SmartLibrary.Firmware.GlobalFw.APPBEAM_DISPLAY.IO_BROKEN_BLE_MADE:
+                    return BeamStatuses.IO_BROKEN_BLE_MADE;
+                case SmartLibrary.Firmware.GlobalFw.APPBEAM_DISPLAY.IO_BROKEN_BLE_WAITING:
+                    return BeamStatuses.IO_BROKEN_BLE_WAITING;
+                case SmartLibrary.Firmware.GlobalFw.APPBEAM_DISPLAY.IO_BROKEN_BLE_DISCONNECTED:
+                    return BeamStatuses.IO_BROKEN_BLE_DISCONNECTED;
+                case SmartLibrary.Firmware.GlobalFw.APPBEAM_DISPLAY.IO_NC_BLE_MADE:
+                    return BeamStatuses.IO_NC_BLE_MADE;
+                case SmartLibrary.Firmware.GlobalFw.APPBEAM_DISPLAY.IO_NC_BLE_BROKEN:
+                    return BeamStatuses.IO_NC_BLE_BROKEN;
+                case SmartLibrary.Firmware.GlobalFw.APPBEAM_DISPLAY.IO_NC_BLE_WAITING:
+                    return BeamStatuses.IO_NC_BLE_WAITING;
+                case SmartLibrary.Firmware.GlobalFw.APPBEAM_DISPLAY.IO_NC_BLE_DISCONNECTED:
+                    return BeamStatuses.IO_NC_BLE_DISCONNECTED;
+                case SmartLibrary.Firmware.GlobalFw.APPBEAM_DISPLAY.IO_8K2ERR_BLE_NC:
+                    return BeamStatuses.IO_8K2ERR_BLE_NC;
+                case SmartLibrary.Firmware.GlobalFw.APPBEAM_DISPLAY.IO_8K2ERR_BLE_MADE:
+                    return BeamStatuses.IO_8K2ERR_BLE_MADE;
+                case SmartLibrary.Firmware.GlobalFw.APPBEAM_DISPLAY.IO_8K2ERR_BLE_BROKEN:
+                    return BeamStatuses.IO_8K2ERR_BLE_BROKEN;
+                case SmartLibrary.Firmware.GlobalFw.APPBEAM_DISPLAY.IO_8K2ERR_BLE_WAITING:
+                    return BeamStatuses.IO_8K2ERR_BLE_WAITING;
+                case SmartLibrary.Firmware.GlobalFw.APPBEAM_DISPLAY.IO_8K2ERR_BLE_DISCONNECTED:
+                    return BeamStatuses.IO_8K2ERR_BLE_DISCONNECTED;
+                // As for the opening beam, the count member, Invalid and any unnamed number all
+                // map to Unknown.
+                case SmartLibrary.Firmware.GlobalFw.APPBEAM_DISPLAY.TOTAL_NUMBER:
+                case SmartLibrary.Firmware.GlobalFw.APPBEAM_DISPLAY.Invalid:
+                default:
+                    return BeamStatuses.Unknown;
+            }
+        }
+    }
+}

@@ -1,0 +1,29 @@
+using SmartLibrary.Communication;
+using SmartLibrary.Enums;
+using SmartLibrary.Firmware;
+using SmartLibrary.SmartFunctions;
+using SmartLibrary.SmartProducts.Enums;
+using static SmartLibrary.DataTypes.DataTypes;
+using static SmartLibrary.SmartProducts.D5.ConfigV2_0.Storage38Parser.Storage38FirmwareFileParser;
+using Newtonsoft.Json;
+using SmartLibrary.Others;
+using static SmartLibrary.Firmware.GlobalFw;
+
+namespace SmartLibrary.SmartProducts.D5V2.ConfigV2_0.FirmwareFiles
+{
+    /// <summary>
+    /// Phone-number storage structure for this controller version. It inherits every field and the
+    /// layout, and only gives the type its place in this namespace.
+    /// </summary>
+    [BasicInfo(FwCategory.Structure, Block.appPhone, "Phone number storage")]
+    public class APPPHONE_PHONE_NUMBER_STORAGE : D5.ConfigV6_0.FirmwareFiles.APPPHONE_PHONE_NUMBER_STORAGE
+    {
+        /// <summary>
+        /// Parameterless construction only. The base class sets up all state.
+        /// </summary>
+        public APPPHONE_PHONE_NUMBER_STORAGE()
+            : base()
+        {
+        }
+    }
+}
