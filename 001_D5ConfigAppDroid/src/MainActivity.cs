@@ -13,7 +13,7 @@ using FFImageLoading.Forms.Platform;
 using D5ConfigApp.Droid.Persistence;
 using D5ConfigApp.Interfaces;
 using FFImageLoading;
-using D5ConfigApp.Custom;
+using D5ConfigApp.CustomRenderer;
 
 using D5ConfigApp.Classes;
 

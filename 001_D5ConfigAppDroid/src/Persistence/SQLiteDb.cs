@@ -3,6 +3,7 @@ using SQLite;
 using System;
 using System.IO;
 
+[assembly: Xamarin.Forms.Dependency(typeof(D5ConfigApp.Droid.Persistence.SQLiteDb))]
 namespace D5ConfigApp.Droid.Persistence
 {
     /// <summary>

@@ -1,5 +1,4 @@
-using BluetoothConfigurationApp.Interfaces;
-
+[assembly: Xamarin.Forms.Dependency(typeof(BluetoothConfigurationApp.Droid.Persistence.ConsoleLogger))]
 namespace BluetoothConfigurationApp.Droid.Persistence
 {
     /// <summary>

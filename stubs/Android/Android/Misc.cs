@@ -1,0 +1,154 @@
+// Stand-in for small parts of Mono.Android: Android.Widget.Toast, Android.Util.Log, Android.Graphics.Color,
+// Android.Manifest.Permission, Android.Resource.Id, and Android.Runtime's attributes and ResourceIdManager.
+// Toasts and log lines go to the stand-in OS, which keeps and shows them.
+using System;
+using System.Globalization;
+using Android.Content;
+using Android.StandIn;
+
+namespace Android.Widget
+{
+    public enum ToastLength
+    {
+        Short = 0,
+        Long = 1
+    }
+
+    public class Toast : Java.Lang.Object
+    {
+        private readonly string text;
+
+        private Toast(string text, ToastLength duration)
+        {
+            this.text = text;
+            Duration = duration;
+        }
+
+        public ToastLength Duration { get; }
+
+        public static Toast MakeText(Context context, string text, ToastLength duration)
+        {
+            return new Toast(text, duration);
+        }
+
+        public void Show()
+        {
+            AndroidOS.Show("toast", text);
+        }
+    }
+}
+
+namespace Android.Util
+{
+    public enum ComplexUnitType
+    {
+        Px = 0,
+        Dip = 1,
+        Sp = 2
+    }
+
+    public static class Log
+    {
+        public static int Info(string tag, string msg) => Write('I', tag, msg);
+        public static int Warn(string tag, string msg) => Write('W', tag, msg);
+        public static int Error(string tag, string msg) => Write('E', tag, msg);
+        public static int Debug(string tag, string msg) => Write('D', tag, msg);
+
+        private static int Write(char priority, string tag, string msg)
+        {
+            AndroidOS.Show("log", priority + "/" + tag + ": " + msg);
+            return msg?.Length ?? 0;
+        }
+    }
+}
+
+namespace Android.Graphics
+{
+    public struct Color : IEquatable<Color>
+    {
+        public Color(int argb)
+        {
+            ToArgb = argb;
+        }
+
+        public int ToArgb { get; }
+
+        public static Color Red => new Color(unchecked((int)0xFFFF0000));
+        public static Color Transparent => new Color(0);
+
+        /// <summary>Parses #RRGGBB or #AARRGGBB.</summary>
+        public static Color ParseColor(string colorString)
+        {
+            if (string.IsNullOrEmpty(colorString) || colorString[0] != '#' || (colorString.Length != 7 && colorString.Length != 9))
+            {
+                throw new ArgumentException("Unknown color");
+            }
+            uint value = uint.Parse(colorString.Substring(1), NumberStyles.HexNumber);
+            if (colorString.Length == 7)
+            {
+                value |= 0xFF000000;
+            }
+            return new Color(unchecked((int)value));
+        }
+
+        public bool Equals(Color other) => ToArgb == other.ToArgb;
+        public override bool Equals(object obj) => obj is Color c && Equals(c);
+        public override int GetHashCode() => ToArgb;
+        public static bool operator ==(Color a, Color b) => a.Equals(b);
+        public static bool operator !=(Color a, Color b) => !a.Equals(b);
+        public override string ToString() => "#" + ToArgb.ToString("X8");
+    }
+}
+
+namespace Android
+{
+    public static class Manifest
+    {
+        public static class Permission
+        {
+            public const string AccessCoarseLocation = "android.permission.ACCESS_COARSE_LOCATION";
+            public const string AccessFineLocation = "android.permission.ACCESS_FINE_LOCATION";
+            public const string Camera = "android.permission.CAMERA";
+            public const string ReadExternalStorage = "android.permission.READ_EXTERNAL_STORAGE";
+            public const string WriteExternalStorage = "android.permission.WRITE_EXTERNAL_STORAGE";
+        }
+    }
+
+    /// <summary>The framework's own resource ids (android.R).</summary>
+    public static class Resource
+    {
+        public static class Id
+        {
+            public const int Home = 16908332;
+        }
+    }
+}
+
+namespace Android.Runtime
+{
+    [AttributeUsage(AttributeTargets.Parameter | AttributeTargets.ReturnValue)]
+    public sealed class GeneratedEnumAttribute : Attribute
+    {
+    }
+
+    /// <summary>Names the app's Resource class; the stand-in looks up resource names through it.</summary>
+    [AttributeUsage(AttributeTargets.Assembly)]
+    public sealed class ResourceDesignerAttribute : Attribute
+    {
+        public ResourceDesignerAttribute(string fullName)
+        {
+            FullName = fullName;
+        }
+
+        public string FullName { get; }
+        public bool IsApplication { get; set; }
+    }
+
+    public static class ResourceIdManager
+    {
+        /// <summary>Library resource ids need no renumbering here: the app's ids come straight from aapt.</summary>
+        public static void UpdateIdValues()
+        {
+        }
+    }
+}

@@ -1,0 +1,50 @@
+// Stand-in for the Android members of Xamarin.Essentials that the app calls (its served netstandard build throws
+// for them): Platform.Init and OnRequestPermissionsResult, DeviceInfo.Version, FileSystem's folders and
+// TextToSpeech.SpeakAsync, which the stand-in OS shows as speech.
+using System;
+using System.Threading;
+using System.Threading.Tasks;
+using Android.App;
+using Android.OS;
+using Android.StandIn;
+
+namespace Xamarin.Essentials
+{
+    public static class Platform
+    {
+        public static Activity CurrentActivity { get; private set; }
+
+        public static void Init(Activity activity, Bundle bundle)
+        {
+            CurrentActivity = activity;
+        }
+
+        /// <summary>Completes Essentials' own permission requests; the app makes none through Essentials.</summary>
+        public static void OnRequestPermissionsResult(int requestCode, string[] permissions, Android.Content.PM.Permission[] grantResults)
+        {
+        }
+    }
+
+    public static class DeviceInfo
+    {
+        public static Version Version => Version.TryParse(AndroidOS.Release, out var v) ? v : new Version(int.Parse(AndroidOS.Release), 0);
+
+        public static string VersionString => AndroidOS.Release;
+    }
+
+    public static class FileSystem
+    {
+        public static string CacheDirectory => AndroidOS.CacheDirectory;
+
+        public static string AppDataDirectory => AndroidOS.FilesDirectory;
+    }
+
+    public static class TextToSpeech
+    {
+        public static Task SpeakAsync(string text, CancellationToken cancelToken = default)
+        {
+            AndroidOS.Show("speech", text);
+            return Task.CompletedTask;
+        }
+    }
+}
