@@ -1,5 +1,7 @@
+using System;
 using System.Threading.Tasks;
 using D5ConfigApp.GlobalEnums;
+using Plugin.BLE.Abstractions.Contracts;
 
 namespace D5ConfigApp.Interfaces
 {
@@ -26,5 +28,18 @@ namespace D5ConfigApp.Interfaces
         bool RequestPermissions(PermissionsEnum[] permissions);
         bool RequestLocationPermission();
         bool RequestStoragePermission();
+    }
+
+    /// <summary>Firmware update of a BLE device over Nordic DFU; the outcome arrives through the events.</summary>
+    public interface INordicDfu
+    {
+        event EventHandler<string> StatusChanged;
+        event EventHandler<int> ProgressChanged;
+        event EventHandler<string> Failed;
+        event EventHandler Finished;
+
+        string GetMacAddress(IDevice device);
+        bool StartApplicationDfu(byte[] zipDataIOS, IDevice bleDevice, string fileUriAndroid);
+        string GetPath(string assetFileName);
     }
 }

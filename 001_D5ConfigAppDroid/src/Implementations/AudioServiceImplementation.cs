@@ -4,6 +4,7 @@ using D5ConfigApp.Interfaces;
 using System;
 using System.Threading.Tasks;
 
+[assembly: Xamarin.Forms.Dependency(typeof(D5ConfigApp.Droid.Implementations.AudioServiceImplementation))]
 namespace D5ConfigApp.Droid.Implementations
 {
     /// <summary>

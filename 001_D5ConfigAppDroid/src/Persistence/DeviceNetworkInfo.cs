@@ -6,6 +6,7 @@ using System;
 using System.Linq;
 using Xamarin.Essentials;
 
+[assembly: Xamarin.Forms.Dependency(typeof(D5ConfigApp.Droid.Persistence.DeviceNetworkInfo))]
 namespace D5ConfigApp.Droid.Persistence
 {
     public class DeviceNetworkInfo : IDeviceNetworkInfo

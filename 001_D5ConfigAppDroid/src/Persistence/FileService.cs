@@ -5,6 +5,7 @@ using System.Linq;
 using D5ConfigApp.Classes;
 using D5ConfigApp.Persistence;
 
+[assembly: Xamarin.Forms.Dependency(typeof(D5ConfigApp.Droid.Persistence.FileService))]
 namespace D5ConfigApp.Droid.Persistence
 {
     /// <summary>

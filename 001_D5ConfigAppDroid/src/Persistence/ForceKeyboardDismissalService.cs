@@ -2,6 +2,7 @@ using Android.Content;
 using Android.Views.InputMethods;
 using D5ConfigApp.Interfaces;
 
+[assembly: Xamarin.Forms.Dependency(typeof(D5ConfigApp.Droid.Persistence.ForceKeyboardDismissalService))]
 namespace D5ConfigApp.Droid.Persistence
 {
     /// <summary>

@@ -10,6 +10,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using Microsoft.AppCenter.Crashes;
 
+[assembly: Xamarin.Forms.Dependency(typeof(D5ConfigApp.Droid.Persistence.FtpDroid))]
 namespace D5ConfigApp.Droid.Persistence
 {
     /// <summary>

@@ -7,9 +7,6 @@ using Android.Net;
 using Android.OS;
 using Android.Bluetooth;
 using System.IO;
-using Android.Nfc;
-using Android.Provider;
-using static Android.Provider.Settings;
 using Java.IO;
 using Environment = System.Environment;
 using Android.Content.Res;
@@ -23,6 +20,7 @@ using static System.Net.Mime.MediaTypeNames;
 using static System.Environment;
 using MessagingCenter = Xamarin.Forms.MessagingCenter;
 
+[assembly: Xamarin.Forms.Dependency(typeof(D5ConfigApp.Droid.Persistence.NordicDfu))]
 namespace D5ConfigApp.Droid.Persistence
 {
     /// <summary>

@@ -1,6 +1,7 @@
 using Android.OS;
 using D5ConfigApp.Persistence;
 
+[assembly: Xamarin.Forms.Dependency(typeof(D5ConfigApp.Droid.Persistence.OsVersion))]
 namespace D5ConfigApp.Droid.Persistence
 {
     public class OsVersion : IOsVersion

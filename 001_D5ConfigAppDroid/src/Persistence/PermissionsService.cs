@@ -15,6 +15,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Object = Java.Lang.Object;
 
+[assembly: Xamarin.Forms.Dependency(typeof(D5ConfigApp.Droid.Persistence.PermissionsService))]
 namespace D5ConfigApp.Droid.Persistence
 {
     /// <summary>

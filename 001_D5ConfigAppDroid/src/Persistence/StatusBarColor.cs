@@ -1,6 +1,7 @@
 using Android.Graphics;
 using D5ConfigApp.Persistence;
 
+[assembly: Xamarin.Forms.Dependency(typeof(D5ConfigApp.Droid.Persistence.StatusBarColor))]
 namespace D5ConfigApp.Droid.Persistence
 {
     public class StatusBarColor : IStatusBarColor
@@ -11,7 +12,7 @@ namespace D5ConfigApp.Droid.Persistence
             // MainActivity.
             var activity = (Plugin.CurrentActivity.CrossCurrentActivity.Current.Activity as MainActivity);
 
-            activity.SetStatusBarColor(Color.Red);
+            activity.SetStatusBarColor(Color.ParseColor(hexColor));
         }
     }
 }

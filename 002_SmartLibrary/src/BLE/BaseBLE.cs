@@ -281,13 +281,13 @@ namespace SmartLibrary.BLE
         }
 
         /// <summary>
-        /// Output is always big-endian whatever the host order; for example 0x1234 becomes { 0x12,
-        /// 0x34 }.
+        /// Output is always little-endian whatever the host order, as the log entries are read
+        /// back; for example 0x1234 becomes { 0x34, 0x12 }.
         /// </summary>
         public byte[] Int16ToByteArray(UInt16 number)
         {
             byte[] bytes = BitConverter.GetBytes(number);
-            if (BitConverter.IsLittleEndian)
+            if (!BitConverter.IsLittleEndian)
             {
                 Array.Reverse(bytes);
             }

@@ -1,6 +1,5 @@
 using SmartLibrary.Enums;
 using System.Collections.Generic;
-using static SmartLibrary.DB.DBTableModels;
 
 namespace SmartLibrary.DB
 {

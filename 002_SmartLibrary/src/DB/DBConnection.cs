@@ -1,7 +1,4 @@
 using SmartLibrary.Enums;
-using SmartLibrary.FileHandling;
-using SmartLibrary.Helpers;
-using SmartLibrary.HelperModules;
 using SQLite;
 using System.IO;
 

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Threading;
-using Nager.Date;
 using NodaTime;
 using SmartLibrary.DB.Shared;
 using SmartLibrary.DB.Shared.AppTables;
@@ -141,8 +140,9 @@ namespace SmartLibrary.DB
                 }
 
                 // Country, time zone, holiday and support contact data is reloaded only for the
-                // Operator product; other products leave those tables as they are.
-                if(_ProductType == Products.Operator)
+                // app product (MyMiveraPro, whose DBFunctions supply that data); other products
+                // leave those tables as they are.
+                if(_ProductType == Products.MyMiveraPro)
                     InsertAppInfo();
                 // Device defaults are reinserted on every call, which is consistent only because
                 // the Shared tables were emptied above.
@@ -217,9 +217,7 @@ namespace SmartLibrary.DB
                 step.AppendLine(nameof(GetDefaultPublicHolidays));
 
                 Connection.BeginTransaction();
-                // This clears DaylightSavings but inserts the rows returned by
-                // GetDefaultDaylightSavingTimes, which are of type RegionDaylightSavings.
-                ClearTable(typeof(DaylightSavings));
+                ClearTable(typeof(RegionDaylightSavings));
                 Connection.InsertAll(GetDefaultDaylightSavingTimes());
                 Connection.Commit();
                 step.AppendLine(nameof(GetDefaultDaylightSavingTimes));
@@ -2963,8 +2961,7 @@ namespace SmartLibrary.DB
                 }
                 Connection.Commit();
 
-                // The number of updated rows is counted but 0 is always returned.
-                return 0;
+                return numberChanged;
             }
             catch { Connection.Rollback(); return 0; }
         }

@@ -68,7 +68,7 @@ namespace SmartLibrary.DateSystem
         /// <param name="countryCode">The country code.</param>
         /// <returns></returns>
         /// <exception cref="ArgumentException">startDate is before endDate</exception>
-        public static IEnumerable<PublicHoliday> GetPublicHoliday(DateTime startDate, DateTime endDate, CountryCode countryCode)
+        public static IEnumerable<PublicHoliday> GetPublicHoliday(this DateTime startDate, DateTime endDate, CountryCode countryCode)
         {
             // As an iterator, neither this call nor the argument check runs until the result is
             // first enumerated.
@@ -126,7 +126,25 @@ namespace SmartLibrary.DateSystem
         /// <returns></returns>
         public static IEnumerable<PublicHoliday> GetPublicHoliday(int year, CountryCode countryCode)
         {
+            if (_publicHolidaysProviders.TryGetValue(countryCode, out var provider))
+            {
+                return provider.Get(year);
+            }
+
             return Nager.Date.DateSystem.GetPublicHoliday(year, countryCode);
+        }
+
+        /// <summary>
+        /// Gets the public holidays for a country given as the library's own country code, which
+        /// names the same countries as Nager.Date's.
+        /// </summary>
+        /// <param name="startDate">The start date.</param>
+        /// <param name="endDate">The end date.</param>
+        /// <param name="countryCode">The country code.</param>
+        /// <returns></returns>
+        public static IEnumerable<PublicHoliday> GetPublicHoliday(this DateTime startDate, DateTime endDate, SmartLibrary.Enums.CountryCode countryCode)
+        {
+            return startDate.GetPublicHoliday(endDate, (CountryCode)Enum.Parse(typeof(CountryCode), countryCode.ToString()));
         }
     }
 }

@@ -1299,13 +1299,9 @@ namespace SmartLibrary.Enums
         [GenericBool(true)]
         SH, //Saint Helena, Ascension and Tristan da Cunha
 
-        /// <summary>
-        /// SE and SI carry the same prefix string, so a reverse lookup by prefix cannot separate
-        /// them.
-        /// </summary>
         [EnumIcon("")]
         [Description("Slovenia")]
-        [ExtendedDescription("+46")]
+        [ExtendedDescription("+386")]
         [GenericBool(true)]
         SI, //Slovenia
 

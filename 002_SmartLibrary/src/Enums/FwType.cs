@@ -776,5 +776,7 @@ namespace SmartLibrary.Enums
         SYSFILE_STORAGE_BIT_VALID_FLAG,
         SYSFILE_TRANSFER,
         SYSFILE_TYPE,
+        GALTELIO_DAYLIGHT_ENTRY,
+        APPIO_PHOTON_NAME_MAX_CHAR,
     }
 }

@@ -200,6 +200,7 @@ namespace SmartLibrary.Enums
         appBoot,
         infraOverview,
         infraVersion,
+        smartFile,
         Max,
         None
     }

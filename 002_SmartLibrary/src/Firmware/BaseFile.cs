@@ -1,6 +1,5 @@
 using SmartLibrary.Enums;
 using SmartLibrary.Firmware;
-using SmartLibrary.Files;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -127,7 +126,7 @@ namespace SmartLibrary.Firmware
             }
             catch (Exception e)
             {
-                throw new Exception(string.Format("Error reading bytes\n File:\n{0}", theFwType, e.Message));
+                throw new Exception(string.Format("Error reading bytes\n File:\n{0}\n{1}", theFwType, e.Message));
             }
         }
 
@@ -166,7 +165,7 @@ namespace SmartLibrary.Firmware
             }
             catch (Exception e)
             {
-                throw new Exception(string.Format("Error reading bytes\n File:\n{0}", theFwType, e.Message));
+                throw new Exception(string.Format("Error reading bytes\n File:\n{0}\n{1}", theFwType, e.Message));
             }
         }
 

@@ -341,9 +341,9 @@ namespace SmartLibrary.Firmware
                     case FwType.int16:
                         return HelperUtilities.ByteArrayToInt16(propBytes);
                     case FwType.character:
-                        // Trim strips whitespace padding only; zero bytes from unused field space
-                        // remain in the string.
-                        return Encoding.UTF8.GetString(propBytes).Trim();
+                        // The text ends at the first zero byte (C string); the unused field space
+                        // after it is not part of the value.
+                        return Encoding.UTF8.GetString(propBytes).Split('\0')[0].Trim();
                     case FwType.float32:
                         return HelperUtilities.ByteArrayToFloat(propBytes);
                     case FwType.LANMEZO_BOOLEAN:
@@ -416,9 +416,7 @@ namespace SmartLibrary.Firmware
                         {
                             var status = new byte[element.size];
                             Array.Copy(propBytes, j2, status, 0, status.Length);
-                            // Every entry decodes the whole propBytes rather than its own slot, so
-                            // all entries come out the same string.
-                            collection.Add(Encoding.UTF8.GetString(propBytes).Trim());
+                            collection.Add(Encoding.UTF8.GetString(status).Split('\0')[0].Trim());
                             j2 = j2 + element.size;
                         }
 

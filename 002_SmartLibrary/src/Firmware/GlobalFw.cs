@@ -53,6 +53,10 @@ namespace SmartLibrary.Firmware
         public static IDictionary<FwType, StringLength> StringLengths;
         public static IDictionary<FwType, int> Sizes;
         /// <summary>
+        /// Firmware structures by their class, read by TranslateInfoAttribute.
+        /// </summary>
+        public static IDictionary<Type, FwDataStructures> per_fw_data_structs = new Dictionary<Type, FwDataStructures>();
+        /// <summary>
         /// These are the 16-bit and 8-bit all-ones values, used here as reference markers.
         /// </summary>
         public const int InvalidRef = 0xffff;
@@ -321,6 +325,23 @@ namespace SmartLibrary.Firmware
             M = 2,
         }
 
+        /// <summary>
+        /// The feedback a gate gives (Feedback.Index / FkHardCodedFeedback).
+        /// </summary>
+        public enum APPGATE_FEEDBACK_FUNCTION : byte
+        {
+            PIRA_ACTIVE = 0,
+            AUTOCLOSE_ACTIVE = 1,
+            SAFETY_ACTIVE = 2,
+            HOLIDAY_LOCK = 3,
+            KEEP_OPEN = 4,
+            KEEP_OPEN_INHIBITED = 5,
+            KEEP_OPEN_PREVENTING_PIRA = 6,
+            LOOP_ACTIVE = 7,
+            LOOP_INHIBITED = 8,
+            LOOP_PREVENTING_PIRA = 9,
+        }
+
         public enum APPGATE_LIMITS_FAIL : byte
         {
             PASS = 0,
@@ -369,6 +390,82 @@ namespace SmartLibrary.Firmware
             TOTAL_NUMBER = 6,
         }
 
+        /// <summary>
+        /// The function a gate trigger runs (Triggers.FkTriggerFunction).
+        /// </summary>
+        public enum APPGATE_TRIGGER_FUNCTION : byte
+        {
+            NONE = 0,
+            HLD_TOGGLE = 1,
+            HLD_SET_ON = 2,
+            HLD_SET_OFF = 3,
+            KEEP_OPEN_TOGGLE = 4,
+            KEEP_OPEN_SET_ON = 5,
+            KEEP_OPEN_SET_OFF = 6,
+            AUTOCLOSE_ACTIVE_TOGGLE = 7,
+            AUTOCLOSE_ACTIVE_SET_ON = 8,
+            AUTOCLOSE_ACTIVE_SET_OFF = 9,
+            PIRA_ACTIVE_TOGGLE = 10,
+            PIRA_ACTIVE_SET_ON = 11,
+            PIRA_ACTIVE_SET_OFF = 12,
+            AUTOACT_ACTIVE_TOGGLE = 13,
+            AUTOACT_ACTIVE_SET_ON = 14,
+            AUTOACT_ACTIVE_SET_OFF = 15,
+            INDEPENDENT_CL_TOGGLE = 16,
+            INDEPENDENT_UNKNOWN_01 = 17,
+            INDEPENDENT_CL_SET_ON = 18,
+            INDEPENDENT_CL_SET_OFF = 19,
+            INDEPENDENT_UNKNOWN_16 = 20,
+            INDEPENDENT_ASOL_TOGGLE = 21,
+            INDEPENDENT_ASOL_SET_ON = 22,
+            INDEPENDENT_ASOL_SET_OFF = 23,
+            INDEPENDENT_UNKNOWN_17 = 24,
+            ALARM_EXT_ARMED = 25,
+            ALARM_EXT_DISARMED = 26,
+            ALARM_EXT_CLEAR = 27,
+            X_R_BEAM_ARM_TOGGLE = 28,
+            X_R_BEAM_ARM_SET_ON = 29,
+            X_R_BEAM_ARM_SET_OFF = 30,
+            CANCEL_AUTO_CLOSE_TOGGLE = 31,
+            CANCEL_PIRA_TOGGLE = 32,
+            CANCEL_AUTO_CLOSE_AND_PIRA_TOGGLE = 33,
+            GATE_TRIGGER = 34,
+            PEDESTRIAN_TRIGGER = 35,
+            FRX_TRIGGER = 36,
+            CUSTOM_01 = 37,
+            CUSTOM_02 = 38,
+            CUSTOM_03 = 39,
+            LOOP_ACTIVE_SET_ON = 40,
+            LOOP_ACTIVE_SET_OFF = 41,
+            KEEP_OPEN_ENTER_ACTIVE_SET_ON_GATE_0 = 42,
+            KEEP_OPEN_EXIT_ACTIVE_SET_ON_GATE_0 = 43,
+            KEEP_OPEN_ENTER_ACTIVE_SET_ON_GATE_1 = 44,
+            KEEP_OPEN_EXIT_ACTIVE_SET_ON_GATE_1 = 45,
+            KEEP_OPEN_ENTER_ACTIVE_SET_ON_GATE_2 = 46,
+            KEEP_OPEN_EXIT_ACTIVE_SET_ON_GATE_2 = 47,
+            KEEP_OPEN_ENTER_ACTIVE_SET_ON_GATE_3 = 48,
+            KEEP_OPEN_EXIT_ACTIVE_SET_ON_GATE_3 = 49,
+            KEEP_OPEN_ENTER_ACTIVE_SET_ON_GATE_4 = 50,
+            KEEP_OPEN_EXIT_ACTIVE_SET_ON_GATE_4 = 51,
+            KEEP_OPEN_ENTER_ACTIVE_SET_ON_GATE_5 = 52,
+            KEEP_OPEN_EXIT_ACTIVE_SET_ON_GATE_5 = 53,
+            MAINS_ON_INDICATOR = 54,
+            MAINS_OFF_INDICATOR = 55,
+            ALARM_EXT_TRIGGER = 56,
+            INDEPENDENT_IRB_C_SET_ON = 57,
+            INDEPENDENT_IRB_O_SET_ON = 58,
+            INDEPENDENT_IRB_C_SET_OFF = 59,
+            INDEPENDENT_IRB_O_SET_OFF = 60,
+            INDEPENDENT_G_SET_OPEN = 61,
+            INDEPENDENT_G_SET_CLOSED = 62,
+            INDEPENDENT_G_SET_PARTIAL_OPEN = 63,
+            INDEPENDENT_G_SET_PARTIAL_CLOSED = 64,
+            INDEPENDENT_G_SET_OPENING = 65,
+            INDEPENDENT_G_SET_CLOSING = 66,
+            ENTER_REMOTE_LOST = 67,
+            EXIT_REMOTE_LOST = 68,
+        }
+
         public enum APPIO_FLASH : byte
         {
             NONE = 0,
@@ -400,7 +497,11 @@ namespace SmartLibrary.Firmware
             GATE_5 = 19,
             AUX = 20,
             OPEN = 21,
-            CLOSE = 22
+            CLOSE = 22,
+            /// <summary>
+            /// Other name of UNSPECIFIED.
+            /// </summary>
+            NO_FUNCTION = UNSPECIFIED
         }
 
         public enum APPIO_TERMINAL : byte
@@ -412,7 +513,12 @@ namespace SmartLibrary.Firmware
             IO_4 = 4,
             IO_5 = 5,
             IO_6 = 6,
-            TOTAL_NUMBER = 7
+            TOTAL_NUMBER = 7,
+            /// <summary>
+            /// Other names of the first value past the terminals.
+            /// </summary>
+            COUNT = TOTAL_NUMBER,
+            UNINITIALISED = TOTAL_NUMBER,
         }
 
         public enum APPIO_TYPE : byte
@@ -436,7 +542,8 @@ namespace SmartLibrary.Firmware
             IRBO_8K2 = 16,
             IRBC_8K2 = 17,
             FAIL_SAFE = 18,
-            HOLD_TO_RUN = 19
+            HOLD_TO_RUN = 19,
+            DRY = 20
         }
 
         public enum APPPOWER_CHARGER_TYPE : byte
@@ -468,7 +575,14 @@ namespace SmartLibrary.Firmware
             IND_1 = 1,
             IND_2 = 2,
             IND_3 = 3,
-            TOTAL_NUMBER = 4
+            TOTAL_NUMBER = 4,
+            /// <summary>
+            /// Other names of the same four buttons.
+            /// </summary>
+            B0 = IND_0,
+            B3 = IND_3,
+            UP = IND_0,
+            SHIFT = IND_3,
         }
 
         /// <summary>
@@ -556,6 +670,10 @@ namespace SmartLibrary.Firmware
             /// There are 15 channels, 0 to 14. An array sized by this enum gets length 15.
             /// </summary>
             TOTAL_NUMBER = 15,
+            /// <summary>
+            /// First value past the channels: a channel not yet set.
+            /// </summary>
+            AIR_UNINITIALISED = TOTAL_NUMBER,
         }
 
         public enum APPREMOTE_PRESS_TYPE : byte
@@ -770,7 +888,13 @@ namespace SmartLibrary.Firmware
             RESERVED_61 = 61,
             RESERVED_62 = 62,
             RESERVED_63 = 63,
-            TOTAL_NUMBER = 64
+            TOTAL_NUMBER = 64,
+            /// <summary>
+            /// Other names of the first value past the error notifications (the gate operating
+            /// state notifications start there).
+            /// </summary>
+            MAX_ERROR = TOTAL_NUMBER,
+            OP_STATE_OPENING = TOTAL_NUMBER,
         }
 
         /// <summary>
@@ -816,14 +940,41 @@ namespace SmartLibrary.Firmware
             public int Map;
         }
 
+        /// <summary>
+        /// The config generations name their file types differently (AutoGen writes the name into
+        /// the C file table as SYSFILE_TYPE_&lt;name&gt;), so every generation's names stand here.
+        /// </summary>
         public enum SYSFILE_TYPE : byte
         {
             CONFIG,
             NORMAL,
             MACHINE,
             OBSOLETE,
+            FUNCTION,
+            SINGLE,
+            TABLE,
         }
         #endregion
+    }
+
+    /// <summary>
+    /// One firmware structure: its fields by name and its total size in bytes.
+    /// </summary>
+    public class FwDataStructures
+    {
+        public IDictionary<string, Data> data;
+        public int total_size;
+    }
+
+    /// <summary>
+    /// One field of a firmware structure; arrayLength 0 marks an array whose elements are the
+    /// structure structType.
+    /// </summary>
+    public class Data
+    {
+        public FwType type;
+        public int arrayLength;
+        public Type structType;
     }
 
     /// <summary>

@@ -11,7 +11,16 @@ namespace SmartLibrary.JSonConverters
 	{
 		public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer)
 		{
-			serializer.Serialize(writer, value);
+			// Written in the object form that ReadJson reads; handing the Version itself back to
+			// the serializer would call this converter again without end.
+			Version version = (Version)value;
+			serializer.Serialize(writer, new Dictionary<string, int>
+			{
+				{ "Major", version.Major },
+				{ "Minor", version.Minor },
+				{ "Build", version.Build },
+				{ "Revision", version.Revision }
+			});
 		}
 
 		public override object ReadJson(JsonReader reader, Type objectType, object existingValue,

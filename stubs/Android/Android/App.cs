@@ -1,5 +1,6 @@
 // Stand-in for Android.App of Mono.Android: Activity (lifecycle the stand-in OS drives, permission requests,
-// views, theme), Application (Application.Context), notification channels and the manifest attributes
+// views, theme), Application (Application.Context), Service and IntentService (started by the stand-in OS, which
+// runs OnHandleIntent on its main looper), notification channels and the manifest attributes
 // (Activity, IntentFilter, Service) that the stand-in OS reads in place of the generated AndroidManifest.xml entries.
 using System;
 using System.Collections.Generic;
@@ -92,6 +93,16 @@ namespace Android.App
         {
             IsFinishing = true;
         }
+    }
+
+    public abstract class Service : ContextWrapper
+    {
+    }
+
+    public abstract class IntentService : Service
+    {
+        /// <summary>Handles one start request (on a worker thread on Android, on the main looper here).</summary>
+        protected internal abstract void OnHandleIntent(Intent intent);
     }
 
     public enum NotificationImportance

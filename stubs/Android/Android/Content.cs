@@ -1,5 +1,6 @@
 // Stand-in for Android.Content of Mono.Android: Context, ContextWrapper, Intent, BroadcastReceiver and its
-// attribute, TrimMemory, and Android.Content.PM's enums. Requests go to the stand-in OS (Android.StandIn.AndroidOS).
+// attribute, TrimMemory, Android.Content.PM's enums, and Android.Content.Res's AssetManager (the app's assets/
+// folder), AssetFileDescriptor and ColorStateList. Requests go to the stand-in OS (Android.StandIn.AndroidOS).
 using System;
 using System.Collections.Generic;
 using Android.StandIn;
@@ -40,10 +41,31 @@ namespace Android.Content
         {
             AndroidOS.StartedActivities.Add(intent);
         }
+
+        /// <summary>The app's packaged assets.</summary>
+        public virtual Android.Content.Res.AssetManager Assets => new Android.Content.Res.AssetManager();
+
+        /// <summary>Starts the app's service that the intent names; the stand-in OS runs it on its main looper.</summary>
+        public virtual ComponentName StartService(Intent service)
+        {
+            return AndroidOS.StartService(this, service);
+        }
     }
 
     public class ContextWrapper : Context
     {
+    }
+
+    public sealed class ComponentName : Java.Lang.Object
+    {
+        public ComponentName(string packageName, string className)
+        {
+            PackageName = packageName;
+            ClassName = className;
+        }
+
+        public string PackageName { get; }
+        public string ClassName { get; }
     }
 
     [Flags]
@@ -109,6 +131,15 @@ namespace Android.Content
         {
             Action = action;
         }
+
+        /// <summary>An explicit intent for a component (activity or service) of the app.</summary>
+        public Intent(Context packageContext, Java.Lang.Class cls)
+        {
+            Component = cls;
+        }
+
+        /// <summary>The class of the component the intent names (a ComponentName on Android).</summary>
+        public Java.Lang.Class Component { get; }
 
         public string Action { get; set; }
 
@@ -178,5 +209,60 @@ namespace Android.Content.PM
         Unspecified = -1,
         Landscape = 0,
         Portrait = 1
+    }
+}
+
+namespace Android.Content.Res
+{
+    /// <summary>The app's assets: the files of the stand-in OS's assets folder (assets/ of the installed app).</summary>
+    public class AssetManager : Java.Lang.Object
+    {
+        private static string PathOf(string fileName)
+        {
+            var path = System.IO.Path.Combine(AndroidOS.AssetsDirectory, fileName);
+            if (!System.IO.File.Exists(path))
+            {
+                throw new Java.IO.FileNotFoundException(fileName);
+            }
+            return path;
+        }
+
+        public System.IO.Stream Open(string fileName)
+        {
+            return System.IO.File.OpenRead(PathOf(fileName));
+        }
+
+        public AssetFileDescriptor OpenFd(string fileName)
+        {
+            var path = PathOf(fileName);
+            return new AssetFileDescriptor(new Java.IO.FileDescriptor(path), 0, new System.IO.FileInfo(path).Length);
+        }
+    }
+
+    public class AssetFileDescriptor : Java.Lang.Object
+    {
+        internal AssetFileDescriptor(Java.IO.FileDescriptor fileDescriptor, long startOffset, long length)
+        {
+            FileDescriptor = fileDescriptor;
+            StartOffset = startOffset;
+            Length = length;
+        }
+
+        public Java.IO.FileDescriptor FileDescriptor { get; }
+        public long StartOffset { get; }
+        public long Length { get; }
+    }
+
+    public class ColorStateList : Java.Lang.Object
+    {
+        private ColorStateList(Android.Graphics.Color color)
+        {
+            DefaultColor = color.ToArgb;
+        }
+
+        /// <summary>A list of one colour for every state.</summary>
+        public static ColorStateList ValueOf(Android.Graphics.Color color) => new ColorStateList(color);
+
+        public int DefaultColor { get; }
     }
 }

@@ -1,5 +1,6 @@
-// Stand-in for small parts of Mono.Android: Android.Widget.Toast, Android.Util.Log, Android.Graphics.Color,
-// Android.Manifest.Permission, Android.Resource.Id, and Android.Runtime's attributes and ResourceIdManager.
+// Stand-in for small parts of Mono.Android: Android.Widget.Toast, Android.Util.Log and ArrayMap,
+// Android.Graphics.Color, Android.Manifest.Permission, Android.Resource.Id, and Android.Runtime's attributes,
+// JavaDictionary and ResourceIdManager.
 // Toasts and log lines go to the stand-in OS, which keeps and shows them.
 using System;
 using System.Globalization;
@@ -45,6 +46,24 @@ namespace Android.Util
         Px = 0,
         Dip = 1,
         Sp = 2
+    }
+
+    /// <summary>A Java map kept in insertion order.</summary>
+    public class ArrayMap : Java.Lang.Object, Java.Util.IMap
+    {
+        private readonly System.Collections.Generic.List<(Java.Lang.Object Key, Java.Lang.Object Value)> entries = new System.Collections.Generic.List<(Java.Lang.Object, Java.Lang.Object)>();
+
+        public Java.Lang.Object Put(Java.Lang.Object key, Java.Lang.Object value)
+        {
+            var i = entries.FindIndex(e => Equals(e.Key, key));
+            var old = i >= 0 ? entries[i].Value : null;
+            if (i >= 0) entries[i] = (key, value); else entries.Add((key, value));
+            return old;
+        }
+
+        public void Clear() => entries.Clear();
+
+        public System.Collections.ICollection Values() => entries.ConvertAll(e => e.Value);
     }
 
     public static class Log
@@ -142,6 +161,26 @@ namespace Android.Runtime
 
         public string FullName { get; }
         public bool IsApplication { get; set; }
+    }
+
+    /// <summary>Names the Java class (or member) a .NET type of the binding stands for, as JNI writes it.</summary>
+    [AttributeUsage(AttributeTargets.Class | AttributeTargets.Interface | AttributeTargets.Method | AttributeTargets.Field)]
+    public sealed class RegisterAttribute : Attribute
+    {
+        public RegisterAttribute(string name)
+        {
+            Name = name;
+        }
+
+        public string Name { get; }
+    }
+
+    /// <summary>A Java map seen as a .NET dictionary (only its values here).</summary>
+    public class JavaDictionary : Java.Lang.Object
+    {
+        private readonly System.Collections.Hashtable table = new System.Collections.Hashtable();
+
+        public System.Collections.ICollection Values => table.Values;
     }
 
     public static class ResourceIdManager

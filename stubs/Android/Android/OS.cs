@@ -1,5 +1,5 @@
-// Stand-in for Android.OS of Mono.Android: Bundle, Build.VERSION (the stand-in device's API level) and Handler,
-// which posts to the stand-in OS's main looper.
+// Stand-in for Android.OS of Mono.Android: Bundle, Build.VERSION (the stand-in device's API level), IBinder and
+// Binder (tokens), and Handler, which posts to the stand-in OS's main looper.
 using System;
 using Android.StandIn;
 
@@ -12,6 +12,14 @@ namespace Android.OS
     }
 
     public class Bundle : Java.Lang.Object
+    {
+    }
+
+    public interface IBinder
+    {
+    }
+
+    public class Binder : Java.Lang.Object, IBinder
     {
     }
 

@@ -1,5 +1,6 @@
-// Stand-in for Android.Views of Mono.Android: View, ViewGroup, Window (status bar colour), IMenuItem and
-// LayoutInflater, which builds views from the app's layout files (res/layout/*.xml as the build copies them) and
+// Stand-in for Android.Views of Mono.Android: View (size from Layout, background colour, window token, touch
+// events), MotionEvent, ViewGroup, Window (status bar colour), IMenuItem, Android.Views.InputMethods'
+// InputMethodManager (the stand-in OS's soft keyboard) and LayoutInflater, which builds views from the app's layout files (res/layout/*.xml as the build copies them) and
 // gives them the ids aapt assigned (looked up through the app's Resource class).
 using System;
 using System.Collections.Generic;
@@ -32,6 +33,88 @@ namespace Android.Views
         {
             return Id == id ? this as T : null;
         }
+
+        public int Width { get; private set; }
+        public int Height { get; private set; }
+
+        /// <summary>Places the view at the given pixels of its parent, which sets its Width and Height.</summary>
+        public void Layout(int l, int t, int r, int b)
+        {
+            Width = r - l;
+            Height = b - t;
+        }
+
+        /// <summary>Stand-in: the colour last set with SetBackgroundColor (a ColorDrawable background on Android).</summary>
+        public Android.Graphics.Color? BackgroundColor { get; private set; }
+
+        public virtual void SetBackgroundColor(Android.Graphics.Color color)
+        {
+            BackgroundColor = color;
+        }
+
+        /// <summary>The token of the window the view is attached to; null while it is not attached.</summary>
+        public Android.OS.IBinder WindowToken { get; internal set; }
+
+        public class TouchEventArgs : EventArgs
+        {
+            public TouchEventArgs(bool handled, MotionEvent e)
+            {
+                Handled = handled;
+                Event = e;
+            }
+
+            public bool Handled { get; set; }
+            public MotionEvent Event { get; }
+        }
+
+        /// <summary>The view's touch listener (SetOnTouchListener on Android).</summary>
+        public event EventHandler<TouchEventArgs> Touch;
+
+        /// <summary>Hands a touch to the view's touch listener, as the window does for touches on the view.</summary>
+        public virtual bool DispatchTouchEvent(MotionEvent e)
+        {
+            var handler = Touch;
+            if (handler == null)
+            {
+                return false;
+            }
+            var args = new TouchEventArgs(true, e);
+            handler(this, args);
+            return args.Handled;
+        }
+    }
+
+    public enum MotionEventActions
+    {
+        Down = 0,
+        Up = 1,
+        Move = 2,
+        Cancel = 3
+    }
+
+    /// <summary>A touch, at view-local pixels.</summary>
+    public sealed class MotionEvent : Java.Lang.Object
+    {
+        private readonly float x;
+        private readonly float y;
+
+        private MotionEvent(MotionEventActions action, float x, float y)
+        {
+            Action = action;
+            this.x = x;
+            this.y = y;
+        }
+
+        public static MotionEvent Obtain(long downTime, long eventTime, MotionEventActions action, float x, float y, int metaState)
+        {
+            return new MotionEvent(action, x, y);
+        }
+
+        public MotionEventActions Action { get; }
+
+        public float GetX() => x;
+
+        public float GetY() => y;
     }
 
     public class ViewGroup : View
@@ -60,7 +143,7 @@ namespace Android.Views
     {
         public Window(Context context)
         {
-            DecorView = new ViewGroup(context);
+            DecorView = new ViewGroup(context) { WindowToken = new Android.OS.Binder() };
         }
 
         public ViewGroup DecorView { get; }
@@ -138,6 +221,33 @@ namespace Android.Views
         private static int ResourceId(string kind, string name)
         {
             return (int)ResourceClass(kind).GetField(name).GetValue(null);
+        }
+    }
+}
+
+namespace Android.Views.InputMethods
+{
+    [Flags]
+    public enum HideSoftInputFlags
+    {
+        None = 0,
+        ImplicitOnly = 1,
+        NotAlways = 2
+    }
+
+    public class InputMethodManager : Java.Lang.Object
+    {
+        public static InputMethodManager FromContext(Context context) => new InputMethodManager();
+
+        /// <summary>Hides the stand-in OS's soft keyboard for the window of the token; false when it was not shown.</summary>
+        public bool HideSoftInputFromWindow(Android.OS.IBinder windowToken, HideSoftInputFlags flags)
+        {
+            if (windowToken == null || !AndroidOS.KeyboardShown)
+            {
+                return false;
+            }
+            AndroidOS.KeyboardShown = false;
+            return true;
         }
     }
 }

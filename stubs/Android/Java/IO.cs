@@ -1,4 +1,5 @@
-// Stand-in for Java.IO of Mono.Android: File and FileOutputStream, on the stand-in device's (this machine's) files.
+// Stand-in for Java.IO of Mono.Android: File, FileDescriptor, FileOutputStream and FileNotFoundException, on the
+// stand-in device's (this machine's) files.
 namespace Java.IO
 {
     public class File : Java.Lang.Object
@@ -60,6 +61,25 @@ namespace Java.IO
         }
 
         public override string ToString() => path;
+    }
+
+    /// <summary>An open file; the stand-in keeps the file's path.</summary>
+    public sealed class FileDescriptor : Java.Lang.Object
+    {
+        internal FileDescriptor(string path)
+        {
+            Path = path;
+        }
+
+        /// <summary>Stand-in: the path of the file it was opened on.</summary>
+        public string Path { get; }
+    }
+
+    public class FileNotFoundException : Java.Lang.Throwable
+    {
+        public FileNotFoundException(string message) : base(message)
+        {
+        }
     }
 
     public class FileOutputStream : Java.Lang.Object

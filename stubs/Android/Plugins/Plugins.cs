@@ -1,7 +1,8 @@
 // Stand-in for the Android-only packages the app head calls: Plugin.CurrentActivity (CrossCurrentActivity),
 // FFImageLoading (ImageService's memory cache, CachedImageRenderer's set-up), ZXing.Net.Mobile's
-// PermissionsHandler, Microsoft.AppCenter.Crashes (TrackError kept in a list, as no AppCenter is started) and the
-// Nordic DFU binding's notification channel (Laerdal.Xamarin.Dfu.Android.DfuServiceInitiator).
+// PermissionsHandler, Microsoft.AppCenter.Crashes (TrackError kept in a list, as no AppCenter is started), the
+// Nordic DFU binding's notification channel (Laerdal.Xamarin.Dfu.Android.DfuServiceInitiator; the rest of the
+// binding is in Dfu.cs) and Plugin.BLE's IDevice.
 using System;
 using System.Collections.Generic;
 using Android.App;
@@ -103,5 +104,14 @@ namespace Laerdal.Xamarin.Dfu.Android
             var channel = new NotificationChannel(NotificationChannelDfu, "DFU", NotificationImportance.Low);
             ((NotificationManager)context.GetSystemService(Context.NotificationService)).CreateNotificationChannel(channel);
         }
+    }
+}
+
+namespace Plugin.BLE.Abstractions.Contracts
+{
+    /// <summary>A BLE device found by Plugin.BLE; on Android its native device is a BluetoothDevice.</summary>
+    public interface IDevice
+    {
+        object NativeDevice { get; }
     }
 }

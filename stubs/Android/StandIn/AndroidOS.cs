@@ -1,6 +1,8 @@
 // Stand-in for the Android OS itself: what it keeps of the app's requests (toasts, log lines, speech, notification
-// channels, status bar colour, permission requests), its main looper, and how it starts an app and delivers to it
-// what a device would (launch of the MainLauncher activity, back, home, permission result, broadcast, low memory).
+// channels, status bar colour, permission requests, started activities and services, the audio playing, the soft
+// keyboard), the device's state the app reads (network, display density and font scale, the app's assets), its main
+// looper, and how it starts an app and delivers to it what a device would (launch of the MainLauncher activity,
+// back, home, permission result, broadcast, low memory).
 // Both stubs/AndroidHost and the tests start the app through this class, so they read what the app showed here.
 using System;
 using System.Collections.Generic;
@@ -43,6 +45,20 @@ namespace Android.StandIn
         public static List<(Activity Activity, string[] Permissions, int RequestCode)> PermissionRequests { get; } = new List<(Activity, string[], int)>();
         public static HashSet<string> GrantedPermissions { get; } = new HashSet<string>();
         public static List<Intent> StartedActivities { get; } = new List<Intent>();
+        public static List<Intent> StartedServices { get; } = new List<Intent>();
+        /// <summary>The file the media player is playing; null when nothing plays.</summary>
+        public static string PlayingAudio { get; set; }
+        /// <summary>Whether the soft keyboard is shown (the user tapped into a text field).</summary>
+        public static bool KeyboardShown { get; set; }
+
+        /// <summary>The network the device is on: its access, its connection types and the mobile network type.</summary>
+        public static Xamarin.Essentials.NetworkAccess NetworkAccess { get; set; } = Xamarin.Essentials.NetworkAccess.Internet;
+        public static List<Xamarin.Essentials.ConnectionProfile> ConnectionProfiles { get; } = new List<Xamarin.Essentials.ConnectionProfile> { Xamarin.Essentials.ConnectionProfile.WiFi };
+        public static Android.Telephony.NetworkType MobileNetworkType { get; set; } = Android.Telephony.NetworkType.Lte;
+
+        /// <summary>The display's density (3 = xxhdpi, as Forms' device info says) and the user's font scale.</summary>
+        public static float Density { get; set; } = 3;
+        public static float FontScale { get; set; } = 1;
 
         /// <summary>The device's API level and release; Android 10 (API 29) like Debian's framework-res.</summary>
         public static OS.BuildVersionCodes SdkInt { get; set; } = OS.BuildVersionCodes.Q;
@@ -84,6 +100,8 @@ namespace Android.StandIn
         }
         /// <summary>The folder the app was installed from (its assembly, AndroidManifest.xml, res/ and assets/).</summary>
         public static string InstallDirectory { get; private set; }
+        /// <summary>The app's packaged assets (assets/ of the installed app); a test may package others.</summary>
+        public static string AssetsDirectory { get; set; }
         public static Assembly AppAssembly { get; private set; }
         public static Android.App.Application Application { get; private set; }
 
@@ -158,12 +176,22 @@ namespace Android.StandIn
             PermissionRequests.Clear();
             GrantedPermissions.Clear();
             StartedActivities.Clear();
+            StartedServices.Clear();
+            PlayingAudio = null;
+            KeyboardShown = false;
+            NetworkAccess = Xamarin.Essentials.NetworkAccess.Internet;
+            ConnectionProfiles.Clear();
+            ConnectionProfiles.Add(Xamarin.Essentials.ConnectionProfile.WiFi);
+            MobileNetworkType = Android.Telephony.NetworkType.Lte;
+            FontScale = 1;
+            ActivityThread.Reset();
             ProviderAuthorities.Clear();
             lock (systemServices) { systemServices.Clear(); }
             lock (queue) { queue.Clear(); }
 
             AppAssembly = app;
             InstallDirectory = Path.GetDirectoryName(app.Location);
+            AssetsDirectory = Path.Combine(InstallDirectory, "assets");
             var manifest = XDocument.Load(Path.Combine(InstallDirectory, "AndroidManifest.xml"));
             PackageName = (string)manifest.Root.Attribute("package");
             foreach (var provider in manifest.Descendants("provider"))
@@ -198,6 +226,7 @@ namespace Android.StandIn
             activity.OnCreate(null);
             activity.OnStart();
             activity.OnResume();
+            ActivityThread.Resumed(activity);
             RunPending();
             return activity;
         }
@@ -264,6 +293,23 @@ namespace Android.StandIn
                 }
             }
             RunPending();
+        }
+
+        /// <summary>
+        /// Starts the app's service the intent names, if it is one the app declares ([Service]): a new instance
+        /// handles the intent on the main looper. Null, as on Android, for a service the app does not have.
+        /// </summary>
+        internal static ComponentName StartService(Context context, Intent intent)
+        {
+            var type = intent.Component?.Type;
+            if (type == null || !typeof(IntentService).IsAssignableFrom(type) || type.GetCustomAttribute<ServiceAttribute>() == null)
+            {
+                return null;
+            }
+            StartedServices.Add(intent);
+            var service = (IntentService)Activator.CreateInstance(type);
+            Post(() => service.OnHandleIntent(intent));
+            return new ComponentName(PackageName, type.FullName);
         }
 
         internal static void RequestPermissions(Activity activity, string[] permissions, int requestCode)

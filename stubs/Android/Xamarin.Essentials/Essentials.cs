@@ -1,6 +1,6 @@
 // Stand-in for the Android members of Xamarin.Essentials that the app calls (its served netstandard build throws
-// for them): Platform.Init and OnRequestPermissionsResult, DeviceInfo.Version, FileSystem's folders and
-// TextToSpeech.SpeakAsync, which the stand-in OS shows as speech.
+// for them): Platform.Init and OnRequestPermissionsResult, DeviceInfo.Version, FileSystem's folders,
+// TextToSpeech.SpeakAsync, which the stand-in OS shows as speech, and Connectivity (the stand-in OS's network).
 using System;
 using System.Threading;
 using System.Threading.Tasks;
@@ -46,5 +46,30 @@ namespace Xamarin.Essentials
             AndroidOS.Show("speech", text);
             return Task.CompletedTask;
         }
+    }
+
+    public enum NetworkAccess
+    {
+        Unknown = 0,
+        None = 1,
+        Local = 2,
+        ConstrainedInternet = 3,
+        Internet = 4
+    }
+
+    public enum ConnectionProfile
+    {
+        Unknown = 0,
+        Bluetooth = 1,
+        Cellular = 2,
+        Ethernet = 3,
+        WiFi = 4
+    }
+
+    public static class Connectivity
+    {
+        public static NetworkAccess NetworkAccess => AndroidOS.NetworkAccess;
+
+        public static System.Collections.Generic.IEnumerable<ConnectionProfile> ConnectionProfiles => AndroidOS.ConnectionProfiles.ToArray();
     }
 }

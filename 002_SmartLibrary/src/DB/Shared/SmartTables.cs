@@ -4,8 +4,7 @@ using SQLite;
 using NodaTime;
 using NodaTime.TimeZones;
 using SmartLibrary.Enums;
-using SmartLibrary.EncryptDecrypt;
-using SmartLibrary.Firmware.GlobalFw;
+using static SmartLibrary.Firmware.GlobalFw;
 using SmartLibrary.DB.Shared.Base;
 using SQLiteNetExtensions.Attributes;
 

@@ -19,7 +19,7 @@ namespace SmartLibrary.SmartProducts.D5V2
                 return null;
 
             if (version < new Version(2, 0))
-                return typeof(ConfigV1_0.AutoGen);
+                return typeof(D5.ConfigV5_0.AutoGen);
             
             if (version < new Version(3, 0))
                 return typeof(ConfigV2_0.AutoGen);

@@ -1,6 +1,6 @@
 using SmartLibrary.DB.Shared.Base;
 using SmartLibrary.Enums;
-using SmartLibrary.Firmware.GlobalFw;
+using static SmartLibrary.Firmware.GlobalFw;
 using SQLite;
 using SQLiteNetExtensions.Attributes;
 using System.Collections.Generic;

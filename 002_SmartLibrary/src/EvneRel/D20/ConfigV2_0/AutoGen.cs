@@ -1,5 +1,5 @@
-using SmartLibrary.EvneRel.D20.ConfigV2_0.BLE;
-using SmartLibrary.EvneRel.D20.ConfigV2_0.FirmwareFiles;
+using SmartLibrary.SmartProducts.D20.ConfigV2_0.BLE;
+using SmartLibrary.SmartProducts.D20.ConfigV2_0.FirmwareFiles;
 using SmartLibrary.Enums;
 using SmartLibrary.Firmware;
 using System;
@@ -8,11 +8,11 @@ using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using SmartLibrary.EvneRel.D5.ConfigV5_0.Firmware;
+using SmartLibrary.SmartProducts.D5.ConfigV5_0.Firmware;
 
-namespace SmartLibrary.EvneRel.D20.ConfigV2_0
+namespace SmartLibrary.SmartProducts.D20.ConfigV2_0
 {
-    public class AutoGen : SmartLibrary.EvneRel.D5.ConfigV6_0.AutoGen
+    public class AutoGen : SmartLibrary.SmartProducts.D5.ConfigV6_0.AutoGen
     {
         const string StartLongStars = "/* ****************************************************************************************************\n";
         const string EndLongStars = " *****************************************************************************************************/\n";
@@ -274,9 +274,9 @@ namespace SmartLibrary.EvneRel.D20.ConfigV2_0
             
             // One buffer per Block. Each Block value is used as an index, so Block must be a
             // contiguous range starting at 0 and ending at lastBlock.
-            string[] filesStruct = new string[(int)Block.lastBlock];
-            string[] filesLog = new string[(int)Block.lastBlock];
-            string[] filesUintLog = new string[(int)Block.lastBlock];
+            string[] filesStruct = new string[(int)Block.Max];
+            string[] filesLog = new string[(int)Block.Max];
+            string[] filesUintLog = new string[(int)Block.Max];
 			
             string filesF = "/**\n * @brief All files on system\n  */\ntypedef enum\n{\n";
             string filesF1 = string.Empty;
@@ -289,7 +289,7 @@ namespace SmartLibrary.EvneRel.D20.ConfigV2_0
 
             // Removes the per-block headers from a previous run. They are written again only on
             // full success.
-            for (Block id = Block.sysFile; id < Block.lastBlock; id++)
+            for (Block id = Block.sysFile; id < Block.Max; id++)
             {
 				id.ToString();
                 filesLog[(int)id] = "/* ****************************************************************************************************\n * START AUTOGEN\n * " + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToShortTimeString() + "\n *****************************************************************************************************/\n";
@@ -872,7 +872,7 @@ namespace SmartLibrary.EvneRel.D20.ConfigV2_0
                 filesAEL += "  APPIPPMM_F_" + file.Key + " = 0x" + Address.ToString("X") + "u,\n";
                 // The address computed here must match the logical address recorded in BLEObjects.
                 // Differences are listed in filesL, which blocks the header output.
-                if (bleObjects.LogicalAddresses[file.Value.logAddress] != Address)
+                if (!bleObjects.LogicalAddresses.TryGetValue(file.Value.logAddress, out var bleAddress) || bleAddress != Address)
                 {
                     filesL += file.Key + "  0x" + Address.ToString("X") + "\n";
                 }
@@ -942,7 +942,7 @@ namespace SmartLibrary.EvneRel.D20.ConfigV2_0
             }
             else
             {
-                for (Block id = Block.sysFile; id < Block.lastBlock; id++)
+                for (Block id = Block.sysFile; id < Block.Max; id++)
                 {
                     string enumName = id.ToString();
 

@@ -1,6 +1,6 @@
 using System;
 
-namespace SmartLibrary.EvneRel.D5V2.ConfigV2_0
+namespace SmartLibrary.SmartProducts.D5V2.ConfigV2_0
 {
     public partial class Config : Files
     {

@@ -1,4 +1,4 @@
-namespace SmartLibrary.EvneRel.SDO.ConfigV1_0
+namespace SmartLibrary.SmartProducts.SDO.ConfigV1_0
 {
     /// <summary>
     /// Has no members; constructing it sets no state.

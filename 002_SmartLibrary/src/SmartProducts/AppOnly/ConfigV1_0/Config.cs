@@ -2,7 +2,6 @@ using SmartLibrary.DB;
 using SmartLibrary.Enums;
 using SmartLibrary.SmartProducts.AppOnly.ConfigV1_0.DB;
 using System.Collections.Generic;
-using static SmartLibrary.SmartProduct;
 
 namespace SmartLibrary.SmartProducts.AppOnly.ConfigV1_0
 {

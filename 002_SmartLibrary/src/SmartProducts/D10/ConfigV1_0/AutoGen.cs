@@ -1,5 +1,4 @@
 using SmartLibrary.Enums;
-using SmartLibrary.Files;
 using SmartLibrary.Firmware;
 using System;
 using System.Collections.Generic;

@@ -3,11 +3,9 @@ using System.Collections.Generic;
 using System.Reflection;
 using SmartLibrary.Firmware;
 using Enums = SmartLibrary.Enums;
-using Files;
 using SmartLibrary.Enums;
 using SmartLibrary.SmartProducts.D10.ConfigV2_0.FirmwareFiles;
 using System.Linq;
-using SmartLibrary.SmartProducts.D10.ConfigV2_0.FirmwareFiles.Clock;
 using System.IO;
 using System.ComponentModel;
 using SmartLibrary.SmartProducts.D5.ConfigV5_0.Firmware;
@@ -903,9 +901,9 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0
 
                 APPIPPMM_LOGADDR += "  APPIPPMM_F_" + file.Key + " = 0x" + logAddress.ToString("X") + "u,\n";
                 // The address computed here must equal the BLE side's logical address table entry
-                // for this file. A difference goes into the file error report, which stops
+                // for this file. A difference (or no entry) goes into the file error report, which stops
                 // generation.
-                if (bleObjectType.LogicalAddresses[file.Value.logAddress] != logAddress)
+                if (!bleObjectType.LogicalAddresses.TryGetValue(file.Value.logAddress, out var bleAddress) || bleAddress != logAddress)
                 {
                     fileErrors += file.Key + "  0x" + logAddress.ToString("X") + "\n";
                 }

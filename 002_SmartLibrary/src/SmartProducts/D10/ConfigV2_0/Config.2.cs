@@ -15,7 +15,7 @@ using SQLite;
 #endif
 namespace SmartLibrary.SmartProducts.D10.ConfigV2_0
 {
-    public class Config : SmartLibrary.SmartProducts.D5V2.ConfigV2_0.Config
+    public partial class Config : SmartLibrary.SmartProducts.D5V2.ConfigV2_0.Config
     {
         private struct SpecialDay
         {

@@ -1,18 +1,15 @@
-using Files;
 using Newtonsoft.Json;
 using SmartLibrary.Enums;
 using System.Collections.Generic;
 using System.Linq.Expressions;
 using static SmartLibrary.Firmware.GlobalFw;
-using static SmartLibrary.SmartProducts.Device;
-using static SmartLibrary.SmartProducts.Device.FileInfo;
 
 namespace SmartLibrary.SmartProducts.D10.ConfigV2_0 {
     /// <summary>
     /// Configuration layout for the D10 at config version 2.0. It reuses the D5V2 ConfigV2_0
     /// construction and overrides only the file table and the two limits derived from it.
     /// </summary>
-    public class Config : D5V2.ConfigV2_0.Config {
+    public partial class Config : D5V2.ConfigV2_0.Config {
 
         /// <summary>
         /// All arguments are passed unchanged to the D5V2 base constructor; this class adds no
@@ -29,7 +26,7 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0 {
         /// </summary>
         public override IDictionary<SmartFiles, Files.FileInfo> GetDictionary() {
             // Entries 0 to 25 use the seven-argument FileInfo constructor. Entries 26 to 49 are
-            // FileProcessSimple files and use the longer constructor, which adds a true flag and a
+            // MACHINE files and use the longer constructor, which adds a true flag and a
             // process name before CrcHeaderSize. Keep that argument order when adding an entry of
             // either kind. The process name does not always match the file name. For example,
             // entry 29 is stored as "appEventSplit.bin" but named "appEventSplitAction", and
@@ -42,7 +39,7 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0 {
                     new Files.FileInfo(
                         0,
                         FwType.APPCONFIG_DEVICE,
-                        SYSFILE_TYPE.ConfigMem,
+                        SYSFILE_TYPE.CONFIG,
                         1,
                         LogicalAddresses.FILE_APPCONFIG_DEVICE,
                         "appConfigDevice.bin",
@@ -53,7 +50,7 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0 {
                     new Files.FileInfo(
                         1,
                         FwType.APPPOWER_CONFIG,
-                        SYSFILE_TYPE.ConfigMem,
+                        SYSFILE_TYPE.CONFIG,
                         1,
                         LogicalAddresses.FILE_APPPOWER_CONFIG,
                         "appPowerConfig.bin",
@@ -64,7 +61,7 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0 {
                     new Files.FileInfo(
                         2,
                         FwType.INFRALOG_CONFIG,
-                        SYSFILE_TYPE.ConfigMem,
+                        SYSFILE_TYPE.CONFIG,
                         1,
                         LogicalAddresses.FILE_INFRALOG_CONFIG,
                         "infraLogConfig.bin",
@@ -75,7 +72,7 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0 {
                     new Files.FileInfo(
                         3,
                         FwType.APPGATE_AUTO_CONFIG,
-                        SYSFILE_TYPE.ConfigMem,
+                        SYSFILE_TYPE.CONFIG,
                         1,
                         LogicalAddresses.FILE_APPGATE_AUTO_CONFIG,
                         "appGateAutoConfig.bin",
@@ -86,7 +83,7 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0 {
                     new Files.FileInfo(
                         4,
                         FwType.APPGATE_CONFIG,
-                        SYSFILE_TYPE.ConfigMem,
+                        SYSFILE_TYPE.CONFIG,
                         1,
                         LogicalAddresses.FILE_APPGATE_CONFIG,
                         "appGateConfig.bin",
@@ -97,7 +94,7 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0 {
                     new Files.FileInfo(
                         5,
                         FwType.APPXMR_CONFIG,
-                        SYSFILE_TYPE.ConfigMem,
+                        SYSFILE_TYPE.CONFIG,
                         1,
                         LogicalAddresses.FILE_APPXMR_CONFIG,
                         "appXmrConfig.bin",
@@ -108,7 +105,7 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0 {
                     new Files.FileInfo(
                         6,
                         FwType.GALTELIO_DST,
-                        SYSFILE_TYPE.File,
+                        SYSFILE_TYPE.NORMAL,
                         5,
                         LogicalAddresses.FILE_GALTELIO_DST,
                         "galteLioDst.bin",
@@ -119,7 +116,7 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0 {
                     new Files.FileInfo(
                         7,
                         FwType.GALTELIO_SPECIAL_DAYS_CONFIG,
-                        SYSFILE_TYPE.File,
+                        SYSFILE_TYPE.NORMAL,
                         10,
                         LogicalAddresses.FILE_GALTELIO_SPECIAL_DAYS_CONFIG,
                         "galteLioSpecialDays.bin",
@@ -130,7 +127,7 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0 {
                     new Files.FileInfo(
                         8,
                         FwType.GALTELIO_WINDOW,
-                        SYSFILE_TYPE.File,
+                        SYSFILE_TYPE.NORMAL,
                         101,
                         LogicalAddresses.FILE_GALTELIO_WINDOW,
                         "galteLioTimeWindow.bin",
@@ -141,7 +138,7 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0 {
                     new Files.FileInfo(
                         9,
                         FwType.GALTELIO_SCHEDULE,
-                        SYSFILE_TYPE.File,
+                        SYSFILE_TYPE.NORMAL,
                         20,
                         LogicalAddresses.FILE_GALTELIO_SCHEDULE,
                         "galteLioSchedule.bin",
@@ -152,7 +149,7 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0 {
                     new Files.FileInfo(
                         10,
                         FwType.APPPHONE_ADMIN,
-                        SYSFILE_TYPE.File,
+                        SYSFILE_TYPE.NORMAL,
                         10,
                         LogicalAddresses.FILE_APPPHONE_ADMIN,
                         "appPhoneAdmin.bin",
@@ -163,7 +160,7 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0 {
                     new Files.FileInfo(
                         11,
                         FwType.APPREMOTE_CONFIG,
-                        SYSFILE_TYPE.ConfigMem,
+                        SYSFILE_TYPE.CONFIG,
                         1,
                         LogicalAddresses.FILE_APPREMOTE_CONFIG,
                         "appRemoteConfig.bin",
@@ -174,7 +171,7 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0 {
                     new Files.FileInfo(
                         12,
                         FwType.APPREMOTE_TEMPLATE,
-                        SYSFILE_TYPE.File,
+                        SYSFILE_TYPE.NORMAL,
                         100,
                         LogicalAddresses.FILE_APPREMOTE_TEMPLATE,
                         "appRemoteTemplate.bin",
@@ -185,7 +182,7 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0 {
                     new Files.FileInfo(
                         13,
                         FwType.APPREMOTE_BUTTON_CONFIG,
-                        SYSFILE_TYPE.File,
+                        SYSFILE_TYPE.NORMAL,
                         400,
                         LogicalAddresses.FILE_APPREMOTE_BUTTON_CONFIG,
                         "appRemoteButtonConfig.bin",
@@ -196,7 +193,7 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0 {
                     new Files.FileInfo(
                         14,
                         FwType.APPREMOTE_SERIAL,
-                        SYSFILE_TYPE.File,
+                        SYSFILE_TYPE.NORMAL,
                         1506,
                         LogicalAddresses.FILE_APPREMOTE_SERIAL,
                         "appRemoteSerial.bin",
@@ -207,7 +204,7 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0 {
                     new Files.FileInfo(
                         15,
                         FwType.APPREMOTE_REMOTE,
-                        SYSFILE_TYPE.File,
+                        SYSFILE_TYPE.NORMAL,
                         1500,
                         LogicalAddresses.FILE_APPREMOTE_REMOTE,
                         "appRemoteRemote.bin",
@@ -218,7 +215,7 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0 {
                     new Files.FileInfo(
                         16,
                         FwType.APPREMOTE_SMART_GUARD_AIR,
-                        SYSFILE_TYPE.File,
+                        SYSFILE_TYPE.NORMAL,
                         5,
                         LogicalAddresses.FILE_APPREMOTE_SMART_GUARD_AIR,
                         "appRemoteSmartGuardAir.bin",
@@ -229,7 +226,7 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0 {
                     new Files.FileInfo(
                         17,
                         FwType.APPPHONE_TEMPLATE,
-                        SYSFILE_TYPE.File,
+                        SYSFILE_TYPE.NORMAL,
                         100,
                         LogicalAddresses.FILE_APPPHONE_TEMPLATE,
                         "appPhoneTemplate.bin",
@@ -240,7 +237,7 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0 {
                     new Files.FileInfo(
                         18,
                         FwType.APPPHONE_USER_NUMBER,
-                        SYSFILE_TYPE.File,
+                        SYSFILE_TYPE.NORMAL,
                         1501,
                         LogicalAddresses.FILE_APPPHONE_USER_NUMBER,
                         "appPhoneUserNumber.bin",
@@ -251,7 +248,7 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0 {
                     new Files.FileInfo(
                         19,
                         FwType.APPPHONE_USER,
-                        SYSFILE_TYPE.File,
+                        SYSFILE_TYPE.NORMAL,
                         1500,
                         LogicalAddresses.FILE_APPPHONE_USER,
                         "appPhoneUser.bin",
@@ -262,7 +259,7 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0 {
                     new Files.FileInfo(
                         20,
                         FwType.APPIO_CONFIG,
-                        SYSFILE_TYPE.ConfigMem,
+                        SYSFILE_TYPE.CONFIG,
                         1,
                         LogicalAddresses.FILE_APPIO_CONFIG,
                         "appIoConfig.bin",
@@ -273,7 +270,7 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0 {
                     new Files.FileInfo(
                         21,
                         FwType.APPGATE_SUMMARY,
-                        SYSFILE_TYPE.ConfigMem,
+                        SYSFILE_TYPE.CONFIG,
                         1,
                         LogicalAddresses.FILE_APPGATE_SUMMARY,
                         "appGateSummary.bin",
@@ -284,7 +281,7 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0 {
                     new Files.FileInfo(
                         22,
                         FwType.APPBEAM_STATUS_TRIGGER,
-                        SYSFILE_TYPE.ConfigMem,
+                        SYSFILE_TYPE.CONFIG,
                         1,
                         LogicalAddresses.FILE_APPBEAM_STATUS_TRIGGER,
                         "appBeamStatusTrigger.bin",
@@ -295,7 +292,7 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0 {
                     new Files.FileInfo(
                         23,
                         FwType.APPGATE_STATUS_TRIGGER,
-                        SYSFILE_TYPE.ConfigMem,
+                        SYSFILE_TYPE.CONFIG,
                         1,
                         LogicalAddresses.FILE_APPGATE_STATUS_TRIGGER,
                         "appGateStatusTrigger.bin",
@@ -306,7 +303,7 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0 {
                     new Files.FileInfo(
                         24,
                         FwType.APPEVENT_TRIGGER_CONFIG,
-                        SYSFILE_TYPE.File,
+                        SYSFILE_TYPE.NORMAL,
                         100,
                         LogicalAddresses.FILE_APPEVENT_TRIGGER_CONFIG,
                         "appEventTriggerConfig.bin",
@@ -317,7 +314,7 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0 {
                     new Files.FileInfo(
                         25,
                         FwType.APPEVENT_MAP,
-                        SYSFILE_TYPE.File,
+                        SYSFILE_TYPE.NORMAL,
                         1300,
                         LogicalAddresses.FILE_APPEVENT_MAP,
                         "appEventMap.bin",
@@ -327,7 +324,7 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0 {
                     SmartFiles.APPTIME_TIMER_ACTION,
                     new Files.FileInfo(26,
                         FwType.APPTIME_TIMER_ACTION, 
-                        SYSFILE_TYPE.FileProcessSimple, 
+                        SYSFILE_TYPE.MACHINE, 
                         96,
                         LogicalAddresses.FILE_APPTIME_TIMER_ACTION, 
                         "appTimeTimerAction.bin", 
@@ -339,7 +336,7 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0 {
                     SmartFiles.APPTIME_CANCEL_TIMER,
                     new Files.FileInfo(27,
                         FwType.APPTIME_CANCEL_TIMER, 
-                        SYSFILE_TYPE.FileProcessSimple, 
+                        SYSFILE_TYPE.MACHINE, 
                         12,
                         LogicalAddresses.FILE_APPTIME_CANCEL_TIMER, 
                         "appTimeCancelTimer.bin",
@@ -351,7 +348,7 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0 {
                     SmartFiles.APPTIME_CONDITION,
                     new Files.FileInfo(28,
                         FwType.APPTIME_CONDITION, 
-                        SYSFILE_TYPE.FileProcessSimple, 
+                        SYSFILE_TYPE.MACHINE, 
                         10,
                         LogicalAddresses.FILE_APPTIME_CONDITION, 
                         "appTimeCondition.bin",
@@ -363,7 +360,7 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0 {
                     SmartFiles.APPEVENT_SPLIT_ACTION,
                     new Files.FileInfo(29,
                         FwType.APPEVENT_SPLIT_ACTION, 
-                        SYSFILE_TYPE.FileProcessSimple, 
+                        SYSFILE_TYPE.MACHINE, 
                         324,
                         LogicalAddresses.FILE_APPEVENT_SPLIT_ACTION, 
                         "appEventSplit.bin",
@@ -375,7 +372,7 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0 {
                     SmartFiles.APPCONFIG_ACTION,
                     new Files.FileInfo(30,
                         FwType.APPCONFIG_ACTION, 
-                        SYSFILE_TYPE.FileProcessSimple, 
+                        SYSFILE_TYPE.MACHINE, 
                         38,
                         LogicalAddresses.FILE_APPCONFIG_ACTION, 
                         "appConfigAction.bin", 
@@ -387,7 +384,7 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0 {
                     SmartFiles.INFRALOG_NOTIF_ACTION, 
                     new Files.FileInfo(31,
                         FwType.INFRALOG_NOTIF_ACTION, 
-                        SYSFILE_TYPE.FileProcessSimple, 
+                        SYSFILE_TYPE.MACHINE, 
                         10,
                         LogicalAddresses.FILE_INFRALOG_NOTIF_ACTION, 
                         "infraLogNotifAction.bin",
@@ -399,7 +396,7 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0 {
                     SmartFiles.INFRALOG_CLEAR_NOTIF,
                     new Files.FileInfo(32,
                         FwType.INFRALOG_CLEAR_NOTIF,
-                        SYSFILE_TYPE.FileProcessSimple,
+                        SYSFILE_TYPE.MACHINE,
                         10,
                         LogicalAddresses.FILE_INFRALOG_CLEAR_NOTIF, 
                         "infraLogClearNotif.bin", 
@@ -411,7 +408,7 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0 {
                     SmartFiles.APPGATE_STATUS_CONDITION, 
                     new Files.FileInfo(33,
                         FwType.APPGATE_STATUS_CONDITION, 
-                        SYSFILE_TYPE.FileProcessSimple,
+                        SYSFILE_TYPE.MACHINE,
                         77,
                         LogicalAddresses.FILE_APPGATE_STATUS_CONDITION, 
                         "appGateStatusCondition.bin",
@@ -423,7 +420,7 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0 {
                     SmartFiles.APPCONFIG_CONDITION, 
                     new Files.FileInfo(34,
                         FwType.APPCONFIG_CONDITION, 
-                        SYSFILE_TYPE.FileProcessSimple,
+                        SYSFILE_TYPE.MACHINE,
                         175,
                         LogicalAddresses.FILE_APPCONFIG_CONDITION, 
                         "appConfigCondition.bin",
@@ -435,7 +432,7 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0 {
                     SmartFiles.APPBEAM_CONDITION, 
                     new Files.FileInfo(35,
                         FwType.APPBEAM_CONDITION, 
-                        SYSFILE_TYPE.FileProcessSimple, 
+                        SYSFILE_TYPE.MACHINE, 
                         87,
                         LogicalAddresses.FILE_APPBEAM_CONDITION, 
                         "appBeamCondition.bin", 
@@ -447,7 +444,7 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0 {
                     SmartFiles.APPOUTPUT_ACTION, 
                     new Files.FileInfo(36,
                         FwType.APPOUTPUT_ACTION, 
-                        SYSFILE_TYPE.FileProcessSimple, 
+                        SYSFILE_TYPE.MACHINE, 
                         26,
                         LogicalAddresses.FILE_APPOUTPUT_ACTION, 
                         "appOutputAction.bin", 
@@ -459,7 +456,7 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0 {
                     SmartFiles.APPXMR_ARM_ACTION, 
                     new Files.FileInfo(37,
                         FwType.APPXMR_ARM_ACTION, 
-                        SYSFILE_TYPE.FileProcessSimple, 
+                        SYSFILE_TYPE.MACHINE, 
                         2,
                         LogicalAddresses.FILE_APPXMR_ARM_ACTION, 
                         "appXmrArmAction.bin", 
@@ -471,7 +468,7 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0 {
                     SmartFiles.APPIO_CONDITION, 
                     new Files.FileInfo(38,
                         FwType.APPIO_CONDITION, 
-                        SYSFILE_TYPE.FileProcessSimple, 
+                        SYSFILE_TYPE.MACHINE, 
                         6,
                         LogicalAddresses.FILE_APPIO_CONDITION, 
                         "appIoCondition.bin", 
@@ -483,7 +480,7 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0 {
                     SmartFiles.APPBUZZER_EVENT_ACTION, 
                     new Files.FileInfo(39,
                         FwType.APPBUZZER_EVENT_ACTION, 
-                        SYSFILE_TYPE.FileProcessSimple, 
+                        SYSFILE_TYPE.MACHINE, 
                         12,
                         LogicalAddresses.FILE_APPBUZZER_EVENT_ACTION, 
                         "appBuzzerEventAction.bin", 
@@ -495,7 +492,7 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0 {
                     SmartFiles.APPGATE_ACTION, 
                     new Files.FileInfo(40,
                         FwType.APPGATE_ACTION, 
-                        SYSFILE_TYPE.FileProcessSimple, 
+                        SYSFILE_TYPE.MACHINE, 
                         92,
                         LogicalAddresses.FILE_APPGATE_ACTION, 
                         "appGateAction.bin", 
@@ -507,7 +504,7 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0 {
                     SmartFiles.APPGATE_SET_DEPENDENT, 
                     new Files.FileInfo(41,
                         FwType.APPGATE_SET_DEPENDENT, 
-                        SYSFILE_TYPE.FileProcessSimple,
+                        SYSFILE_TYPE.MACHINE,
                         49,
                         LogicalAddresses.FILE_APPGATE_SET_DEPENDENT, 
                         "appGateSetDependent.bin", 
@@ -519,7 +516,7 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0 {
                     SmartFiles.APPBEAM_SET_DEPENDENT, 
                     new Files.FileInfo(42,
                         FwType.APPBEAM_SET_DEPENDENT, 
-                        SYSFILE_TYPE.FileProcessSimple,
+                        SYSFILE_TYPE.MACHINE,
                         19,
                         LogicalAddresses.FILE_APPBEAM_SET_DEPENDENT,
                         "appBeamSetDependent.bin", 
@@ -531,7 +528,7 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0 {
                     SmartFiles.APPPOWER_CONDITION, 
                     new Files.FileInfo(43,
                         FwType.APPPOWER_CONDITION, 
-                        SYSFILE_TYPE.FileProcessSimple,
+                        SYSFILE_TYPE.MACHINE,
                         48,
                         LogicalAddresses.FILE_APPPOWER_CONDITION, 
                         "appPowerCondition.bin", 
@@ -543,7 +540,7 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0 {
                     SmartFiles.APPPOWER_BATT_CONDITION, 
                     new Files.FileInfo(44,
                         FwType.APPPOWER_BATT_CONDITION, 
-                        SYSFILE_TYPE.FileProcessSimple,
+                        SYSFILE_TYPE.MACHINE,
                         48,
                         LogicalAddresses.FILE_APPPOWER_BATT_CONDITION, 
                         "appPowerBattCondition.bin", 
@@ -555,7 +552,7 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0 {
                     SmartFiles.APPGATE_POS_CONDITION, 
                     new Files.FileInfo(45,
                         FwType.APPGATE_POS_CONDITION,
-                        SYSFILE_TYPE.FileProcessSimple, 
+                        SYSFILE_TYPE.MACHINE, 
                         36,
                         LogicalAddresses.FILE_APPGATE_POS_CONDITION, 
                         "appGatePosCondition.bin", 
@@ -567,7 +564,7 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0 {
                     SmartFiles.APPPHONE_FEEDBACK_ACTION, 
                     new Files.FileInfo(46,
                         FwType.APPPHONE_FEEDBACK_ACTION, 
-                        SYSFILE_TYPE.FileProcessSimple, 
+                        SYSFILE_TYPE.MACHINE, 
                         29,
                         LogicalAddresses.FILE_APPPHONE_FEEDBACK_ACTION, 
                         "appPhoneFeedbackAction.bin", 
@@ -579,7 +576,7 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0 {
                     SmartFiles.INFRALOG_ACTION, 
                     new Files.FileInfo(47,
                         FwType.INFRALOG_ACTION, 
-                        SYSFILE_TYPE.FileProcessSimple, 
+                        SYSFILE_TYPE.MACHINE, 
                         25,
                         LogicalAddresses.FILE_INFRALOG_ACTION, 
                         "infraLogAction.bin", 
@@ -591,7 +588,7 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0 {
                     SmartFiles.APPINPUT_ARM_ACTION, 
                     new Files.FileInfo(48,
                         FwType.APPINPUT_ARM_ACTION, 
-                        SYSFILE_TYPE.FileProcessSimple, 
+                        SYSFILE_TYPE.MACHINE, 
                         12,
                         LogicalAddresses.FILE_APPINPUT_ARM_ACTION,
                         "appInputArmAction.bin", 
@@ -603,7 +600,7 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0 {
                     SmartFiles.APPPOWER_BATT_DEPENDENT, 
                     new Files.FileInfo(49,
                         FwType.APPPOWER_BATT_DEPENDENT, 
-                        SYSFILE_TYPE.FileProcessSimple, 
+                        SYSFILE_TYPE.MACHINE, 
                         19,
                         LogicalAddresses.FILE_APPPOWER_BATT_DEPENDENT, 
                         "appPowerBattDependent.bin", 

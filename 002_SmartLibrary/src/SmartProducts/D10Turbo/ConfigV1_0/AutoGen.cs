@@ -1,7 +1,4 @@
-using SmartLibrary.Database;
-using SmartLibrary.SmartProducts.D10Turbo.ConfigV1_0.BLE.FwEnums;
-using SmartLibrary.SmartProducts.D10Turbo.ConfigV1_0.BLE.FWStructs;
-using Files = SmartLibrary.SmartProducts.D10Turbo.ConfigV1_0.Firmware.Files;
+using Files = SmartLibrary.Files;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -10,9 +7,7 @@ using System.Reflection;
 using SmartLibrary.Enums;
 using SmartLibrary.Firmware;
 using SmartLibrary.SmartProducts.D5.ConfigV5_0.Firmware;
-using SmartLibrary.SmartProducts.D5.ConfigV5_0.Firmware.Display;
-using SmartLibrary.SmartProducts.D5.ConfigV5_0.Firmware.Log;
-using SmartLibrary.SmartProducts.D10Turbo.ConfigV1_0.FirmwareFiles;
+using FirmwareFiles = SmartLibrary.SmartProducts.D5.ConfigV5_0.FirmwareFiles;
 using Fw = SmartLibrary.SmartProducts.D5.ConfigV5_0.Firmware.Fw;
 
 namespace SmartLibrary.SmartProducts.D10Turbo.ConfigV1_0

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using SmartLibrary.Enums;
 using SmartLibrary.Firmware;
 using SmartLibrary.SmartProducts.D5V2.ConfigV2_0;
- using Files = SmartLibrary.SmartProducts.D5V2.ConfigV2_0.Files;
+ using Files = SmartLibrary.Files;
 
 namespace SmartLibrary.SmartProducts.D20.ConfigV2_0
 {
@@ -23,8 +23,8 @@ namespace SmartLibrary.SmartProducts.D20.ConfigV2_0
         /// <summary>
         /// Builds the full file table for this model. The first FileInfo argument is the slot, and
         /// the slots run 0 to 49 with no gaps and no repeats, so a new file has to take the next
-        /// free slot. SINGLE files always hold 1 entry. TABLE files hold the stated number of rows.
-        /// HANDLER files add a true flag and a handler name, and the handler name does not always
+        /// free slot. CONFIG files always hold 1 entry. NORMAL files hold the stated number of rows.
+        /// MACHINE files add a true flag and a handler name, and the handler name does not always
         /// match the file name, for example slot 31 uses "infraLogProcessNotifAction".
         /// </summary>
         public override IDictionary<SmartFiles, Files.FileInfo> GetDictionary()
@@ -35,256 +35,256 @@ namespace SmartLibrary.SmartProducts.D20.ConfigV2_0
             return new Dictionary<SmartFiles, Files.FileInfo>
             {
                 {
-                    SmartFiles.AppConfigDevice,
-                    new Files.FileInfo(0, FwType.APPCONFIG_DEVICE, GlobalFw.SYSFILE_TYPE.SINGLE, 1, LogicalAddresses.FILE_APPCONFIG_DEVICE,
+                    SmartFiles.APPCONFIG_DEVICE,
+                    new Files.FileInfo(0, FwType.APPCONFIG_DEVICE, GlobalFw.SYSFILE_TYPE.CONFIG, 1, LogicalAddresses.FILE_APPCONFIG_DEVICE,
                         "appConfigDevice.bin", CrcHeaderSize)
                 },
                 {
-                    SmartFiles.AppPowerConfig,
-                    new Files.FileInfo(1, FwType.APPPOWER_CONFIG, GlobalFw.SYSFILE_TYPE.SINGLE, 1, LogicalAddresses.FILE_APPPOWER_CONFIG,
+                    SmartFiles.APPPOWER_CONFIG,
+                    new Files.FileInfo(1, FwType.APPPOWER_CONFIG, GlobalFw.SYSFILE_TYPE.CONFIG, 1, LogicalAddresses.FILE_APPPOWER_CONFIG,
                         "appPowerConfig.bin", CrcHeaderSize)
                 },
                 {
-                    SmartFiles.InfraLogConfig,
-                    new Files.FileInfo(2, FwType.INFRALOG_CONFIG, GlobalFw.SYSFILE_TYPE.SINGLE, 1, LogicalAddresses.FILE_INFRALOG_CONFIG,
+                    SmartFiles.INFRALOG_CONFIG,
+                    new Files.FileInfo(2, FwType.INFRALOG_CONFIG, GlobalFw.SYSFILE_TYPE.CONFIG, 1, LogicalAddresses.FILE_INFRALOG_CONFIG,
                         "infraLogConfig.bin", CrcHeaderSize)
                 },
                 {
-                    SmartFiles.AppGateAutoConfig,
-                    new Files.FileInfo(3, FwType.APPGATE_AUTO_CONFIG, GlobalFw.SYSFILE_TYPE.SINGLE, 1, LogicalAddresses.FILE_APPGATE_AUTO_CONFIG,
+                    SmartFiles.APPGATE_AUTO_CONFIG,
+                    new Files.FileInfo(3, FwType.APPGATE_AUTO_CONFIG, GlobalFw.SYSFILE_TYPE.CONFIG, 1, LogicalAddresses.FILE_APPGATE_AUTO_CONFIG,
                         "appGateAutoConfig.bin", CrcHeaderSize)
                 },
                 {
-                    SmartFiles.AppGateConfig,
-                    new Files.FileInfo(4, FwType.APPGATE_CONFIG, GlobalFw.SYSFILE_TYPE.SINGLE, 1, LogicalAddresses.FILE_APPGATE_CONFIG,
+                    SmartFiles.APPGATE_CONFIG,
+                    new Files.FileInfo(4, FwType.APPGATE_CONFIG, GlobalFw.SYSFILE_TYPE.CONFIG, 1, LogicalAddresses.FILE_APPGATE_CONFIG,
                         "appGateConfig.bin", CrcHeaderSize)
                 },
                 {
-                    SmartFiles.AppXmrConfig,
-                    new Files.FileInfo(5, FwType.APPXMR_CONFIG, GlobalFw.SYSFILE_TYPE.SINGLE, 1, LogicalAddresses.FILE_APPXMR_CONFIG,
+                    SmartFiles.APPXMR_CONFIG,
+                    new Files.FileInfo(5, FwType.APPXMR_CONFIG, GlobalFw.SYSFILE_TYPE.CONFIG, 1, LogicalAddresses.FILE_APPXMR_CONFIG,
                         "appXmrConfig.bin", CrcHeaderSize)
                 },
                 {
-                    SmartFiles.GalteLioDst,
-                    new Files.FileInfo(6, FwType.GALTELIO_DST, GlobalFw.SYSFILE_TYPE.TABLE, 5, LogicalAddresses.FILE_GALTELIO_DST,
+                    SmartFiles.GALTELIO_DST,
+                    new Files.FileInfo(6, FwType.GALTELIO_DST, GlobalFw.SYSFILE_TYPE.NORMAL, 5, LogicalAddresses.FILE_GALTELIO_DST,
                         "galteLioDst.bin", CrcHeaderSize)
                 },
                 {
-                    SmartFiles.GalteLioSpecialDaysConfig,
-                    new Files.FileInfo(7, FwType.GALTELIO_SPECIAL_DAYS_CONFIG, GlobalFw.SYSFILE_TYPE.TABLE, 10,
+                    SmartFiles.GALTELIO_SPECIAL_DAYS_CONFIG,
+                    new Files.FileInfo(7, FwType.GALTELIO_SPECIAL_DAYS_CONFIG, GlobalFw.SYSFILE_TYPE.NORMAL, 10,
                         LogicalAddresses.FILE_GALTELIO_SPECIAL_DAYS_CONFIG, "galteLioSpecialDays.bin", CrcHeaderSize)
                 },
                 {
-                    SmartFiles.GalteLioWindow,
-                    new Files.FileInfo(8, FwType.GALTELIO_WINDOW, GlobalFw.SYSFILE_TYPE.TABLE, 101, LogicalAddresses.FILE_GALTELIO_WINDOW,
+                    SmartFiles.GALTELIO_WINDOW,
+                    new Files.FileInfo(8, FwType.GALTELIO_WINDOW, GlobalFw.SYSFILE_TYPE.NORMAL, 101, LogicalAddresses.FILE_GALTELIO_WINDOW,
                         "galteLioTimeWindow.bin", CrcHeaderSize)
                 },
                 {
-                    SmartFiles.GalteLioSchedule,
-                    new Files.FileInfo(9, FwType.GALTELIO_SCHEDULE, GlobalFw.SYSFILE_TYPE.TABLE, 20, LogicalAddresses.FILE_GALTELIO_SCHEDULE,
+                    SmartFiles.GALTELIO_SCHEDULE,
+                    new Files.FileInfo(9, FwType.GALTELIO_SCHEDULE, GlobalFw.SYSFILE_TYPE.NORMAL, 20, LogicalAddresses.FILE_GALTELIO_SCHEDULE,
                         "galteLioSchedule.bin", CrcHeaderSize)
                 },
                 {
-                    SmartFiles.AppPhoneAdmin,
-                    new Files.FileInfo(10, FwType.APPPHONE_ADMIN, GlobalFw.SYSFILE_TYPE.TABLE, 10, LogicalAddresses.FILE_APPPHONE_ADMIN,
+                    SmartFiles.APPPHONE_ADMIN,
+                    new Files.FileInfo(10, FwType.APPPHONE_ADMIN, GlobalFw.SYSFILE_TYPE.NORMAL, 10, LogicalAddresses.FILE_APPPHONE_ADMIN,
                         "appPhoneAdmin.bin", CrcHeaderSize)
                 },
                 {
-                    SmartFiles.AppRemoteConfig,
-                    new Files.FileInfo(11, FwType.APPREMOTE_CONFIG, GlobalFw.SYSFILE_TYPE.SINGLE, 1, LogicalAddresses.FILE_APPREMOTE_CONFIG,
+                    SmartFiles.APPREMOTE_CONFIG,
+                    new Files.FileInfo(11, FwType.APPREMOTE_CONFIG, GlobalFw.SYSFILE_TYPE.CONFIG, 1, LogicalAddresses.FILE_APPREMOTE_CONFIG,
                         "appRemoteConfig.bin", CrcHeaderSize)
                 },
                 {
-                    SmartFiles.AppRemoteTemplate,
-                    new Files.FileInfo(12, FwType.APPREMOTE_TEMPLATE, GlobalFw.SYSFILE_TYPE.TABLE, 100, LogicalAddresses.FILE_APPREMOTE_TEMPLATE,
+                    SmartFiles.APPREMOTE_TEMPLATE,
+                    new Files.FileInfo(12, FwType.APPREMOTE_TEMPLATE, GlobalFw.SYSFILE_TYPE.NORMAL, 100, LogicalAddresses.FILE_APPREMOTE_TEMPLATE,
                         "appRemoteTemplate.bin", CrcHeaderSize)
                 },
                 {
-                    SmartFiles.AppRemoteButtonConfig,
-                    new Files.FileInfo(13, FwType.APPREMOTE_BUTTON_CONFIG, GlobalFw.SYSFILE_TYPE.TABLE, 400,
+                    SmartFiles.APPREMOTE_BUTTON_CONFIG,
+                    new Files.FileInfo(13, FwType.APPREMOTE_BUTTON_CONFIG, GlobalFw.SYSFILE_TYPE.NORMAL, 400,
                         LogicalAddresses.FILE_APPREMOTE_BUTTON_CONFIG, "appRemoteButtonConfig.bin", CrcHeaderSize)
                 },
                 {
-                    SmartFiles.AppRemoteSerial,
-                    new Files.FileInfo(14, FwType.APPREMOTE_SERIAL, GlobalFw.SYSFILE_TYPE.TABLE, 1506, LogicalAddresses.FILE_APPREMOTE_SERIAL,
+                    SmartFiles.APPREMOTE_SERIAL,
+                    new Files.FileInfo(14, FwType.APPREMOTE_SERIAL, GlobalFw.SYSFILE_TYPE.NORMAL, 1506, LogicalAddresses.FILE_APPREMOTE_SERIAL,
                         "appRemoteSerial.bin", CrcHeaderSize)
                 },
                 {
-                    SmartFiles.AppRemoteRemote,
-                    new Files.FileInfo(15, FwType.APPREMOTE_REMOTE, GlobalFw.SYSFILE_TYPE.TABLE, 1500, LogicalAddresses.FILE_APPREMOTE_REMOTE,
+                    SmartFiles.APPREMOTE_REMOTE,
+                    new Files.FileInfo(15, FwType.APPREMOTE_REMOTE, GlobalFw.SYSFILE_TYPE.NORMAL, 1500, LogicalAddresses.FILE_APPREMOTE_REMOTE,
                         "appRemoteRemote.bin", CrcHeaderSize)
                 },
                 {
-                    SmartFiles.AppRemoteSmartGuardAir,
-                    new Files.FileInfo(16, FwType.APPREMOTE_SMART_GUARD_AIR, GlobalFw.SYSFILE_TYPE.TABLE, 5,
+                    SmartFiles.APPREMOTE_SMART_GUARD_AIR,
+                    new Files.FileInfo(16, FwType.APPREMOTE_SMART_GUARD_AIR, GlobalFw.SYSFILE_TYPE.NORMAL, 5,
                         LogicalAddresses.FILE_APPREMOTE_SMART_GUARD_AIR, "appRemoteSmartGuardAir.bin", CrcHeaderSize)
                 },
                 {
-                    SmartFiles.AppPhoneTemplate,
-                    new Files.FileInfo(17, FwType.APPPHONE_TEMPLATE, GlobalFw.SYSFILE_TYPE.TABLE, 100, LogicalAddresses.FILE_APPPHONE_TEMPLATE,
+                    SmartFiles.APPPHONE_TEMPLATE,
+                    new Files.FileInfo(17, FwType.APPPHONE_TEMPLATE, GlobalFw.SYSFILE_TYPE.NORMAL, 100, LogicalAddresses.FILE_APPPHONE_TEMPLATE,
                         "appPhoneTemplate.bin", CrcHeaderSize)
                 },
                 {
-                    SmartFiles.AppPhoneUserNumber,
-                    new Files.FileInfo(18, FwType.APPPHONE_USER_NUMBER, GlobalFw.SYSFILE_TYPE.TABLE, 1501,
+                    SmartFiles.APPPHONE_USER_NUMBER,
+                    new Files.FileInfo(18, FwType.APPPHONE_USER_NUMBER, GlobalFw.SYSFILE_TYPE.NORMAL, 1501,
                         LogicalAddresses.FILE_APPPHONE_USER_NUMBER, "appPhoneUserNumber.bin", CrcHeaderSize)
                 },
                 {
-                    SmartFiles.AppPhoneUser,
-                    new Files.FileInfo(19, FwType.APPPHONE_USER, GlobalFw.SYSFILE_TYPE.TABLE, 1500, LogicalAddresses.FILE_APPPHONE_USER,
+                    SmartFiles.APPPHONE_USER,
+                    new Files.FileInfo(19, FwType.APPPHONE_USER, GlobalFw.SYSFILE_TYPE.NORMAL, 1500, LogicalAddresses.FILE_APPPHONE_USER,
                         "appPhoneUser.bin", CrcHeaderSize)
                 },
                 {
-                    SmartFiles.AppIoConfig,
-                    new Files.FileInfo(20, FwType.APPIO_CONFIG, GlobalFw.SYSFILE_TYPE.SINGLE, 1, LogicalAddresses.FILE_APPIO_CONFIG,
+                    SmartFiles.APPIO_CONFIG,
+                    new Files.FileInfo(20, FwType.APPIO_CONFIG, GlobalFw.SYSFILE_TYPE.CONFIG, 1, LogicalAddresses.FILE_APPIO_CONFIG,
                         "appIoConfig.bin", CrcHeaderSize)
                 },
                 {
-                    SmartFiles.AppGateSummary,
-                    new Files.FileInfo(21, FwType.APPGATE_SUMMARY, GlobalFw.SYSFILE_TYPE.SINGLE, 1, LogicalAddresses.FILE_APPGATE_SUMMARY,
+                    SmartFiles.APPGATE_SUMMARY,
+                    new Files.FileInfo(21, FwType.APPGATE_SUMMARY, GlobalFw.SYSFILE_TYPE.CONFIG, 1, LogicalAddresses.FILE_APPGATE_SUMMARY,
                         "appGateSummary.bin", CrcHeaderSize)
                 },
                 {
-                    SmartFiles.AppBeamStatusTrigger,
-                    new Files.FileInfo(22, FwType.APPBEAM_STATUS_TRIGGER, GlobalFw.SYSFILE_TYPE.SINGLE, 1,
+                    SmartFiles.APPBEAM_STATUS_TRIGGER,
+                    new Files.FileInfo(22, FwType.APPBEAM_STATUS_TRIGGER, GlobalFw.SYSFILE_TYPE.CONFIG, 1,
                         LogicalAddresses.FILE_APPBEAM_STATUS_TRIGGER, "appBeamStatusTrigger.bin", CrcHeaderSize)
                 },
                 {
-                    SmartFiles.AppGateStatusTrigger,
-                    new Files.FileInfo(23, FwType.APPGATE_STATUS_TRIGGER, GlobalFw.SYSFILE_TYPE.SINGLE, 1,
+                    SmartFiles.APPGATE_STATUS_TRIGGER,
+                    new Files.FileInfo(23, FwType.APPGATE_STATUS_TRIGGER, GlobalFw.SYSFILE_TYPE.CONFIG, 1,
                         LogicalAddresses.FILE_APPGATE_STATUS_TRIGGER, "appGateStatusTrigger.bin", CrcHeaderSize)
                 },
                 {
-                    SmartFiles.AppEventTriggerConfig,
-                    new Files.FileInfo(24, FwType.APPEVENT_TRIGGER_CONFIG, GlobalFw.SYSFILE_TYPE.TABLE, 100,
+                    SmartFiles.APPEVENT_TRIGGER_CONFIG,
+                    new Files.FileInfo(24, FwType.APPEVENT_TRIGGER_CONFIG, GlobalFw.SYSFILE_TYPE.NORMAL, 100,
                         LogicalAddresses.FILE_APPEVENT_TRIGGER_CONFIG, "appEventTriggerConfig.bin", CrcHeaderSize)
                 },
                 {
-                    SmartFiles.AppEventMap,
-                    new Files.FileInfo(25, FwType.APPEVENT_MAP, GlobalFw.SYSFILE_TYPE.TABLE, 1300, LogicalAddresses.FILE_APPEVENT_MAP,
+                    SmartFiles.APPEVENT_MAP,
+                    new Files.FileInfo(25, FwType.APPEVENT_MAP, GlobalFw.SYSFILE_TYPE.NORMAL, 1300, LogicalAddresses.FILE_APPEVENT_MAP,
                         "appEventMap.bin", CrcHeaderSize)
                 },
                 {
-                    SmartFiles.AppTimeTimerAction, new Files.FileInfo(26, FwType.APPTIME_TIMER_ACTION, GlobalFw.SYSFILE_TYPE.HANDLER, 96,
+                    SmartFiles.APPTIME_TIMER_ACTION, new Files.FileInfo(26, FwType.APPTIME_TIMER_ACTION, GlobalFw.SYSFILE_TYPE.MACHINE, 96,
                         LogicalAddresses.FILE_APPTIME_TIMER_ACTION, "appTimeTimerAction.bin", true,
                         "appTimeTimerAction", CrcHeaderSize)
                 },
                 {
-                    SmartFiles.AppTimeCancelTimer, new Files.FileInfo(27, FwType.APPTIME_CANCEL_TIMER, GlobalFw.SYSFILE_TYPE.HANDLER, 12,
+                    SmartFiles.APPTIME_CANCEL_TIMER, new Files.FileInfo(27, FwType.APPTIME_CANCEL_TIMER, GlobalFw.SYSFILE_TYPE.MACHINE, 12,
                         LogicalAddresses.FILE_APPTIME_CANCEL_TIMER, "appTimeCancelTimer.bin", true,
                         "appTimeCancelTimer", CrcHeaderSize)
                 },
                 {
-                    SmartFiles.AppTimeCondition,
-                    new Files.FileInfo(28, FwType.APPTIME_CONDITION, GlobalFw.SYSFILE_TYPE.HANDLER, 10, LogicalAddresses.FILE_APPTIME_CONDITION,
+                    SmartFiles.APPTIME_CONDITION,
+                    new Files.FileInfo(28, FwType.APPTIME_CONDITION, GlobalFw.SYSFILE_TYPE.MACHINE, 10, LogicalAddresses.FILE_APPTIME_CONDITION,
                         "appTimeCondition.bin", true, "appTimeCondition", CrcHeaderSize)
                 },
                 {
-                    SmartFiles.AppEventSplitAction, new Files.FileInfo(29, FwType.APPEVENT_SPLIT_ACTION, GlobalFw.SYSFILE_TYPE.HANDLER, 324,
+                    SmartFiles.APPEVENT_SPLIT_ACTION, new Files.FileInfo(29, FwType.APPEVENT_SPLIT_ACTION, GlobalFw.SYSFILE_TYPE.MACHINE, 324,
                         LogicalAddresses.FILE_APPEVENT_SPLIT_ACTION, "appEventSplit.bin", true, "appEventSplitAction",
                         CrcHeaderSize)
                 },
                 {
-                    SmartFiles.AppConfigAction,
-                    new Files.FileInfo(30, FwType.APPCONFIG_ACTION, GlobalFw.SYSFILE_TYPE.HANDLER, 38, LogicalAddresses.FILE_APPCONFIG_ACTION,
+                    SmartFiles.APPCONFIG_ACTION,
+                    new Files.FileInfo(30, FwType.APPCONFIG_ACTION, GlobalFw.SYSFILE_TYPE.MACHINE, 38, LogicalAddresses.FILE_APPCONFIG_ACTION,
                         "appConfigAction.bin", true, "appConfigAction", CrcHeaderSize)
                 },
                 {
-                    SmartFiles.InfraLogNotifAction, new Files.FileInfo(31, FwType.INFRALOG_NOTIF_ACTION, GlobalFw.SYSFILE_TYPE.HANDLER, 10,
+                    SmartFiles.INFRALOG_NOTIF_ACTION, new Files.FileInfo(31, FwType.INFRALOG_NOTIF_ACTION, GlobalFw.SYSFILE_TYPE.MACHINE, 10,
                         LogicalAddresses.FILE_INFRALOG_NOTIF_ACTION, "infraLogNotifAction.bin", true,
                         "infraLogProcessNotifAction", CrcHeaderSize)
                 },
                 {
-                    SmartFiles.InfraLogClearNotif, new Files.FileInfo(32, FwType.INFRALOG_CLEAR_NOTIF, GlobalFw.SYSFILE_TYPE.HANDLER, 10,
+                    SmartFiles.INFRALOG_CLEAR_NOTIF, new Files.FileInfo(32, FwType.INFRALOG_CLEAR_NOTIF, GlobalFw.SYSFILE_TYPE.MACHINE, 10,
                         LogicalAddresses.FILE_INFRALOG_CLEAR_NOTIF, "infraLogClearNotif.bin", true,
                         "infraLogProcessClearNotif", CrcHeaderSize)
                 },
                 {
-                    SmartFiles.AppGateStatusCondition,
-                    new Files.FileInfo(33, FwType.APPGATE_STATUS_CONDITION, GlobalFw.SYSFILE_TYPE.HANDLER, 77,
+                    SmartFiles.APPGATE_STATUS_CONDITION,
+                    new Files.FileInfo(33, FwType.APPGATE_STATUS_CONDITION, GlobalFw.SYSFILE_TYPE.MACHINE, 77,
                         LogicalAddresses.FILE_APPGATE_STATUS_CONDITION, "appGateStatusCondition.bin", true,
                         "appGateStatusCondition", CrcHeaderSize)
                 },
                 {
-                    SmartFiles.AppConfigCondition, new Files.FileInfo(34, FwType.APPCONFIG_CONDITION, GlobalFw.SYSFILE_TYPE.HANDLER, 175,
+                    SmartFiles.APPCONFIG_CONDITION, new Files.FileInfo(34, FwType.APPCONFIG_CONDITION, GlobalFw.SYSFILE_TYPE.MACHINE, 175,
                         LogicalAddresses.FILE_APPCONFIG_CONDITION, "appConfigCondition.bin", true,
                         "appConfigCondition", CrcHeaderSize)
                 },
                 {
-                    SmartFiles.AppBeamCondition, new Files.FileInfo(35, FwType.APPBEAM_CONDITION, GlobalFw.SYSFILE_TYPE.HANDLER, 87,
+                    SmartFiles.APPBEAM_CONDITION, new Files.FileInfo(35, FwType.APPBEAM_CONDITION, GlobalFw.SYSFILE_TYPE.MACHINE, 87,
                         LogicalAddresses.FILE_APPBEAM_CONDITION, "appBeamCondition.bin", true, "appBeamCondition",
                         CrcHeaderSize)
                 },
                 {
-                    SmartFiles.AppOutputAction,
-                    new Files.FileInfo(36, FwType.APPOUTPUT_ACTION, GlobalFw.SYSFILE_TYPE.HANDLER, 26, LogicalAddresses.FILE_APPOUTPUT_ACTION,
+                    SmartFiles.APPOUTPUT_ACTION,
+                    new Files.FileInfo(36, FwType.APPOUTPUT_ACTION, GlobalFw.SYSFILE_TYPE.MACHINE, 26, LogicalAddresses.FILE_APPOUTPUT_ACTION,
                         "appOutputAction.bin", true, "appOutputAction", CrcHeaderSize)
                 },
                 {
-                    SmartFiles.AppXmrArmAction,
-                    new Files.FileInfo(37, FwType.APPXMR_ARM_ACTION, GlobalFw.SYSFILE_TYPE.HANDLER, 2, LogicalAddresses.FILE_APPXMR_ARM_ACTION,
+                    SmartFiles.APPXMR_ARM_ACTION,
+                    new Files.FileInfo(37, FwType.APPXMR_ARM_ACTION, GlobalFw.SYSFILE_TYPE.MACHINE, 2, LogicalAddresses.FILE_APPXMR_ARM_ACTION,
                         "appXmrArmAction.bin", true, "appXmrArmAction", CrcHeaderSize)
                 },
                 {
-                    SmartFiles.AppIoCondition,
-                    new Files.FileInfo(38, FwType.APPIO_CONDITION, GlobalFw.SYSFILE_TYPE.HANDLER, 6, LogicalAddresses.FILE_APPIO_CONDITION,
+                    SmartFiles.APPIO_CONDITION,
+                    new Files.FileInfo(38, FwType.APPIO_CONDITION, GlobalFw.SYSFILE_TYPE.MACHINE, 6, LogicalAddresses.FILE_APPIO_CONDITION,
                         "appIoCondition.bin", true, "appIoCondition", CrcHeaderSize)
                 },
                 {
-                    SmartFiles.AppBuzzerEventAction, new Files.FileInfo(39, FwType.APPBUZZER_EVENT_ACTION, GlobalFw.SYSFILE_TYPE.HANDLER, 12,
+                    SmartFiles.APPBUZZER_EVENT_ACTION, new Files.FileInfo(39, FwType.APPBUZZER_EVENT_ACTION, GlobalFw.SYSFILE_TYPE.MACHINE, 12,
                         LogicalAddresses.FILE_APPBUZZER_EVENT_ACTION, "appBuzzerEventAction.bin", true,
                         "appBuzzerEventAction", CrcHeaderSize)
                 },
                 {
-                    SmartFiles.AppGateAction,
-                    new Files.FileInfo(40, FwType.APPGATE_ACTION, GlobalFw.SYSFILE_TYPE.HANDLER, 92, LogicalAddresses.FILE_APPGATE_ACTION,
+                    SmartFiles.APPGATE_ACTION,
+                    new Files.FileInfo(40, FwType.APPGATE_ACTION, GlobalFw.SYSFILE_TYPE.MACHINE, 92, LogicalAddresses.FILE_APPGATE_ACTION,
                         "appGateAction.bin", true, "appGateAction", CrcHeaderSize)
                 },
                 {
-                    SmartFiles.AppGateSetDependent,
-                    new Files.FileInfo(41, FwType.APPGATE_SET_DEPENDENT, GlobalFw.SYSFILE_TYPE.HANDLER, 49,
+                    SmartFiles.APPGATE_SET_DEPENDENT,
+                    new Files.FileInfo(41, FwType.APPGATE_SET_DEPENDENT, GlobalFw.SYSFILE_TYPE.MACHINE, 49,
                         LogicalAddresses.FILE_APPGATE_SET_DEPENDENT, "appGateSetDependent.bin", true,
                         "appGateSetDependent", CrcHeaderSize)
                 },
                 {
-                    SmartFiles.AppBeamSetDependent,
-                    new Files.FileInfo(42, FwType.APPBEAM_SET_DEPENDENT, GlobalFw.SYSFILE_TYPE.HANDLER, 19,
+                    SmartFiles.APPBEAM_SET_DEPENDENT,
+                    new Files.FileInfo(42, FwType.APPBEAM_SET_DEPENDENT, GlobalFw.SYSFILE_TYPE.MACHINE, 19,
                         LogicalAddresses.FILE_APPBEAM_SET_DEPENDENT, "appBeamSetDependent.bin", true,
                         "appBeamSetDependent", CrcHeaderSize)
                 },
                 {
-                    SmartFiles.AppPowerCondition, new Files.FileInfo(43, FwType.APPPOWER_CONDITION, GlobalFw.SYSFILE_TYPE.HANDLER, 48,
+                    SmartFiles.APPPOWER_CONDITION, new Files.FileInfo(43, FwType.APPPOWER_CONDITION, GlobalFw.SYSFILE_TYPE.MACHINE, 48,
                         LogicalAddresses.FILE_APPPOWER_CONDITION, "appPowerCondition.bin", true, "appPowerCondition",
                         CrcHeaderSize)
                 },
                 {
-                    SmartFiles.AppPowerBattCondition, new Files.FileInfo(44, FwType.APPPOWER_BATT_CONDITION, GlobalFw.SYSFILE_TYPE.HANDLER, 48,
+                    SmartFiles.APPPOWER_BATT_CONDITION, new Files.FileInfo(44, FwType.APPPOWER_BATT_CONDITION, GlobalFw.SYSFILE_TYPE.MACHINE, 48,
                         LogicalAddresses.FILE_APPPOWER_BATT_CONDITION, "appPowerBattCondition.bin", true,
                         "appPowerBattCondition", CrcHeaderSize)
                 },
                 {
-                    SmartFiles.AppGatePosCondition, new Files.FileInfo(45, FwType.APPGATE_POS_CONDITION, GlobalFw.SYSFILE_TYPE.HANDLER, 36,
+                    SmartFiles.APPGATE_POS_CONDITION, new Files.FileInfo(45, FwType.APPGATE_POS_CONDITION, GlobalFw.SYSFILE_TYPE.MACHINE, 36,
                         LogicalAddresses.FILE_APPGATE_POS_CONDITION, "appGatePosCondition.bin", true,
                         "appGatePosCondition", CrcHeaderSize)
                 },
                 {
-                    SmartFiles.AppPhoneFeedbackAction, new Files.FileInfo(46, FwType.APPPHONE_FEEDBACK_ACTION, GlobalFw.SYSFILE_TYPE.HANDLER, 29,
+                    SmartFiles.APPPHONE_FEEDBACK_ACTION, new Files.FileInfo(46, FwType.APPPHONE_FEEDBACK_ACTION, GlobalFw.SYSFILE_TYPE.MACHINE, 29,
                         LogicalAddresses.FILE_APPPHONE_FEEDBACK_ACTION, "appPhoneFeedbackAction.bin", true,
                         "appPhoneFeedbackAction", CrcHeaderSize)
                 },
                 {
-                    SmartFiles.InfraLogAction,
-                    new Files.FileInfo(47, FwType.INFRALOG_ACTION, GlobalFw.SYSFILE_TYPE.HANDLER, 25, LogicalAddresses.FILE_INFRALOG_ACTION,
+                    SmartFiles.INFRALOG_ACTION,
+                    new Files.FileInfo(47, FwType.INFRALOG_ACTION, GlobalFw.SYSFILE_TYPE.MACHINE, 25, LogicalAddresses.FILE_INFRALOG_ACTION,
                         "infraLogAction.bin", true, "infraLogProcessLogAction", CrcHeaderSize)
                 },
                 {
-                    SmartFiles.AppInputArmAction,
-                    new Files.FileInfo(48, FwType.APPINPUT_ARM_ACTION, GlobalFw.SYSFILE_TYPE.HANDLER, 12,
+                    SmartFiles.APPINPUT_ARM_ACTION,
+                    new Files.FileInfo(48, FwType.APPINPUT_ARM_ACTION, GlobalFw.SYSFILE_TYPE.MACHINE, 12,
                         LogicalAddresses.FILE_APPINPUT_ARM_ACTION, "appInputArmAction.bin", true, "appInputArmAction",
                         CrcHeaderSize)
                 },
                 {
-                    SmartFiles.AppPowerBattDependent, new Files.FileInfo(49, FwType.APPPOWER_BATT_DEPENDENT, GlobalFw.SYSFILE_TYPE.HANDLER, 19,
+                    SmartFiles.APPPOWER_BATT_DEPENDENT, new Files.FileInfo(49, FwType.APPPOWER_BATT_DEPENDENT, GlobalFw.SYSFILE_TYPE.MACHINE, 19,
                         LogicalAddresses.FILE_APPPOWER_BATT_DEPENDENT, "appPowerBattDependent.bin", true,
                         "appPowerBattDependent", CrcHeaderSize)
                 }
@@ -300,7 +300,7 @@ namespace SmartLibrary.SmartProducts.D20.ConfigV2_0
         {
             // Changing the AppRemoteTemplate entry count in GetDictionary changes the value
             // returned here as well.
-            return EntryAssignment[SmartFiles.AppRemoteTemplate].entries;
+            return EntryAssignment[SmartFiles.APPREMOTE_TEMPLATE].entries;
         }
 
         /// <summary>
@@ -309,7 +309,7 @@ namespace SmartLibrary.SmartProducts.D20.ConfigV2_0
         /// </summary>
         public override int GetMaxAdmins()
         {
-            return EntryAssignment[SmartFiles.AppPhoneAdmin].entries;
+            return EntryAssignment[SmartFiles.APPPHONE_ADMIN].entries;
         }
     }
 }

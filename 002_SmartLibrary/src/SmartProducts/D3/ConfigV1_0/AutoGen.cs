@@ -1,14 +1,8 @@
 using Newtonsoft.Json.Linq;
 using SmartLibrary.Enums;
-using SmartLibrary.Expressions;
-using SmartLibrary.Files;
 using SmartLibrary.Firmware;
 using SmartLibrary.SmartProducts.D3.ConfigV1_0.BLE;
-using SmartLibrary.SmartProducts.D3.ConfigV1_0.BLE.Enums;
-using SmartLibrary.SmartProducts.D3.ConfigV1_0.Firmware.Fw;
 using SmartLibrary.SmartProducts.D3.ConfigV1_0.FirmwareFiles;
-using SmartLibrary.SmartProducts.D5.ConfigV5_0.Firmware.Fw;
-using SmartLibrary.Systems;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

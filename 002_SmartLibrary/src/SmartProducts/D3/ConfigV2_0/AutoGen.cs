@@ -8,7 +8,6 @@ using SmartLibrary.Enums;
 using SmartLibrary.Firmware;
 using SmartLibrary.SmartProducts.D3.ConfigV2_0.BLE;
 using SmartLibrary.SmartProducts.D3.ConfigV2_0.Firmware;
-using SmartLibrary.SmartProducts.D5.ConfigV5_0.Firmware;
 
 namespace SmartLibrary.SmartProducts.D3.ConfigV2_0
 {
@@ -924,9 +923,10 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV2_0
                 }
                 fileTable += ", APPIPPMM_F_" + entry.Key + "},\n";
                 faddrs += "  APPIPPMM_F_" + entry.Key + " = 0x" + logAddrCtr.ToString("X") + "u,\n";
-                // A mismatch against the BLE table is recorded in entryErrors, which ends the run
-                // with false before any header is written.
-                if (((uint) reg.LogicalAddresses[entry.Value.logAddress]) != logAddrCtr)
+                // A mismatch against the BLE table, or a file the BLE table has no address for, is
+                // recorded in entryErrors, which ends the run with false before any header is
+                // written.
+                if (!reg.LogicalAddresses.TryGetValue(entry.Value.logAddress, out uint regAddr) || regAddr != logAddrCtr)
                 {
                     entryErrors += entry.Key + "  0x" + logAddrCtr.ToString("X") + "\n";
                 }

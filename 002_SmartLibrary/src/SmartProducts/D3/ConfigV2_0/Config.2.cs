@@ -2,7 +2,6 @@ using Newtonsoft.Json.Linq;
 using SmartLibrary.DB.Shared;
 using SmartLibrary.Enums;
 using SmartLibrary.Firmware;
-using SmartLibrary.FirmwareFile;
 using SmartLibrary.SmartProducts.D3.ConfigV2_0.FirmwareFiles;
 using SmartLibrary.SmartProducts.D5V2.ConfigV2_0;
 using System;

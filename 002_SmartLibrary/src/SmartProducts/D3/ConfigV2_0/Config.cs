@@ -14,7 +14,7 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV2_0
     /// Reuses the configuration behaviour of the D5V2 controller and replaces only the file table,
     /// the remote and admin limits, and the import of the automatic gate setup file.
     /// </summary>
-    public class Config : D5V2.ConfigV2_0.Config
+    public partial class Config : D5V2.ConfigV2_0.Config
     {
         /// <summary>
         /// All construction work happens in the base class; this model supplies only its own file
@@ -41,156 +41,156 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV2_0
             return new Dictionary<E.SmartFiles, Files.FileInfo>
             {
                 //Preamble
-                {E.SmartFiles.APPCONFIG_DEVICE, new Files.FileInfo(0, E.FwType.APPCONFIG_DEVICE, GlobalFw.SYSFILE_TYPE.FILE_SYS_TYPE, 1, //D5
+                {E.SmartFiles.APPCONFIG_DEVICE, new Files.FileInfo(0, E.FwType.APPCONFIG_DEVICE, GlobalFw.SYSFILE_TYPE.CONFIG, 1, //D5
                 E.LogicalAddresses.FILE_APPCONFIG_DEVICE, "appConfigDevice.bin", CrcHeaderSize)},
 
-                {E.SmartFiles.APPPOWER_CONFIG, new Files.FileInfo(1, E.FwType.APPPOWER_CONFIG, GlobalFw.SYSFILE_TYPE.FILE_SYS_TYPE, 1, //D3, D5
+                {E.SmartFiles.APPPOWER_CONFIG, new Files.FileInfo(1, E.FwType.APPPOWER_CONFIG, GlobalFw.SYSFILE_TYPE.CONFIG, 1, //D3, D5
                 E.LogicalAddresses.FILE_APPPOWER_CONFIG, "appPowerConfig.bin", CrcHeaderSize)},
 
-                {E.SmartFiles.INFRALOG_CONFIG, new Files.FileInfo(2, E.FwType.INFRALOG_CONFIG, GlobalFw.SYSFILE_TYPE.FILE_SYS_TYPE, 1, //D3, D5
+                {E.SmartFiles.INFRALOG_CONFIG, new Files.FileInfo(2, E.FwType.INFRALOG_CONFIG, GlobalFw.SYSFILE_TYPE.CONFIG, 1, //D3, D5
                 E.LogicalAddresses.FILE_INFRALOG_CONFIG, "infraLogConfig.bin", CrcHeaderSize)},
 
-                {E.SmartFiles.APPGATE_AUTO_CONFIG, new Files.FileInfo(3, E.FwType.APPGATE_AUTO_CONFIG, GlobalFw.SYSFILE_TYPE.FILE_SYS_TYPE, 1, //D3
+                {E.SmartFiles.APPGATE_AUTO_CONFIG, new Files.FileInfo(3, E.FwType.APPGATE_AUTO_CONFIG, GlobalFw.SYSFILE_TYPE.CONFIG, 1, //D3
                 E.LogicalAddresses.FILE_APPGATE_AUTO_CONFIG, "appGateAutoConfig.bin", CrcHeaderSize)},
 
-                {E.SmartFiles.APPGATE_CONFIG, new Files.FileInfo(4, E.FwType.APPGATE_CONFIG, GlobalFw.SYSFILE_TYPE.FILE_SYS_TYPE, 1, //D5
+                {E.SmartFiles.APPGATE_CONFIG, new Files.FileInfo(4, E.FwType.APPGATE_CONFIG, GlobalFw.SYSFILE_TYPE.CONFIG, 1, //D5
                 E.LogicalAddresses.FILE_APPGATE_CONFIG, "appGateConfig.bin", CrcHeaderSize)}, // D5
 
-                {E.SmartFiles.APPXMR_CONFIG, new Files.FileInfo(5, E.FwType.APPXMR_CONFIG, GlobalFw.SYSFILE_TYPE.FILE_SYS_TYPE, 1, //D3, D5
+                {E.SmartFiles.APPXMR_CONFIG, new Files.FileInfo(5, E.FwType.APPXMR_CONFIG, GlobalFw.SYSFILE_TYPE.CONFIG, 1, //D3, D5
                 E.LogicalAddresses.FILE_APPXMR_CONFIG, "appXmrConfig.bin", CrcHeaderSize)}, // D5
 
                 //End Preamble
 
-                {E.SmartFiles.GALTELIO_DST, new Files.FileInfo(6, E.FwType.GALTELIO_DST, GlobalFw.SYSFILE_TYPE.FILE_USER_FIXED, 5, //D3, D5
+                {E.SmartFiles.GALTELIO_DST, new Files.FileInfo(6, E.FwType.GALTELIO_DST, GlobalFw.SYSFILE_TYPE.NORMAL, 5, //D3, D5
                 E.LogicalAddresses.FILE_GALTELIO_DST, "galteLioDst.bin", CrcHeaderSize)},
 
-                {E.SmartFiles.GALTELIO_SPECIAL_DAYS_CONFIG, new Files.FileInfo(7, E.FwType.GALTELIO_SPECIAL_DAYS_CONFIG, GlobalFw.SYSFILE_TYPE.FILE_USER_FIXED, 10, //D3, D5
+                {E.SmartFiles.GALTELIO_SPECIAL_DAYS_CONFIG, new Files.FileInfo(7, E.FwType.GALTELIO_SPECIAL_DAYS_CONFIG, GlobalFw.SYSFILE_TYPE.NORMAL, 10, //D3, D5
                 E.LogicalAddresses.FILE_GALTELIO_SPECIAL_DAYS_CONFIG, "galteLioSpecialDays.bin", CrcHeaderSize)},
 
-                {E.SmartFiles.GALTELIO_WINDOW, new Files.FileInfo(8, E.FwType.GALTELIO_WINDOW, GlobalFw.SYSFILE_TYPE.FILE_USER_FIXED, 101, //D3, D5
+                {E.SmartFiles.GALTELIO_WINDOW, new Files.FileInfo(8, E.FwType.GALTELIO_WINDOW, GlobalFw.SYSFILE_TYPE.NORMAL, 101, //D3, D5
                 E.LogicalAddresses.FILE_GALTELIO_WINDOW, "galteLioTimeWindow.bin", CrcHeaderSize)},
 
-                {E.SmartFiles.GALTELIO_SCHEDULE, new Files.FileInfo(9, E.FwType.GALTELIO_SCHEDULE, GlobalFw.SYSFILE_TYPE.FILE_USER_FIXED, 20, //D3, D5,
+                {E.SmartFiles.GALTELIO_SCHEDULE, new Files.FileInfo(9, E.FwType.GALTELIO_SCHEDULE, GlobalFw.SYSFILE_TYPE.NORMAL, 20, //D3, D5,
                 E.LogicalAddresses.FILE_GALTELIO_SCHEDULE, "galteLioSchedule.bin", CrcHeaderSize)},
 
-                {E.SmartFiles.APPPHONE_ADMIN, new Files.FileInfo(10, E.FwType.APPPHONE_ADMIN, GlobalFw.SYSFILE_TYPE.FILE_USER_FIXED, 10, //D3, D5
+                {E.SmartFiles.APPPHONE_ADMIN, new Files.FileInfo(10, E.FwType.APPPHONE_ADMIN, GlobalFw.SYSFILE_TYPE.NORMAL, 10, //D3, D5
                 E.LogicalAddresses.FILE_APPPHONE_ADMIN, "appPhoneAdmin.bin", CrcHeaderSize)},
 
-                {E.SmartFiles.APPREMOTE_CONFIG, new Files.FileInfo(11, E.FwType.APPREMOTE_CONFIG, GlobalFw.SYSFILE_TYPE.FILE_SYS_TYPE, 1, //D5
+                {E.SmartFiles.APPREMOTE_CONFIG, new Files.FileInfo(11, E.FwType.APPREMOTE_CONFIG, GlobalFw.SYSFILE_TYPE.CONFIG, 1, //D5
                 E.LogicalAddresses.FILE_APPREMOTE_CONFIG, "appRemoteConfig.bin", CrcHeaderSize)},
 
-                {E.SmartFiles.APPREMOTE_TEMPLATE, new Files.FileInfo(12, E.FwType.APPREMOTE_TEMPLATE, GlobalFw.SYSFILE_TYPE.FILE_USER_FIXED, 100, //D3, D5
+                {E.SmartFiles.APPREMOTE_TEMPLATE, new Files.FileInfo(12, E.FwType.APPREMOTE_TEMPLATE, GlobalFw.SYSFILE_TYPE.NORMAL, 100, //D3, D5
                 E.LogicalAddresses.FILE_APPREMOTE_TEMPLATE, "appRemoteTemplate.bin", CrcHeaderSize)},
 
-                {E.SmartFiles.APPREMOTE_BUTTON_CONFIG, new Files.FileInfo(13, E.FwType.APPREMOTE_BUTTON_CONFIG, GlobalFw.SYSFILE_TYPE.FILE_USER_FIXED, 400, //D3, D5
+                {E.SmartFiles.APPREMOTE_BUTTON_CONFIG, new Files.FileInfo(13, E.FwType.APPREMOTE_BUTTON_CONFIG, GlobalFw.SYSFILE_TYPE.NORMAL, 400, //D3, D5
                 E.LogicalAddresses.FILE_APPREMOTE_BUTTON_CONFIG, "appRemoteButtonConfig.bin", CrcHeaderSize)},
 
-                {E.SmartFiles.APPREMOTE_SERIAL, new Files.FileInfo(14, E.FwType.APPREMOTE_SERIAL, GlobalFw.SYSFILE_TYPE.FILE_USER_FIXED, 1506, //D3, D5
+                {E.SmartFiles.APPREMOTE_SERIAL, new Files.FileInfo(14, E.FwType.APPREMOTE_SERIAL, GlobalFw.SYSFILE_TYPE.NORMAL, 1506, //D3, D5
                 E.LogicalAddresses.FILE_APPREMOTE_SERIAL, "appRemoteSerial.bin", CrcHeaderSize)},
 
-                {E.SmartFiles.APPREMOTE_REMOTE, new Files.FileInfo(15, E.FwType.APPREMOTE_REMOTE, GlobalFw.SYSFILE_TYPE.FILE_USER_FIXED, 1500, //D3, D5
+                {E.SmartFiles.APPREMOTE_REMOTE, new Files.FileInfo(15, E.FwType.APPREMOTE_REMOTE, GlobalFw.SYSFILE_TYPE.NORMAL, 1500, //D3, D5
                 E.LogicalAddresses.FILE_APPREMOTE_REMOTE, "appRemoteRemote.bin", CrcHeaderSize)},
 
-                {E.SmartFiles.APPREMOTE_SMART_GUARD_AIR, new Files.FileInfo(16, E.FwType.APPREMOTE_SMART_GUARD_AIR, GlobalFw.SYSFILE_TYPE.FILE_USER_FIXED, 5,//D3, D5
+                {E.SmartFiles.APPREMOTE_SMART_GUARD_AIR, new Files.FileInfo(16, E.FwType.APPREMOTE_SMART_GUARD_AIR, GlobalFw.SYSFILE_TYPE.NORMAL, 5,//D3, D5
                 E.LogicalAddresses.FILE_APPREMOTE_SMART_GUARD_AIR, "appRemoteSmartGuardAir.bin", CrcHeaderSize)},
 
-                {E.SmartFiles.APPPHONE_TEMPLATE, new Files.FileInfo(17, E.FwType.APPPHONE_TEMPLATE, GlobalFw.SYSFILE_TYPE.FILE_USER_FIXED, 100, //D3, D5
+                {E.SmartFiles.APPPHONE_TEMPLATE, new Files.FileInfo(17, E.FwType.APPPHONE_TEMPLATE, GlobalFw.SYSFILE_TYPE.NORMAL, 100, //D3, D5
                 E.LogicalAddresses.FILE_APPPHONE_TEMPLATE, "appPhoneTemplate.bin", CrcHeaderSize)},
 
-                {E.SmartFiles.APPPHONE_USER_NUMBER, new Files.FileInfo(18, E.FwType.APPPHONE_USER_NUMBER, GlobalFw.SYSFILE_TYPE.FILE_USER_FIXED, 1501, //D3, D5
+                {E.SmartFiles.APPPHONE_USER_NUMBER, new Files.FileInfo(18, E.FwType.APPPHONE_USER_NUMBER, GlobalFw.SYSFILE_TYPE.NORMAL, 1501, //D3, D5
                 E.LogicalAddresses.FILE_APPPHONE_USER_NUMBER, "appPhoneUserNumber.bin", CrcHeaderSize)},
 
-                {E.SmartFiles.APPPHONE_USER, new Files.FileInfo(19, E.FwType.APPPHONE_USER, GlobalFw.SYSFILE_TYPE.FILE_USER_FIXED, 1500, //D3
+                {E.SmartFiles.APPPHONE_USER, new Files.FileInfo(19, E.FwType.APPPHONE_USER, GlobalFw.SYSFILE_TYPE.NORMAL, 1500, //D3
                 E.LogicalAddresses.FILE_APPPHONE_USER, "appPhoneUser.bin", CrcHeaderSize)},
 
-                {E.SmartFiles.APPIO_CONFIG, new Files.FileInfo(20, E.FwType.APPIO_CONFIG, GlobalFw.SYSFILE_TYPE.FILE_SYS_TYPE, 1, //D3, D5
+                {E.SmartFiles.APPIO_CONFIG, new Files.FileInfo(20, E.FwType.APPIO_CONFIG, GlobalFw.SYSFILE_TYPE.CONFIG, 1, //D3, D5
                 E.LogicalAddresses.FILE_APPIO_CONFIG, "appIoConfig.bin", CrcHeaderSize)},
 
-                {E.SmartFiles.APPGATE_SUMMARY, new Files.FileInfo(21, E.FwType.APPGATE_SUMMARY, GlobalFw.SYSFILE_TYPE.FILE_SYS_TYPE, 1, //D3, D5
+                {E.SmartFiles.APPGATE_SUMMARY, new Files.FileInfo(21, E.FwType.APPGATE_SUMMARY, GlobalFw.SYSFILE_TYPE.CONFIG, 1, //D3, D5
                 E.LogicalAddresses.FILE_APPGATE_SUMMARY, "appGateSummary.bin", CrcHeaderSize)},
 
-                {E.SmartFiles.APPBEAM_STATUS_TRIGGER, new Files.FileInfo(22, E.FwType.APPBEAM_STATUS_TRIGGER, GlobalFw.SYSFILE_TYPE.FILE_SYS_TYPE, 1, //D3, D5
+                {E.SmartFiles.APPBEAM_STATUS_TRIGGER, new Files.FileInfo(22, E.FwType.APPBEAM_STATUS_TRIGGER, GlobalFw.SYSFILE_TYPE.CONFIG, 1, //D3, D5
                 E.LogicalAddresses.FILE_APPBEAM_STATUS_TRIGGER, "appBeamStatusTrigger.bin", CrcHeaderSize)},
 
-                {E.SmartFiles.APPGATE_STATUS_TRIGGER, new Files.FileInfo(23, E.FwType.APPGATE_STATUS_TRIGGER, GlobalFw.SYSFILE_TYPE.FILE_SYS_TYPE, 1, //D3, D5
+                {E.SmartFiles.APPGATE_STATUS_TRIGGER, new Files.FileInfo(23, E.FwType.APPGATE_STATUS_TRIGGER, GlobalFw.SYSFILE_TYPE.CONFIG, 1, //D3, D5
                 E.LogicalAddresses.FILE_APPGATE_STATUS_TRIGGER, "appGateStatusTrigger.bin", CrcHeaderSize)},
 
-                {E.SmartFiles.APPEVENT_TRIGGER_CONFIG, new Files.FileInfo(24, E.FwType.APPEVENT_TRIGGER_CONFIG, GlobalFw.SYSFILE_TYPE.FILE_USER_FIXED, 100, //D3, D5
+                {E.SmartFiles.APPEVENT_TRIGGER_CONFIG, new Files.FileInfo(24, E.FwType.APPEVENT_TRIGGER_CONFIG, GlobalFw.SYSFILE_TYPE.NORMAL, 100, //D3, D5
                 E.LogicalAddresses.FILE_APPEVENT_TRIGGER_CONFIG, "appEventTriggerConfig.bin", CrcHeaderSize)},
 
-                {E.SmartFiles.APPEVENT_MAP, new Files.FileInfo(25, E.FwType.APPEVENT_MAP, GlobalFw.SYSFILE_TYPE.FILE_USER_FIXED, 1300, //D3,D5
+                {E.SmartFiles.APPEVENT_MAP, new Files.FileInfo(25, E.FwType.APPEVENT_MAP, GlobalFw.SYSFILE_TYPE.NORMAL, 1300, //D3,D5
                 E.LogicalAddresses.FILE_APPEVENT_MAP, "appEventMap.bin", CrcHeaderSize)},
 
-                {E.SmartFiles.APPTIME_TIMER_ACTION, new Files.FileInfo(26, E.FwType.APPTIME_TIMER_ACTION, GlobalFw.SYSFILE_TYPE.FILE_USER_REP, 96, //D3, D5
+                {E.SmartFiles.APPTIME_TIMER_ACTION, new Files.FileInfo(26, E.FwType.APPTIME_TIMER_ACTION, GlobalFw.SYSFILE_TYPE.MACHINE, 96, //D3, D5
                 E.LogicalAddresses.FILE_APPTIME_TIMER_ACTION, "appTimeTimerAction.bin", true, "appTimeTimerAction", CrcHeaderSize)},
 
-                {E.SmartFiles.APPTIME_CANCEL_TIMER, new Files.FileInfo(27, E.FwType.APPTIME_CANCEL_TIMER, GlobalFw.SYSFILE_TYPE.FILE_USER_REP, 12, //D3, D5
+                {E.SmartFiles.APPTIME_CANCEL_TIMER, new Files.FileInfo(27, E.FwType.APPTIME_CANCEL_TIMER, GlobalFw.SYSFILE_TYPE.MACHINE, 12, //D3, D5
                 E.LogicalAddresses.FILE_APPTIME_CANCEL_TIMER, "appTimeCancelTimer.bin", true, "appTimeCancelTimer", CrcHeaderSize)},
 
-                {E.SmartFiles.APPTIME_CONDITION, new Files.FileInfo(28, E.FwType.APPTIME_CONDITION, GlobalFw.SYSFILE_TYPE.FILE_USER_REP, 10, //D3
+                {E.SmartFiles.APPTIME_CONDITION, new Files.FileInfo(28, E.FwType.APPTIME_CONDITION, GlobalFw.SYSFILE_TYPE.MACHINE, 10, //D3
                 E.LogicalAddresses.FILE_APPTIME_CONDITION, "appTimeCondition.bin", true, "appTimeCondition", CrcHeaderSize)},
 
-                {E.SmartFiles.APPEVENT_SPLIT_ACTION, new Files.FileInfo(29, E.FwType.APPEVENT_SPLIT_ACTION, GlobalFw.SYSFILE_TYPE.FILE_USER_REP, 324,//D3
+                {E.SmartFiles.APPEVENT_SPLIT_ACTION, new Files.FileInfo(29, E.FwType.APPEVENT_SPLIT_ACTION, GlobalFw.SYSFILE_TYPE.MACHINE, 324,//D3
                 E.LogicalAddresses.FILE_APPEVENT_SPLIT_ACTION, "appEventSplit.bin", true, "appEventSplitAction", CrcHeaderSize)},
 
-                {E.SmartFiles.APPCONFIG_ACTION, new Files.FileInfo(30, E.FwType.APPCONFIG_ACTION, GlobalFw.SYSFILE_TYPE.FILE_USER_REP, 38, //D3, D5
+                {E.SmartFiles.APPCONFIG_ACTION, new Files.FileInfo(30, E.FwType.APPCONFIG_ACTION, GlobalFw.SYSFILE_TYPE.MACHINE, 38, //D3, D5
                 E.LogicalAddresses.FILE_APPCONFIG_ACTION, "appConfigAction.bin", true, "appConfigAction", CrcHeaderSize)},
 
-                {E.SmartFiles.INFRALOG_NOTIF_ACTION, new Files.FileInfo(31, E.FwType.INFRALOG_NOTIF_ACTION, GlobalFw.SYSFILE_TYPE.FILE_USER_REP, 10, //D3, D5
+                {E.SmartFiles.INFRALOG_NOTIF_ACTION, new Files.FileInfo(31, E.FwType.INFRALOG_NOTIF_ACTION, GlobalFw.SYSFILE_TYPE.MACHINE, 10, //D3, D5
                 E.LogicalAddresses.FILE_INFRALOG_NOTIF_ACTION, "infraLogNotifAction.bin", true, "infraLogProcessNotifAction", CrcHeaderSize)},
 
-                {E.SmartFiles.INFRALOG_CLEAR_NOTIF, new Files.FileInfo(32, E.FwType.INFRALOG_CLEAR_NOTIF, GlobalFw.SYSFILE_TYPE.FILE_USER_REP, 10, //D3, D5
+                {E.SmartFiles.INFRALOG_CLEAR_NOTIF, new Files.FileInfo(32, E.FwType.INFRALOG_CLEAR_NOTIF, GlobalFw.SYSFILE_TYPE.MACHINE, 10, //D3, D5
                 E.LogicalAddresses.FILE_INFRALOG_CLEAR_NOTIF, "infraLogClearNotif.bin", true, "infraLogProcessClearNotif", CrcHeaderSize)},
 
-                {E.SmartFiles.APPGATE_STATUS_CONDITION, new Files.FileInfo(33, E.FwType.APPGATE_STATUS_CONDITION, GlobalFw.SYSFILE_TYPE.FILE_USER_REP, 77, //D3, D5
+                {E.SmartFiles.APPGATE_STATUS_CONDITION, new Files.FileInfo(33, E.FwType.APPGATE_STATUS_CONDITION, GlobalFw.SYSFILE_TYPE.MACHINE, 77, //D3, D5
                 E.LogicalAddresses.FILE_APPGATE_STATUS_CONDITION, "appGateStatusCondition.bin", true, "appGateStatusCondition", CrcHeaderSize)},
 
-                {E.SmartFiles.APPCONFIG_CONDITION, new Files.FileInfo(34, E.FwType.APPCONFIG_CONDITION, GlobalFw.SYSFILE_TYPE.FILE_USER_REP, 175, //D3, D5
+                {E.SmartFiles.APPCONFIG_CONDITION, new Files.FileInfo(34, E.FwType.APPCONFIG_CONDITION, GlobalFw.SYSFILE_TYPE.MACHINE, 175, //D3, D5
                 E.LogicalAddresses.FILE_APPCONFIG_CONDITION, "appConfigCondition.bin", true, "appConfigCondition", CrcHeaderSize)},
 
-                {E.SmartFiles.APPBEAM_CONDITION, new Files.FileInfo(35, E.FwType.APPBEAM_CONDITION, GlobalFw.SYSFILE_TYPE.FILE_USER_REP, 87, //D3, D5
+                {E.SmartFiles.APPBEAM_CONDITION, new Files.FileInfo(35, E.FwType.APPBEAM_CONDITION, GlobalFw.SYSFILE_TYPE.MACHINE, 87, //D3, D5
                 E.LogicalAddresses.FILE_APPBEAM_CONDITION, "appBeamCondition.bin", true, "appBeamCondition", CrcHeaderSize)},
 
-                {E.SmartFiles.APPOUTPUT_ACTION, new Files.FileInfo(36, E.FwType.APPOUTPUT_ACTION, GlobalFw.SYSFILE_TYPE.FILE_USER_REP, 26, //D3, D5
+                {E.SmartFiles.APPOUTPUT_ACTION, new Files.FileInfo(36, E.FwType.APPOUTPUT_ACTION, GlobalFw.SYSFILE_TYPE.MACHINE, 26, //D3, D5
                 E.LogicalAddresses.FILE_APPOUTPUT_ACTION, "appOutputAction.bin", true, "appOutputAction", CrcHeaderSize)},
 
-                {E.SmartFiles.APPXMR_ARM_ACTION, new Files.FileInfo(37, E.FwType.APPXMR_ARM_ACTION, GlobalFw.SYSFILE_TYPE.FILE_USER_REP, 2, //D3, D5
+                {E.SmartFiles.APPXMR_ARM_ACTION, new Files.FileInfo(37, E.FwType.APPXMR_ARM_ACTION, GlobalFw.SYSFILE_TYPE.MACHINE, 2, //D3, D5
                 E.LogicalAddresses.FILE_APPXMR_ARM_ACTION, "appXmrArmAction.bin", true, "appXmrArmAction", CrcHeaderSize)},
 
-                {E.SmartFiles.APPIO_CONDITION, new Files.FileInfo(38, E.FwType.APPIO_CONDITION, GlobalFw.SYSFILE_TYPE.FILE_USER_REP, 6, //D3, D5
+                {E.SmartFiles.APPIO_CONDITION, new Files.FileInfo(38, E.FwType.APPIO_CONDITION, GlobalFw.SYSFILE_TYPE.MACHINE, 6, //D3, D5
                 E.LogicalAddresses.FILE_APPIO_CONDITION, "appIoCondition.bin", true, "appIoCondition", CrcHeaderSize)},
 
-                {E.SmartFiles.APPBUZZER_EVENT_ACTION, new Files.FileInfo(39, E.FwType.APPBUZZER_EVENT_ACTION, GlobalFw.SYSFILE_TYPE.FILE_USER_REP, 12, //D3, D5
+                {E.SmartFiles.APPBUZZER_EVENT_ACTION, new Files.FileInfo(39, E.FwType.APPBUZZER_EVENT_ACTION, GlobalFw.SYSFILE_TYPE.MACHINE, 12, //D3, D5
                 E.LogicalAddresses.FILE_APPBUZZER_EVENT_ACTION, "appBuzzerEventAction.bin", true, "appBuzzerEventAction", CrcHeaderSize)},
 
-                {E.SmartFiles.APPGATE_ACTION, new Files.FileInfo(40, E.FwType.APPGATE_ACTION, GlobalFw.SYSFILE_TYPE.FILE_USER_REP, 92, //D3, D5
+                {E.SmartFiles.APPGATE_ACTION, new Files.FileInfo(40, E.FwType.APPGATE_ACTION, GlobalFw.SYSFILE_TYPE.MACHINE, 92, //D3, D5
                 E.LogicalAddresses.FILE_APPGATE_ACTION, "appGateAction.bin", true, "appGateAction", CrcHeaderSize)},
 
-                {E.SmartFiles.APPGATE_SET_DEPENDENT, new Files.FileInfo(41, E.FwType.APPGATE_SET_DEPENDENT, GlobalFw.SYSFILE_TYPE.FILE_USER_REP, 49, //D3, D5
+                {E.SmartFiles.APPGATE_SET_DEPENDENT, new Files.FileInfo(41, E.FwType.APPGATE_SET_DEPENDENT, GlobalFw.SYSFILE_TYPE.MACHINE, 49, //D3, D5
                 E.LogicalAddresses.FILE_APPGATE_SET_DEPENDENT, "appGateSetDependent.bin", true, "appGateSetDependent", CrcHeaderSize)},
 
-                {E.SmartFiles.APPBEAM_SET_DEPENDENT, new Files.FileInfo(42, E.FwType.APPBEAM_SET_DEPENDENT, GlobalFw.SYSFILE_TYPE.FILE_USER_REP, 19, //D3, D5
+                {E.SmartFiles.APPBEAM_SET_DEPENDENT, new Files.FileInfo(42, E.FwType.APPBEAM_SET_DEPENDENT, GlobalFw.SYSFILE_TYPE.MACHINE, 19, //D3, D5
                 E.LogicalAddresses.FILE_APPBEAM_SET_DEPENDENT, "appBeamSetDependent.bin", true, "appBeamSetDependent", CrcHeaderSize)},
 
-                {E.SmartFiles.APPPOWER_CONDITION, new Files.FileInfo(43, E.FwType.APPPOWER_CONDITION, GlobalFw.SYSFILE_TYPE.FILE_USER_REP, 48, //D3, D5
+                {E.SmartFiles.APPPOWER_CONDITION, new Files.FileInfo(43, E.FwType.APPPOWER_CONDITION, GlobalFw.SYSFILE_TYPE.MACHINE, 48, //D3, D5
                 E.LogicalAddresses.FILE_APPPOWER_CONDITION, "appPowerCondition.bin", true, "appPowerCondition", CrcHeaderSize)},
 
-                {E.SmartFiles.APPPOWER_BATT_CONDITION, new Files.FileInfo(44, E.FwType.APPPOWER_BATT_CONDITION, GlobalFw.SYSFILE_TYPE.FILE_USER_REP, 48, //D3, D5
+                {E.SmartFiles.APPPOWER_BATT_CONDITION, new Files.FileInfo(44, E.FwType.APPPOWER_BATT_CONDITION, GlobalFw.SYSFILE_TYPE.MACHINE, 48, //D3, D5
                 E.LogicalAddresses.FILE_APPPOWER_BATT_CONDITION, "appPowerBattCondition.bin", true, "appPowerBattCondition", CrcHeaderSize)},
 
-                {E.SmartFiles.APPGATE_POS_CONDITION, new Files.FileInfo(45, E.FwType.APPGATE_POS_CONDITION, GlobalFw.SYSFILE_TYPE.FILE_USER_REP, 36, //D3, D5
+                {E.SmartFiles.APPGATE_POS_CONDITION, new Files.FileInfo(45, E.FwType.APPGATE_POS_CONDITION, GlobalFw.SYSFILE_TYPE.MACHINE, 36, //D3, D5
                 E.LogicalAddresses.FILE_APPGATE_POS_CONDITION, "appGatePosCondition.bin", true, "appGatePosCondition", CrcHeaderSize)},
 
-                {E.SmartFiles.APPPHONE_FEEDBACK_ACTION, new Files.FileInfo(46, E.FwType.APPPHONE_FEEDBACK_ACTION, GlobalFw.SYSFILE_TYPE.FILE_USER_REP, 29, //D3, D5
+                {E.SmartFiles.APPPHONE_FEEDBACK_ACTION, new Files.FileInfo(46, E.FwType.APPPHONE_FEEDBACK_ACTION, GlobalFw.SYSFILE_TYPE.MACHINE, 29, //D3, D5
                 E.LogicalAddresses.FILE_APPPHONE_FEEDBACK_ACTION, "appPhoneFeedbackAction.bin", true, "appPhoneFeedbackAction", CrcHeaderSize)},
 
-                {E.SmartFiles.INFRALOG_ACTION, new Files.FileInfo(47, E.FwType.INFRALOG_ACTION, GlobalFw.SYSFILE_TYPE.FILE_USER_REP, 25, //D3, D5
+                {E.SmartFiles.INFRALOG_ACTION, new Files.FileInfo(47, E.FwType.INFRALOG_ACTION, GlobalFw.SYSFILE_TYPE.MACHINE, 25, //D3, D5
                 E.LogicalAddresses.FILE_INFRALOG_ACTION, "infraLogAction.bin", true, "infraLogProcessLogAction", CrcHeaderSize)},
 
-                {E.SmartFiles.APPINPUT_ARM_ACTION, new Files.FileInfo(48, E.FwType.APPINPUT_ARM_ACTION, GlobalFw.SYSFILE_TYPE.FILE_USER_REP, 12, //D3, D5
+                {E.SmartFiles.APPINPUT_ARM_ACTION, new Files.FileInfo(48, E.FwType.APPINPUT_ARM_ACTION, GlobalFw.SYSFILE_TYPE.MACHINE, 12, //D3, D5
                 E.LogicalAddresses.FILE_APPINPUT_ARM_ACTION, "appInputArmAction.bin", true, "appInputArmAction", CrcHeaderSize)},
 
-                {E.SmartFiles.APPPOWER_BATT_DEPENDENT, new Files.FileInfo(49, E.FwType.APPPOWER_BATT_DEPENDENT, GlobalFw.SYSFILE_TYPE.FILE_USER_REP, 19, //D3, D5
+                {E.SmartFiles.APPPOWER_BATT_DEPENDENT, new Files.FileInfo(49, E.FwType.APPPOWER_BATT_DEPENDENT, GlobalFw.SYSFILE_TYPE.MACHINE, 19, //D3, D5
                 E.LogicalAddresses.FILE_APPPOWER_BATT_DEPENDENT, "appPowerBattDependent.bin", true, "appPowerBattDependent", CrcHeaderSize)},
             };
 #pragma warning restore CS0618 // Type or member is obsolete

@@ -4,7 +4,6 @@ using SmartLibrary.SmartProducts.D5.ConfigV4_0.FirmwareFiles;
 using System;
 using System.Collections.Generic;
 using System.IO.Compression;
-using SmartLibrary.Tools.CRC;
 using SmartLibrary.DB.Shared;
 
 namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
@@ -16,12 +15,12 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
 		/// </summary>
 		public override int GetMaxRemotes()
 		{
-			return EntryAssignment[SmartFiles.CTRLRradio].entries;
+			return EntryAssignment[SmartFiles.APPREMOTE_REMOTE].entries;
 		}
 
 		public override int GetMaxAdmins()
 		{
-			return EntryAssignment[SmartFiles.CTRLRadminCard].entries;
+			return EntryAssignment[SmartFiles.APPPHONE_ADMIN].entries;
 		}
 
 		public override KeyValuePair<bool, string> DbFromAutoConfig(int DeviceID, GlobalDBFunctions dBFunctions, bool fromFTP = false)

@@ -4,6 +4,7 @@ using SmartLibrary.Firmware;
 using static SmartLibrary.Firmware.GlobalFw;
 using SmartLibrary.SmartProducts.D5.ConfigV4_0.FirmwareFiles;
 using SQLite;
+using TriggerFunctions = SmartLibrary.Enums.TriggerFunctions;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -19,7 +20,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
         /// it rolls back and returns (false, text), where the text holds the list of files read so
         /// far followed by the exception.
         /// </summary>
-        public override KeyValuePair<bool, string> WriteDBFromFiles(int DeviceID, DB.GlobalDBFunctions dBFunctions, bool fromFTP)
+        public override KeyValuePair<bool, string> WriteDBFromFiles(int DeviceID, SmartLibrary.DB.GlobalDBFunctions dBFunctions, bool fromFTP)
         {
             // Collects a "Read File" line for each file as it is read. On failure this shows how
             // far the import got before the exception.
@@ -1307,7 +1308,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
                     // Gates with no database trigger produce no summary row.
                     for (int gateTrg = 0; gateTrg < Values[FwType.APPGATE_MAX_CONFIGURABLE_TRIGGERS].value; gateTrg++)
                     {
-                        index = triggerEntries.FindIndex(a => a.FkTriggerFunction == (int)(gateTrg + TriggerFunctions.Gate0));
+                        index = triggerEntries.FindIndex(a => a.FkTriggerFunction == gateTrg + (int)TriggerFunctions.Gate0);
                         if (index != -1)
                         {
                             GateSummary gateSummaryEntry = new GateSummary();

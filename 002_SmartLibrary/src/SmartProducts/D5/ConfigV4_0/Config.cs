@@ -2,9 +2,7 @@
 
 using System.Collections.Generic;
 using SmartLibrary.Firmware;
-using SmartLibrary.FileSystem;
 using SmartLibrary.Enums;
-using SmartLibrary.Extentions;
 
 #endregion
 
@@ -16,7 +14,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
     /// same plain file type and the same CrcHeaderSize, so per-file differences live only in the
     /// number, record count, address, file name, the flag, the name string and the offset table.
     /// </summary>
-    public class Config : Files
+    public partial class Config : Files
     {
 
         /// <summary>
@@ -40,7 +38,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
             (
                 0,
                 FwType.APPCONFIG_DEVICE,
-                GlobalFw.SYSFILE_TYPE.CFGFILE_TYPE_PLAIN,
+                GlobalFw.SYSFILE_TYPE.CONFIG,
                 1,
                 LogicalAddresses.FILE_APPCONFIG_DEVICE,
                 "appConfigDevice.bin",
@@ -57,7 +55,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
             (
                 1,
                 FwType.APPCONFIG_COUNTRY,
-                GlobalFw.SYSFILE_TYPE.CFGFILE_TYPE_PLAIN,
+                GlobalFw.SYSFILE_TYPE.CONFIG,
                 1,
                 LogicalAddresses.FILE_APPCONFIG_COUNTRY,
                 "appConfigCountry.bin",
@@ -80,7 +78,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
             (
                 2,
                 FwType.APPCONFIG_CONDITION,
-                GlobalFw.SYSFILE_TYPE.CFGFILE_TYPE_PLAIN,
+                GlobalFw.SYSFILE_TYPE.CONFIG,
                 111,
                 LogicalAddresses.FILE_APPCONFIG_CONDITION,
                 "appConfigCondition.bin",
@@ -120,7 +118,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
             (
                 3,
                 FwType.APPCONFIG_ACTION,
-                GlobalFw.SYSFILE_TYPE.CFGFILE_TYPE_PLAIN,
+                GlobalFw.SYSFILE_TYPE.CONFIG,
                 15,
                 LogicalAddresses.FILE_APPCONFIG_ACTION,
                 "appConfigAction.bin",
@@ -152,7 +150,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
             (
                 4,
                 FwType.APPCONFIG_COUNT_CONFIG,
-                GlobalFw.SYSFILE_TYPE.CFGFILE_TYPE_PLAIN,
+                GlobalFw.SYSFILE_TYPE.CONFIG,
                 1,
                 LogicalAddresses.FILE_APPCONFIG_COUNT_CONFIG,
                 "appConfigCountConfig.bin",
@@ -171,7 +169,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
             (
                 5,
                 FwType.APPCONFIG_ADD_COUNT,
-                GlobalFw.SYSFILE_TYPE.CFGFILE_TYPE_PLAIN,
+                GlobalFw.SYSFILE_TYPE.CONFIG,
                 20,
                 LogicalAddresses.FILE_APPCONFIG_ADD_COUNT,
                 "appConfigAddCount.bin",
@@ -187,7 +185,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
             (
                 6,
                 FwType.APPCONFIG_CLEAR_COUNT,
-                GlobalFw.SYSFILE_TYPE.CFGFILE_TYPE_PLAIN,
+                GlobalFw.SYSFILE_TYPE.CONFIG,
                 20,
                 LogicalAddresses.FILE_APPCONFIG_CLEAR_COUNT,
                 "appConfigClearCount.bin",
@@ -205,7 +203,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
             (
                 7,
                 FwType.APPPHONE_ADMIN,
-                GlobalFw.SYSFILE_TYPE.CFGFILE_TYPE_PLAIN,
+                GlobalFw.SYSFILE_TYPE.CONFIG,
                 10,
                 LogicalAddresses.FILE_APPPHONE_ADMIN,
                 "appPhoneAdmin.bin",
@@ -221,7 +219,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
             (
                 8,
                 FwType.APPPHONE_USER,
-                GlobalFw.SYSFILE_TYPE.CFGFILE_TYPE_PLAIN,
+                GlobalFw.SYSFILE_TYPE.CONFIG,
                 100,
                 LogicalAddresses.FILE_APPPHONE_USER,
                 "appPhoneUser.bin",
@@ -239,7 +237,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
             (
                 9,
                 FwType.APPPHONE_USER_NUMBER,
-                GlobalFw.SYSFILE_TYPE.CFGFILE_TYPE_PLAIN,
+                GlobalFw.SYSFILE_TYPE.CONFIG,
                 101,
                 LogicalAddresses.FILE_APPPHONE_USER_NUMBER,
                 "appPhoneUserNumber.bin",
@@ -255,7 +253,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
             (
                 10,
                 FwType.APPPHONE_CONTACT_LIST,
-                GlobalFw.SYSFILE_TYPE.CFGFILE_TYPE_PLAIN,
+                GlobalFw.SYSFILE_TYPE.CONFIG,
                 10,
                 LogicalAddresses.FILE_APPPHONE_CONTACT_LIST,
                 "appPhoneContactList.bin",
@@ -271,7 +269,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
             (
                 11,
                 FwType.APPPHONE_TEMPLATE,
-                GlobalFw.SYSFILE_TYPE.CFGFILE_TYPE_PLAIN,
+                GlobalFw.SYSFILE_TYPE.CONFIG,
                 10,
                 LogicalAddresses.FILE_APPPHONE_TEMPLATE,
                 "appPhoneTemplate.bin",
@@ -287,7 +285,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
             (
                 12,
                 FwType.APPPHONE_BUTTON,
-                GlobalFw.SYSFILE_TYPE.CFGFILE_TYPE_PLAIN,
+                GlobalFw.SYSFILE_TYPE.CONFIG,
                 10,
                 LogicalAddresses.FILE_APPPHONE_BUTTON,
                 "appPhoneButton.bin",
@@ -305,7 +303,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
             (
                 13,
                 FwType.APPPHONE_FEEDBACK_ACTION,
-                GlobalFw.SYSFILE_TYPE.CFGFILE_TYPE_PLAIN,
+                GlobalFw.SYSFILE_TYPE.CONFIG,
                 58,
                 LogicalAddresses.FILE_APPPHONE_FEEDBACK_ACTION,
                 "appPhoneFeedbackAction.bin",
@@ -345,7 +343,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
             (
                 14,
                 FwType.APPREMOTE_SERIAL,
-                GlobalFw.SYSFILE_TYPE.CFGFILE_TYPE_PLAIN,
+                GlobalFw.SYSFILE_TYPE.CONFIG,
                 1506,
                 LogicalAddresses.FILE_APPREMOTE_SERIAL,
                 "appRemoteSerial.bin",
@@ -361,7 +359,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
             (
                 15,
                 FwType.APPREMOTE_REMOTE,
-                GlobalFw.SYSFILE_TYPE.CFGFILE_TYPE_PLAIN,
+                GlobalFw.SYSFILE_TYPE.CONFIG,
                 1500,
                 LogicalAddresses.FILE_APPREMOTE_REMOTE,
                 "appRemoteRemote.bin",
@@ -377,7 +375,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
             (
                 16,
                 FwType.APPREMOTE_TEMPLATE,
-                GlobalFw.SYSFILE_TYPE.CFGFILE_TYPE_PLAIN,
+                GlobalFw.SYSFILE_TYPE.CONFIG,
                 100,
                 LogicalAddresses.FILE_APPREMOTE_TEMPLATE,
                 "appRemoteTemplate.bin",
@@ -393,7 +391,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
             (
                 17,
                 FwType.APPREMOTE_BUTTON_CONFIG,
-                GlobalFw.SYSFILE_TYPE.CFGFILE_TYPE_PLAIN,
+                GlobalFw.SYSFILE_TYPE.CONFIG,
                 400,
                 LogicalAddresses.FILE_APPREMOTE_BUTTON_CONFIG,
                 "appRemoteButtonConfig.bin",
@@ -409,7 +407,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
             (
                 18,
                 FwType.APPREMOTE_CONFIG,
-                GlobalFw.SYSFILE_TYPE.CFGFILE_TYPE_PLAIN,
+                GlobalFw.SYSFILE_TYPE.CONFIG,
                 1,
                 LogicalAddresses.FILE_APPREMOTE_CONFIG,
                 "appRemoteConfig.bin",
@@ -426,7 +424,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
             (
                 19,
                 FwType.APPREMOTE_SMART_GUARD_AIR,
-                GlobalFw.SYSFILE_TYPE.CFGFILE_TYPE_PLAIN,
+                GlobalFw.SYSFILE_TYPE.CONFIG,
                 5,
                 LogicalAddresses.FILE_APPREMOTE_SMART_GUARD_AIR,
                 "appRemoteSmartGuardAir.bin",
@@ -442,7 +440,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
             (
                 20,
                 FwType.INFRALOG_CONFIG,
-                GlobalFw.SYSFILE_TYPE.CFGFILE_TYPE_PLAIN,
+                GlobalFw.SYSFILE_TYPE.CONFIG,
                 1,
                 LogicalAddresses.FILE_INFRALOG_CONFIG,
                 "infraLogConfig.bin",
@@ -462,7 +460,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
             (
                 21,
                 FwType.INFRALOG_NOTIF_ACTION,
-                GlobalFw.SYSFILE_TYPE.CFGFILE_TYPE_PLAIN,
+                GlobalFw.SYSFILE_TYPE.CONFIG,
                 32,
                 LogicalAddresses.FILE_INFRALOG_NOTIF_ACTION,
                 "infraLogNotifAction.bin",
@@ -485,7 +483,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
             (
                 22,
                 FwType.INFRALOG_CLEAR_NOTIF,
-                GlobalFw.SYSFILE_TYPE.CFGFILE_TYPE_PLAIN,
+                GlobalFw.SYSFILE_TYPE.CONFIG,
                 32,
                 LogicalAddresses.FILE_INFRALOG_CLEAR_NOTIF,
                 "infraLogClearNotif.bin",
@@ -505,7 +503,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
             (
                 23,
                 FwType.GALTELIO_DST,
-                GlobalFw.SYSFILE_TYPE.CFGFILE_TYPE_PLAIN,
+                GlobalFw.SYSFILE_TYPE.CONFIG,
                 10,
                 LogicalAddresses.FILE_GALTELIO_DST,
                 "galteLioDst.bin",
@@ -521,7 +519,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
             (
                 24,
                 FwType.GALTELIO_WINDOW,
-                GlobalFw.SYSFILE_TYPE.CFGFILE_TYPE_PLAIN,
+                GlobalFw.SYSFILE_TYPE.CONFIG,
                 100,
                 LogicalAddresses.FILE_GALTELIO_WINDOW,
                 "galteLioWindow.bin",
@@ -537,7 +535,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
             (
                 25,
                 FwType.GALTELIO_SCHEDULE,
-                GlobalFw.SYSFILE_TYPE.CFGFILE_TYPE_PLAIN,
+                GlobalFw.SYSFILE_TYPE.CONFIG,
                 10,
                 LogicalAddresses.FILE_GALTELIO_SCHEDULE,
                 "galteLioSchedule.bin",
@@ -553,7 +551,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
             (
                 26,
                 FwType.GALTELIO_SPECIAL_DAYS_CONFIG,
-                GlobalFw.SYSFILE_TYPE.CFGFILE_TYPE_PLAIN,
+                GlobalFw.SYSFILE_TYPE.CONFIG,
                 10,
                 LogicalAddresses.FILE_GALTELIO_SPECIAL_DAYS_CONFIG,
                 "galteLioSpecialDaysConfig.bin",
@@ -569,7 +567,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
             (
                 27,
                 FwType.APPGATE_STATUS_TRIGGER,
-                GlobalFw.SYSFILE_TYPE.CFGFILE_TYPE_PLAIN,
+                GlobalFw.SYSFILE_TYPE.CONFIG,
                 1,
                 LogicalAddresses.FILE_APPGATE_STATUS_TRIGGER,
                 "appGateStatusTrigger.bin",
@@ -589,7 +587,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
             (
                 28,
                 FwType.APPGATE_STATUS_CONDITION,
-                GlobalFw.SYSFILE_TYPE.CFGFILE_TYPE_PLAIN,
+                GlobalFw.SYSFILE_TYPE.CONFIG,
                 150,
                 LogicalAddresses.FILE_APPGATE_STATUS_CONDITION,
                 "appGateStatusCondition.bin",
@@ -620,7 +618,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
             (
                 29,
                 FwType.APPGATE_POS_CONDITION,
-                GlobalFw.SYSFILE_TYPE.CFGFILE_TYPE_PLAIN,
+                GlobalFw.SYSFILE_TYPE.CONFIG,
                 72,
                 LogicalAddresses.FILE_APPGATE_POS_CONDITION,
                 "appGatePosCondition.bin",
@@ -644,7 +642,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
             (
                 30,
                 FwType.APPGATE_ACTION,
-                GlobalFw.SYSFILE_TYPE.CFGFILE_TYPE_PLAIN,
+                GlobalFw.SYSFILE_TYPE.CONFIG,
                 204,
                 LogicalAddresses.FILE_APPGATE_ACTION,
                 "appGateAction.bin",
@@ -676,7 +674,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
             (
                 31,
                 FwType.APPGATE_SET_DEPENDENT,
-                GlobalFw.SYSFILE_TYPE.CFGFILE_TYPE_PLAIN,
+                GlobalFw.SYSFILE_TYPE.CONFIG,
                 93,
                 LogicalAddresses.FILE_APPGATE_SET_DEPENDENT,
                 "appGateSetDependent.bin",
@@ -698,7 +696,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
             (
                 32,
                 FwType.APPGATE_CONFIG,
-                GlobalFw.SYSFILE_TYPE.CFGFILE_TYPE_PLAIN,
+                GlobalFw.SYSFILE_TYPE.CONFIG,
                 1,
                 LogicalAddresses.FILE_APPGATE_CONFIG,
                 "appGateConfig.bin",
@@ -715,7 +713,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
             (
                 33,
                 FwType.APPGATE_AUTO_CONFIG,
-                GlobalFw.SYSFILE_TYPE.CFGFILE_TYPE_PLAIN,
+                GlobalFw.SYSFILE_TYPE.CONFIG,
                 1,
                 LogicalAddresses.FILE_APPGATE_AUTO_CONFIG,
                 "appGateAutoConfig.bin",
@@ -734,7 +732,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
             (
                 34,
                 FwType.LANMEZO_INVALID,
-                GlobalFw.SYSFILE_TYPE.CFGFILE_TYPE_PLAIN,
+                GlobalFw.SYSFILE_TYPE.CONFIG,
                 0,
                 LogicalAddresses.FILE_LANMEZO_INVALID,
                 "appGateSummaryV3.bin",
@@ -750,7 +748,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
             (
                 35,
                 FwType.APPGATE_SUMMARY,
-                GlobalFw.SYSFILE_TYPE.CFGFILE_TYPE_PLAIN,
+                GlobalFw.SYSFILE_TYPE.CONFIG,
                 1,
                 LogicalAddresses.FILE_APPGATE_SUMMARY,
                 "appGateSummary.bin",
@@ -768,7 +766,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
             (
                 36,
                 FwType.APPTIME_CONDITION,
-                GlobalFw.SYSFILE_TYPE.CFGFILE_TYPE_PLAIN,
+                GlobalFw.SYSFILE_TYPE.CONFIG,
                 300,
                 LogicalAddresses.FILE_APPTIME_CONDITION,
                 "appTimeCondition.bin",
@@ -786,7 +784,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
             (
                 37,
                 FwType.APPTIME_TIMER_ACTION,
-                GlobalFw.SYSFILE_TYPE.CFGFILE_TYPE_PLAIN,
+                GlobalFw.SYSFILE_TYPE.CONFIG,
                 62,
                 LogicalAddresses.FILE_APPTIME_TIMER_ACTION,
                 "appTimeTimerAction.bin",
@@ -810,7 +808,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
             (
                 38,
                 FwType.APPTIME_CANCEL_TIMER,
-                GlobalFw.SYSFILE_TYPE.CFGFILE_TYPE_PLAIN,
+                GlobalFw.SYSFILE_TYPE.CONFIG,
                 16,
                 LogicalAddresses.FILE_APPTIME_CANCEL_TIMER,
                 "appTimeCancelTimer.bin",
@@ -833,7 +831,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
             (
                 39,
                 FwType.APPEVENT_TRIGGER_CONFIG,
-                GlobalFw.SYSFILE_TYPE.CFGFILE_TYPE_PLAIN,
+                GlobalFw.SYSFILE_TYPE.CONFIG,
                 100,
                 LogicalAddresses.FILE_APPEVENT_TRIGGER_CONFIG,
                 "appEventTriggerConfig.bin",
@@ -850,7 +848,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
             (
                 40,
                 FwType.APPEVENT_MAP,
-                GlobalFw.SYSFILE_TYPE.CFGFILE_TYPE_PLAIN,
+                GlobalFw.SYSFILE_TYPE.CONFIG,
                 2500,
                 LogicalAddresses.FILE_APPEVENT_MAP,
                 "appEventMap.bin",
@@ -870,7 +868,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
             (
                 41,
                 FwType.APPEVENT_SPLIT_ACTION,
-                GlobalFw.SYSFILE_TYPE.CFGFILE_TYPE_PLAIN,
+                GlobalFw.SYSFILE_TYPE.CONFIG,
                 500,
                 LogicalAddresses.FILE_APPEVENT_SPLIT_ACTION,
                 "appEventSplitAction.bin",
@@ -937,7 +935,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
             (
                 42,
                 FwType.APPIO_CONFIG,
-                GlobalFw.SYSFILE_TYPE.CFGFILE_TYPE_PLAIN,
+                GlobalFw.SYSFILE_TYPE.CONFIG,
                 1,
                 LogicalAddresses.FILE_APPIO_CONFIG,
                 "appIoConfig.bin",
@@ -955,7 +953,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
             (
                 43,
                 FwType.APPIO_CONDITION,
-                GlobalFw.SYSFILE_TYPE.CFGFILE_TYPE_PLAIN,
+                GlobalFw.SYSFILE_TYPE.CONFIG,
                 16,
                 LogicalAddresses.FILE_APPIO_CONDITION,
                 "appIoCondition.bin",
@@ -977,7 +975,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
             (
                 44,
                 FwType.APPINPUT_ARM_ACTION,
-                GlobalFw.SYSFILE_TYPE.CFGFILE_TYPE_PLAIN,
+                GlobalFw.SYSFILE_TYPE.CONFIG,
                 36,
                 LogicalAddresses.FILE_APPINPUT_ARM_ACTION,
                 "appInputArmAction.bin",
@@ -1008,7 +1006,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
             (
                 45,
                 FwType.APPOUTPUT_TRIGGER,
-                GlobalFw.SYSFILE_TYPE.CFGFILE_TYPE_PLAIN,
+                GlobalFw.SYSFILE_TYPE.CONFIG,
                 5,
                 LogicalAddresses.FILE_APPOUTPUT_TRIGGER,
                 "appOutputTrigger.bin",
@@ -1030,7 +1028,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
             (
                 46,
                 FwType.APPOUTPUT_ACTION,
-                GlobalFw.SYSFILE_TYPE.CFGFILE_TYPE_PLAIN,
+                GlobalFw.SYSFILE_TYPE.CONFIG,
                 58,
                 LogicalAddresses.FILE_APPOUTPUT_ACTION,
                 "appOutputAction.bin",
@@ -1062,7 +1060,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
             (
                 47,
                 FwType.APPBEAM_STATUS_TRIGGER,
-                GlobalFw.SYSFILE_TYPE.CFGFILE_TYPE_PLAIN,
+                GlobalFw.SYSFILE_TYPE.CONFIG,
                 1,
                 LogicalAddresses.FILE_APPBEAM_STATUS_TRIGGER,
                 "appBeamStatusTrigger.bin",
@@ -1081,7 +1079,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
             (
                 48,
                 FwType.APPBEAM_CONDITION,
-                GlobalFw.SYSFILE_TYPE.CFGFILE_TYPE_PLAIN,
+                GlobalFw.SYSFILE_TYPE.CONFIG,
                 198,
                 LogicalAddresses.FILE_APPBEAM_CONDITION,
                 "appBeamCondition.bin",
@@ -1113,7 +1111,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
             (
                 49,
                 FwType.APPBEAM_SET_DEPENDENT,
-                GlobalFw.SYSFILE_TYPE.CFGFILE_TYPE_PLAIN,
+                GlobalFw.SYSFILE_TYPE.CONFIG,
                 53,
                 LogicalAddresses.FILE_APPBEAM_SET_DEPENDENT,
                 "appBeamSetDependent.bin",
@@ -1132,7 +1130,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
             (
                 50,
                 FwType.APPXMR_CONFIG,
-                GlobalFw.SYSFILE_TYPE.CFGFILE_TYPE_PLAIN,
+                GlobalFw.SYSFILE_TYPE.CONFIG,
                 1,
                 LogicalAddresses.FILE_APPXMR_CONFIG,
                 "appXmrConfig.bin",
@@ -1150,7 +1148,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
             (
                 51,
                 FwType.APPXMR_ARM_ACTION,
-                GlobalFw.SYSFILE_TYPE.CFGFILE_TYPE_PLAIN,
+                GlobalFw.SYSFILE_TYPE.CONFIG,
                 2,
                 LogicalAddresses.FILE_APPXMR_ARM_ACTION,
                 "appXmrArmAction.bin",
@@ -1168,7 +1166,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
             (
                 52,
                 FwType.APPPOWER_STATUS_TRIGGER,
-                GlobalFw.SYSFILE_TYPE.CFGFILE_TYPE_PLAIN,
+                GlobalFw.SYSFILE_TYPE.CONFIG,
                 1,
                 LogicalAddresses.FILE_APPPOWER_STATUS_TRIGGER,
                 "appPowerStatusTrigger.bin",
@@ -1187,7 +1185,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
             (
                 53,
                 FwType.APPPOWER_CONDITION,
-                GlobalFw.SYSFILE_TYPE.CFGFILE_TYPE_PLAIN,
+                GlobalFw.SYSFILE_TYPE.CONFIG,
                 72,
                 LogicalAddresses.FILE_APPPOWER_CONDITION,
                 "appPowerCondition.bin",
@@ -1208,7 +1206,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
             (
                 54,
                 FwType.APPLCD_LANGUAGE,
-                GlobalFw.SYSFILE_TYPE.CFGFILE_TYPE_PLAIN,
+                GlobalFw.SYSFILE_TYPE.CONFIG,
                 0,
                 LogicalAddresses.FILE_APPLCD_LANGUAGE,
                 "appLcdLanguage.bin",

@@ -5,7 +5,8 @@ using System.Linq;
 using System.Collections.Generic;
 using SmartLibrary.DB.Shared;
 using SmartLibrary.Enums;
-using SmartLibrary.Firmware.GlobalFw;
+using TriggerFunctions = SmartLibrary.Enums.TriggerFunctions;
+using static SmartLibrary.Firmware.GlobalFw;
 using System.Text;
 
 namespace SmartLibrary.SmartProducts.D5.ConfigV5_0
@@ -14,7 +15,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0
     /// Imports one complete set of controller configuration files for a single device into the
     /// local database, reading every file first and then mapping them table by table.
     /// </summary>
-    public class Config: Files
+    public partial class Config: Files
     {
         /// <summary>
         /// Returns true with an empty message on success. On any exception the whole import is
@@ -1612,7 +1613,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0
                 else
                 {
                     refOutput.GateLockPreOpenUnit = appIoConfigEntry_.preGateLockTime.unit;
-                    refOutput.GateLockPreOpenValue = appIoConfigEntry_.preGateLockTime.length < 100 ? (uint)100 : appIoConfigEntry_.preGateLockTime.length;
+                    refOutput.GateLockPreOpenValue = appIoConfigEntry_.preGateLockTime.length < 100 ? 100 : appIoConfigEntry_.preGateLockTime.length;
                 }
 
                 WarningSummary refWarningSummary = dBFunctions.Connection.Table<WarningSummary>().Where(s => s.FkDevice == DeviceID).ToList().FirstOrDefault();

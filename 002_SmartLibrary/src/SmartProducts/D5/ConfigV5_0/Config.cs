@@ -6,7 +6,7 @@ using System.Linq;
 using SmartLibrary.DB;
 using SmartLibrary.DB.Shared;
 using SmartLibrary.Enums;
-using SmartLibrary.Firmware.GlobalFw;
+using static SmartLibrary.Firmware.GlobalFw;
 using SmartLibrary.SmartProducts.D5.ConfigV5_0.FirmwareFiles;
 
 namespace SmartLibrary.SmartProducts.D5.ConfigV5_0

@@ -9,7 +9,6 @@ using SmartLibrary.SmartProducts.D5V2.ConfigV1_0.BLE;
 using SmartLibrary.Enums;
 using static SmartLibrary.Firmware.GlobalFw;
 using SmartLibrary.Firmware;
-using SmartLibrary.SmartProducts.PatSpecific;
 
 namespace SmartLibrary.SmartProducts.D5.ConfigV6_0
 {

@@ -1,9 +1,8 @@
-using SmartLibrary.Constants;
 using SmartLibrary.DB;
 using SmartLibrary.DB.Shared;
 using SmartLibrary.Enums;
+using TriggerFunctions = SmartLibrary.Enums.TriggerFunctions;
 using SmartLibrary.Firmware;
-using SmartLibrary.Helpers;
 using SmartLibrary.SmartProducts.D5V2.ConfigV1_0.FirmwareFiles;
 using System;
 using System.Collections.Generic;
@@ -158,7 +157,7 @@ namespace SmartLibrary.SmartProducts.D5V2.ConfigV1_0
                 // Country ids run from 1 to the number of CountryCode values. Zero or anything
                 // larger leaves device.CountryCode unchanged.
                 if (configDeviceEntry.countryId == 0 || configDeviceEntry.countryId > Enum.GetValues(typeof(CountryCode)).Length)
-                    configDeviceEntry.countryId = (int)CountryCode.Empty;
+                    configDeviceEntry.countryId = 247; // 247 = unknown
                 else
                     device.CountryCode = (CountryCode)configDeviceEntry.countryId;
 

@@ -963,8 +963,9 @@ namespace SmartLibrary.SmartProducts.D5V2.ConfigV2_0
                 bleOBJects += "  APPIPPMM_F_" + file.Key + " = 0x" + startAddr.ToString("X") + "u,\n";
 
                 // The address computed here must equal the one defined in BLEObjects for this
-                // file. Mismatches are collected and written to the EntryAssignment report.
-                if ((long)ble.LogicalAddresses[file.Value.logAddress] != startAddr)
+                // file. Mismatches, and files BLEObjects has no address for, are collected and
+                // written to the EntryAssignment report.
+                if (!ble.LogicalAddresses.TryGetValue(file.Value.logAddress, out uint bleAddr) || (long)bleAddr != startAddr)
                 {
                     error += file.Key + "  0x" + startAddr.ToString("X") + "\n";
                 }

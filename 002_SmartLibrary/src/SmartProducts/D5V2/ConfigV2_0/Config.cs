@@ -6,13 +6,13 @@ using System.Text;
 using SmartLibrary.Firmware;
 using SmartLibrary.DB.Shared;
 using SmartLibrary.Enums;
+using TriggerFunctions = SmartLibrary.Enums.TriggerFunctions;
 using SmartLibrary.SmartProducts.D5V2.ConfigV2_0.FirmwareFiles;
 using SmartLibrary.SmartProducts.D5V2;
-using SmartLibrary.Utilities;
 
 namespace SmartLibrary.SmartProducts.D5V2.ConfigV2_0
 {
-    public class Config : Files
+    public partial class Config : Files
     {
         public override KeyValuePair<bool, string> WriteDBFromFiles(int DeviceID, SmartLibrary.DB.GlobalDBFunctions dBFunctions, bool fromFTP)
         {
@@ -128,7 +128,7 @@ namespace SmartLibrary.SmartProducts.D5V2.ConfigV2_0
                     // unknown. In that branch the device row keeps its stored CountryCode.
                     if (appConfigDeviceEntry.countryId == 0 || appConfigDeviceEntry.countryId > Enum.GetValues(typeof(CountryCode)).Length)
                     {
-                        appConfigDeviceEntry.countryId = (int)CountryCode.Unknown; // 247 = unknown
+                        appConfigDeviceEntry.countryId = 247; // 247 = unknown
                     }
                     else
                     {

@@ -58,7 +58,7 @@ namespace SmartLibrary.SmartProducts.SDO.ConfigV1_0
         /// </summary>
         /// <param name="entryAssignments"></param>
         /// <returns></returns>
-        public override bool GenerateFWFiles(IDictionary<Enums.SmartFiles, Files.FileInfo> entryAssignments)
+        public override bool GenerateFWFiles(IDictionary<SmartLibrary.Enums.SmartFiles, Files.FileInfo> entryAssignments)
         {
             // Always reports success without generating any files.
             return true;

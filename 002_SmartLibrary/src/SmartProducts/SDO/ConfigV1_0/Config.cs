@@ -11,6 +11,9 @@ using SmartLibrary.DB.Shared;
 
 namespace SmartLibrary.SmartProducts.SDO.ConfigV1_0
 {
+    // SDO names the product namespace here (SDO.SDOFiles, SDO.Enums), not the SDO class in it.
+    using SDO = SmartLibrary.SmartProducts.SDO;
+
     /// <summary>
     /// This class converts between the SDO firmware configuration files and the database in both
     /// directions. The file set and entry counts are declared in GetDictionary.
@@ -30,16 +33,16 @@ namespace SmartLibrary.SmartProducts.SDO.ConfigV1_0
         {
             return new Dictionary<SmartFiles, FileInfo>()
             {
-                { SmartFiles.SDO_SD04_CONFIG, new FileInfo((int)SDO.SDOFiles.SD04_Config, FwType.BSPSTORAGE_SD04_CONFIG, GlobalFw.SYSFILE_TYPE.INFRA, 1, LogicalAddresses.FILE_BSPSTORAGE_SD04_CONFIG, "bspStorageSdo4Config.bin", true, CrcHeaderSize) },
-                { SmartFiles.SDO_SW_ADMINS, new FileInfo((int)SDO.SDOFiles.MobileAdmins,  FwType.APPMOBILE_ADMIN, GlobalFw.SYSFILE_TYPE.INFRA, 10, LogicalAddresses.FILE_APPPHONE_ADMIN, "appPhoneAdmin.bin", true, CrcHeaderSize) },
-                { SmartFiles.SDO_BSPSTORAGE_ALL_REMOTE_CONFIGS, new FileInfo((int)SDO.SDOFiles.RemoteConfigs, FwType.BSPSTORAGE_ALL_REMOTE_CONFIG, GlobalFw.SYSFILE_TYPE.INFRA, 1, LogicalAddresses.FILE_BSPSTORAGE_REMOTE_CONFIG, "bspStorageRemoteConfig.bin", true, CrcHeaderSize) },
-                { SmartFiles.SDO_BSPSTORAGE_PHOTON_CONFIG, new FileInfo((int)SDO.SDOFiles.AuxiliaryConfigs, FwType.BSPSTORAGE_PHOTON, GlobalFw.SYSFILE_TYPE.INFRA, 2, LogicalAddresses.FILE_BSPSTORAGE_PHOTON, "bspStoragePhoton.bin", true, CrcHeaderSize) },
-                { SmartFiles.SDO_INFRALOGGING_LOG_CONFIG_DEFAULT, new FileInfo((int)SDO.SDOFiles.InfralogLogs_Low, FwType.INFRALOGGING_LOG, GlobalFw.SYSFILE_TYPE.INFRA, 20, LogicalAddresses.FILE_INFRALOGGING_LOGS, "infraLoggingLogs.bin", true, CrcHeaderSize) },
-                { SmartFiles.SDO_INFRALOGGING_LOG_CONFIG, new FileInfo((int)SDO.SDOFiles.InfralogLogs_Medium, FwType.INFRALOGGING_LOG, GlobalFw.SYSFILE_TYPE.INFRA, 20, LogicalAddresses.FILE_INFRALOGGING_LOGS1, "infraLoggingLogs.bin", true, CrcHeaderSize) },
-                { SmartFiles.SDO_INFRALOGGING_LOG_AUDIT, new FileInfo((int)SDO.SDOFiles.InfralogLogs_High, FwType.INFRALOGGING_LOG, GlobalFw.SYSFILE_TYPE.INFRA, 20, LogicalAddresses.FILE_INFRALOGGING_LOGS2, "infraLoggingLogs.bin", true, CrcHeaderSize) },
-                { SmartFiles.SDO_XMR_CONFIG, new FileInfo((int)SDO.SDOFiles.XMR_Config, FwType.BSPSTORAGE_XMR_CONFIG, GlobalFw.SYSFILE_TYPE.INFRA, 1, LogicalAddresses.FILE_BSPSTORAGE_XMR_CONFIG, "bspStorageXMRConfig.bin", true, CrcHeaderSize) },
-                { SmartFiles.SDO_SMART_GUARD_AIR, new FileInfo((int)SDO.SDOFiles.SmartGuardAir, FwType.APPREMOTE_SMART_GUARD_AIR, GlobalFw.SYSFILE_TYPE.APP, 1, LogicalAddresses.FILE_APPREMOTE_SMART_GUARD_AIR, "appRemoteSmartGuardAir.bin", CrcHeaderSize) },
-                { SmartFiles.SDO_IO_CONFIG, new FileInfo((int)SDO.SDOFiles.IOConfig, FwType.BSPSTORAGE_IO_CONFIG, GlobalFw.SYSFILE_TYPE.INFRA, 2, LogicalAddresses.FILE_BSPSTORAGE_IO_CONFIG, "bspStorageIOConfig.bin", CrcHeaderSize) }
+                { SmartFiles.BSPSTORAGE_SD04_CONFIG, new FileInfo((int)SDO.SDOFiles.SD04_Config, FwType.BSPSTORAGE_SD04_CONFIG, GlobalFw.SYSFILE_TYPE.CONFIG, 1, LogicalAddresses.FILE_BSPSTORAGE_SD04_CONFIG, "bspStorageSdo4Config.bin", true, CrcHeaderSize) },
+                { SmartFiles.APPMOBILE_ADMIN, new FileInfo((int)SDO.SDOFiles.MobileAdmins,  FwType.APPMOBILE_ADMIN, GlobalFw.SYSFILE_TYPE.NORMAL, 10, LogicalAddresses.FILE_APPPHONE_ADMIN, "appPhoneAdmin.bin", true, CrcHeaderSize) },
+                { SmartFiles.BSPSTORAGE_REMOTE_CONFIG, new FileInfo((int)SDO.SDOFiles.RemoteConfigs, FwType.BSPSTORAGE_ALL_REMOTE_CONFIG, GlobalFw.SYSFILE_TYPE.CONFIG, 1, LogicalAddresses.FILE_BSPSTORAGE_REMOTE_CONFIG, "bspStorageRemoteConfig.bin", true, CrcHeaderSize) },
+                { SmartFiles.BSPSTORAGE_PHOTON, new FileInfo((int)SDO.SDOFiles.AuxiliaryConfigs, FwType.BSPSTORAGE_PHOTON, GlobalFw.SYSFILE_TYPE.NORMAL, 2, LogicalAddresses.FILE_BSPSTORAGE_PHOTON, "bspStoragePhoton.bin", true, CrcHeaderSize) },
+                { SmartFiles.INFRALOGGING_LOGS, new FileInfo((int)SDO.SDOFiles.InfralogLogs_Low, FwType.INFRALOGGING_LOG, GlobalFw.SYSFILE_TYPE.NORMAL, 20, LogicalAddresses.FILE_INFRALOGGING_LOGS, "infraLoggingLogs.bin", true, CrcHeaderSize) },
+                { SmartFiles.INFRALOGGING_LOGS1, new FileInfo((int)SDO.SDOFiles.InfralogLogs_Medium, FwType.INFRALOGGING_LOG, GlobalFw.SYSFILE_TYPE.NORMAL, 20, LogicalAddresses.FILE_INFRALOGGING_LOGS1, "infraLoggingLogs.bin", true, CrcHeaderSize) },
+                { SmartFiles.INFRALOGGING_LOGS2, new FileInfo((int)SDO.SDOFiles.InfralogLogs_High, FwType.INFRALOGGING_LOG, GlobalFw.SYSFILE_TYPE.NORMAL, 20, LogicalAddresses.FILE_INFRALOGGING_LOGS2, "infraLoggingLogs.bin", true, CrcHeaderSize) },
+                { SmartFiles.BSPSTORAGE_XMR_CONFIG, new FileInfo((int)SDO.SDOFiles.XMR_Config, FwType.BSPSTORAGE_XMR_CONFIG, GlobalFw.SYSFILE_TYPE.CONFIG, 1, LogicalAddresses.FILE_BSPSTORAGE_XMR_CONFIG, "bspStorageXMRConfig.bin", true, CrcHeaderSize) },
+                { SmartFiles.APPREMOTE_SMART_GUARD_AIR, new FileInfo((int)SDO.SDOFiles.SmartGuardAir, FwType.APPREMOTE_SMART_GUARD_AIR, GlobalFw.SYSFILE_TYPE.CONFIG, 1, LogicalAddresses.FILE_APPREMOTE_SMART_GUARD_AIR, "appRemoteSmartGuardAir.bin", CrcHeaderSize) },
+                { SmartFiles.BSPSTORAGE_IO_CONFIG, new FileInfo((int)SDO.SDOFiles.IOConfig, FwType.BSPSTORAGE_IO_CONFIG, GlobalFw.SYSFILE_TYPE.NORMAL, 2, LogicalAddresses.FILE_BSPSTORAGE_IO_CONFIG, "bspStorageIOConfig.bin", CrcHeaderSize) }
             };
         }
 
@@ -56,7 +59,7 @@ namespace SmartLibrary.SmartProducts.SDO.ConfigV1_0
         /// </summary>
         public override int GetMaxAdmins()
         {
-            return EntryAssignment[SmartFiles.SDO_SW_ADMINS].entries;
+            return EntryAssignment[SmartFiles.APPMOBILE_ADMIN].entries;
         }
 
         /// <summary>
@@ -844,7 +847,7 @@ namespace SmartLibrary.SmartProducts.SDO.ConfigV1_0
             {
                 #region Admins To File
                 var appAdmins = dBFunctions.Connection.Table<StoredAdmins>().Where(s => s.FkDevice == DeviceID).ToList();
-                int numberOfAdmins = EntryAssignment[SmartFiles.SDO_SW_ADMINS].entries;
+                int numberOfAdmins = EntryAssignment[SmartFiles.APPMOBILE_ADMIN].entries;
                 // The admin count is capped at the smaller of the file's entry count and the
                 // number of stored admins. With no admins, an empty admin file is still written.
                 if (appAdmins.Count < numberOfAdmins) numberOfAdmins = appAdmins.Count;  //Make sure we don't overrun the list...

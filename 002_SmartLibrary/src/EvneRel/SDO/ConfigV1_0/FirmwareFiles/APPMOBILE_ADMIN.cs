@@ -1,11 +1,10 @@
 using SmartLibrary.Enums;
 using SmartLibrary.Firmware;
-using SmartLibrary.SDO;
 using System;
 using System.Collections;
 using System.Collections.Generic;
 
-namespace SmartLibrary.EvneRel.SDO.ConfigV1_0.FirmwareFiles
+namespace SmartLibrary.SmartProducts.SDO.ConfigV1_0.FirmwareFiles
 {
     /// <summary>
     /// List of installer and admin users with permission to connect (or disabled)

@@ -2,7 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using SmartLibrary.Enums;
 
-namespace SmartLibrary.EvneRel.SDO.ConfigV1_0.FirmwareFiles
+namespace SmartLibrary.SmartProducts.SDO.ConfigV1_0.FirmwareFiles
 {
     /// <summary>
     /// Phone number storage file

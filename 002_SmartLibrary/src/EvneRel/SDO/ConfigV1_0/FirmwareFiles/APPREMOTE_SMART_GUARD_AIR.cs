@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using SmartLibrary.Enums;
 using SmartLibrary.Firmware;
 
-namespace SmartLibrary.EvneRel.SDO.ConfigV1_0.FirmwareFiles
+namespace SmartLibrary.SmartProducts.SDO.ConfigV1_0.FirmwareFiles
 {
     /// <summary>
     /// Configuration for appRemote times for presses

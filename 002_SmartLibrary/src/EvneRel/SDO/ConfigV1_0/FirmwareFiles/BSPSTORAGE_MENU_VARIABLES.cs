@@ -1,6 +1,6 @@
 using SmartLibrary.Enums;
 
-namespace SmartLibrary.EvneRel.SDO.ConfigV1_0.FirmwareFiles
+namespace SmartLibrary.SmartProducts.SDO.ConfigV1_0.FirmwareFiles
 {
     /// <summary>
     /// Menu variables

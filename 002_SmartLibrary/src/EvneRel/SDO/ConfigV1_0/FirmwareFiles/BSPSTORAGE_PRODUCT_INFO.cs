@@ -3,7 +3,7 @@ using Newtonsoft.Json;
 using SmartLibrary.Firmware;
 using Newtonsoft.Json.Serialization;
 
-namespace SmartLibrary.EvneRel.SDO.ConfigV1_0.FirmwareFiles
+namespace SmartLibrary.SmartProducts.SDO.ConfigV1_0.FirmwareFiles
 {
     /// <summary>
     /// Product info stipulating program version and customer id

@@ -7,14 +7,7 @@ using SmartLibrary.DateSystem;
 using System.Collections.ObjectModel;
 using System.Collections;
 using SmartLibrary.DB.Shared;
-using SmartLibrary.Firmware.D20;
 using SmartLibrary.Firmware;
-using SmartLibrary.SmartProducts.D10StgV1_0;
-using SmartLibrary.SmartProducts.D10TurboSTGV1_0;
-using SmartLibrary.SmartProducts.D10V1_0;
-using SmartLibrary.SmartProducts.D20V1_0;
-using SmartLibrary.SmartProducts.D5SmartV2;
-using SmartLibrary.SmartProducts.SDO4V1_0;
 using SmartLibrary.DB.Shared.AppTables;
 using SQLite;
 using NodaTime.TimeZones;
@@ -22,6 +15,7 @@ using Newtonsoft.Json;
 using System.Reflection;
 using SmartLibrary.Enums;
 using Newtonsoft.Json.Linq;
+using TriggerFunctions = SmartLibrary.DB.Shared.TriggerFunctions;
 
 namespace SmartLibrary.SmartProducts.AppOnly.ConfigV1_0.DB
 {  
@@ -194,7 +188,7 @@ namespace SmartLibrary.SmartProducts.AppOnly.ConfigV1_0.DB
                     case CountryCode.RO:
                     case CountryCode.SE:
                     case CountryCode.SK:
-                    case CountryCode.SL:
+                    case CountryCode.SI:
                     return SmartLibrary.Firmware.GlobalFw.APPCONFIG_STANDARD.EUROPE;
 
                 default:

@@ -126,99 +126,99 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV1_0.BLE
 
             // Control-point variables sit in the 0x00900000 block, mostly spaced 0x100 apart.
             // GATE_READY_STATUS at 0x00900550 falls between two of those slots.
-            array.Add(LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_BIG_TEST_VARIABLE,      0x00000000);
-            array.Add(LogicalAddresses.APPIPPMM_LOGADDR_CP_LOGS_VARIABLE,               0x00900000);
-            array.Add(LogicalAddresses.APPIPPMM_LOGADDR_CP_LOGS_PREVIOUS_PACKET,        0x00900100);
-            array.Add(LogicalAddresses.APPIPPMM_LOGADDR_CP_BLE_CONNECTION_STATUS,       0x00900200);
-            array.Add(LogicalAddresses.APPIPPMM_LOGADDR_CP_D5_INFO_FOR_APP,             0x00900300);
-            array.Add(LogicalAddresses.APPIPPMM_LOGADDR_CP_VERSION_INFO,                0x00900400);
-            array.Add(LogicalAddresses.APPIPPMM_LOGADDR_CP_FILE_UPLOAD_READY_STATUS,    0x00900500);
-            array.Add(LogicalAddresses.APPIPPMM_LOGADDR_CP_GATE_READY_STATUS,           0x00900550);
-            array.Add(LogicalAddresses.APPIPPMM_LOGADDR_CP_GSM_INFO,                    0x00900600);
-            array.Add(LogicalAddresses.APPIPPMM_LOGADDR_CP_CONTROLLER_INFO,             0x00900A00);
-            array.Add(LogicalAddresses.APPIPPMM_LOGADRR_CP_STATS,                       0x00900B00);
-            array.Add(LogicalAddresses.APPIPPMM_LOGADRR_CP_DXCONFIG_FLASH,              0x08000800);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_BIG_TEST_VARIABLE,      0x00000000);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_LOGS_VARIABLE,               0x00900000);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_LOGS_PREVIOUS_PACKET,        0x00900100);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_BLE_CONNECTION_STATUS,       0x00900200);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_D5_INFO_FOR_APP,             0x00900300);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_VERSION_INFO,                0x00900400);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_FILE_UPLOAD_READY_STATUS,    0x00900500);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_GATE_READY_STATUS,           0x00900550);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_GSM_INFO,                    0x00900600);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_CONTROLLER_INFO,             0x00900A00);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADRR_CP_STATS,                       0x00900B00);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADRR_CP_DXCONFIG_FLASH,              0x08000800);
             // These three test variables take consecutive addresses just under 0x08000000.
-            array.Add(LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_PSU_TEST_VARIABLE,      0x07FFFDFD);
-            array.Add(LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_BLE_TEST_VARIABLE,      0x07FFFDFE);
-            array.Add(LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_MOT_TEST_VARIABLE,      0x07FFFDFF);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_PSU_TEST_VARIABLE,      0x07FFFDFD);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_BLE_TEST_VARIABLE,      0x07FFFDFE);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_MOT_TEST_VARIABLE,      0x07FFFDFF);
             // File-system images are ordered by address. The gaps between starts limit each
             // image's size, for example COREFW runs from 0x10120000 to 0x1022E100, which is
             // 0x10E100 bytes.
-            array.Add(LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_PROFILING,                0x1011F000);
-            array.Add(LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_COREFW,                   0x10120000);
-            array.Add(LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_MCFW,                     0x1022E100);
-            array.Add(LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_PSUFW,                    0x1024D100);
-            array.Add(LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_BLEFW,                    0x1025A800);
-            array.Add(LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_BLEINITFW,                0x10292D00);
-            array.Add(LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_EXPFW,                    0x10292E00);
-            array.Add(LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_USER_LOGS_FILE,           0x10322F00);
-            array.Add(LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_ENG_LOGS_FILE,            0x1035F600);
-            array.Add(LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_CRC_FILE,                 0x108A0000);
-            array.Add(LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_MOTOR_TEST,             0x20000000);
-            array.Add(LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_TEST,		            0x30000000);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_PROFILING,                0x1011F000);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_COREFW,                   0x10120000);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_MCFW,                     0x1022E100);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_PSUFW,                    0x1024D100);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_BLEFW,                    0x1025A800);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_BLEINITFW,                0x10292D00);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_EXPFW,                    0x10292E00);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_USER_LOGS_FILE,           0x10322F00);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_ENG_LOGS_FILE,            0x1035F600);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_CRC_FILE,                 0x108A0000);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_MOTOR_TEST,             0x20000000);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_TEST,		            0x30000000);
             // TABLE_END is 0x0FFFFFFF, which is lower than the 0x10000000, 0x20000000 and
             // 0x30000000 entries. So it is not the highest address here, and a search bounded by
             // it would miss those entries.
-            array.Add(LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_TABLE_END,              0x0FFFFFFF);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_TABLE_END,              0x0FFFFFFF);
             // Although it is added after TABLE_END, it falls inside the 0x00900000 control-point
             // block.
-            array.Add(LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_CP_BLE_PERIPHERAL_INFO, 0x00901800);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_CP_BLE_PERIPHERAL_INFO, 0x00901800);
 
             ///////// FILE ADDRESS /////////
 
-            array.Add(LogicalAddresses.FILE_APPCONFIG_DEVICE,               0x10000000);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.FILE_APPCONFIG_DEVICE,               0x10000000);
             // Config file addresses go up in order from 0x10000000, and their starts are not
             // aligned. The gap to the next entry bounds each file, for example APPPOWER_CONFIG
             // spans 0x1000021A - 0x10000202 = 0x18 bytes.
-            array.Add(LogicalAddresses.FILE_APPPOWER_CONFIG,                0x10000202);
-            array.Add(LogicalAddresses.FILE_INFRALOG_CONFIG,                0x1000021A);
-            array.Add(LogicalAddresses.FILE_APPGATE_AUTO_CONFIG,            0x1000023B);
-            array.Add(LogicalAddresses.FILE_APPGATE_CONFIG,                 0x100002CC);
-            array.Add(LogicalAddresses.FILE_APPXMR_CONFIG,                  0x1000038F);
-            array.Add(LogicalAddresses.FILE_GALTELIO_SPECIAL_DAYS_CONFIG,   0x100003AB);
-            array.Add(LogicalAddresses.FILE_GALTELIO_WINDOW,                0x100008AA);
-            array.Add(LogicalAddresses.FILE_GALTELIO_SCHEDULE,              0x10001C45);
-            array.Add(LogicalAddresses.FILE_APPPHONE_ADMIN,                 0x10001D0C);
-            array.Add(LogicalAddresses.FILE_APPREMOTE_CONFIG,               0x100033F9);
-            array.Add(LogicalAddresses.FILE_APPREMOTE_TEMPLATE,             0x10003415);
-            array.Add(LogicalAddresses.FILE_APPREMOTE_BUTTON_CONFIG,        0x1000477E);
-            array.Add(LogicalAddresses.FILE_APPREMOTE_SERIAL,               0x10006AB9);
-            array.Add(LogicalAddresses.FILE_APPREMOTE_REMOTE,               0x10009FBE);
-            array.Add(LogicalAddresses.FILE_APPREMOTE_SMART_GUARD_AIR,      0x1001C1DB);
-            array.Add(LogicalAddresses.FILE_APPPHONE_TEMPLATE,              0x1001CFE8);
-            array.Add(LogicalAddresses.FILE_APPPHONE_USER_NUMBER,           0x1002C997);
-            array.Add(LogicalAddresses.FILE_APPPHONE_USER,                  0x100318D2);
-            array.Add(LogicalAddresses.FILE_APPIO_CONFIG,                   0x1005FB2D);
-            array.Add(LogicalAddresses.FILE_APPGATE_SUMMARY,                0x1005FC8D);
-            array.Add(LogicalAddresses.FILE_APPBEAM_STATUS_TRIGGER,        0x1006031D);
-            array.Add(LogicalAddresses.FILE_APPGATE_STATUS_TRIGGER,        0x10060362);
-            array.Add(LogicalAddresses.FILE_APPEVENT_TRIGGER_CONFIG,        0x10060387);
-            array.Add(LogicalAddresses.FILE_APPEVENT_MAP,                   0x10062A46);
-            array.Add(LogicalAddresses.FILE_APPTIME_TIMER_ACTION,           0x1006580D);
-            array.Add(LogicalAddresses.FILE_APPTIME_CANCEL_TIMER,           0x10065D30);
-            array.Add(LogicalAddresses.FILE_APPTIME_CONDITION,              0x10065D79);
-            array.Add(LogicalAddresses.FILE_APPEVENT_SPLIT_ACTION,          0x10065DE6);
-            array.Add(LogicalAddresses.FILE_APPCONFIG_ACTION,               0x1006695D);
-            array.Add(LogicalAddresses.FILE_INFRALOG_NOTIF_ACTION,          0x10066AC6);
-            array.Add(LogicalAddresses.FILE_INFRALOG_CLEAR_NOTIF,           0x10066B06);
-            array.Add(LogicalAddresses.FILE_APPGATE_STATUS_CONDITION,       0x10066B46);
-            array.Add(LogicalAddresses.FILE_APPCONFIG_CONDITION,            0x100670C3);
-            array.Add(LogicalAddresses.FILE_APPBEAM_CONDITION,              0x10067A11);
-            array.Add(LogicalAddresses.FILE_APPOUTPUT_ACTION,               0x10067EBB);
-            array.Add(LogicalAddresses.FILE_APPXMR_ARM_ACTION,              0x100680A2);
-            array.Add(LogicalAddresses.FILE_APPIO_CONDITION,                0x100680BE);
-            array.Add(LogicalAddresses.FILE_APPBUZZER_EVENT_ACTION,         0x10068107);
-            array.Add(LogicalAddresses.FILE_APPGATE_ACTION,                 0x10068150);
-            array.Add(LogicalAddresses.FILE_APPGATE_SET_DEPENDENT,          0x100687DB);
-            array.Add(LogicalAddresses.FILE_APPBEAM_SET_DEPENDENT,          0x10068C3D);
-            array.Add(LogicalAddresses.FILE_APPPOWER_CONDITION,             0x10068D51);
-            array.Add(LogicalAddresses.FILE_APPPOWER_BATT_CONDITION,        0x10068F14);
-            array.Add(LogicalAddresses.FILE_APPGATE_POS_CONDITION,          0x100690D7);
-            array.Add(LogicalAddresses.FILE_APPPHONE_FEEDBACK_ACTION,       0x100692D0);
-            array.Add(LogicalAddresses.FILE_INFRALOG_ACTION,                0x10069366);
-            array.Add(LogicalAddresses.FILE_APPINPUT_ARM_ACTION,            0x100693EA);
-            array.Add(LogicalAddresses.FILE_APPPOWER_BATT_DEPENDENT,        0x10069433);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.FILE_APPPOWER_CONFIG,                0x10000202);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.FILE_INFRALOG_CONFIG,                0x1000021A);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.FILE_APPGATE_AUTO_CONFIG,            0x1000023B);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.FILE_APPGATE_CONFIG,                 0x100002CC);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.FILE_APPXMR_CONFIG,                  0x1000038F);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.FILE_GALTELIO_SPECIAL_DAYS_CONFIG,   0x100003AB);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.FILE_GALTELIO_WINDOW,                0x100008AA);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.FILE_GALTELIO_SCHEDULE,              0x10001C45);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.FILE_APPPHONE_ADMIN,                 0x10001D0C);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.FILE_APPREMOTE_CONFIG,               0x100033F9);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.FILE_APPREMOTE_TEMPLATE,             0x10003415);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.FILE_APPREMOTE_BUTTON_CONFIG,        0x1000477E);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.FILE_APPREMOTE_SERIAL,               0x10006AB9);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.FILE_APPREMOTE_REMOTE,               0x10009FBE);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.FILE_APPREMOTE_SMART_GUARD_AIR,      0x1001C1DB);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.FILE_APPPHONE_TEMPLATE,              0x1001CFE8);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.FILE_APPPHONE_USER_NUMBER,           0x1002C997);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.FILE_APPPHONE_USER,                  0x100318D2);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.FILE_APPIO_CONFIG,                   0x1005FB2D);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.FILE_APPGATE_SUMMARY,                0x1005FC8D);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.FILE_APPBEAM_STATUS_TRIGGER,        0x1006031D);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.FILE_APPGATE_STATUS_TRIGGER,        0x10060362);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.FILE_APPEVENT_TRIGGER_CONFIG,        0x10060387);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.FILE_APPEVENT_MAP,                   0x10062A46);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.FILE_APPTIME_TIMER_ACTION,           0x1006580D);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.FILE_APPTIME_CANCEL_TIMER,           0x10065D30);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.FILE_APPTIME_CONDITION,              0x10065D79);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.FILE_APPEVENT_SPLIT_ACTION,          0x10065DE6);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.FILE_APPCONFIG_ACTION,               0x1006695D);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.FILE_INFRALOG_NOTIF_ACTION,          0x10066AC6);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.FILE_INFRALOG_CLEAR_NOTIF,           0x10066B06);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.FILE_APPGATE_STATUS_CONDITION,       0x10066B46);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.FILE_APPCONFIG_CONDITION,            0x100670C3);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.FILE_APPBEAM_CONDITION,              0x10067A11);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.FILE_APPOUTPUT_ACTION,               0x10067EBB);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.FILE_APPXMR_ARM_ACTION,              0x100680A2);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.FILE_APPIO_CONDITION,                0x100680BE);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.FILE_APPBUZZER_EVENT_ACTION,         0x10068107);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.FILE_APPGATE_ACTION,                 0x10068150);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.FILE_APPGATE_SET_DEPENDENT,          0x100687DB);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.FILE_APPBEAM_SET_DEPENDENT,          0x10068C3D);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.FILE_APPPOWER_CONDITION,             0x10068D51);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.FILE_APPPOWER_BATT_CONDITION,        0x10068F14);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.FILE_APPGATE_POS_CONDITION,          0x100690D7);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.FILE_APPPHONE_FEEDBACK_ACTION,       0x100692D0);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.FILE_INFRALOG_ACTION,                0x10069366);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.FILE_APPINPUT_ARM_ACTION,            0x100693EA);
+            array.Add(SmartLibrary.Enums.LogicalAddresses.FILE_APPPOWER_BATT_DEPENDENT,        0x10069433);
 
             // The file table ends at APPPOWER_BATT_DEPENDENT, so the size of that last file cannot
             // be worked out from a following entry.

@@ -61,7 +61,7 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0.DB
                     device.ConfigVersion = 2;
                     // The display name comes from the product type given to the constructor, so
                     // each product seeded through this class gets its own default name.
-                    device.Name = _ProductType.GetEnumDescription();
+                    device.Name = HelperUtilities.GetEnumDescription(_ProductType);
                     device.Address = "";
                     device.GpsLatitude = "";
                     device.GpsLongitude = "";
@@ -2148,6 +2148,7 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0.DB
                     operationSafety.CrawlCloseDistUnit = APPGATE_DISTANCE_UNIT.MM;
                     operationSafety.CrawlOpenSpeed = 5;
                     operationSafety.CrawlCloseSpeed = 5;
+                    Connection.Insert(operationSafety);
 
                     // The warning row starts with warnings disabled.
                     WarningSummary warningSummary = new WarningSummary();

@@ -1,7 +1,6 @@
 using System.Security.Cryptography.X509Certificates;
 using SmartLibrary;
 using SmartLibrary.SmartProducts.D10.ConfigV2_0.Firmware;
-using SmartLibrary.SmartProducts.D5.ConfigV5;
 
 #if SMART_DEBUG
 #endif

@@ -1,7 +1,7 @@
 using SmartLibrary.Enums;
 using SmartLibrary.Firmware;
 using Newtonsoft.Json;
-using Files = SmartLibrary.Logger.Files;
+using Files = SmartLibrary.Files;
 using SmartSettings = SmartLibrary.SmartProducts.D5;
 using SmartLibrary.SmartProducts.D5.ConfigV6_0.FirmwareFiles;
 

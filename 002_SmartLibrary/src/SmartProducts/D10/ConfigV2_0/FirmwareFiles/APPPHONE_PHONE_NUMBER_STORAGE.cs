@@ -1,7 +1,6 @@
 using SmartLibrary.Enums;
-using SmartLibrary.Logger;
 using SmartSettings = SmartLibrary.SmartProducts.D5;
-using Files = SmartLibrary.Logger.Files;
+using Files = SmartLibrary.Files;
 using SmartLibrary.SmartProducts.D5.ConfigV6_0.FirmwareFiles;
 
 namespace SmartLibrary.SmartProducts.D10.ConfigV2_0.FirmwareFiles

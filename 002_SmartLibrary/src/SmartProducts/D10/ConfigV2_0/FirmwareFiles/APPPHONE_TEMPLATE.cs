@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using SmartLibrary.Enums;
 using SmartLibrary.Firmware;
-using Files = SmartLibrary.Logger.Files;
+using Files = SmartLibrary.Files;
 using SmartSettings = SmartLibrary.SmartProducts.D5;
 
 namespace SmartLibrary.SmartProducts.D10.ConfigV2_0.FirmwareFiles

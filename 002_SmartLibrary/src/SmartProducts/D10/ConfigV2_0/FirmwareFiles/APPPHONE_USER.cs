@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using SmartLibrary.Enums;
-using Files = SmartLibrary.Logger.Files;
+using Files = SmartLibrary.Files;
 using SmartSettings = SmartLibrary.SmartProducts.D5;
 
 namespace SmartLibrary.SmartProducts.D10.ConfigV2_0.FirmwareFiles

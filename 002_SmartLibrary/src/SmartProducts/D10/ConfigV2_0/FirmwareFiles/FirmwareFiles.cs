@@ -3,8 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using SmartLibrary;
 using SmartLibrary.SmartProducts.D5.ConfigV6_0.FirmwareFiles;
-using SmartLibrary.SmartProducts.D5.ConfigV5;
-using Files;
+using static SmartLibrary.Files;
 
 namespace SmartLibrary.SmartProducts.D10.ConfigV2_0.FirmwareFiles
 {

@@ -111,274 +111,274 @@ namespace SmartLibrary.SmartProducts.D10Turbo.ConfigV1_0.BLE
             // address, so those must change together.
             return new Dictionary<Enum, uint>
             {
-                { LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_BIG_TEST_VARIABLE, 0x00000000 },
-                { LogicalAddresses.APPIPPMM_LOGADDR_CP_LOGS_VARIABLE, 0x900000 },
+                { SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_BIG_TEST_VARIABLE, 0x00000000 },
+                { SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_LOGS_VARIABLE, 0x900000 },
                 {
-                    LogicalAddresses.APPIPPMM_LOGADDR_CP_LOGS_PREVIOUS_PACKET,
+                    SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_LOGS_PREVIOUS_PACKET,
                     0x900100
                 },
                 {
-                    LogicalAddresses.APPIPPMM_LOGADDR_CP_BLE_CONNECTION_STATUS,
+                    SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_BLE_CONNECTION_STATUS,
                     0x900200
                 },
-                { LogicalAddresses.APPIPPMM_LOGADDR_CP_D5_INFO_FOR_APP, 0x900300 },
-                { LogicalAddresses.APPIPPMM_LOGADDR_CP_VERSION_INFO, 0x900400 },
+                { SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_D5_INFO_FOR_APP, 0x900300 },
+                { SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_VERSION_INFO, 0x900400 },
                 {
-                    LogicalAddresses.APPIPPMM_LOGADDR_CP_FILE_UPLOAD_READY_STATUS,
+                    SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_FILE_UPLOAD_READY_STATUS,
                     0x900500
                 },
                 {
-                    LogicalAddresses.APPIPPMM_LOGADDR_CP_GATE_READY_STATUS,
+                    SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_GATE_READY_STATUS,
                     0x900550
                 },
-                { LogicalAddresses.APPIPPMM_LOGADDR_CP_GSM_INFO, 0x900600 },
-                { LogicalAddresses.APPIPPMM_LOGADDR_CP_CONTROLLER_INFO, 0x900A00 },
-                { LogicalAddresses.APPIPPMM_LOGADRR_CP_STATS, 0x900B00 },
+                { SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_GSM_INFO, 0x900600 },
+                { SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_CONTROLLER_INFO, 0x900A00 },
+                { SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADRR_CP_STATS, 0x900B00 },
                 {
-                    LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_PSU_TEST_VARIABLE,
+                    SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_PSU_TEST_VARIABLE,
                     0x07FFFDFD
                 },
                 {
-                    LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_BLE_TEST_VARIABLE,
+                    SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_BLE_TEST_VARIABLE,
                     0x07FFFDFE
                 },
                 {
-                    LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_MOT_TEST_VARIABLE,
+                    SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_MOT_TEST_VARIABLE,
                     0x07FFFDFF
                 },
                 {
-                    LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_PROFILING,
+                    SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_PROFILING,
                     0x1011_F000
                 },
                 {
-                    LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_COREFW,
+                    SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_COREFW,
                     0x1012_0000
                 },
-                { LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_MCFW, 0x1022_E100 },
-                { LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_PSUFW, 0x1024_D100 },
+                { SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_MCFW, 0x1022_E100 },
+                { SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_PSUFW, 0x1024_D100 },
                 {
-                    LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_BLEFW,
+                    SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_BLEFW,
                     0x1025_A800
                 },
-                { LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_BLEINITFW, 0x1029_2D00 },
-                { LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_EXPFW, 0x1029_2E00 },
+                { SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_BLEINITFW, 0x1029_2D00 },
+                { SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_EXPFW, 0x1029_2E00 },
                 {
-                    LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_USER_LOGS_FILE,
+                    SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_USER_LOGS_FILE,
                     0x1032_2F00
                 },
                 {
-                    LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_ENG_LOGS_FILE,
+                    SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_ENG_LOGS_FILE,
                     0x1035_F600
                 },
                 {
-                    LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_CRC_FILE,
+                    SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_CRC_FILE,
                     0x108A_0000
                 },
-                { LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_MOTOR_TEST, 0x2000_0000 },
-                { LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_TEST, 0x3000_0000 },
-                { LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_TABLE_END, 0xFFFFFFF },
+                { SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_MOTOR_TEST, 0x2000_0000 },
+                { SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_TEST, 0x3000_0000 },
+                { SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_TABLE_END, 0xFFFFFFF },
                 {
-                    LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_CP_BLE_PERIPHERAL_INFO,
+                    SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_CP_BLE_PERIPHERAL_INFO,
                     0x901800
                 },
                 {
-                    LogicalAddresses.APPIPPMM_LOGADRR_CP_DXCONFIG_FLASH,
+                    SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADRR_CP_DXCONFIG_FLASH,
                     0x8000800
                 },
                 {
-                    LogicalAddresses.FILE_APPCONFIG_DEVICE,
+                    SmartLibrary.Enums.LogicalAddresses.FILE_APPCONFIG_DEVICE,
                     0x10000000
                 },
                 {
-                    LogicalAddresses.FILE_APPPOWER_CONFIG,
+                    SmartLibrary.Enums.LogicalAddresses.FILE_APPPOWER_CONFIG,
                     0x10000202
                 },
                 {
-                    LogicalAddresses.FILE_INFRALOG_CONFIG,
+                    SmartLibrary.Enums.LogicalAddresses.FILE_INFRALOG_CONFIG,
                     0x1000021A
                 },
                 {
-                    LogicalAddresses.FILE_APPGATE_AUTO_CONFIG,
+                    SmartLibrary.Enums.LogicalAddresses.FILE_APPGATE_AUTO_CONFIG,
                     0x1000023B
                 },
                 {
-                    LogicalAddresses.FILE_APPGATE_CONFIG,
+                    SmartLibrary.Enums.LogicalAddresses.FILE_APPGATE_CONFIG,
                     0x100002CC
                 },
                 {
-                    LogicalAddresses.FILE_APPXMR_CONFIG,
+                    SmartLibrary.Enums.LogicalAddresses.FILE_APPXMR_CONFIG,
                     0x1000038F
                 },
                 {
-                    LogicalAddresses.FILE_GALTELIO_SPECIAL_DAYS_CONFIG,
+                    SmartLibrary.Enums.LogicalAddresses.FILE_GALTELIO_SPECIAL_DAYS_CONFIG,
                     0x100003AB
                 },
                 {
-                    LogicalAddresses.FILE_GALTELIO_WINDOW,
+                    SmartLibrary.Enums.LogicalAddresses.FILE_GALTELIO_WINDOW,
                     0x100008AA
                 },
                 {
-                    LogicalAddresses.FILE_GALTELIO_SCHEDULE,
+                    SmartLibrary.Enums.LogicalAddresses.FILE_GALTELIO_SCHEDULE,
                     0x10001C45  
                 },
                 {
-                    LogicalAddresses.FILE_APPPHONE_ADMIN,
+                    SmartLibrary.Enums.LogicalAddresses.FILE_APPPHONE_ADMIN,
                     0x10001D0C
                 },
                 {
-                    LogicalAddresses.FILE_APPREMOTE_CONFIG,
+                    SmartLibrary.Enums.LogicalAddresses.FILE_APPREMOTE_CONFIG,
                     0x100033F9
                 },
                 {
-                    LogicalAddresses.FILE_APPREMOTE_TEMPLATE,
+                    SmartLibrary.Enums.LogicalAddresses.FILE_APPREMOTE_TEMPLATE,
                     0x10003415
                 },
                 {
-                    LogicalAddresses.FILE_APPREMOTE_BUTTON_CONFIG,
+                    SmartLibrary.Enums.LogicalAddresses.FILE_APPREMOTE_BUTTON_CONFIG,
                     0x1000477E
                 },
                 {
-                    LogicalAddresses.FILE_APPREMOTE_SERIAL,
+                    SmartLibrary.Enums.LogicalAddresses.FILE_APPREMOTE_SERIAL,
                     0x10006AB9
                 },
                 {
-                    LogicalAddresses.FILE_APPREMOTE_REMOTE,
+                    SmartLibrary.Enums.LogicalAddresses.FILE_APPREMOTE_REMOTE,
                     0x10009FBE
                 },
                 {
-                    LogicalAddresses.FILE_APPREMOTE_SMART_GUARD_AIR,
+                    SmartLibrary.Enums.LogicalAddresses.FILE_APPREMOTE_SMART_GUARD_AIR,
                     0x1001C1DB
                 },
                 {
-                    LogicalAddresses.FILE_APPPHONE_TEMPLATE,
+                    SmartLibrary.Enums.LogicalAddresses.FILE_APPPHONE_TEMPLATE,
                     0x1001CFE8
                 },
                 {
-                    LogicalAddresses.FILE_APPPHONE_USER_NUMBER,
+                    SmartLibrary.Enums.LogicalAddresses.FILE_APPPHONE_USER_NUMBER,
                     0x1002C997
                 },
                 {
-                    LogicalAddresses.FILE_APPPHONE_USER,
+                    SmartLibrary.Enums.LogicalAddresses.FILE_APPPHONE_USER,
                     0x100318D2    
                 },
                 {
-                    LogicalAddresses.FILE_APPIO_CONFIG,
+                    SmartLibrary.Enums.LogicalAddresses.FILE_APPIO_CONFIG,
                     0x1005FB2D
                 },
                 {
-                    LogicalAddresses.FILE_APPGATE_SUMMARY,
+                    SmartLibrary.Enums.LogicalAddresses.FILE_APPGATE_SUMMARY,
                     0x1005FC8D    
                 },
                 {
-                    LogicalAddresses.FILE_APPBEAM_STATUS_TRIGGER,
+                    SmartLibrary.Enums.LogicalAddresses.FILE_APPBEAM_STATUS_TRIGGER,
                     0x1006031D    
                 },
                 {
-                    LogicalAddresses.FILE_APPGATE_STATUS_TRIGGER,
+                    SmartLibrary.Enums.LogicalAddresses.FILE_APPGATE_STATUS_TRIGGER,
                     0x10060362    
                 },
                 {
-                    LogicalAddresses.FILE_APPEVENT_TRIGGER_CONFIG,
+                    SmartLibrary.Enums.LogicalAddresses.FILE_APPEVENT_TRIGGER_CONFIG,
                     0x10060387
                 },
                 {
-                    LogicalAddresses.FILE_APPEVENT_MAP,
+                    SmartLibrary.Enums.LogicalAddresses.FILE_APPEVENT_MAP,
                     0x10062A46
                 },
                 {
-                    LogicalAddresses.FILE_APPTIME_TIMER_ACTION,
+                    SmartLibrary.Enums.LogicalAddresses.FILE_APPTIME_TIMER_ACTION,
                     0x1006580D
                 },
                 {
-                    LogicalAddresses.FILE_APPTIME_CANCEL_TIMER,
+                    SmartLibrary.Enums.LogicalAddresses.FILE_APPTIME_CANCEL_TIMER,
                     0x10065D30
                 },
                 {
-                    LogicalAddresses.FILE_APPTIME_CONDITION,
+                    SmartLibrary.Enums.LogicalAddresses.FILE_APPTIME_CONDITION,
                     0x10065D79
                 },
                 {
-                    LogicalAddresses.FILE_APPEVENT_SPLIT_ACTION,
+                    SmartLibrary.Enums.LogicalAddresses.FILE_APPEVENT_SPLIT_ACTION,
                     0x10065DE6
                 },
                 {
-                    LogicalAddresses.FILE_APPCONFIG_ACTION,
+                    SmartLibrary.Enums.LogicalAddresses.FILE_APPCONFIG_ACTION,
                     0x1006695D
                 },
                 {
-                    LogicalAddresses.FILE_INFRALOG_NOTIF_ACTION,
+                    SmartLibrary.Enums.LogicalAddresses.FILE_INFRALOG_NOTIF_ACTION,
                     0x10066AC6
                 },
                 {
-                    LogicalAddresses.FILE_INFRALOG_CLEAR_NOTIF,
+                    SmartLibrary.Enums.LogicalAddresses.FILE_INFRALOG_CLEAR_NOTIF,
                     0x10066B06
                 },
                 {
-                    LogicalAddresses.FILE_APPGATE_STATUS_CONDITION,
+                    SmartLibrary.Enums.LogicalAddresses.FILE_APPGATE_STATUS_CONDITION,
                     0x10066B46
                 },
                 {
-                    LogicalAddresses.FILE_APPCONFIG_CONDITION,
+                    SmartLibrary.Enums.LogicalAddresses.FILE_APPCONFIG_CONDITION,
                     0x100670C3
                 },
                 {
-                    LogicalAddresses.FILE_APPBEAM_CONDITION,
+                    SmartLibrary.Enums.LogicalAddresses.FILE_APPBEAM_CONDITION,
                     0x10067A11
                 },
                 {
-                    LogicalAddresses.FILE_APPOUTPUT_ACTION,
+                    SmartLibrary.Enums.LogicalAddresses.FILE_APPOUTPUT_ACTION,
                     0x10067EBB
                 },
                 {
-                    LogicalAddresses.FILE_APPXMR_ARM_ACTION,
+                    SmartLibrary.Enums.LogicalAddresses.FILE_APPXMR_ARM_ACTION,
                     0x100680A2
                 },
                 {
-                    LogicalAddresses.FILE_APPIO_CONDITION,
+                    SmartLibrary.Enums.LogicalAddresses.FILE_APPIO_CONDITION,
                     0x100680BE
                 },
                 {
-                    LogicalAddresses.FILE_APPBUZZER_EVENT_ACTION,
+                    SmartLibrary.Enums.LogicalAddresses.FILE_APPBUZZER_EVENT_ACTION,
                     0x10068107
                 },
                 {
-                    LogicalAddresses.FILE_APPGATE_ACTION,
+                    SmartLibrary.Enums.LogicalAddresses.FILE_APPGATE_ACTION,
                     0x10068150
                 },
                 {
-                    LogicalAddresses.FILE_APPGATE_SET_DEPENDENT,
+                    SmartLibrary.Enums.LogicalAddresses.FILE_APPGATE_SET_DEPENDENT,
                     0x100687DB
                 },
                 {
-                    LogicalAddresses.FILE_APPBEAM_SET_DEPENDENT,
+                    SmartLibrary.Enums.LogicalAddresses.FILE_APPBEAM_SET_DEPENDENT,
                     0x10068C3D
                 },
                 {
-                    LogicalAddresses.FILE_APPPOWER_CONDITION,
+                    SmartLibrary.Enums.LogicalAddresses.FILE_APPPOWER_CONDITION,
                     0x10068D51
                 },
                 {
-                    LogicalAddresses.FILE_APPPOWER_BATT_CONDITION,
+                    SmartLibrary.Enums.LogicalAddresses.FILE_APPPOWER_BATT_CONDITION,
                     0x10068F14
                 },
                 {
-                    LogicalAddresses.FILE_APPGATE_POS_CONDITION,
+                    SmartLibrary.Enums.LogicalAddresses.FILE_APPGATE_POS_CONDITION,
                     0x100690D7
                 },
                 {
-                    LogicalAddresses.FILE_APPPHONE_FEEDBACK_ACTION,
+                    SmartLibrary.Enums.LogicalAddresses.FILE_APPPHONE_FEEDBACK_ACTION,
                     0x100692D0
                 },
                 {
-                    LogicalAddresses.FILE_INFRALOG_ACTION,
+                    SmartLibrary.Enums.LogicalAddresses.FILE_INFRALOG_ACTION,
                     0x10069366
                 },
                 {
-                    LogicalAddresses.FILE_APPINPUT_ARM_ACTION,
+                    SmartLibrary.Enums.LogicalAddresses.FILE_APPINPUT_ARM_ACTION,
                     0x100693EA
                 },
                 {
-                    LogicalAddresses.FILE_APPPOWER_BATT_DEPENDENT,
+                    SmartLibrary.Enums.LogicalAddresses.FILE_APPPOWER_BATT_DEPENDENT,
                     0x10069433
                 }
             };

@@ -1,5 +1,5 @@
 using SmartLibrary.Enums;
-using SmartLibrary.Firmware.GlobalFw;
+using static SmartLibrary.Firmware.GlobalFw;
 using System;
 using System.Collections.Generic;
 
@@ -289,95 +289,95 @@ namespace SmartLibrary.SmartProducts.D10Turbo.ConfigV2_0.BLE
             // FILE_UPLOAD_READY_STATUS, and the jump from 0x00900600 to 0x00900A00.
             return new Dictionary<Enum, uint>
             {
-                { LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_BIG_TEST_VARIABLE, 0x00000000 },
+                { SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_BIG_TEST_VARIABLE, 0x00000000 },
 
-                { LogicalAddresses.APPIPPMM_LOGADDR_CP_LOGS_VARIABLE, 0x00900000 },
-                { LogicalAddresses.APPIPPMM_LOGADDR_CP_LOGS_PREVIOUS_PACKET, 0x00900100 },
-                { LogicalAddresses.APPIPPMM_LOGADDR_CP_BLE_CONNECTION_STATUS, 0x00900200 },
-                { LogicalAddresses.APPIPPMM_LOGADDR_CP_D5_INFO_FOR_APP, 0x00900300 },
-                { LogicalAddresses.APPIPPMM_LOGADDR_CP_VERSION_INFO, 0x00900400 },
-                { LogicalAddresses.APPIPPMM_LOGADDR_CP_FILE_UPLOAD_READY_STATUS, 0x00900500 },
-                { LogicalAddresses.APPIPPMM_LOGADDR_CP_GATE_READY_STATUS, 0x00900550 },
-                { LogicalAddresses.APPIPPMM_LOGADDR_CP_GSM_INFO, 0x00900600 },
-                { LogicalAddresses.APPIPPMM_LOGADDR_CP_CONTROLLER_INFO, 0x00900A00 },
-                { LogicalAddresses.APPIPPMM_LOGADRR_CP_STATS, 0x00900B00 },
+                { SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_LOGS_VARIABLE, 0x00900000 },
+                { SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_LOGS_PREVIOUS_PACKET, 0x00900100 },
+                { SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_BLE_CONNECTION_STATUS, 0x00900200 },
+                { SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_D5_INFO_FOR_APP, 0x00900300 },
+                { SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_VERSION_INFO, 0x00900400 },
+                { SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_FILE_UPLOAD_READY_STATUS, 0x00900500 },
+                { SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_GATE_READY_STATUS, 0x00900550 },
+                { SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_GSM_INFO, 0x00900600 },
+                { SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_CONTROLLER_INFO, 0x00900A00 },
+                { SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADRR_CP_STATS, 0x00900B00 },
 
-                { LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_PSU_TEST_VARIABLE, 0x07FFFDFD },
-                { LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_BLE_TEST_VARIABLE, 0x07FFFDFE },
-                { LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_MOT_TEST_VARIABLE, 0x07FFFDFF },
-                { LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_PROFILING,    0x1011F000},
-                { LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_COREFW,        0x10120000 },
-                { LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_MCFW,            0x1022E100 },
-                { LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_PSUFW,        0x1024D100 },
-                { LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_BLEFW,        0x1025A800 },
-                { LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_BLEINITFW, 0x10292D00},
-                { LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_EXPFW,        0x10292E00},
-                { LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_USER_LOGS_FILE,0x10322F00},
-                { LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_ENG_LOGS_FILE,0x1035F600},
-                { LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_CRC_FILE,        0x108A0000 },
+                { SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_PSU_TEST_VARIABLE, 0x07FFFDFD },
+                { SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_BLE_TEST_VARIABLE, 0x07FFFDFE },
+                { SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_MOT_TEST_VARIABLE, 0x07FFFDFF },
+                { SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_PROFILING,    0x1011F000},
+                { SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_COREFW,        0x10120000 },
+                { SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_MCFW,            0x1022E100 },
+                { SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_PSUFW,        0x1024D100 },
+                { SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_BLEFW,        0x1025A800 },
+                { SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_BLEINITFW, 0x10292D00},
+                { SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_EXPFW,        0x10292E00},
+                { SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_USER_LOGS_FILE,0x10322F00},
+                { SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_ENG_LOGS_FILE,0x1035F600},
+                { SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_CRC_FILE,        0x108A0000 },
 
 
-                { LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_MOTOR_TEST,    0x20000000 },
-                { LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_TEST,        0x30000000 },
-                { LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_TABLE_END,    0x0FFFFFFF },
+                { SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_MOTOR_TEST,    0x20000000 },
+                { SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_TEST,        0x30000000 },
+                { SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_TABLE_END,    0x0FFFFFFF },
 
                 //see INFRATP_MPARTP_BLE_INFO_PACKET use to get BLE firmware version (versionMajor, versionMinor, versionBuild).
-                { LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_CP_BLE_PERIPHERAL_INFO,    0x00901800 },
+                { SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_CP_BLE_PERIPHERAL_INFO,    0x00901800 },
 
                 //xv88seriesA/B specific
-                { LogicalAddresses.APPIPPMM_LOGADRR_CP_DXCONFIG_FLASH,0x08000800},
+                { SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADRR_CP_DXCONFIG_FLASH,0x08000800},
 
                 //---------xV88 Config Tags-------------
 
-                { LogicalAddresses.FILE_APPCONFIG_DEVICE, 0x10000000 },                      //0
-                { LogicalAddresses.FILE_APPPOWER_CONFIG, 0x10000202 },                       //1
-                { LogicalAddresses.FILE_INFRALOG_CONFIG, 0x1000021A },                       //2 
-                { LogicalAddresses.FILE_APPGATE_AUTO_CONFIG, 0x1000023B },                   //3
-                { LogicalAddresses.FILE_APPGATE_CONFIG, 0x100002CC },                        //4
-                { LogicalAddresses.FILE_APPXMR_CONFIG, 0x1000038F },                         //5
-                { LogicalAddresses.FILE_GALTELIO_SPECIAL_DAYS_CONFIG, 0x100003AB },          //6
-                { LogicalAddresses.FILE_GALTELIO_WINDOW, 0x100008AA },                       //7    
-                { LogicalAddresses.FILE_GALTELIO_SCHEDULE, 0x10001C45 },                     //8
-                { LogicalAddresses.FILE_APPPHONE_ADMIN, 0x10001D0C },                        //9
-                { LogicalAddresses.FILE_APPREMOTE_CONFIG, 0x100033F9 },                      //10
-                { LogicalAddresses.FILE_APPREMOTE_TEMPLATE, 0x10003415 },                    //11
-                { LogicalAddresses.FILE_APPREMOTE_BUTTON_CONFIG, 0x1000477E },               //12
-                { LogicalAddresses.FILE_APPREMOTE_SERIAL, 0x10006AB9 },                      //13
-                { LogicalAddresses.FILE_APPREMOTE_REMOTE, 0x10009FBE },                      //14
-                { LogicalAddresses.FILE_APPREMOTE_SMART_GUARD_AIR, 0x1001C1DB },             //15
-                { LogicalAddresses.FILE_APPPHONE_TEMPLATE, 0x1001CFE8 },                     //16
-                { LogicalAddresses.FILE_APPPHONE_USER_NUMBER, 0x1002C997 },                  //17
-                { LogicalAddresses.FILE_APPPHONE_USER, 0x100318D2 },                         //18
-                { LogicalAddresses.FILE_APPIO_CONFIG, 0x1005FB2D },                          //19
-                { LogicalAddresses.FILE_APPGATE_SUMMARY, 0x1005FC8D },                       //20
-                { LogicalAddresses.FILE_APPBEAM_STATUS_TRIGGER, 0x1006031D },                //21
-                { LogicalAddresses.FILE_APPGATE_STATUS_TRIGGER, 0x10060362 },                //22
-                { LogicalAddresses.FILE_APPEVENT_TRIGGER_CONFIG, 0x10060387 },               //23
-                { LogicalAddresses.FILE_APPEVENT_MAP, 0x10062A46 },                          //24
-                { LogicalAddresses.FILE_APPTIME_TIMER_ACTION, 0x1006580D },                  //25
-                { LogicalAddresses.FILE_APPTIME_CANCEL_TIMER, 0x10065D30 },                  //26
-                { LogicalAddresses.FILE_APPTIME_CONDITION, 0x10065D79 },                     //27
-                { LogicalAddresses.FILE_APPEVENT_SPLIT_ACTION, 0x10065DE6 },                 //28
-                { LogicalAddresses.FILE_APPCONFIG_ACTION, 0x1006695D },                      //29
-                { LogicalAddresses.FILE_INFRALOG_NOTIF_ACTION, 0x10066AC6 },                 //30
-                { LogicalAddresses.FILE_INFRALOG_CLEAR_NOTIF, 0x10066B06 },                  //31
-                { LogicalAddresses.FILE_APPGATE_STATUS_CONDITION, 0x10066B46 },              //32
-                { LogicalAddresses.FILE_APPCONFIG_CONDITION, 0x100670C3 },                   //33
-                { LogicalAddresses.FILE_APPBEAM_CONDITION, 0x10067A11 },                     //34
-                { LogicalAddresses.FILE_APPOUTPUT_ACTION, 0x10067EBB },                      //35
-                { LogicalAddresses.FILE_APPXMR_ARM_ACTION, 0x100680A2 },                     //36
-                { LogicalAddresses.FILE_APPIO_CONDITION, 0x100680BE },                       //37
-                { LogicalAddresses.FILE_APPBUZZER_EVENT_ACTION, 0x10068107 },                //38
-                { LogicalAddresses.FILE_APPGATE_ACTION, 0x10068150 },                        //39
-                { LogicalAddresses.FILE_APPGATE_SET_DEPENDENT, 0x100687DB },                 //40
-                { LogicalAddresses.FILE_APPBEAM_SET_DEPENDENT, 0x10068C3D },                 //41
-                { LogicalAddresses.FILE_APPPOWER_CONDITION, 0x10068D51 },                    //42
-                { LogicalAddresses.FILE_APPPOWER_BATT_CONDITION, 0x10068F14 },               //43
-                { LogicalAddresses.FILE_APPGATE_POS_CONDITION, 0x100690D7 },                 //44
-                { LogicalAddresses.FILE_APPPHONE_FEEDBACK_ACTION, 0x100692D0 },              //45
-                { LogicalAddresses.FILE_INFRALOG_ACTION, 0x10069366 },                       //46
-                { LogicalAddresses.FILE_APPINPUT_ARM_ACTION, 0x100693EA },                   //47
-                { LogicalAddresses.FILE_APPPOWER_BATT_DEPENDENT, 0x10069433 },               //48
+                { SmartLibrary.Enums.LogicalAddresses.FILE_APPCONFIG_DEVICE, 0x10000000 },                      //0
+                { SmartLibrary.Enums.LogicalAddresses.FILE_APPPOWER_CONFIG, 0x10000202 },                       //1
+                { SmartLibrary.Enums.LogicalAddresses.FILE_INFRALOG_CONFIG, 0x1000021A },                       //2 
+                { SmartLibrary.Enums.LogicalAddresses.FILE_APPGATE_AUTO_CONFIG, 0x1000023B },                   //3
+                { SmartLibrary.Enums.LogicalAddresses.FILE_APPGATE_CONFIG, 0x100002CC },                        //4
+                { SmartLibrary.Enums.LogicalAddresses.FILE_APPXMR_CONFIG, 0x1000038F },                         //5
+                { SmartLibrary.Enums.LogicalAddresses.FILE_GALTELIO_SPECIAL_DAYS_CONFIG, 0x100003AB },          //6
+                { SmartLibrary.Enums.LogicalAddresses.FILE_GALTELIO_WINDOW, 0x100008AA },                       //7    
+                { SmartLibrary.Enums.LogicalAddresses.FILE_GALTELIO_SCHEDULE, 0x10001C45 },                     //8
+                { SmartLibrary.Enums.LogicalAddresses.FILE_APPPHONE_ADMIN, 0x10001D0C },                        //9
+                { SmartLibrary.Enums.LogicalAddresses.FILE_APPREMOTE_CONFIG, 0x100033F9 },                      //10
+                { SmartLibrary.Enums.LogicalAddresses.FILE_APPREMOTE_TEMPLATE, 0x10003415 },                    //11
+                { SmartLibrary.Enums.LogicalAddresses.FILE_APPREMOTE_BUTTON_CONFIG, 0x1000477E },               //12
+                { SmartLibrary.Enums.LogicalAddresses.FILE_APPREMOTE_SERIAL, 0x10006AB9 },                      //13
+                { SmartLibrary.Enums.LogicalAddresses.FILE_APPREMOTE_REMOTE, 0x10009FBE },                      //14
+                { SmartLibrary.Enums.LogicalAddresses.FILE_APPREMOTE_SMART_GUARD_AIR, 0x1001C1DB },             //15
+                { SmartLibrary.Enums.LogicalAddresses.FILE_APPPHONE_TEMPLATE, 0x1001CFE8 },                     //16
+                { SmartLibrary.Enums.LogicalAddresses.FILE_APPPHONE_USER_NUMBER, 0x1002C997 },                  //17
+                { SmartLibrary.Enums.LogicalAddresses.FILE_APPPHONE_USER, 0x100318D2 },                         //18
+                { SmartLibrary.Enums.LogicalAddresses.FILE_APPIO_CONFIG, 0x1005FB2D },                          //19
+                { SmartLibrary.Enums.LogicalAddresses.FILE_APPGATE_SUMMARY, 0x1005FC8D },                       //20
+                { SmartLibrary.Enums.LogicalAddresses.FILE_APPBEAM_STATUS_TRIGGER, 0x1006031D },                //21
+                { SmartLibrary.Enums.LogicalAddresses.FILE_APPGATE_STATUS_TRIGGER, 0x10060362 },                //22
+                { SmartLibrary.Enums.LogicalAddresses.FILE_APPEVENT_TRIGGER_CONFIG, 0x10060387 },               //23
+                { SmartLibrary.Enums.LogicalAddresses.FILE_APPEVENT_MAP, 0x10062A46 },                          //24
+                { SmartLibrary.Enums.LogicalAddresses.FILE_APPTIME_TIMER_ACTION, 0x1006580D },                  //25
+                { SmartLibrary.Enums.LogicalAddresses.FILE_APPTIME_CANCEL_TIMER, 0x10065D30 },                  //26
+                { SmartLibrary.Enums.LogicalAddresses.FILE_APPTIME_CONDITION, 0x10065D79 },                     //27
+                { SmartLibrary.Enums.LogicalAddresses.FILE_APPEVENT_SPLIT_ACTION, 0x10065DE6 },                 //28
+                { SmartLibrary.Enums.LogicalAddresses.FILE_APPCONFIG_ACTION, 0x1006695D },                      //29
+                { SmartLibrary.Enums.LogicalAddresses.FILE_INFRALOG_NOTIF_ACTION, 0x10066AC6 },                 //30
+                { SmartLibrary.Enums.LogicalAddresses.FILE_INFRALOG_CLEAR_NOTIF, 0x10066B06 },                  //31
+                { SmartLibrary.Enums.LogicalAddresses.FILE_APPGATE_STATUS_CONDITION, 0x10066B46 },              //32
+                { SmartLibrary.Enums.LogicalAddresses.FILE_APPCONFIG_CONDITION, 0x100670C3 },                   //33
+                { SmartLibrary.Enums.LogicalAddresses.FILE_APPBEAM_CONDITION, 0x10067A11 },                     //34
+                { SmartLibrary.Enums.LogicalAddresses.FILE_APPOUTPUT_ACTION, 0x10067EBB },                      //35
+                { SmartLibrary.Enums.LogicalAddresses.FILE_APPXMR_ARM_ACTION, 0x100680A2 },                     //36
+                { SmartLibrary.Enums.LogicalAddresses.FILE_APPIO_CONDITION, 0x100680BE },                       //37
+                { SmartLibrary.Enums.LogicalAddresses.FILE_APPBUZZER_EVENT_ACTION, 0x10068107 },                //38
+                { SmartLibrary.Enums.LogicalAddresses.FILE_APPGATE_ACTION, 0x10068150 },                        //39
+                { SmartLibrary.Enums.LogicalAddresses.FILE_APPGATE_SET_DEPENDENT, 0x100687DB },                 //40
+                { SmartLibrary.Enums.LogicalAddresses.FILE_APPBEAM_SET_DEPENDENT, 0x10068C3D },                 //41
+                { SmartLibrary.Enums.LogicalAddresses.FILE_APPPOWER_CONDITION, 0x10068D51 },                    //42
+                { SmartLibrary.Enums.LogicalAddresses.FILE_APPPOWER_BATT_CONDITION, 0x10068F14 },               //43
+                { SmartLibrary.Enums.LogicalAddresses.FILE_APPGATE_POS_CONDITION, 0x100690D7 },                 //44
+                { SmartLibrary.Enums.LogicalAddresses.FILE_APPPHONE_FEEDBACK_ACTION, 0x100692D0 },              //45
+                { SmartLibrary.Enums.LogicalAddresses.FILE_INFRALOG_ACTION, 0x10069366 },                       //46
+                { SmartLibrary.Enums.LogicalAddresses.FILE_APPINPUT_ARM_ACTION, 0x100693EA },                   //47
+                { SmartLibrary.Enums.LogicalAddresses.FILE_APPPOWER_BATT_DEPENDENT, 0x10069433 },               //48
 
             };
         }

@@ -1,7 +1,7 @@
 using SmartLibrary.DB.Shared;
 using SmartLibrary.DB.Shared.AppTables;
 using SmartLibrary.Enums;
-using SmartLibrary.Firmware.GlobalFw;
+using static SmartLibrary.Firmware.GlobalFw;
 using SmartLibrary.SmartProducts.D5;
 using SQLite;
 using SQLiteNetExtensions.Extensions;
@@ -2303,6 +2303,7 @@ namespace SmartLibrary.SmartProducts.D10Turbo.ConfigV2_0.DB
                     operationSafety.CrawlCloseDistUnit = APPGATE_DISTANCE_UNIT.MM;
                     operationSafety.CrawlOpenSpeed = 5;
                     operationSafety.CrawlCloseSpeed = 5;
+                    Connection.Insert(operationSafety);
 
                     #endregion OperationSafety
 

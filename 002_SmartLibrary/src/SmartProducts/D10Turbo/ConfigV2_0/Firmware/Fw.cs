@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using SmartLibrary.Enums;
-using SmartLibrary.Files;
 using System.Linq;
 
 namespace SmartLibrary.SmartProducts.D10Turbo.ConfigV2_0.Firmware

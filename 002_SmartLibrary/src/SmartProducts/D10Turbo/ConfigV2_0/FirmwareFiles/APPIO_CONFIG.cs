@@ -4,6 +4,7 @@ namespace SmartLibrary.SmartProducts.D10Turbo.ConfigV2_0.FirmwareFiles
     using SmartLibrary.Firmware;
     using System.Collections.Generic;
     using Files = SmartLibrary.Files;
+    using GALTELIO_TIME_LENGTH = SmartLibrary.SmartProducts.D5.ConfigV6_0.FirmwareFiles.GALTELIO_TIME_LENGTH;
 
     /// <summary>
     /// Firmware I/O configuration file for this model. Everything not declared here comes from the

@@ -1,6 +1,6 @@
 using Newtonsoft.Json;
 using SmartLibrary.Enums;
-using SmartLibrary.Files;
+using static SmartLibrary.Files;
 using System;
 using System.Collections.Generic;
 using System.Linq;

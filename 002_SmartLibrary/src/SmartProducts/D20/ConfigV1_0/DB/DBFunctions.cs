@@ -2119,64 +2119,64 @@ namespace SmartLibrary.SmartProducts.D20.ConfigV1_0.DB
                 // This entry is keyed on POWER_SAVER_ENTERED, while its message text speaks of
                 // PIRAC activation.
                 feedbackList[0].FkHardCodedFeedback = (int)APPGATE_FUNCTION_ID.POWER_SAVER_ENTERED;
-                // Index and FkHardCodedFeedback hold the same enum value, once as uint and once as
+                // Index and FkHardCodedFeedback hold the same enum value, both as
                 // int. Changing the function ID means changing both together.
-                feedbackList[0].Index = (uint)APPGATE_FUNCTION_ID.POWER_SAVER_ENTERED;
+                feedbackList[0].Index = (int)APPGATE_FUNCTION_ID.POWER_SAVER_ENTERED;
                 feedbackList[0].IsEnabled = true;
                 // The message strings are user-facing text stored as they are written here.
                 feedbackList[0].Message = "PIRAC Activated";
 
                 feedbackList[1].FkDevice = dev.DeviceID;
                 feedbackList[1].FkHardCodedFeedback = (int)APPGATE_FUNCTION_ID.ACLOSE_ACTIVATED;
-                feedbackList[1].Index = (uint)APPGATE_FUNCTION_ID.ACLOSE_ACTIVATED;
+                feedbackList[1].Index = (int)APPGATE_FUNCTION_ID.ACLOSE_ACTIVATED;
                 feedbackList[1].IsEnabled = true;
                 feedbackList[1].Message = "Autoclose Activated";
 
                 feedbackList[2].FkDevice = dev.DeviceID;
                 feedbackList[2].FkHardCodedFeedback = (int)APPGATE_FUNCTION_ID.BEAM_STOPPED;
-                feedbackList[2].Index = (uint)APPGATE_FUNCTION_ID.BEAM_STOPPED;
+                feedbackList[2].Index = (int)APPGATE_FUNCTION_ID.BEAM_STOPPED;
                 feedbackList[2].IsEnabled = true;
                 feedbackList[2].Message = "Beam Preventing Action";
 
                 feedbackList[3].FkDevice = dev.DeviceID;
                 feedbackList[3].FkHardCodedFeedback = (int)APPZONE_FUNCTION_ID.FB_HLOCK_PREVENTED_ACTION;
-                feedbackList[3].Index = (uint)APPZONE_FUNCTION_ID.FB_HLOCK_PREVENTED_ACTION;
+                feedbackList[3].Index = (int)APPZONE_FUNCTION_ID.FB_HLOCK_PREVENTED_ACTION;
                 feedbackList[3].IsEnabled = true;
                 feedbackList[3].Message = "Holiday Lock Preventing Action";
 
                 feedbackList[4].FkDevice = dev.DeviceID;
                 feedbackList[4].FkHardCodedFeedback = (int)APPZONE_FUNCTION_ID.FB_KEEP_OPEN_ENABLED;
-                feedbackList[4].Index = (uint)APPZONE_FUNCTION_ID.FB_KEEP_OPEN_ENABLED;
+                feedbackList[4].Index = (int)APPZONE_FUNCTION_ID.FB_KEEP_OPEN_ENABLED;
                 feedbackList[4].IsEnabled = true;
                 feedbackList[4].Message = "Keep open enabled";
 
                 feedbackList[5].FkDevice = dev.DeviceID;
                 feedbackList[5].FkHardCodedFeedback = (int)APPZONE_FUNCTION_ID.FB_KEEP_OPEN_PREVENTED_ACLOSE;
-                feedbackList[5].Index = (uint)APPZONE_FUNCTION_ID.FB_KEEP_OPEN_PREVENTED_ACLOSE;
+                feedbackList[5].Index = (int)APPZONE_FUNCTION_ID.FB_KEEP_OPEN_PREVENTED_ACLOSE;
                 feedbackList[5].IsEnabled = true;
                 feedbackList[5].Message = "Keep open condition preventing autoclose";
 
                 feedbackList[6].FkDevice = dev.DeviceID;
                 feedbackList[6].FkHardCodedFeedback = (int)APPZONE_FUNCTION_ID.FB_KEEP_OPEN_PREVENTED_PIRAC;
-                feedbackList[6].Index = (uint)APPZONE_FUNCTION_ID.FB_KEEP_OPEN_PREVENTED_PIRAC;
+                feedbackList[6].Index = (int)APPZONE_FUNCTION_ID.FB_KEEP_OPEN_PREVENTED_PIRAC;
                 feedbackList[6].IsEnabled = true;
                 feedbackList[6].Message = "PIRAC prevented by keep open condition";
 
                 feedbackList[7].FkDevice = dev.DeviceID;
                 feedbackList[7].FkHardCodedFeedback = (int)APPZONE_FUNCTION_ID.FB_LOOP_ACTIVE;
-                feedbackList[7].Index = (uint)APPZONE_FUNCTION_ID.FB_LOOP_ACTIVE;
+                feedbackList[7].Index = (int)APPZONE_FUNCTION_ID.FB_LOOP_ACTIVE;
                 feedbackList[7].IsEnabled = true;
                 feedbackList[7].Message = "Loop active";
 
                 feedbackList[8].FkDevice = dev.DeviceID;
                 feedbackList[8].FkHardCodedFeedback = (int)APPZONE_FUNCTION_ID.FB_LOOP_PREVENTED_ACLOSE;
-                feedbackList[8].Index = (uint)APPZONE_FUNCTION_ID.FB_LOOP_PREVENTED_ACLOSE;
+                feedbackList[8].Index = (int)APPZONE_FUNCTION_ID.FB_LOOP_PREVENTED_ACLOSE;
                 feedbackList[8].IsEnabled = true;
                 feedbackList[8].Message = "Loop preventing autoclose";
 
                 feedbackList[9].FkDevice = dev.DeviceID;
                 feedbackList[9].FkHardCodedFeedback = (int)APPZONE_FUNCTION_ID.FB_LOOP_PREVENTED_PIRAC;
-                feedbackList[9].Index = (uint)APPZONE_FUNCTION_ID.FB_LOOP_PREVENTED_PIRAC;
+                feedbackList[9].Index = (int)APPZONE_FUNCTION_ID.FB_LOOP_PREVENTED_PIRAC;
                 feedbackList[9].IsEnabled = true;
                 feedbackList[9].Message = "PIRAC prevented by loop";
 

@@ -2087,6 +2087,7 @@ namespace SmartLibrary.SmartProducts.D20.ConfigV2_0.DB
                 operationSafety.CrawlCloseDistUnit = APPGATE_DISTANCE_UNIT.MM;
                 operationSafety.CrawlOpenSpeed = 5;
                 operationSafety.CrawlCloseSpeed = 5;
+                Connection.Insert(operationSafety);
 
                 var warningSummary = new WarningSummary();
                 warningSummary.FkDevice = device.DeviceID;

@@ -1,8 +1,7 @@
 using System.Collections.Generic;
 using SmartLibrary.Enums;
 using SmartLibrary.Firmware;
-using SmartLibrary.Utility;
-using Files = SmartLibrary.SmartProducts.D5V2.ConfigV2_0.Files;
+using Files = SmartLibrary.Files;
 
 namespace SmartLibrary.SmartProducts.D20.ConfigV2_0.FirmwareFiles
 {

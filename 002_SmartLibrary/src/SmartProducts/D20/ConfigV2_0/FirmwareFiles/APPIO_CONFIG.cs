@@ -2,13 +2,12 @@ using Nager.Date;
 using Newtonsoft.Json;
 using SmartLibrary.Enums;
 using SmartLibrary.Firmware;
-using SmartLibrary.Firmware.GlobalDb;
 using SmartLibrary.SmartProducts.D5.ConfigV6_0.FirmwareFiles;
 using SQLite;
 using SQLiteNetExtensions.Attributes;
 using System;
 using System.Collections.Generic;
-using Files = SmartFiles.Interface.Files;
+using Files = SmartLibrary.Files;
 
 namespace SmartLibrary.SmartProducts.D20.ConfigV2_0.FirmwareFiles
 {

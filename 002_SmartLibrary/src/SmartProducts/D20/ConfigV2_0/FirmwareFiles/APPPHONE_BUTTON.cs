@@ -2,12 +2,11 @@ using SQLite;
 using SQLiteNetExtensions.Attributes;
 using SmartLibrary.Firmware;
 using Newtonsoft.Json;
-using SmartLibrary.Firmware.GlobalDb;
 using NodaTime;
 using Nager.Date;
 using SmartLibrary.Enums;
 using SmartLibrary.SmartProducts.D5.ConfigV6_0.FirmwareFiles;
-using Files = SmartFiles.Interface.Files;
+using Files = SmartLibrary.Files;
 
 namespace SmartLibrary.SmartProducts.D20.ConfigV2_0.FirmwareFiles
 {

@@ -1,16 +1,7 @@
 using System.Collections.Generic;
-using Files;
+using static SmartLibrary.Files;
 using SmartLibrary;
-using SmartLibrary.BaseClasses;
-using SmartLibrary.Contracts;
 using SmartLibrary.Enums;
-using SmartLibrary.ExtensionMethods;
-using SmartLibrary.Helpers;
-using SmartLibrary.SmartProducts.D5.ConfigV6_0.Master;
-using SmartLibrary.SmartProducts.D5.ConfigV6_0.Master.EventMachine;
-using SmartLibrary.SmartProducts.D5.ConfigV6_0.Master.TimeWindow;
-using SmartLibrary.SmartProducts.IS100.ConfigV6_0.Master;
-using static SmartLibrary.Enums.EventMachine;
 
 namespace SmartLibrary.SmartProducts.D20.ConfigV2_0.FirmwareFiles
 {

@@ -1,4 +1,3 @@
-using SmartLibrary.Attributes;
 using SmartLibrary.Enums;
 
 // All structs defined in this file must have members in one 'row' per line (for XML documentation extraction)

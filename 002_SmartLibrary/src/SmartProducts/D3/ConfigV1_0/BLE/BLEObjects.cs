@@ -125,99 +125,99 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV1_0.BLE
         {
             Dictionary<Enum, uint> d = new Dictionary<Enum, uint>();
 
-            d[LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_BIG_TEST_VARIABLE] = 0u;
+            d[SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_BIG_TEST_VARIABLE] = 0u;
             // Control-panel variables are spaced 256 apart, e.g. 9437440 - 9437184 = 256. Gate
             // ready status breaks this at 9438544, only 80 past upload status.
-            d[LogicalAddresses.APPIPPMM_LOGADDR_CP_LOGS_VARIABLE] = 9437184u;
-            d[LogicalAddresses.APPIPPMM_LOGADDR_CP_LOGS_PREVIOUS_PACKET] = 9437440u;
-            d[LogicalAddresses.APPIPPMM_LOGADDR_CP_BLE_CONNECTION_STATUS] = 9437696u;
-            d[LogicalAddresses.APPIPPMM_LOGADDR_CP_D5_INFO_FOR_APP] = 9437952u;
-            d[LogicalAddresses.APPIPPMM_LOGADDR_CP_VERSION_INFO] = 9438208u;
-            d[LogicalAddresses.APPIPPMM_LOGADDR_CP_FILE_UPLOAD_READY_STATUS] = 9438464u;
-            d[LogicalAddresses.APPIPPMM_LOGADDR_CP_GATE_READY_STATUS] = 9438544u;
-            d[LogicalAddresses.APPIPPMM_LOGADDR_CP_GSM_INFO] = 9438720u;
-            d[LogicalAddresses.APPIPPMM_LOGADDR_CP_CONTROLLER_INFO] = 9439744u;
-            d[LogicalAddresses.APPIPPMM_LOGADRR_CP_STATS] = 9440000u;
-            d[LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_PSU_TEST_VARIABLE] = 134217213u;
-            d[LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_BLE_TEST_VARIABLE] = 134217214u;
-            d[LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_MOT_TEST_VARIABLE] = 134217215u;
+            d[SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_LOGS_VARIABLE] = 9437184u;
+            d[SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_LOGS_PREVIOUS_PACKET] = 9437440u;
+            d[SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_BLE_CONNECTION_STATUS] = 9437696u;
+            d[SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_D5_INFO_FOR_APP] = 9437952u;
+            d[SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_VERSION_INFO] = 9438208u;
+            d[SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_FILE_UPLOAD_READY_STATUS] = 9438464u;
+            d[SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_GATE_READY_STATUS] = 9438544u;
+            d[SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_GSM_INFO] = 9438720u;
+            d[SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_CONTROLLER_INFO] = 9439744u;
+            d[SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADRR_CP_STATS] = 9440000u;
+            d[SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_PSU_TEST_VARIABLE] = 134217213u;
+            d[SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_BLE_TEST_VARIABLE] = 134217214u;
+            d[SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_MOT_TEST_VARIABLE] = 134217215u;
 
             // Filesystem regions start at 269611008. Their sizes follow from the differences, e.g.
             // COREFW spans 270721280 - 269615104 = 1106176.
-            d[LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_PROFILING] = 269611008u;
-            d[LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_COREFW] = 269615104u;
-            d[LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_MCFW] = 270721280u;
-            d[LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_PSUFW] = 270848256u;
-            d[LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_BLEFW] = 270903296u;
-            d[LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_BLEINITFW] = 271133952u;
-            d[LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_EXPFW] = 271134208u;
-            d[LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_USER_LOGS_FILE] = 271724288u;
-            d[LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_ENG_LOGS_FILE] = 271971840u;
-            d[LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_CRC_FILE] = 277479424u;
+            d[SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_PROFILING] = 269611008u;
+            d[SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_COREFW] = 269615104u;
+            d[SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_MCFW] = 270721280u;
+            d[SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_PSUFW] = 270848256u;
+            d[SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_BLEFW] = 270903296u;
+            d[SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_BLEINITFW] = 271133952u;
+            d[SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_EXPFW] = 271134208u;
+            d[SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_USER_LOGS_FILE] = 271724288u;
+            d[SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_ENG_LOGS_FILE] = 271971840u;
+            d[SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_CRC_FILE] = 277479424u;
 
-            d[LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_MOTOR_TEST] = 536870912u;
+            d[SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_MOTOR_TEST] = 536870912u;
 
-            d[LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_TEST] = 805306368u;
+            d[SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_TEST] = 805306368u;
             // The table end value is smaller than the test address above it, so entries are not
             // sorted by value.
-            d[LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_TABLE_END] = 268435455u;
+            d[SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_TABLE_END] = 268435455u;
 
-            d[LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_CP_BLE_PERIPHERAL_INFO] = 9443328u;
+            d[SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_CP_BLE_PERIPHERAL_INFO] = 9443328u;
 
-            d[LogicalAddresses.APPIPPMM_LOGADRR_CP_DXCONFIG_FLASH] = 134219776u;
+            d[SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADRR_CP_DXCONFIG_FLASH] = 134219776u;
 
             // File addresses start at 268435456 (0x10000000). Each later value is the previous one
             // plus that file's size, e.g. the power config starts 514 past the device config.
-            d[LogicalAddresses.FILE_APPCONFIG_DEVICE] = 268435456u;
-            d[LogicalAddresses.FILE_APPPOWER_CONFIG] = 268435970u;
-            d[LogicalAddresses.FILE_INFRALOG_CONFIG] = 268435994u;
-            d[LogicalAddresses.FILE_APPGATE_AUTO_CONFIG] = 268436027u;
-            d[LogicalAddresses.FILE_APPGATE_CONFIG] = 268436172u;
-            d[LogicalAddresses.FILE_APPXMR_CONFIG] = 268436367u;
-            d[LogicalAddresses.FILE_GALTELIO_SPECIAL_DAYS_CONFIG] = 268436395u;
-            d[LogicalAddresses.FILE_GALTELIO_WINDOW] = 268437674u;
-            d[LogicalAddresses.FILE_GALTELIO_SCHEDULE] = 268442693u;
-            d[LogicalAddresses.FILE_APPPHONE_ADMIN] = 268442892u;
-            d[LogicalAddresses.FILE_APPREMOTE_CONFIG] = 268448761u;
-            d[LogicalAddresses.FILE_APPREMOTE_TEMPLATE] = 268448789u;
-            d[LogicalAddresses.FILE_APPREMOTE_BUTTON_CONFIG] = 268453758u;
-            d[LogicalAddresses.FILE_APPREMOTE_SERIAL] = 268462777u;
-            d[LogicalAddresses.FILE_APPREMOTE_REMOTE] = 268476350u;
-            d[LogicalAddresses.FILE_APPREMOTE_SMART_GUARD_AIR] = 268550619u;
-            d[LogicalAddresses.FILE_APPPHONE_TEMPLATE] = 268554216u;
-            d[LogicalAddresses.FILE_APPPHONE_USER_NUMBER] = 268618135u;
-            d[LogicalAddresses.FILE_APPPHONE_USER] = 268638418u;
-            d[LogicalAddresses.FILE_APPIO_CONFIG] = 268827437u;
-            d[LogicalAddresses.FILE_APPGATE_SUMMARY] = 268827789u;
-            d[LogicalAddresses.FILE_APPBEAM_STATUS_TRIGGER] = 268829469u;
-            d[LogicalAddresses.FILE_APPGATE_STATUS_TRIGGER] = 268829538u;
-            d[LogicalAddresses.FILE_APPEVENT_TRIGGER_CONFIG] = 268829575u;
-            d[LogicalAddresses.FILE_APPEVENT_MAP] = 268839494u;
-            d[LogicalAddresses.FILE_APPTIME_TIMER_ACTION] = 268851213u;
-            d[LogicalAddresses.FILE_APPTIME_CANCEL_TIMER] = 268852528u;
-            d[LogicalAddresses.FILE_APPTIME_CONDITION] = 268852601u;
-            d[LogicalAddresses.FILE_APPEVENT_SPLIT_ACTION] = 268852710u;
-            d[LogicalAddresses.FILE_APPCONFIG_ACTION] = 268855645u;
-            d[LogicalAddresses.FILE_INFRALOG_NOTIF_ACTION] = 268856006u;
-            d[LogicalAddresses.FILE_INFRALOG_CLEAR_NOTIF] = 268856070u;
-            d[LogicalAddresses.FILE_APPGATE_STATUS_CONDITION] = 268856134u;
-            d[LogicalAddresses.FILE_APPCONFIG_CONDITION] = 268857539u;
-            d[LogicalAddresses.FILE_APPBEAM_CONDITION] = 268859921u;
-            d[LogicalAddresses.FILE_APPOUTPUT_ACTION] = 268861115u;
-            d[LogicalAddresses.FILE_APPXMR_ARM_ACTION] = 268861602u;
-            d[LogicalAddresses.FILE_APPIO_CONDITION] = 268861630u;
-            d[LogicalAddresses.FILE_APPBUZZER_EVENT_ACTION] = 268861703u;
-            d[LogicalAddresses.FILE_APPGATE_ACTION] = 268861776u;
-            d[LogicalAddresses.FILE_APPGATE_SET_DEPENDENT] = 268863451u;
-            d[LogicalAddresses.FILE_APPBEAM_SET_DEPENDENT] = 268864573u;
-            d[LogicalAddresses.FILE_APPPOWER_CONDITION] = 268864849u;
-            d[LogicalAddresses.FILE_APPPOWER_BATT_CONDITION] = 268865300u;
-            d[LogicalAddresses.FILE_APPGATE_POS_CONDITION] = 268865751u;
-            d[LogicalAddresses.FILE_APPPHONE_FEEDBACK_ACTION] = 268866256u;
-            d[LogicalAddresses.FILE_INFRALOG_ACTION] = 268866406u;
-            d[LogicalAddresses.FILE_APPINPUT_ARM_ACTION] = 268866538u;
+            d[SmartLibrary.Enums.LogicalAddresses.FILE_APPCONFIG_DEVICE] = 268435456u;
+            d[SmartLibrary.Enums.LogicalAddresses.FILE_APPPOWER_CONFIG] = 268435970u;
+            d[SmartLibrary.Enums.LogicalAddresses.FILE_INFRALOG_CONFIG] = 268435994u;
+            d[SmartLibrary.Enums.LogicalAddresses.FILE_APPGATE_AUTO_CONFIG] = 268436027u;
+            d[SmartLibrary.Enums.LogicalAddresses.FILE_APPGATE_CONFIG] = 268436172u;
+            d[SmartLibrary.Enums.LogicalAddresses.FILE_APPXMR_CONFIG] = 268436367u;
+            d[SmartLibrary.Enums.LogicalAddresses.FILE_GALTELIO_SPECIAL_DAYS_CONFIG] = 268436395u;
+            d[SmartLibrary.Enums.LogicalAddresses.FILE_GALTELIO_WINDOW] = 268437674u;
+            d[SmartLibrary.Enums.LogicalAddresses.FILE_GALTELIO_SCHEDULE] = 268442693u;
+            d[SmartLibrary.Enums.LogicalAddresses.FILE_APPPHONE_ADMIN] = 268442892u;
+            d[SmartLibrary.Enums.LogicalAddresses.FILE_APPREMOTE_CONFIG] = 268448761u;
+            d[SmartLibrary.Enums.LogicalAddresses.FILE_APPREMOTE_TEMPLATE] = 268448789u;
+            d[SmartLibrary.Enums.LogicalAddresses.FILE_APPREMOTE_BUTTON_CONFIG] = 268453758u;
+            d[SmartLibrary.Enums.LogicalAddresses.FILE_APPREMOTE_SERIAL] = 268462777u;
+            d[SmartLibrary.Enums.LogicalAddresses.FILE_APPREMOTE_REMOTE] = 268476350u;
+            d[SmartLibrary.Enums.LogicalAddresses.FILE_APPREMOTE_SMART_GUARD_AIR] = 268550619u;
+            d[SmartLibrary.Enums.LogicalAddresses.FILE_APPPHONE_TEMPLATE] = 268554216u;
+            d[SmartLibrary.Enums.LogicalAddresses.FILE_APPPHONE_USER_NUMBER] = 268618135u;
+            d[SmartLibrary.Enums.LogicalAddresses.FILE_APPPHONE_USER] = 268638418u;
+            d[SmartLibrary.Enums.LogicalAddresses.FILE_APPIO_CONFIG] = 268827437u;
+            d[SmartLibrary.Enums.LogicalAddresses.FILE_APPGATE_SUMMARY] = 268827789u;
+            d[SmartLibrary.Enums.LogicalAddresses.FILE_APPBEAM_STATUS_TRIGGER] = 268829469u;
+            d[SmartLibrary.Enums.LogicalAddresses.FILE_APPGATE_STATUS_TRIGGER] = 268829538u;
+            d[SmartLibrary.Enums.LogicalAddresses.FILE_APPEVENT_TRIGGER_CONFIG] = 268829575u;
+            d[SmartLibrary.Enums.LogicalAddresses.FILE_APPEVENT_MAP] = 268839494u;
+            d[SmartLibrary.Enums.LogicalAddresses.FILE_APPTIME_TIMER_ACTION] = 268851213u;
+            d[SmartLibrary.Enums.LogicalAddresses.FILE_APPTIME_CANCEL_TIMER] = 268852528u;
+            d[SmartLibrary.Enums.LogicalAddresses.FILE_APPTIME_CONDITION] = 268852601u;
+            d[SmartLibrary.Enums.LogicalAddresses.FILE_APPEVENT_SPLIT_ACTION] = 268852710u;
+            d[SmartLibrary.Enums.LogicalAddresses.FILE_APPCONFIG_ACTION] = 268855645u;
+            d[SmartLibrary.Enums.LogicalAddresses.FILE_INFRALOG_NOTIF_ACTION] = 268856006u;
+            d[SmartLibrary.Enums.LogicalAddresses.FILE_INFRALOG_CLEAR_NOTIF] = 268856070u;
+            d[SmartLibrary.Enums.LogicalAddresses.FILE_APPGATE_STATUS_CONDITION] = 268856134u;
+            d[SmartLibrary.Enums.LogicalAddresses.FILE_APPCONFIG_CONDITION] = 268857539u;
+            d[SmartLibrary.Enums.LogicalAddresses.FILE_APPBEAM_CONDITION] = 268859921u;
+            d[SmartLibrary.Enums.LogicalAddresses.FILE_APPOUTPUT_ACTION] = 268861115u;
+            d[SmartLibrary.Enums.LogicalAddresses.FILE_APPXMR_ARM_ACTION] = 268861602u;
+            d[SmartLibrary.Enums.LogicalAddresses.FILE_APPIO_CONDITION] = 268861630u;
+            d[SmartLibrary.Enums.LogicalAddresses.FILE_APPBUZZER_EVENT_ACTION] = 268861703u;
+            d[SmartLibrary.Enums.LogicalAddresses.FILE_APPGATE_ACTION] = 268861776u;
+            d[SmartLibrary.Enums.LogicalAddresses.FILE_APPGATE_SET_DEPENDENT] = 268863451u;
+            d[SmartLibrary.Enums.LogicalAddresses.FILE_APPBEAM_SET_DEPENDENT] = 268864573u;
+            d[SmartLibrary.Enums.LogicalAddresses.FILE_APPPOWER_CONDITION] = 268864849u;
+            d[SmartLibrary.Enums.LogicalAddresses.FILE_APPPOWER_BATT_CONDITION] = 268865300u;
+            d[SmartLibrary.Enums.LogicalAddresses.FILE_APPGATE_POS_CONDITION] = 268865751u;
+            d[SmartLibrary.Enums.LogicalAddresses.FILE_APPPHONE_FEEDBACK_ACTION] = 268866256u;
+            d[SmartLibrary.Enums.LogicalAddresses.FILE_INFRALOG_ACTION] = 268866406u;
+            d[SmartLibrary.Enums.LogicalAddresses.FILE_APPINPUT_ARM_ACTION] = 268866538u;
             // This is the last file entry. Its size is not implied by any following address.
-            d[LogicalAddresses.FILE_APPPOWER_BATT_DEPENDENT] = 268866611u;
+            d[SmartLibrary.Enums.LogicalAddresses.FILE_APPPOWER_BATT_DEPENDENT] = 268866611u;
 
             return d;
         }

@@ -1,7 +1,4 @@
-using SmartLibrary.Description;
 using SmartLibrary.Enums;
-using SmartLibrary.Firmware.Object;
-using SmartLibrary.Firmware.Structure;
 
 namespace SmartLibrary.SmartProducts.D3.ConfigV1_0.Firmware
 {

@@ -1,7 +1,5 @@
-using SmartLibrary.Description;
 using SmartLibrary.Enums;
 using SmartLibrary.SmartProducts.D5.ConfigV5_0.Firmware;
-using SmartLibrary.Firmware.Object;
 
 namespace SmartLibrary.SmartProducts.D3.ConfigV1_0.FirmwareFiles
 {

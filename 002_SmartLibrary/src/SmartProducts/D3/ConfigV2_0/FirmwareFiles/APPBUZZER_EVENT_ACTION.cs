@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using SmartLibrary.Enums;
 using SmartLibrary.SmartProducts.D5.ConfigV6_0;
-using static SmartLibrary.Convert;
 using static SmartLibrary.SmartProducts.D3.ConfigV2_0.Firmware.Fw;
 
 namespace SmartLibrary.SmartProducts.D3.ConfigV2_0.FirmwareFiles

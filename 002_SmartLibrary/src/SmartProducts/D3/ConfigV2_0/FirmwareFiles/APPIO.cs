@@ -1,7 +1,6 @@
 using System;
 using SmartLibrary.Enums;
 using SmartLibrary.SmartProducts.D5.ConfigV6_0;
-using static SmartLibrary.Convert;
 using static SmartLibrary.SmartProducts.D3.ConfigV2_0.Firmware.Fw;
 
 namespace SmartLibrary.SmartProducts.D3.ConfigV2_0.FirmwareFiles

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using SmartLibrary.Firmware;
-using SmartLibrary.Utilities;
 using SmartLibrary.Enums;
+using SmartLibrary.SmartProducts.D5.ConfigV5_0.FirmwareFiles;
 
 namespace SmartLibrary.SmartProducts.D3.ConfigV2_0.FirmwareFiles
 {
@@ -62,12 +62,12 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV2_0.FirmwareFiles
         /// Packs the boolean switches into one word, each at the bit position that GlobalFw.Flags
         /// gives for its FwType, so the layout follows that table rather than the property order.
         /// </summary>
-        public long flags
+        public new int flags
         {
             get
             {
-                // The getter builds an int and widens it to long, so every bit position must stay
-                // below 31 for the shift to give a positive single-bit mask.
+                // The getter builds an int, so every bit position must stay below 31 for the
+                // shift to give a positive single-bit mask.
                 int flagsValue = 0;
 
                 // The storage-valid bit is packed along with the feature switches, so a false
@@ -373,7 +373,7 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV2_0.FirmwareFiles
         /// </summary>
         public List<GlobalFw.APPIO_TYPE> type { get; set; }
         public List<GlobalFw.APPIO_FUNCTION> functions { get; set; }
-        public List<APPIO_INPUT_CONFIG> inputConfig { get; set; }
+        public List<D5.ConfigV5_0.FirmwareFiles.APPIO_INPUT_CONFIG> inputConfig { get; set; }
 
 
         # region btAux1
@@ -621,7 +621,7 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV2_0.FirmwareFiles
 
             functions = new List<GlobalFw.APPIO_FUNCTION>();
 
-            inputConfig = new List<APPIO_INPUT_CONFIG>();
+            inputConfig = new List<D5.ConfigV5_0.FirmwareFiles.APPIO_INPUT_CONFIG>();
 
             // Seven entries per list, kept in step, so the same index refers to the same input in
             // type, functions and inputConfig.
@@ -629,7 +629,7 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV2_0.FirmwareFiles
             {
                 type.Add(0x00);
                 functions.Add(0x00);
-                inputConfig.Add(new APPIO_INPUT_CONFIG());
+                inputConfig.Add(new D5.ConfigV5_0.FirmwareFiles.APPIO_INPUT_CONFIG());
             }
 
             #endregion

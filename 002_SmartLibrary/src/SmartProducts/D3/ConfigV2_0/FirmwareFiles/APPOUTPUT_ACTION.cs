@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using SmartLibrary.Firmware;
-using SmartLibrary.Utilities;
 using SmartLibrary.Enums;
 
 namespace SmartLibrary.SmartProducts.D3.ConfigV2_0.FirmwareFiles

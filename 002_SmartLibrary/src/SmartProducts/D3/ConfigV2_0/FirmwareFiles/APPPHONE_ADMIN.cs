@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using SmartLibrary.Firmware;
-using SmartLibrary.Utilities;
 using SmartLibrary.Enums;
 using Newtonsoft.Json;
 

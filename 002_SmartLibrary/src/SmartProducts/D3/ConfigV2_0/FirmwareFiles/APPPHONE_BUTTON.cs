@@ -1,5 +1,4 @@
 using SmartLibrary.Firmware;
-using SmartLibrary.Utilities;
 using SmartLibrary.Enums;
 
 namespace SmartLibrary.SmartProducts.D3.ConfigV2_0.FirmwareFiles

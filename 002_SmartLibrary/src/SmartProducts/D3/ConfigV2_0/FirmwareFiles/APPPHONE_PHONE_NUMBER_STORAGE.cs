@@ -1,5 +1,4 @@
 using SmartLibrary.Firmware;
-using SmartLibrary.Utilities;
 using SmartLibrary.Enums;
 using Newtonsoft.Json;
 

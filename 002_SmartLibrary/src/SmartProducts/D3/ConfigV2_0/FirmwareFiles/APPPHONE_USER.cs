@@ -1,6 +1,5 @@
 using SmartLibrary.Enums;
 using SmartLibrary.Firmware;
-using SmartLibrary.Utilities;
 using System.Collections.Generic;
 
 namespace SmartLibrary.SmartProducts.D3.ConfigV2_0.FirmwareFiles

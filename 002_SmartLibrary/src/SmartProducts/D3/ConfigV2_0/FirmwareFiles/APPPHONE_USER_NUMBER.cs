@@ -1,6 +1,5 @@
 using SmartLibrary.Enums;
 using SmartLibrary.Firmware;
-using SmartLibrary.Utilities;
 using Newtonsoft.Json;
 using System.Collections.Generic;
 

@@ -1,4 +1,3 @@
-using SmartLibrary.DB.Abstractions;
 using SQLite;
 using SQLiteNetExtensions.Attributes;
 

@@ -14,16 +14,15 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.DB
     /// defaults from GlobalDBFunctions with the rows this product uses. An override that returns an
     /// empty list leaves that table with no rows from this class.
     /// </summary>
-    public class DBFunctions : GlobalDBFunctions
+    public partial class DBFunctions : GlobalDBFunctions
     {
         #region Notifications Table
 
         /// <summary>
         /// Builds the notification table with one row per firmware notification code. IDs run 1 to
         /// 54 without gaps, and the "//Index n" comments track the ID. Rows 1 to 36 take their Enum
-        /// from GATE_ERROR_NOTIFICATION_TYPES and rows 37 to 54 from NON_ERROR_NOTIFICATION_TYPES.
-        /// Both enums are cast to int and share the one Enum column, so a lookup by Enum alone can
-        /// match a row from either group. Title and message values are resource keys, not display
+        /// from the error codes of INFRALOG_NOTIF_IND (0 to 35) and rows 37 on from its non-error
+        /// codes (36 on), each cast to int for the one Enum column. Title and message values are resource keys, not display
         /// text. In most rows NonErrorTitle repeats ErrorTitle, so a notification keeps its title
         /// when it clears and only the message changes.
         /// </summary>
@@ -43,7 +42,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.DB
                     // the controller plays while the condition is active. NONE means the condition
                     // raises a notification without sounding the buzzer.
                     ID = 1, 
-                    Enum = (int)GlobalFw.GATE_ERROR_NOTIFICATION_TYPES.BATT_VOLTAGE,
+                    Enum = (int)GlobalFw.INFRALOG_NOTIF_IND.BATTERY,
                     ErrorTitle = "lGenericBatteryVoltage",
                     ErrorMessage = "notificationErrorMessage0",
                     NonErrorTitle = "lGenericBatteryVoltage",
@@ -56,7 +55,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.DB
                 new DefaultNotifications()
                 {
                     ID = 2,
-                    Enum = (int)GlobalFw.GATE_ERROR_NOTIFICATION_TYPES.MAINS_SUPPLY,
+                    Enum = (int)GlobalFw.INFRALOG_NOTIF_IND.MAINS,
                     ErrorTitle = "lGenericMainsSupply",
                     ErrorMessage = "notificationErrorMessage1",
                     NonErrorTitle = "lGenericMainsSupply",
@@ -69,7 +68,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.DB
                 new DefaultNotifications()
                 {
                     ID = 3,
-                    Enum = (int)GlobalFw.GATE_ERROR_NOTIFICATION_TYPES.MANUAL_OVERRIDE,
+                    Enum = (int)GlobalFw.INFRALOG_NOTIF_IND.OVERRIDE,
                     ErrorTitle = "lGenericManualOverride",
                     ErrorMessage = "notificationErrorMessage2",
                     NonErrorTitle = "lGenericManualOverride",
@@ -82,7 +81,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.DB
                 new DefaultNotifications()
                 {
                     ID = 4,
-                    Enum = (int)GlobalFw.GATE_ERROR_NOTIFICATION_TYPES.OPERATOR_CONFIG_COMPRESSION,
+                    Enum = (int)GlobalFw.INFRALOG_NOTIF_IND.FILE_CONFIG_BUSY,
                     ErrorTitle = "lGenericOperatorConfigCompression",
                     ErrorMessage = "notificationErrorMessage3",
                     NonErrorTitle = "lGenericOperatorConfigCompression",
@@ -95,7 +94,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.DB
                 new DefaultNotifications()
                 {
                     ID = 5,
-                    Enum = (int)GlobalFw.GATE_ERROR_NOTIFICATION_TYPES.MCU_START_UP,
+                    Enum = (int)GlobalFw.INFRALOG_NOTIF_IND.MOTOR_CONTROL_START_UP,
                     ErrorTitle = "lGenericMcProcessorStartUp",
                     ErrorMessage = "notificationErrorMessage4",
                     NonErrorTitle = "lGenericMcProcessorStartUp",
@@ -108,7 +107,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.DB
                 new DefaultNotifications()
                 {
                     ID = 6,
-                    Enum = (int)GlobalFw.GATE_ERROR_NOTIFICATION_TYPES.MAINS_VOLTAGE,
+                    Enum = (int)GlobalFw.INFRALOG_NOTIF_IND.MAINS_LOW,
                     ErrorTitle = "lGenericMainsVoltage",
                     ErrorMessage = "notificationErrorMessage5",
                     NonErrorTitle = "lGenericMainsVoltage",
@@ -121,7 +120,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.DB
                 new DefaultNotifications()
                 {
                     ID = 7,
-                    Enum = (int)GlobalFw.GATE_ERROR_NOTIFICATION_TYPES.OPERATOR_CONFIG_FILES,
+                    Enum = (int)GlobalFw.INFRALOG_NOTIF_IND.INVALID_FILES,
                     ErrorTitle = "lGenericOperatorConfigFiles",
                     ErrorMessage = "notificationErrorMessage6",
                     NonErrorTitle = "lGenericOperatorConfigFiles",
@@ -134,7 +133,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.DB
                 new DefaultNotifications()
                 {
                     ID = 8,
-                    Enum = (int)GlobalFw.GATE_ERROR_NOTIFICATION_TYPES.COLLISION_STATE,
+                    Enum = (int)GlobalFw.INFRALOG_NOTIF_IND.COLLISION,
                     ErrorTitle = "lGenericCollisionState",
                     ErrorMessage = "notificationErrorMessage7",
                     NonErrorTitle = "lGenericCollisionState",
@@ -147,7 +146,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.DB
                 new DefaultNotifications()
                 {
                     ID = 9,
-                    Enum = (int)GlobalFw.GATE_ERROR_NOTIFICATION_TYPES.IO1_CURRENT,
+                    Enum = (int)GlobalFw.INFRALOG_NOTIF_IND.IO_1_OVERCURRENT,
                     ErrorTitle = "lGenericIo1Current",
                     ErrorMessage = "notificationErrorMessage8",
                     NonErrorTitle = "lGenericIo1Current",
@@ -160,7 +159,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.DB
                 new DefaultNotifications()
                 {
                     ID = 10,
-                    Enum = (int)GlobalFw.GATE_ERROR_NOTIFICATION_TYPES.IO2_CURRENT,
+                    Enum = (int)GlobalFw.INFRALOG_NOTIF_IND.IO_2_OVERCURRENT,
                     ErrorTitle = "lGenericIo2Current",
                     ErrorMessage = "notificationErrorMessage9",
                     NonErrorTitle = "lGenericIo2Current",
@@ -173,7 +172,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.DB
                 new DefaultNotifications()
                 {
                     ID = 11,
-                    Enum = (int)GlobalFw.GATE_ERROR_NOTIFICATION_TYPES.IO3_CURRENT,
+                    Enum = (int)GlobalFw.INFRALOG_NOTIF_IND.IO_3_OVERCURRENT,
                     ErrorTitle = "lGenericIo3Current",
                     ErrorMessage = "notificationErrorMessage10",
                     NonErrorTitle = "lGenericIo3Current",
@@ -186,7 +185,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.DB
                 new DefaultNotifications()
                 {
                     ID = 12,
-                    Enum = (int)GlobalFw.GATE_ERROR_NOTIFICATION_TYPES.IO4_CURRENT,
+                    Enum = (int)GlobalFw.INFRALOG_NOTIF_IND.IO_4_OVERCURRENT,
                     ErrorTitle = "lGenericIo4Current",
                     ErrorMessage = "notificationErrorMessage11",
                     NonErrorTitle = "lGenericIo4Current",
@@ -199,7 +198,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.DB
                 new DefaultNotifications()
                 {
                     ID = 13,
-                    Enum = (int)GlobalFw.GATE_ERROR_NOTIFICATION_TYPES.IO5_CURRENT,
+                    Enum = (int)GlobalFw.INFRALOG_NOTIF_IND.IO_5_OVERCURRENT,
                     ErrorTitle = "notificationErrorTitle12",
                     ErrorMessage = "notificationErrorMessage12",
                     NonErrorTitle = "notificationErrorTitle12",
@@ -212,7 +211,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.DB
                 new DefaultNotifications()
                 {
                     ID = 14,
-                    Enum = (int)GlobalFw.GATE_ERROR_NOTIFICATION_TYPES.IO6_CURRENT,
+                    Enum = (int)GlobalFw.INFRALOG_NOTIF_IND.IO_6_OVERCURRENT,
                     ErrorTitle = "lGenericIo6Current",
                     ErrorMessage = "notificationErrorMessage13",
                     NonErrorTitle = "lGenericIo6Current",
@@ -225,7 +224,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.DB
                 new DefaultNotifications()
                 {
                     ID = 15,
-                    Enum = (int)GlobalFw.GATE_ERROR_NOTIFICATION_TYPES.OUT12V_USE_CURRENT,
+                    Enum = (int)GlobalFw.INFRALOG_NOTIF_IND.AUX_12V_OVERCURRENT,
                     ErrorTitle = "lGeneric12VAuxCurrent",
                     ErrorMessage = "notificationErrorMessage14",
                     NonErrorTitle = "lGeneric12VAuxCurrent",
@@ -238,7 +237,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.DB
                 new DefaultNotifications()
                 {
                     ID = 16,
-                    Enum = (int)GlobalFw.GATE_ERROR_NOTIFICATION_TYPES.OUT24V_USE_CURRENT,
+                    Enum = (int)GlobalFw.INFRALOG_NOTIF_IND.AUX_24V_OVERCURRENT,
                     ErrorTitle = "lGeneric24VAuxCurrent",
                     ErrorMessage = "notificationErrorMessage15",
                     NonErrorTitle = "lGeneric24VAuxCurrent",
@@ -251,7 +250,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.DB
                 new DefaultNotifications()
                 {
                     ID = 17,
-                    Enum = (int)GlobalFw.GATE_ERROR_NOTIFICATION_TYPES.HBRIDGE_TEMP,
+                    Enum = (int)GlobalFw.INFRALOG_NOTIF_IND.H_BRIDGE_TEMP,
                     ErrorTitle = "lGenericHBridgeTemp",
                     ErrorMessage = "notificationErrorMessage16",
                     NonErrorTitle = "lGenericHBridgeTemp",
@@ -264,7 +263,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.DB
                 new DefaultNotifications()
                 {
                     ID = 18,
-                    Enum = (int)GlobalFw.GATE_ERROR_NOTIFICATION_TYPES.OVERRIDE_SENSOR,
+                    Enum = (int)GlobalFw.INFRALOG_NOTIF_IND.OVERRIDE_FAULT,
                     ErrorTitle = "lGenericOverrideSensor",
                     ErrorMessage = "notificationErrorMessage17",
                     NonErrorTitle = "lGenericOverrideSensor",
@@ -277,7 +276,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.DB
                 new DefaultNotifications()
                 {
                     ID = 19,
-                    Enum = (int)GlobalFw.GATE_ERROR_NOTIFICATION_TYPES.MCU_TEMP,
+                    Enum = (int)GlobalFw.INFRALOG_NOTIF_IND.CPU_TEMP,
                     ErrorTitle = "lGenericMcuTemp",
                     ErrorMessage = "notificationErrorMessage18",
                     NonErrorTitle = "lGenericMcuTemp",
@@ -290,7 +289,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.DB
                 new DefaultNotifications()
                 {
                     ID = 20,
-                    Enum = (int)GlobalFw.GATE_ERROR_NOTIFICATION_TYPES.IRBO_TEST,
+                    Enum = (int)GlobalFw.INFRALOG_NOTIF_IND.IRBO_TEST_FAIL,
                     ErrorTitle = "lGenericIrboTest",
                     ErrorMessage = "lGenericFailed",
                     NonErrorTitle = "lGenericIrboTest",
@@ -303,7 +302,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.DB
                 new DefaultNotifications()
                 {
                     ID = 21,
-                    Enum = (int)GlobalFw.GATE_ERROR_NOTIFICATION_TYPES.IRBC_TEST,
+                    Enum = (int)GlobalFw.INFRALOG_NOTIF_IND.IRBC_TEST_FAIL,
                     ErrorTitle = "lGenericIrbcTest",
                     ErrorMessage = "lGenericFailed",
                     NonErrorTitle = "lGenericIrbcTest",
@@ -316,7 +315,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.DB
                 new DefaultNotifications()
                 {
                     ID = 22,
-                    Enum = (int)GlobalFw.GATE_ERROR_NOTIFICATION_TYPES.MOTION_STALLED,
+                    Enum = (int)GlobalFw.INFRALOG_NOTIF_IND.GATE_STALLED,
                     ErrorTitle = "lGenericGateMotionStalledState",
                     ErrorMessage = "notificationErrorMessage21",
                     NonErrorTitle = "lGenericGateMotionStalledState",
@@ -329,7 +328,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.DB
                 new DefaultNotifications()
                 {
                     ID = 23,
-                    Enum = (int)GlobalFw.GATE_ERROR_NOTIFICATION_TYPES.MOTOR_CONNECTION,
+                    Enum = (int)GlobalFw.INFRALOG_NOTIF_IND.MOTOR_DISCONNECTED,
                     ErrorTitle = "lGenericMotorConnection",
                     ErrorMessage = "lGenericDisconnected",
                     NonErrorTitle = "lGenericMotorConnection",
@@ -342,7 +341,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.DB
                 new DefaultNotifications()
                 {
                     ID = 24,
-                    Enum = (int)GlobalFw.GATE_ERROR_NOTIFICATION_TYPES.MAX_COLLISIONS,
+                    Enum = (int)GlobalFw.INFRALOG_NOTIF_IND.MAX_COLLISION,
                     ErrorTitle = "lGenericMaxCollisions",
                     ErrorMessage = "notificationErrorMessage23",
                     NonErrorTitle = "lGenericMaxCollisions",
@@ -355,7 +354,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.DB
                 new DefaultNotifications()
                 {
                     ID = 25,
-                    Enum = (int)GlobalFw.GATE_ERROR_NOTIFICATION_TYPES.MOTION_LOST,
+                    Enum = (int)GlobalFw.INFRALOG_NOTIF_IND.LOST,
                     ErrorTitle = "lGenericGateMotionLostState",
                     ErrorMessage = "notificationErrorMessage24",
                     NonErrorTitle = "lGenericGateMotionLostState",
@@ -368,7 +367,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.DB
                 new DefaultNotifications()
                 {
                     ID = 26,
-                    Enum = (int)GlobalFw.GATE_ERROR_NOTIFICATION_TYPES.EM_STOP,
+                    Enum = (int)GlobalFw.INFRALOG_NOTIF_IND.EMERGENCY_STOP,
                     ErrorTitle = "lGenericEmergencyStop",
                     ErrorMessage = "notificationErrorMessage25",
                     NonErrorTitle = "lGenericEmergencyStop",
@@ -381,7 +380,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.DB
                 new DefaultNotifications()
                 {
                     ID = 27,
-                    Enum = (int)GlobalFw.GATE_ERROR_NOTIFICATION_TYPES.MCU_COMMS_REV,
+                    Enum = (int)GlobalFw.INFRALOG_NOTIF_IND.LIMITS_NOT_SET,
                     ErrorTitle = "notificationErrorTitle26",
                     ErrorMessage = "notificationErrorMessage26",
                     NonErrorTitle = "notificationErrorTitle26",
@@ -394,7 +393,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.DB
                 new DefaultNotifications()
                 {
                     ID = 28,
-                    Enum = (int)GlobalFw.GATE_ERROR_NOTIFICATION_TYPES.MOS_DISCONNECTED,
+                    Enum = (int)GlobalFw.INFRALOG_NOTIF_IND.OVERRIDE_SENSOR,
                     ErrorTitle = "lGenericManualOverrideSensor",
                     ErrorMessage = "lGenericDisconnected",
                     NonErrorTitle = "lGenericManualOverrideSensor",
@@ -407,7 +406,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.DB
                 new DefaultNotifications()
                 {
                     ID = 29,
-                    Enum = (int)GlobalFw.GATE_ERROR_NOTIFICATION_TYPES.BATT_HEALTH,
+                    Enum = (int)GlobalFw.INFRALOG_NOTIF_IND.REPLACE_BATTERY,
                     ErrorTitle = "lGenericBatteryHealth",
                     ErrorMessage = "notificationErrorMessage28",
                     NonErrorTitle = "lGenericBatteryHealth",
@@ -420,7 +419,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.DB
                 new DefaultNotifications()
                 {
                     ID = 30,
-                    Enum = (int)GlobalFw.GATE_ERROR_NOTIFICATION_TYPES.ORIGIN_SENSOR,
+                    Enum = (int)GlobalFw.INFRALOG_NOTIF_IND.ORIGIN_SENSOR,
                     ErrorTitle = "lGenericOriginSensor",
                     ErrorMessage = "lGenericDisconnected",
                     NonErrorTitle = "lGenericOriginSensor",
@@ -433,7 +432,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.DB
                 new DefaultNotifications()
                 {
                     ID = 31,
-                    Enum = (int)GlobalFw.GATE_ERROR_NOTIFICATION_TYPES.OPEN_POS_COUNTER,
+                    Enum = (int)GlobalFw.INFRALOG_NOTIF_IND.COUNT_LOSS,
                     ErrorTitle = "lGenericGatePositionCounter",
                     ErrorMessage = "notificationErrorMessage30",
                     NonErrorTitle = "lGenericGatePositionCounter",
@@ -446,7 +445,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.DB
                 new DefaultNotifications()
                 {
                     ID = 32,
-                    Enum = (int)GlobalFw.GATE_ERROR_NOTIFICATION_TYPES.MCU_FOR_PSU_COMMS,
+                    Enum = (int)GlobalFw.INFRALOG_NOTIF_IND.UNHEALTHY_COMMS_MC,
                     ErrorTitle = "lGenericMcProcessorComms",
                     ErrorMessage = "lGenericCommsError",
                     NonErrorTitle = "lGenericMcProcessorComms",
@@ -459,7 +458,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.DB
                 new DefaultNotifications()
                 {
                     ID = 33,
-                    Enum = (int)GlobalFw.GATE_ERROR_NOTIFICATION_TYPES.RACKMESH_SLIP_OPEN,
+                    Enum = (int)GlobalFw.INFRALOG_NOTIF_IND.OPEN_POSSIBLE_SLIPPAGE,
                     ErrorTitle = "lGenericGateRackMeshOpening",
                     ErrorMessage = "lGenericSlippageDetected",
                     NonErrorTitle = "lGenericGateRackMeshOpening",
@@ -472,7 +471,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.DB
                 new DefaultNotifications()
                 {
                     ID = 34,
-                    Enum = (int)GlobalFw.GATE_ERROR_NOTIFICATION_TYPES.POSITION_ENCODER,
+                    Enum = (int)GlobalFw.INFRALOG_NOTIF_IND.ENCODER_WHILE_RUNNING,
                     ErrorTitle = "lGenericGatePositionEncoder",
                     ErrorMessage = "notificationErrorMessage33",
                     NonErrorTitle = "lGenericGatePositionEncoder",
@@ -485,7 +484,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.DB
                 new DefaultNotifications()
                 {
                     ID = 35,
-                    Enum = (int)GlobalFw.GATE_ERROR_NOTIFICATION_TYPES.MOTOR_FUSE,
+                    Enum = (int)GlobalFw.INFRALOG_NOTIF_IND.MC_SUPPLY_FAILURE,
                     ErrorTitle = "lGenericMotorFuse",
                     ErrorMessage = "lGenericBlown",
                     NonErrorTitle = "lGenericMotorFuse",
@@ -498,7 +497,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.DB
                 new DefaultNotifications()
                 {
                     ID = 36,
-                    Enum = (int)GlobalFw.GATE_ERROR_NOTIFICATION_TYPES.DEVICE_TEMPERATURE,
+                    Enum = (int)GlobalFw.INFRALOG_NOTIF_IND.TEMP_WARNING,
                     ErrorTitle = "lGenericOperatorTemp",
                     ErrorMessage = "notificationErrorMessage35",
                     NonErrorTitle = "lGenericOperatorTemp",
@@ -513,7 +512,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.DB
                 new DefaultNotifications()
                 {
                     ID = 37,
-                    Enum = (int)GlobalFw.NON_ERROR_NOTIFICATION_TYPES.IRBO_ALARM,
+                    Enum = (int)GlobalFw.INFRALOG_NOTIF_IND.IRBO_ALARM,
                     ErrorTitle = "lGenericIrboAlarm",
                     ErrorMessage = "lGenericTriggered",
                     NonErrorTitle = "lGenericIrboAlarm",
@@ -526,7 +525,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.DB
                 new DefaultNotifications()
                 {
                     ID = 38,
-                    Enum = (int)GlobalFw.NON_ERROR_NOTIFICATION_TYPES.IRBC_ALARM,
+                    Enum = (int)GlobalFw.INFRALOG_NOTIF_IND.IRBC_ALARM,
                     ErrorTitle = "lGenericIrbcAlarm",
                     ErrorMessage = "lGenericTriggered",
                     NonErrorTitle = "lGenericIrbcAlarm",
@@ -539,7 +538,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.DB
                 new DefaultNotifications()
                 {
                     ID = 39,
-                    Enum = (int)GlobalFw.NON_ERROR_NOTIFICATION_TYPES.TAMPER_ALARM,
+                    Enum = (int)GlobalFw.INFRALOG_NOTIF_IND.XMR_ALARM,
                     ErrorTitle = "lGenericTamperAlarm",
                     ErrorMessage = "lGenericTriggered",
                     NonErrorTitle = "lGenericTamperAlarm",
@@ -552,7 +551,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.DB
                 new DefaultNotifications()
                 {
                     ID = 40,
-                    Enum = (int)GlobalFw.NON_ERROR_NOTIFICATION_TYPES.GENERAL_ALARM,
+                    Enum = (int)GlobalFw.INFRALOG_NOTIF_IND.GENERIC_ALARM,
                     ErrorTitle = "lGenericAlarm",
                     ErrorMessage = "lGenericTriggered",
                     NonErrorTitle = "lGenericAlarm",
@@ -565,7 +564,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.DB
                 new DefaultNotifications()
                 {
                     ID = 41,
-                    Enum = (int)GlobalFw.NON_ERROR_NOTIFICATION_TYPES.DISTRESS_ALARM,
+                    Enum = (int)GlobalFw.INFRALOG_NOTIF_IND.SILENT_ALARM,
                     ErrorTitle = "lGenericDistressAlarm",
                     ErrorMessage = "lGenericTriggered",
                     NonErrorTitle = "lGenericDistressAlarm",
@@ -578,7 +577,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.DB
                 new DefaultNotifications()
                 {
                     ID = 42,
-                    Enum = (int)GlobalFw.NON_ERROR_NOTIFICATION_TYPES.ORIGIN_SENSOR,
+                    Enum = (int)GlobalFw.INFRALOG_NOTIF_IND.ORIGIN_FAULT,
                     ErrorTitle = "lGenericOriginSensor",
                     ErrorMessage = "notificationErrorMessage41",
                     NonErrorTitle = "lGenericOriginSensor",
@@ -591,7 +590,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.DB
                 new DefaultNotifications()
                 {
                     ID = 43,
-                    Enum = (int)GlobalFw.NON_ERROR_NOTIFICATION_TYPES.ACCELEROMETER,
+                    Enum = (int)GlobalFw.INFRALOG_NOTIF_IND.XMR_FAULT,
                     ErrorTitle = "lGenericAccelerometer",
                     ErrorMessage = "notificationErrorMessage42",
                     NonErrorTitle = "lGenericAccelerometer",
@@ -604,7 +603,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.DB
                 new DefaultNotifications()
                 {
                     ID = 44,
-                    Enum = (int)GlobalFw.NON_ERROR_NOTIFICATION_TYPES.CONTROLLER,
+                    Enum = (int)GlobalFw.INFRALOG_NOTIF_IND.CONTROLLER_UNCLIPPED,
                     ErrorTitle = "lGenericController",
                     ErrorMessage = "notificationErrorMessage43",
                     NonErrorTitle = "lGenericController",
@@ -617,7 +616,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.DB
                 new DefaultNotifications()
                 {
                     ID = 45,
-                    Enum = (int)GlobalFw.NON_ERROR_NOTIFICATION_TYPES.PSU_TO_MCU_COMMS,
+                    Enum = (int)GlobalFw.INFRALOG_NOTIF_IND.PSU_UNHEALTHY_COMMS,
                     ErrorTitle = "lGenericPsuProcessorComms",
                     ErrorMessage = "lGenericCommsError",
                     NonErrorTitle = "lGenericPsuProcessorComms",
@@ -630,7 +629,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.DB
                 new DefaultNotifications()
                 {
                     ID = 46,
-                    Enum = (int)GlobalFw.NON_ERROR_NOTIFICATION_TYPES.BATTERIES,
+                    Enum = (int)GlobalFw.INFRALOG_NOTIF_IND.NO_BATTERIES,
                     ErrorTitle = "lGenericBatteries",
                     ErrorMessage = "notificationErrorMessage45",
                     NonErrorTitle = "lGenericBatteries",
@@ -643,7 +642,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.DB
                 new DefaultNotifications()
                 {
                     ID = 47,
-                    Enum = (int)GlobalFw.NON_ERROR_NOTIFICATION_TYPES.MOTOR_CONNECTION,
+                    Enum = (int)GlobalFw.INFRALOG_NOTIF_IND.MOTOR_WIRES,
                     ErrorTitle = "lGenericMotorWires",
                     ErrorMessage = "notificationErrorMessage46",
                     NonErrorTitle = "lGenericMotorWires",
@@ -656,7 +655,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.DB
                 new DefaultNotifications()
                 {
                     ID = 48,
-                    Enum = (int)GlobalFw.NON_ERROR_NOTIFICATION_TYPES.RACKMESH_SLIP_CLOSE,
+                    Enum = (int)GlobalFw.INFRALOG_NOTIF_IND.CLOSE_POSSIBLE_SLIPPAGE,
                     ErrorTitle = "lGenericGateRackMeshClosing",
                     ErrorMessage = "lGenericSlippageDetected",
                     NonErrorTitle = "lGenericGateRackMeshClosing",
@@ -669,7 +668,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.DB
                 new DefaultNotifications()
                 {
                     ID = 49,
-                    Enum = (int)GlobalFw.NON_ERROR_NOTIFICATION_TYPES.SYS_CURRENT_OVERLOAD,
+                    Enum = (int)GlobalFw.INFRALOG_NOTIF_IND.BATTERY_USAGE,
                     ErrorTitle = "lGenericSystemCurrentOverload",
                     ErrorMessage = "notificationErrorMessage48",
                     NonErrorTitle = "lGenericSystemCurrentOverload",
@@ -682,7 +681,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.DB
                 new DefaultNotifications()
                 {
                     ID = 50,
-                    Enum = (int)GlobalFw.NON_ERROR_NOTIFICATION_TYPES.PSU_HARDWARE,
+                    Enum = (int)GlobalFw.INFRALOG_NOTIF_IND.PSU_HARDWARE_FAULT,
                     ErrorTitle = "lGenericPsuHardware",
                     ErrorMessage = "lGenericFaulty",
                     NonErrorTitle = "lGenericPsuHardware",
@@ -695,7 +694,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.DB
                 new DefaultNotifications()
                 {
                     ID = 51,
-                    Enum = (int)GlobalFw.NON_ERROR_NOTIFICATION_TYPES.MAGNET,
+                    Enum = (int)GlobalFw.INFRALOG_NOTIF_IND.MAGNET_MISSING,
                     ErrorTitle = "lGenericMagnet",
                     ErrorMessage = "lGenericMissing",
                     NonErrorTitle = "lGenericMagnet",
@@ -708,7 +707,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.DB
                 new DefaultNotifications()
                 {
                     ID = 52,
-                    Enum = (int)GlobalFw.NON_ERROR_NOTIFICATION_TYPES.PHOTON_SMART_DISCONNECTED,
+                    Enum = (int)GlobalFw.INFRALOG_NOTIF_IND.PHOTONS_BLE_DISCONNECTED,
                     ErrorTitle = "PhotonSmartTitle",
                     ErrorMessage = "lGenericDisconnected",
                     NonErrorTitle = "PhotonSmartTitle",
@@ -721,7 +720,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.DB
                 new DefaultNotifications()
                 {
                     ID = 53,
-                    Enum = (int)GlobalFw.NON_ERROR_NOTIFICATION_TYPES.INTERNAL_RAIL_DEATHSTATE,
+                    Enum = (int)GlobalFw.INFRALOG_NOTIF_IND.RAIL_12V_FAILURE,
                     ErrorTitle = "InteranalRailErrorTitle",
                     ErrorMessage = "lGenericFailure",
                     NonErrorTitle = "InteranalRailErrorTitle",

@@ -5,13 +5,13 @@ using SmartLibrary.Enums;
 using SmartLibrary.DB;
 using SmartLibrary.DB.Shared;
 using SmartLibrary.DB.Shared.AppTables;
+using TriggerFunctions = SmartLibrary.Enums.TriggerFunctions;
 using SmartLibrary.Firmware;
-using SmartLibrary.SPXHandling;
 using SQLite;
 
 namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.DB
 {
-    public class DBFunctions : GlobalDBFunctions
+    public partial class DBFunctions : GlobalDBFunctions
     {
         /// <summary>
         /// Create a Device in the database with shipping default values for dialog boxes and firmware values
@@ -1478,42 +1478,42 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.DB
                 
                 feedbackList[0].FkDevice = device.DeviceID;
                 feedbackList[0].IsEnabled = true;
-                feedbackList[0].FkHardCodedFeedback = (int)GlobalFw.APPFEEDBACK_HARDCODED.PIRAC_CLOSE;
+                feedbackList[0].FkHardCodedFeedback = (int)HardcodedFeedback.PiracCloseAction;
                 feedbackList[0].Message = "PIRAC Activated";
-                // Each Index comes from the cfg file entry map passed in as config. A missing key
+                // Each Index comes from the feedback file entry map passed in as config. A missing key
                 // throws KeyNotFoundException, which rolls back the entire seed, so config must
                 // contain every key named in this block.
-                feedbackList[0].Index = config.EntryAssignment[SmartFiles.cfg].dict["pirac_close"].ind;
+                feedbackList[0].Index = config.EntryAssignment[SmartFiles.APPPHONE_FEEDBACK_ACTION].dict["pirac_close"].ind;
                 
                 feedbackList[1].FkDevice = device.DeviceID;
                 feedbackList[1].IsEnabled = true;
-                feedbackList[1].FkHardCodedFeedback = (int)GlobalFw.APPFEEDBACK_HARDCODED.KEEP_OPEN_CON;
+                feedbackList[1].FkHardCodedFeedback = (int)HardcodedFeedback.FrxOn;
                 feedbackList[1].Message = "Keep open enabled";
-                feedbackList[1].Index = config.EntryAssignment[SmartFiles.cfg].dict["frx_on"].ind;
+                feedbackList[1].Index = config.EntryAssignment[SmartFiles.APPPHONE_FEEDBACK_ACTION].dict["frx_on"].ind;
                 
                 feedbackList[2].FkDevice = device.DeviceID;
                 feedbackList[2].IsEnabled = false;
-                feedbackList[2].FkHardCodedFeedback = (int)GlobalFw.APPFEEDBACK_HARDCODED.KEEP_OPEN_PREV_AUTO;
+                feedbackList[2].FkHardCodedFeedback = (int)HardcodedFeedback.FrxAutoclose;
                 feedbackList[2].Message = "Keep open condition preventing autoclose";
                 // This row and feedbackList[26] both take their Index from the "autoclose" entry.
-                feedbackList[2].Index = config.EntryAssignment[SmartFiles.cfg].dict["autoclose"].ind;
+                feedbackList[2].Index = config.EntryAssignment[SmartFiles.APPPHONE_FEEDBACK_ACTION].dict["autoclose"].ind;
 
                 feedbackList[3].FkDevice = device.DeviceID;
                 feedbackList[3].IsEnabled = false;
-                feedbackList[3].FkHardCodedFeedback = (int)GlobalFw.APPFEEDBACK_HARDCODED.WAITING_FOR_BEAM;
+                feedbackList[3].FkHardCodedFeedback = (int)HardcodedFeedback.WaitingForBeam;
                 // No Index is set here. The same holds for rows 5 to 16 and 19 to 22, which keep
                 // the property's default value.
                 feedbackList[3].Message = "Waiting for the beam to make before performing action";
                 
                 feedbackList[4].FkDevice = device.DeviceID;
                 feedbackList[4].IsEnabled = true;
-                feedbackList[4].FkHardCodedFeedback = (int)GlobalFw.APPFEEDBACK_HARDCODED.BEAM_PREVENTED;
+                feedbackList[4].FkHardCodedFeedback = (int)HardcodedFeedback.BeamPreventingAction;
                 feedbackList[4].Message = "Beams preventing action";
-                feedbackList[4].Index = config.EntryAssignment[SmartFiles.cfg].dict["beam_prevented_action"].ind;
+                feedbackList[4].Index = config.EntryAssignment[SmartFiles.APPPHONE_FEEDBACK_ACTION].dict["beam_prevented_action"].ind;
 
                 feedbackList[5].FkDevice = device.DeviceID;
                 feedbackList[5].IsEnabled = false;
-                feedbackList[5].FkHardCodedFeedback = (int)GlobalFw.APPFEEDBACK_HARDCODED.GATE_TRIGG_SUM;
+                feedbackList[5].FkHardCodedFeedback = (int)HardcodedFeedback.GateTrigger;
                 // Rows 5 to 10 and 11 to 16 pair Gate0 to Gate5 in order. That matches
                 // gateSummaryList[0..5], which reads them by position below.
                 feedbackList[5].FkTriggerFunction = TriggerFunctions.Gate0;
@@ -1521,198 +1521,198 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.DB
                 
                 feedbackList[6].FkDevice = device.DeviceID;
                 feedbackList[6].IsEnabled = false;
-                feedbackList[6].FkHardCodedFeedback = (int)GlobalFw.APPFEEDBACK_HARDCODED.GATE_TRIGG_SUM;
+                feedbackList[6].FkHardCodedFeedback = (int)HardcodedFeedback.GateTrigger;
                 feedbackList[6].FkTriggerFunction = TriggerFunctions.Gate1;
                 feedbackList[6].Message = "PED gate trigger summary";
 
                 feedbackList[7].FkDevice = device.DeviceID;
                 feedbackList[7].IsEnabled = false;
-                feedbackList[7].FkHardCodedFeedback = (int)GlobalFw.APPFEEDBACK_HARDCODED.GATE_TRIGG_SUM;
+                feedbackList[7].FkHardCodedFeedback = (int)HardcodedFeedback.GateTrigger;
                 feedbackList[7].FkTriggerFunction = TriggerFunctions.Gate2;
                 feedbackList[7].Message = "TRG 1 gate trigger summary";
                 
                 feedbackList[8].FkDevice = device.DeviceID;
                 feedbackList[8].IsEnabled = false;
-                feedbackList[8].FkHardCodedFeedback = (int)GlobalFw.APPFEEDBACK_HARDCODED.GATE_TRIGG_SUM;
+                feedbackList[8].FkHardCodedFeedback = (int)HardcodedFeedback.GateTrigger;
                 feedbackList[8].FkTriggerFunction = TriggerFunctions.Gate3;
                 feedbackList[8].Message = "TRG 2 gate trigger summary";
 
                 feedbackList[9].FkDevice = device.DeviceID;
                 feedbackList[9].IsEnabled = false;
-                feedbackList[9].FkHardCodedFeedback = (int)GlobalFw.APPFEEDBACK_HARDCODED.GATE_TRIGG_SUM;
+                feedbackList[9].FkHardCodedFeedback = (int)HardcodedFeedback.GateTrigger;
                 feedbackList[9].FkTriggerFunction = TriggerFunctions.Gate4;
                 feedbackList[9].Message = "TRG 3 gate trigger summary";
                 
                 feedbackList[10].FkDevice = device.DeviceID;
                 feedbackList[10].IsEnabled = false;
-                feedbackList[10].FkHardCodedFeedback = (int)GlobalFw.APPFEEDBACK_HARDCODED.GATE_TRIGG_SUM;
+                feedbackList[10].FkHardCodedFeedback = (int)HardcodedFeedback.GateTrigger;
                 feedbackList[10].FkTriggerFunction = TriggerFunctions.Gate5;
                 feedbackList[10].Message = "TRG 4 gate trigger summary";
                 
                 feedbackList[11].FkDevice = device.DeviceID;
                 feedbackList[11].IsEnabled = false;
-                feedbackList[11].FkHardCodedFeedback = (int)GlobalFw.APPFEEDBACK_HARDCODED.GATE_TRIGG_SUM_NO_PIRAC;
+                feedbackList[11].FkHardCodedFeedback = (int)HardcodedFeedback.GatePiracOverrideTrigger;
                 feedbackList[11].FkTriggerFunction = TriggerFunctions.Gate0;
                 feedbackList[11].Message = "TRG gate trigger summary - no PIRAC active";
                 
                 feedbackList[12].FkDevice = device.DeviceID;
                 feedbackList[12].IsEnabled = false;
-                feedbackList[12].FkHardCodedFeedback = (int)GlobalFw.APPFEEDBACK_HARDCODED.GATE_TRIGG_SUM_NO_PIRAC;
+                feedbackList[12].FkHardCodedFeedback = (int)HardcodedFeedback.GatePiracOverrideTrigger;
                 feedbackList[12].FkTriggerFunction = TriggerFunctions.Gate1;
                 feedbackList[12].Message = "PED gate trigger summary - no PIRAC active";
 
                 feedbackList[13].FkDevice = device.DeviceID;
                 feedbackList[13].IsEnabled = false;
-                feedbackList[13].FkHardCodedFeedback = (int)GlobalFw.APPFEEDBACK_HARDCODED.GATE_TRIGG_SUM_NO_PIRAC;
+                feedbackList[13].FkHardCodedFeedback = (int)HardcodedFeedback.GatePiracOverrideTrigger;
                 feedbackList[13].FkTriggerFunction = TriggerFunctions.Gate2;
                 feedbackList[13].Message = "TRG 1 gate trigger summary - no PIRAC active";
                 
                 feedbackList[14].FkDevice = device.DeviceID;
                 feedbackList[14].IsEnabled = false;
-                feedbackList[14].FkHardCodedFeedback = (int)GlobalFw.APPFEEDBACK_HARDCODED.GATE_TRIGG_SUM_NO_PIRAC;
+                feedbackList[14].FkHardCodedFeedback = (int)HardcodedFeedback.GatePiracOverrideTrigger;
                 feedbackList[14].FkTriggerFunction = TriggerFunctions.Gate3;
                 feedbackList[14].Message = "TRG 2 gate trigger summary - no PIRAC active";
 
                 feedbackList[15].FkDevice = device.DeviceID;
                 feedbackList[15].IsEnabled = false;
-                feedbackList[15].FkHardCodedFeedback = (int)GlobalFw.APPFEEDBACK_HARDCODED.GATE_TRIGG_SUM_NO_PIRAC;
+                feedbackList[15].FkHardCodedFeedback = (int)HardcodedFeedback.GatePiracOverrideTrigger;
                 feedbackList[15].FkTriggerFunction = TriggerFunctions.Gate4;
                 feedbackList[15].Message = "TRG 3 gate trigger summary - no PIRAC active";
                 
                 feedbackList[16].FkDevice = device.DeviceID;
                 feedbackList[16].IsEnabled = false;
-                feedbackList[16].FkHardCodedFeedback = (int)GlobalFw.APPFEEDBACK_HARDCODED.GATE_TRIGG_SUM_NO_PIRAC;
+                feedbackList[16].FkHardCodedFeedback = (int)HardcodedFeedback.GatePiracOverrideTrigger;
                 feedbackList[16].FkTriggerFunction = TriggerFunctions.Gate5;
                 feedbackList[16].Message = "TRG 4 gate trigger summary - no PIRAC active";
                 
                 feedbackList[17].FkDevice = device.DeviceID;
                 feedbackList[17].IsEnabled = true;
-                feedbackList[17].FkHardCodedFeedback = (int)GlobalFw.APPFEEDBACK_HARDCODED.AUTOCLOSE_OVERRIDED;
+                feedbackList[17].FkHardCodedFeedback = (int)HardcodedFeedback.AutocloseOverride;
                 feedbackList[17].Message = "Autoclose overridden";
-                feedbackList[17].Index = config.EntryAssignment[SmartFiles.cfg].dict["autoclose_override"].ind;
+                feedbackList[17].Index = config.EntryAssignment[SmartFiles.APPPHONE_FEEDBACK_ACTION].dict["autoclose_override"].ind;
 
                 feedbackList[18].FkDevice = device.DeviceID;
                 feedbackList[18].IsEnabled = true;
-                feedbackList[18].FkHardCodedFeedback = (int)GlobalFw.APPFEEDBACK_HARDCODED.HOLIDAY_LOCK;
+                feedbackList[18].FkHardCodedFeedback = (int)HardcodedFeedback.HolidayLock;
                 feedbackList[18].Message = "Holiday lock preventing action";
-                feedbackList[18].Index = config.EntryAssignment[SmartFiles.cfg].dict["holiday_lock"].ind;
+                feedbackList[18].Index = config.EntryAssignment[SmartFiles.APPPHONE_FEEDBACK_ACTION].dict["holiday_lock"].ind;
                 
                 feedbackList[19].FkDevice = device.DeviceID;
                 feedbackList[19].IsEnabled = false;
-                feedbackList[19].FkHardCodedFeedback = (int)GlobalFw.APPFEEDBACK_HARDCODED.WARNING_OPENING;
+                feedbackList[19].FkHardCodedFeedback = (int)HardcodedFeedback.WarningOpen;
                 feedbackList[19].Message = "WARNING! Gate about to open";
 
                 feedbackList[20].FkDevice = device.DeviceID;
                 feedbackList[20].IsEnabled = false;
-                feedbackList[20].FkHardCodedFeedback = (int)GlobalFw.APPFEEDBACK_HARDCODED.WARNING_CLOSING;
+                feedbackList[20].FkHardCodedFeedback = (int)HardcodedFeedback.WarningClose;
                 feedbackList[20].Message = "WARNING! Gate about to close";
 
                 feedbackList[21].FkDevice = device.DeviceID;
                 feedbackList[21].IsEnabled = false;
-                feedbackList[21].FkHardCodedFeedback = (int)GlobalFw.APPFEEDBACK_HARDCODED.IRBX_TRIGGERED_IRBX;
+                feedbackList[21].FkHardCodedFeedback = (int)HardcodedFeedback.BeamStopAction;
                 feedbackList[21].Message = "Action stopped by beam";
 
                 feedbackList[22].FkDevice = device.DeviceID;
                 feedbackList[22].IsEnabled = true;
-                feedbackList[22].FkHardCodedFeedback = (int)GlobalFw.APPFEEDBACK_HARDCODED.FRX_ACTIVATED;
+                feedbackList[22].FkHardCodedFeedback = (int)HardcodedFeedback.FrxAction;
                 feedbackList[22].Message = "Frx action triggering";
                 
                 feedbackList[23].FkDevice = device.DeviceID;
                 feedbackList[23].IsEnabled = true;
-                feedbackList[23].FkHardCodedFeedback = (int)GlobalFw.APPFEEDBACK_HARDCODED.PIRAC_OVERRIDE_CON;
+                feedbackList[23].FkHardCodedFeedback = (int)HardcodedFeedback.PiracOverride;
                 feedbackList[23].Message = "PIRAC overridden";
-                feedbackList[23].Index = config.EntryAssignment[SmartFiles.cfg].dict["pirac_override"].ind;
+                feedbackList[23].Index = config.EntryAssignment[SmartFiles.APPPHONE_FEEDBACK_ACTION].dict["pirac_override"].ind;
                 
                 feedbackList[24].FkDevice = device.DeviceID;
                 feedbackList[24].IsEnabled = true;
-                feedbackList[24].FkHardCodedFeedback = (int)GlobalFw.APPFEEDBACK_HARDCODED.LOOP_ON;
+                feedbackList[24].FkHardCodedFeedback = (int)HardcodedFeedback.LoopEnabled;
                 feedbackList[24].Message = "Loop input active - keep open condition cannot be switched off";
                 // The loop-on feedback is mapped to the "frx_off" entry, not a loop-specific key.
-                feedbackList[24].Index = config.EntryAssignment[SmartFiles.cfg].dict["frx_off"].ind;
+                feedbackList[24].Index = config.EntryAssignment[SmartFiles.APPPHONE_FEEDBACK_ACTION].dict["frx_off"].ind;
                 
                 feedbackList[25].FkDevice = device.DeviceID;
                 feedbackList[25].IsEnabled = true;
-                feedbackList[25].FkHardCodedFeedback = (int)GlobalFw.APPFEEDBACK_HARDCODED.CORRUPT_FILE;
+                feedbackList[25].FkHardCodedFeedback = (int)HardcodedFeedback.Error;
                 feedbackList[25].Message = "Possible file corruption!";
-                feedbackList[25].Index = config.EntryAssignment[SmartFiles.cfg].dict["error"].ind;
+                feedbackList[25].Index = config.EntryAssignment[SmartFiles.APPPHONE_FEEDBACK_ACTION].dict["error"].ind;
 
                 feedbackList[26].FkDevice = device.DeviceID;
                 feedbackList[26].IsEnabled = true;
-                feedbackList[26].FkHardCodedFeedback = (int)GlobalFw.APPFEEDBACK_HARDCODED.AUTOCLOSE_ACTIVATED;
+                feedbackList[26].FkHardCodedFeedback = (int)HardcodedFeedback.Autoclose;
                 feedbackList[26].Message = "Autoclose activated";
-                feedbackList[26].Index = config.EntryAssignment[SmartFiles.cfg].dict["autoclose"].ind;
+                feedbackList[26].Index = config.EntryAssignment[SmartFiles.APPPHONE_FEEDBACK_ACTION].dict["autoclose"].ind;
 
                 feedbackList[27].FkDevice = device.DeviceID;
                 feedbackList[27].IsEnabled = false;
-                feedbackList[27].FkHardCodedFeedback = (int)GlobalFw.APPFEEDBACK_HARDCODED.REMOTE_BATT_LOW;
+                feedbackList[27].FkHardCodedFeedback = (int)HardcodedFeedback.RemoteBatteryLow;
                 feedbackList[27].Message = "Remote battery low!";
-                feedbackList[27].Index = config.EntryAssignment[SmartFiles.cfg].dict["remote_battery_low"].ind;
+                feedbackList[27].Index = config.EntryAssignment[SmartFiles.APPPHONE_FEEDBACK_ACTION].dict["remote_battery_low"].ind;
                 
                 feedbackList[28].FkDevice = device.DeviceID;
                 feedbackList[28].IsEnabled = false;
-                feedbackList[28].FkHardCodedFeedback = (int)GlobalFw.APPFEEDBACK_HARDCODED.GATE_SAFETY_FAIL_OVER;
+                feedbackList[28].FkHardCodedFeedback = (int)HardcodedFeedback.GateSafeOverride;
                 feedbackList[28].Message = "Gate action prevented because of override!";
-                feedbackList[28].Index = config.EntryAssignment[SmartFiles.cfg].dict["gate_override"].ind;
+                feedbackList[28].Index = config.EntryAssignment[SmartFiles.APPPHONE_FEEDBACK_ACTION].dict["gate_override"].ind;
                 
                 feedbackList[29].FkDevice = device.DeviceID;
                 feedbackList[29].IsEnabled = false;
-                feedbackList[29].FkHardCodedFeedback = (int)GlobalFw.APPFEEDBACK_HARDCODED.GATE_SAFETY_FAIL_INVALID;
+                feedbackList[29].FkHardCodedFeedback = (int)HardcodedFeedback.GateSafeInvalidFiles;
                 feedbackList[29].Message = "Gate action prevented because invalid files loaded on D5!";
-                feedbackList[29].Index = config.EntryAssignment[SmartFiles.cfg].dict["invalid_files"].ind;
+                feedbackList[29].Index = config.EntryAssignment[SmartFiles.APPPHONE_FEEDBACK_ACTION].dict["invalid_files"].ind;
                 
                 feedbackList[30].FkDevice = device.DeviceID;
                 feedbackList[30].IsEnabled = false;
-                feedbackList[30].FkHardCodedFeedback = (int)GlobalFw.APPFEEDBACK_HARDCODED.GATE_SAFETY_FAIL_LIMITS;
+                feedbackList[30].FkHardCodedFeedback = (int)HardcodedFeedback.GateSafeLimits;
                 feedbackList[30].Message = "Gate action prevented because limits not set!";
-                feedbackList[30].Index = config.EntryAssignment[SmartFiles.cfg].dict["limits"].ind;
+                feedbackList[30].Index = config.EntryAssignment[SmartFiles.APPPHONE_FEEDBACK_ACTION].dict["limits"].ind;
                 
                 feedbackList[31].FkDevice = device.DeviceID;
                 feedbackList[31].IsEnabled = false;
-                feedbackList[31].FkHardCodedFeedback = (int)GlobalFw.APPFEEDBACK_HARDCODED.GATE_SAFETY_FAIL_TEMP;
+                feedbackList[31].FkHardCodedFeedback = (int)HardcodedFeedback.GateSafeTenp;
                 feedbackList[31].Message = "Gate action prevented because temperature too high!";
-                feedbackList[31].Index = config.EntryAssignment[SmartFiles.cfg].dict["temp"].ind;
+                feedbackList[31].Index = config.EntryAssignment[SmartFiles.APPPHONE_FEEDBACK_ACTION].dict["temp"].ind;
                 
                 feedbackList[32].FkDevice = device.DeviceID;
                 feedbackList[32].IsEnabled = false;
-                feedbackList[32].FkHardCodedFeedback = (int)GlobalFw.APPFEEDBACK_HARDCODED.GATE_SAFETY_FAIL_HARDWARE;
+                feedbackList[32].FkHardCodedFeedback = (int)HardcodedFeedback.GateSafeHardwareError;
                 feedbackList[32].Message = "Gate action prevented because of hardware error!";
-                feedbackList[32].Index = config.EntryAssignment[SmartFiles.cfg].dict["hardware"].ind;
+                feedbackList[32].Index = config.EntryAssignment[SmartFiles.APPPHONE_FEEDBACK_ACTION].dict["hardware"].ind;
                 
                 feedbackList[33].FkDevice = device.DeviceID;
                 feedbackList[33].IsEnabled = false;
-                feedbackList[33].FkHardCodedFeedback = (int)GlobalFw.APPFEEDBACK_HARDCODED.GATE_SAFETY_FAIL_TILT;
+                feedbackList[33].FkHardCodedFeedback = (int)HardcodedFeedback.GateSafeXmrTilt;
                 feedbackList[33].Message = "Gate action prevented because controller is unclipped!";
-                feedbackList[33].Index = config.EntryAssignment[SmartFiles.cfg].dict["xmr_tilt"].ind;
+                feedbackList[33].Index = config.EntryAssignment[SmartFiles.APPPHONE_FEEDBACK_ACTION].dict["xmr_tilt"].ind;
                 
                 feedbackList[34].FkDevice = device.DeviceID;
                 feedbackList[34].IsEnabled = false;
-                feedbackList[34].FkHardCodedFeedback = (int)GlobalFw.APPFEEDBACK_HARDCODED.GATE_SAFETY_FAIL_SUPPLY;
+                feedbackList[34].FkHardCodedFeedback = (int)HardcodedFeedback.GateSafeSupplyFailure;
                 feedbackList[34].Message = "Gate action prevented because fuse is blown!";
-                feedbackList[34].Index = config.EntryAssignment[SmartFiles.cfg].dict["supply_failure"].ind;
+                feedbackList[34].Index = config.EntryAssignment[SmartFiles.APPPHONE_FEEDBACK_ACTION].dict["supply_failure"].ind;
                 
                 feedbackList[35].FkDevice = device.DeviceID;
                 feedbackList[35].IsEnabled = false;
-                feedbackList[35].FkHardCodedFeedback = (int)GlobalFw.APPFEEDBACK_HARDCODED.GATE_SAFETY_FAIL_COLLISIONS;
+                feedbackList[35].FkHardCodedFeedback = (int)HardcodedFeedback.GateSafeMaxCollisions;
                 feedbackList[35].Message = "Gate action prevented because max collisions reached!";
-                feedbackList[35].Index = config.EntryAssignment[SmartFiles.cfg].dict["max_collisions"].ind;
+                feedbackList[35].Index = config.EntryAssignment[SmartFiles.APPPHONE_FEEDBACK_ACTION].dict["max_collisions"].ind;
                 
                 feedbackList[36].FkDevice = device.DeviceID;
                 feedbackList[36].IsEnabled = false;
-                feedbackList[36].FkHardCodedFeedback = (int)GlobalFw.APPFEEDBACK_HARDCODED.GATE_SAFETY_FAIL_STARTUP;
+                feedbackList[36].FkHardCodedFeedback = (int)HardcodedFeedback.GateSafeStartUp;
                 feedbackList[36].Message = "Gate action prevented because motor control in start up mode!";
-                feedbackList[36].Index = config.EntryAssignment[SmartFiles.cfg].dict["start_up"].ind;
+                feedbackList[36].Index = config.EntryAssignment[SmartFiles.APPPHONE_FEEDBACK_ACTION].dict["start_up"].ind;
                 
                 feedbackList[37].FkDevice = device.DeviceID;
                 feedbackList[37].IsEnabled = false;
-                feedbackList[37].FkHardCodedFeedback = (int)GlobalFw.APPFEEDBACK_HARDCODED.GATE_SAFETY_FAIL_FILE_MODE;
+                feedbackList[37].FkHardCodedFeedback = (int)HardcodedFeedback.GateSafeFile;
                 feedbackList[37].Message = "Gate action prevented because file action in progress!";
-                feedbackList[37].Index = config.EntryAssignment[SmartFiles.cfg].dict["file"].ind;
+                feedbackList[37].Index = config.EntryAssignment[SmartFiles.APPPHONE_FEEDBACK_ACTION].dict["file"].ind;
                 
                 feedbackList[38].FkDevice = device.DeviceID;
                 feedbackList[38].IsEnabled = false;
-                feedbackList[38].FkHardCodedFeedback = (int)GlobalFw.APPFEEDBACK_HARDCODED.GATE_SAFETY_FAIL_SHUTTING_DOWN;
+                feedbackList[38].FkHardCodedFeedback = (int)HardcodedFeedback.GateSafeShutdown;
                 feedbackList[38].Message = "Gate action prevented because shutdown in progress!";
-                feedbackList[38].Index = config.EntryAssignment[SmartFiles.cfg].dict["shutdown"].ind;
+                feedbackList[38].Index = config.EntryAssignment[SmartFiles.APPPHONE_FEEDBACK_ACTION].dict["shutdown"].ind;
                 
                 // FeedbackID only exists after these inserts. FreeExit and GateSummary read it
                 // afterwards, so this loop must stay ahead of them.

@@ -5,7 +5,7 @@ using SmartLibrary.DB.Shared.AppTables;
 
 namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.DB
 {
-    public class DBFunctions : SmartLibrary.DB.GlobalDBFunctions
+    public partial class DBFunctions : SmartLibrary.DB.GlobalDBFunctions
     {
         public override IEnumerable<HardCodedIoFunctions> GetAllHardCodedFunctions()
         {
@@ -36,6 +36,14 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.DB
             var countryProduct = new List<CountryProduct>();
 
             return countryProduct;
+        }
+
+        /// <summary>
+        /// This version ships no log entry descriptions, so the LogInfo table starts empty.
+        /// </summary>
+        public override List<LogInfo> GetDefaultLogInfo()
+        {
+            return new List<LogInfo>();
         }
     }
 }

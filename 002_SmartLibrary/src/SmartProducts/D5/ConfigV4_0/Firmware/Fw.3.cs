@@ -27,7 +27,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
             Dictionary<FwType, IDictionary<string, FwElement>> fwElements = new Dictionary<FwType, IDictionary<string, FwElement>>()
             {
 		{
-			FwType.APPBEAM_STRUCT,
+			FwType.APPBEAM_CONDITION,
 			new Dictionary<string, FwElement>
 			{
                                 { "flags", new FwElement ( 0, FwType.uint16) },
@@ -35,7 +35,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.APPBEAM_TRIGGER_STRUCT,
+			FwType.APPBEAM_SET_DEPENDENT,
 			new Dictionary<string, FwElement>
 			{
                                 { "flags", new FwElement ( 0, FwType.uint16) },
@@ -43,7 +43,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.APPBEAM_DISPLAY_STRUCT,
+			FwType.APPBEAM_STATUS_TRIGGER,
 			new Dictionary<string, FwElement>
 			{
                                 { "flags", new FwElement ( 0, FwType.uint16) },
@@ -51,7 +51,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.APPBUZZER_STRUCT,
+			FwType.APPBUZZER_EVENT_ACTION,
 			new Dictionary<string, FwElement>
 			{
                                 { "flags", new FwElement ( 0, FwType.uint16) },
@@ -59,7 +59,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.APPCONFIG_STRUCT,
+			FwType.APPCONFIG_ACTION,
 			new Dictionary<string, FwElement>
 			{
                                 { "flags", new FwElement ( 0, FwType.uint16) },
@@ -67,7 +67,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.APPCONFIG_COUNT_STRUCT,
+			FwType.APPCONFIG_ADD_COUNT,
 			new Dictionary<string, FwElement>
 			{
                                 { "flags", new FwElement ( 0, FwType.uint16) },
@@ -76,7 +76,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.APPCONFIG_DISPLAY_COUNT_STRUCT,
+			FwType.APPCONFIG_CLEAR_COUNT,
 			new Dictionary<string, FwElement>
 			{
                                 { "flags", new FwElement ( 0, FwType.uint16) },
@@ -84,7 +84,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.APPCONFIG_COUNT_CONDITIONAL_STRUCT,
+			FwType.APPCONFIG_CONDITION,
 			new Dictionary<string, FwElement>
 			{
                                 { "flags", new FwElement ( 0, FwType.uint16) },
@@ -94,7 +94,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.APPCONFIG_COUNT_TRIGGER_CONFIG_STRUCT,
+			FwType.APPCONFIG_COUNT_TRIGGER,
 			new Dictionary<string, FwElement>
 			{
                                 { "total", new FwElement ( 0, FwType.uint16, "The total number of counts to reach before triggering" ) },
@@ -102,7 +102,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.APPCONFIG_COUNT_STATUS_STRUCT,
+			FwType.APPCONFIG_COUNT_CONFIG,
 			new Dictionary<string, FwElement>
 			{
                                 { "flags", new FwElement ( 0, FwType.uint16) },
@@ -110,7 +110,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.APPCONFIG_TIME_AND_COUNTRY_STRUCT,
+			FwType.APPCONFIG_COUNTRY,
 			new Dictionary<string, FwElement>
 			{
                                 { "flags", new FwElement ( 0, FwType.uint16) },
@@ -126,7 +126,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.APPCONFIG_VERSION_STRUCT,
+			FwType.APPCONFIG_DEVICE,
 			new Dictionary<string, FwElement>
 			{
                                 { "flags", new FwElement ( 0, FwType.uint16) },
@@ -141,7 +141,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.APPEVENT_TRIGGER_CONFIG_STATUS_STRUCT,
+			FwType.APPEVENT_MAP,
 			new Dictionary<string, FwElement>
 			{
                                 { "flags", new FwElement ( 0, FwType.uint16) },
@@ -151,7 +151,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.APPEVENT_TRIGGER_SPLIT_BRANCH_STRUCT,
+			FwType.APPEVENT_SPLIT_ACTION,
 			new Dictionary<string, FwElement>
 			{
                                 { "flags", new FwElement ( 0, FwType.uint16) },
@@ -159,7 +159,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.APPEVENT_TRIGGER_STRUCT,
+			FwType.APPEVENT_TRIGGER_CONFIG,
 			new Dictionary<string, FwElement>
 			{
                     { "flags", new FwElement ( 0, FwType.uint16) },
@@ -170,7 +170,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.APPGATE_STOPPED_AT_STRUCT,
+			FwType.APPGATE_ACTION,
 			new Dictionary<string, FwElement>
 			{
                                 { "flags", new FwElement ( 0, FwType.uint16) },
@@ -183,7 +183,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.APPGATE_LIMITS_CONFIG_STRUCT,
+			FwType.APPGATE_AUTO_CONFIG,
 			new Dictionary<string, FwElement>
 			{
                                 { "flags", new FwElement ( 0, FwType.uint16) },
@@ -226,7 +226,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.APPGATE_HARDWARE_CONFIG_STRUCT,
+			FwType.APPGATE_CONFIG,
 			new Dictionary<string, FwElement>
 			{
                                 { "flags", new FwElement ( 0, FwType.uint16) },
@@ -281,7 +281,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.APPGATE_ERROR_CAT_CONFIG_STRUCT,
+			FwType.APPGATE_DELAY_INFO,
 			new Dictionary<string, FwElement>
 			{
                                 { "delayTime", new FwElement ( 0, FwType.GALTELIO_TIME_LENGTH, "how long the delay is" ) },
@@ -289,7 +289,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.APPGATE_LIMITS_CONFIG_POSITION_TRIGGER_CONFIG_STRUCT,
+			FwType.APPGATE_POS_CONDITION,
 			new Dictionary<string, FwElement>
 			{
                                 { "flags", new FwElement ( 0, FwType.uint16) },
@@ -301,7 +301,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.APPGATE_SPEED_STRUCT,
+			FwType.APPGATE_RUN_INFO,
 			new Dictionary<string, FwElement>
 			{
                                 { "rampUp", new FwElement ( 0, FwType.APPGATE_RAMP, "Only for open/close/retract types" ) },
@@ -310,7 +310,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.APPGATE_STATUS_TRIGGER_CONFIG_STRUCT,
+			FwType.APPGATE_SET_DEPENDENT,
 			new Dictionary<string, FwElement>
 			{
                                 { "flags", new FwElement ( 0, FwType.uint16) },
@@ -320,7 +320,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.APPGATE_STATUS_STRUCT,
+			FwType.APPGATE_STATUS_CONDITION,
 			new Dictionary<string, FwElement>
 			{
                                 { "flags", new FwElement ( 0, FwType.uint16) },
@@ -328,7 +328,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.APPGATE_SPECIFIC_GATE_TRIGGER_STATUS_TO_ACTION_STRUCT,
+			FwType.APPGATE_STATUS_TRIGGER,
 			new Dictionary<string, FwElement>
 			{
                                 { "flags", new FwElement ( 0, FwType.uint16) },
@@ -336,7 +336,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.APPGATE_STATUS_TO_TRIGGER_STRUCT,
+			FwType.APPGATE_STOP_INFO,
 			new Dictionary<string, FwElement>
 			{
                     { "ramp", new FwElement ( 0, FwType.APPGATE_RAMP, "Only for open/close/retract types" ) },
@@ -345,7 +345,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.APPGATE_PLACEHOLDERS_STRUCT,
+			FwType.APPGATE_SUMMARY,
 			new Dictionary<string, FwElement>
 			{
                                 { "flags", new FwElement ( 0, FwType.uint16) },
@@ -357,7 +357,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.APPGATE_TRIGGER_SUMMARY_STRUCT,
+			FwType.APPGATE_TRIGGER_SUMMARY,
 			new Dictionary<string, FwElement>
 			{
                                 { "flags", new FwElement ( 0, FwType.uint32, "Flags of PIRAC etc" ) },
@@ -385,7 +385,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.APPIO_INPUT_ARM_AND_DISARM_STRUCT,
+			FwType.APPINPUT_ARM_ACTION,
 			new Dictionary<string, FwElement>
 			{
                                 { "flags", new FwElement ( 0, FwType.uint16) },
@@ -393,7 +393,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.APPIO_INPUT_CONDITIONAL_STRUCT,
+			FwType.APPIO_CONDITION,
 			new Dictionary<string, FwElement>
 			{
                     { "flags", new FwElement ( 0, FwType.uint16) },
@@ -403,7 +403,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.APPIO_TERMINAL_STRUCT,
+			FwType.APPIO_CONFIG,
 			new Dictionary<string, FwElement>
 			{
                     { "flags", new FwElement ( 0, FwType.uint16) },
@@ -417,7 +417,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.APPIO_DEBOUNCE_STRUCT,
+			FwType.APPIO_EDGE_CONFIG,
 			new Dictionary<string, FwElement>
 			{
                                 { "filterTimeMs", new FwElement ( 0, FwType.uint32, "Filter time in ms" ) },
@@ -425,7 +425,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.APPIO_INPUT_CONFIG_STRUCT,
+			FwType.APPIO_INPUT_CONFIG,
 			new Dictionary<string, FwElement>
 			{
                     { "flags", new FwElement ( 0, FwType.uint8, "flags for conditional" ) },
@@ -437,14 +437,14 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.APPOUTPUT_STRUCT,
+			FwType.APPLCD_LANGUAGE,
 			new Dictionary<string, FwElement>
 			{
                                 { "flags", new FwElement ( 0, FwType.uint16) },
 			}
 		},
 		{
-			FwType.APPOUTPUT_TRIGGER_STRUCT,
+			FwType.APPOUTPUT_ACTION,
 			new Dictionary<string, FwElement>
 			{
                                 { "flags", new FwElement ( 0, FwType.uint16) },
@@ -453,7 +453,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.APPOUTPUT_TRIGGER_CONFIG_STRUCT,
+			FwType.APPOUTPUT_TRIGGER,
 			new Dictionary<string, FwElement>
 			{
                                 { "flags", new FwElement ( 0, FwType.uint16) },
@@ -462,7 +462,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.APPOUTPUT_TRIGGER_INFO_STRUCT,
+			FwType.APPOUTPUT_TRIGGER_INFO,
 			new Dictionary<string, FwElement>
 			{
                                 { "actionAfterPulsing", new FwElement ( 0, FwType.uint16, "Trigger file entry after the pulsing is finished" ) },
@@ -472,7 +472,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.APPPHONE_STRUCT,
+			FwType.APPPHONE_ADMIN,
 			new Dictionary<string, FwElement>
 			{
                                 { "flags", new FwElement ( 0, FwType.uint16) },
@@ -487,7 +487,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.APPPHONE_CONFIG_BUTTON_STRUCT,
+			FwType.APPPHONE_BUTTON,
 			new Dictionary<string, FwElement>
 			{
                     { "flags", new FwElement ( 0, FwType.uint16) },
@@ -499,7 +499,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.APPPHONE_CONTACT_LIST_STRUCT,
+			FwType.APPPHONE_CONTACT_LIST,
 			new Dictionary<string, FwElement>
 			{
                                 { "flags", new FwElement ( 0, FwType.uint16) },
@@ -507,7 +507,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.APPPHONE_FEEDBACK_STRUCT,
+			FwType.APPPHONE_FEEDBACK_ACTION,
 			new Dictionary<string, FwElement>
 			{
                                 { "flags", new FwElement ( 0, FwType.uint16) },
@@ -516,7 +516,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.APPPHONE_PHONE_NUMBER_STORAGE_STRUCT,
+			FwType.APPPHONE_PHONE_NUMBER_STORAGE,
 			new Dictionary<string, FwElement>
 			{
                                 { "lower", new FwElement ( 0, FwType.uint32, "Least significant priority for searching but the <upper> part of the number" ) },
@@ -525,7 +525,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.APPPHONE_USER_TRIGGER_CONFIG_STRUCT,
+			FwType.APPPHONE_TEMPLATE,
 			new Dictionary<string, FwElement>
 			{
                                 { "flags", new FwElement ( 0, FwType.uint16) },
@@ -534,7 +534,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.APPPHONE_USER_STRUCT,
+			FwType.APPPHONE_USER,
 			new Dictionary<string, FwElement>
 			{
                                 { "flags", new FwElement ( 0, FwType.uint16) },
@@ -548,14 +548,14 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.APPPHONE_USER_REQUEST_STRUCT,
+			FwType.APPPHONE_USER_NUMBER,
 			new Dictionary<string, FwElement>
 			{
                     { "phoneNumber", new FwElement ( 0, FwType.APPPHONE_PHONE_NUMBER_STORAGE, "Phone number stored" ) },
 			}
 		},
 		{
-			FwType.APPPOWER_STRUCT,
+			FwType.APPPOWER_BATT_CONDITION,
 			new Dictionary<string, FwElement>
 			{
                                 { "flags", new FwElement ( 0, FwType.uint16) },
@@ -563,7 +563,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.APPPOWER_TRIGGER_STRUCT,
+			FwType.APPPOWER_BATT_DEPENDENT,
 			new Dictionary<string, FwElement>
 			{
                                 { "flags", new FwElement ( 0, FwType.uint16) },
@@ -571,7 +571,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.APPPOWER_STATUS_STRUCT,
+			FwType.APPPOWER_CONDITION,
 			new Dictionary<string, FwElement>
 			{
                                 { "flags", new FwElement ( 0, FwType.uint16) },
@@ -579,7 +579,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.APPPOWER_STATUS_TRIGGER_STRUCT,
+			FwType.APPPOWER_STATUS_TRIGGER,
 			new Dictionary<string, FwElement>
 			{
                                 { "flags", new FwElement ( 0, FwType.uint16) },
@@ -587,7 +587,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.APPREMOTE_BUTTON_TEMPLATE_STRUCT,
+			FwType.APPREMOTE_BUTTON_CONFIG,
 			new Dictionary<string, FwElement>
 			{
                                 { "flags", new FwElement ( 0, FwType.uint16) },
@@ -602,7 +602,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.APPREMOTE_REMOTE_STRUCT,
+			FwType.APPREMOTE_CHANNEL_CONFIG,
 			new Dictionary<string, FwElement>
 			{
                                 { "syncCount", new FwElement ( 0, FwType.uint16, "SMG channel count value used for syncing purposes" ) },
@@ -613,7 +613,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.APPREMOTE_RX_PACK_STRUCT,
+			FwType.APPREMOTE_COMMS,
 			new Dictionary<string, FwElement>
 			{
                                 { "flags", new FwElement ( 0, FwType.uint8) },
@@ -623,7 +623,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.APPREMOTE_TIMING_CONFIG_STRUCT,
+			FwType.APPREMOTE_CONFIG,
 			new Dictionary<string, FwElement>
 			{
                                 { "flags", new FwElement ( 0, FwType.uint16) },
@@ -632,7 +632,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.APPREMOTE_SET_CLONE_TEMPLATE_STRUCT,
+			FwType.APPREMOTE_ENTER_LEARN,
 			new Dictionary<string, FwElement>
 			{
                                 { "fromPhone", new FwElement ( 0, FwType.LANMEZO_BOOLEAN, "True if command coming from phone otherwise from LCD" ) },
@@ -643,7 +643,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.APPREMOTE_SUMMARY_STRUCT,
+			FwType.APPREMOTE_FILE_HEADER,
 			new Dictionary<string, FwElement>
 			{
                                 { "flags", new FwElement ( 0, FwType.uint16) },
@@ -651,7 +651,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.APPREMOTE_USER_STRUCT,
+			FwType.APPREMOTE_REMOTE,
 			new Dictionary<string, FwElement>
 			{
                                 { "flags", new FwElement ( 0, FwType.uint16) },
@@ -667,7 +667,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.APPREMOTE_USER_REMOTE_STRUCT,
+			FwType.APPREMOTE_SERIAL,
 			new Dictionary<string, FwElement>
 			{
                                 { "flags", new FwElement ( 0, FwType.uint16) },
@@ -676,7 +676,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.APPREMOTE_REMOTE_CONFIG_STRUCT,
+			FwType.APPREMOTE_SMART_GUARD_AIR,
 			new Dictionary<string, FwElement>
 			{
                                 { "flags", new FwElement ( 0, FwType.uint16) },
@@ -686,7 +686,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.APPREMOTE_CHANNEL_CONFIG_STRUCT,
+			FwType.APPREMOTE_TEMPLATE,
 			new Dictionary<string, FwElement>
 			{
                                 { "flags", new FwElement ( 0, FwType.uint16) },
@@ -695,7 +695,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.GALTELIO_LOG_STRUCT,
+			FwType.APPTIME_CANCEL_TIMER,
 			new Dictionary<string, FwElement>
 			{
                                 { "flags", new FwElement ( 0, FwType.uint16) },
@@ -703,7 +703,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.GALTELIO_LIMITS_ALARM_PIRAC_TIMER_STRUCT,
+			FwType.APPTIME_CONDITION,
 			new Dictionary<string, FwElement>
 			{
                                 { "flags", new FwElement ( 0, FwType.uint16) },
@@ -713,7 +713,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.GALTELIO_TIMER_STRUCT,
+			FwType.APPTIME_TIMER_ACTION,
 			new Dictionary<string, FwElement>
 			{
                                 { "flags", new FwElement ( 0, FwType.uint16) },
@@ -723,14 +723,14 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.GALTELIO_LOG_CONFIG_STRUCT,
+			FwType.APPXMR_ARM_ACTION,
 			new Dictionary<string, FwElement>
 			{
                                 { "flags", new FwElement ( 0, FwType.uint16) },
 			}
 		},
 		{
-			FwType.GALTELIO_TAMPER_CONFIG_STRUCT,
+			FwType.APPXMR_CONFIG,
 			new Dictionary<string, FwElement>
 			{
                                 { "flags", new FwElement ( 0, FwType.uint16) },
@@ -741,7 +741,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.GALTELIO_TIME_DATE_LOCAL_STRUCT,
+			FwType.GALTELIO_DATE_TIME,
 			new Dictionary<string, FwElement>
 			{
                                 { "seconds", new FwElement ( 0, FwType.uint8, "Number of seconds passed in the minute (0-59)" ) },
@@ -754,7 +754,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.GALTELIO_DST_STRUCT,
+			FwType.GALTELIO_DST,
 			new Dictionary<string, FwElement>
 			{
                                 { "flags", new FwElement ( 0, FwType.uint16) },
@@ -762,7 +762,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.GALTELIO_DST_CONFIG_STRUCT,
+			FwType.GALTELIO_DST_CONFIG,
 			new Dictionary<string, FwElement>
 			{
                                 { "minutesForward", new FwElement ( 0, FwType.uint8, "The number of minutes to go forward by during DST" ) },
@@ -771,7 +771,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.GALTELIO_LOG_MONTH_TIME_STAMP_STRUCT,
+			FwType.GALTELIO_LOG_MONTH_TIME_STAMP,
 			new Dictionary<string, FwElement>
 			{
                                 { "msMinute", new FwElement ( 0, FwType.uint16, "Time stamp number of MS in this minute - gives second and MS values" ) },
@@ -780,7 +780,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.GALTELIO_SCHEDULER_STRUCT,
+			FwType.GALTELIO_SCHEDULE,
 			new Dictionary<string, FwElement>
 			{
                                 { "flags", new FwElement ( 0, FwType.uint16) },
@@ -790,7 +790,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.GALTELIO_SPECIAL_DAY_STRUCT,
+			FwType.GALTELIO_SPECIAL_DAYS_CONFIG,
 			new Dictionary<string, FwElement>
 			{
                                 { "flags", new FwElement ( 0, FwType.uint16) },
@@ -801,7 +801,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.GALTELIO_UNIT_AND_LENGTH_STRUCT,
+			FwType.GALTELIO_TIME_LENGTH,
 			new Dictionary<string, FwElement>
 			{
                                 { "unit", new FwElement ( 0, FwType.GALTELIO_UNIT, "Type of unit we are counting" ) },
@@ -809,7 +809,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.GALTELIO_LOG_TIME_DATE_STRUCT,
+			FwType.GALTELIO_TIME_STAMP_MIN,
 			new Dictionary<string, FwElement>
 			{
                                 { "monthsEpoch", new FwElement ( 0, FwType.uint8, "Number of full months which have passed since the epoch" ) },
@@ -817,7 +817,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.GALTELIO_WINDOW_STRUCT,
+			FwType.GALTELIO_WINDOW,
 			new Dictionary<string, FwElement>
 			{
                                 { "flags", new FwElement ( 0, FwType.uint16) },
@@ -826,14 +826,14 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.GALTELIO_COMPOSITE_WINDOW_STRUCT,
+			FwType.GALTELIO_WINDOW_COMPOSITE,
 			new Dictionary<string, FwElement>
 			{
                                 { "subWindow", new FwElement ( 0, FwType.uint16, FwType.GALTELIO_NUMBER_IN_COMPOSITE, FwCategory.UintDefine, "Array of window references" ) },
 			}
 		},
 		{
-			FwType.GALTELIO_WINDOW_PARAMETER_STRUCT,
+			FwType.GALTELIO_WINDOW_PARAMETER,
 			new Dictionary<string, FwElement>
 			{
                                 { "weekly", new FwElement ( 0, FwType.GALTELIO_WINDOW_WEEKLY, "Weekly window" ) },
@@ -842,7 +842,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.GALTELIO_WINDOW_WEEKLY_STRUCT,
+			FwType.GALTELIO_WINDOW_WEEKLY,
 			new Dictionary<string, FwElement>
 			{
                                 { "startDays", new FwElement ( 0, FwType.uint8, "Mask of weekdays 0ssftwtm" ) },
@@ -852,7 +852,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.GALTELIO_WINDOW_VISITOR_STRUCT,
+			FwType.GALTELIO_WINDOW_VISITOR,
 			new Dictionary<string, FwElement>
 			{
                                 { "start", new FwElement ( 0, FwType.GALTELIO_TIME_STAMP_MIN, "Date and time when window begins" ) },
@@ -860,14 +860,14 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.GALTELIO_WINDOW_NOT_IN_USE_STRUCT,
+			FwType.GALTELIO_WINDOW_FUTURE,
 			new Dictionary<string, FwElement>
 			{
                                 { "future", new FwElement ( 0, FwType.uint32) },
 			}
 		},
 		{
-			FwType.GALTELIO_TIMER_EXPIRY_CONFIG_STRUCT,
+			FwType.INFRALOG_CATEGORY,
 			new Dictionary<string, FwElement>
 			{
                                 { "on", new FwElement ( 0, FwType.uint16, "At lease one of these categories must be flagged for the condition to be met" ) },
@@ -875,7 +875,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.INFRALOG_NOTIF_CONFIG_STRUCT,
+			FwType.INFRALOG_CLEAR_NOTIF,
 			new Dictionary<string, FwElement>
 			{
                                 { "flags", new FwElement ( 0, FwType.uint16) },
@@ -883,7 +883,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.INFRALOG_MENU_STRUCT,
+			FwType.INFRALOG_CONFIG,
 			new Dictionary<string, FwElement>
 			{
                                 { "flags", new FwElement ( 0, FwType.uint16) },
@@ -893,14 +893,14 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.INFRALOG_SEND_UI_IND_STRUCT,
+			FwType.INFRALOG_LOG_HEADER,
 			new Dictionary<string, FwElement>
 			{
                                 { "logCount", new FwElement ( 0, FwType.uint16, "Number of logs that will be sent" ) },
 			}
 		},
 		{
-			FwType.INFRALOG_NOTIF_IND_CONDITION_STRUCT,
+			FwType.INFRALOG_NOTIF_ACTION,
 			new Dictionary<string, FwElement>
 			{
                                 { "flags", new FwElement ( 0, FwType.uint16) },
@@ -908,7 +908,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.INFRALOG_NOTIF_INFO_STRUCT,
+			FwType.INFRALOG_NOTIF_ENTRY,
 			new Dictionary<string, FwElement>
 			{
                                 { "notifType", new FwElement ( 0, FwType.INFRALOG_NOTIF_IND, "Type of notification by enum" ) },
@@ -918,7 +918,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.INFRALOG_NOTIF_MODEM_INFO_STRUCT,
+			FwType.INFRALOG_NOTIF_INFO,
 			new Dictionary<string, FwElement>
 			{
                                 { "flags", new FwElement ( 0, FwType.uint8, "Enabled" ) },
@@ -927,14 +927,14 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.LANMEZO_SEND_SETTINGS_SCREEN_IND_STRUCT,
+			FwType.INFRATP_AUTHENTICATION_INFO,
 			new Dictionary<string, FwElement>
 			{
                     { "lcdButton", new FwElement ( 0, FwType.APPLCD_BUTTONS, "The LCD button the user must press to authenticate the connection" ) },
 			}
 		},
 		{
-			FwType.LANMEZO_FIRMWARE_VERSION_STRUCT,
+			FwType.INFRATP_BOOTLOAD_STATUS,
 			new Dictionary<string, FwElement>
 			{
                                 { "productCode", new FwElement ( 0, FwType.uint8) },
@@ -944,7 +944,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.LANMEZO_CALIBRATION_PROGRESS_STRUCT,
+			FwType.INFRATP_CONFIRM_END_STOP,
 			new Dictionary<string, FwElement>
 			{
                                 { "finishedSlow", new FwElement ( 0, FwType.LANMEZO_BOOLEAN, "Whether the slow calibration cycles have completed or not" ) },
@@ -954,7 +954,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.LANMEZO_INFO_NOTIF_STRUCT,
+			FwType.INFRATP_CONFIRM_FINAL_STATE,
 			new Dictionary<string, FwElement>
 			{
                                 { "open", new FwElement ( 0, FwType.LANMEZO_BOOLEAN, "true if open, false is closed" ) },
@@ -974,7 +974,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.LANMEZO_DEVICE_SETTING_INFO_STRUCT,
+			FwType.INFRATP_CONNECT_INFO,
 			new Dictionary<string, FwElement>
 			{
                     { "flags", new FwElement ( 0, FwType.uint32, "Flags (mains connected)" ) },
@@ -987,7 +987,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.INFRALOG_DATA_CONNECTION_STRUCT,
+			FwType.INFRATP_CONNECT_REQUEST,
 			new Dictionary<string, FwElement>
 			{
                                 { "phoneNumber", new FwElement ( 0, FwType.APPPHONE_PHONE_NUMBER_STORAGE, "Phone number of the app connectiong (set to 0s if unregistered)" ) },
@@ -995,7 +995,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.APPGATE_LIMITS_POSITION_STRUCT,
+			FwType.INFRATP_ENTER_LIMITS_INFO,
 			new Dictionary<string, FwElement>
 			{
                                 { "sensitivity", new FwElement ( 0, FwType.uint8, "The sensitivity to use (0xFF for use default)" ) },
@@ -1006,7 +1006,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.APPGATE_ALARM_INFO_STRUCT,
+			FwType.INFRATP_FILE_UPLOAD_STATUS,
 			new Dictionary<string, FwElement>
 			{
                                 { "configFilesReadyForUpload", new FwElement ( 0, FwType.uint8, "Flag to indicate whether config files are ready to be uploaded to phone, 1 yes, 0 no" ) },
@@ -1016,7 +1016,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.APPGATE_RUN_INFO_STRUCT,
+			FwType.INFRATP_GATE_READY_STATUS,
 			new Dictionary<string, FwElement>
 			{
                                 { "gateTriggerBusy", new FwElement ( 0, FwType.uint8, "Flag to indicate whether gate is stationary, 0 yes, 1 no" ) },
@@ -1026,7 +1026,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.APPGATE_COLLISION_INFO_STRUCT,
+			FwType.INFRATP_GATE_REPORT,
 			new Dictionary<string, FwElement>
 			{
                                 { "flags", new FwElement ( 0, FwType.uint32, "flags of whether collision or not" ) },
@@ -1050,7 +1050,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.APPGATE_CONTINUOUS_INFO_STRUCT,
+			FwType.INFRATP_GATE_STATE,
 			new Dictionary<string, FwElement>
 			{
                                 { "pos", new FwElement ( 0, FwType.uint32, "Position of the gate in count" ) },
@@ -1065,14 +1065,14 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.APPGATE_LIMITS_RESULT_STRUCT,
+			FwType.INFRATP_LIMITS_FINAL,
 			new Dictionary<string, FwElement>
 			{
                                 { "gateLength", new FwElement ( 0, FwType.uint32, "Total gate length in count" ) },
 			}
 		},
 		{
-			FwType.APPGATE_LIMITS_POSSIBLE_FIRSTDIR_RESULT_STRUCT,
+			FwType.INFRATP_LIMITS_USER_INFO,
 			new Dictionary<string, FwElement>
 			{
                                 { "peakCurrent", new FwElement ( 0, FwType.uint16, "Peak current in mA" ) },
@@ -1087,7 +1087,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.APPGATE_LIMITS_POSSIBLE_NEXTDIR_RESULT_STRUCT,
+			FwType.INFRATP_LIMITS_USER_REQUEST,
 			new Dictionary<string, FwElement>
 			{
                                 { "peakCurrent", new FwElement ( 0, FwType.uint16, "Peak current in mA" ) },
@@ -1102,7 +1102,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.INFRALOG_DATA_STRUCT,
+			FwType.INFRATP_LOG_ENTRY,
 			new Dictionary<string, FwElement>
 			{
                                 { "logType", new FwElement ( 0, FwType.INFRALOG_IND, "Log type enum" ) },
@@ -1114,14 +1114,14 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.LANMEZO_TIME_STRUCT,
+			FwType.INFRATP_LOG_REQUEST,
 			new Dictionary<string, FwElement>
 			{
                                 { "timeStamp", new FwElement ( 0, FwType.GALTELIO_TIME_STAMP_MIN, "Time stamp as criteria for sending logs" ) },
 			}
 		},
 		{
-			FwType.APPLCD_IO_INPUT_STRUCT,
+			FwType.INFRATP_OVERVIEW,
 			new Dictionary<string, FwElement>
 			{
                                 { "batteryVoltage", new FwElement ( 0, FwType.uint16, "Battery voltage mV" ) },
@@ -1151,7 +1151,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.APPLCD_FRONT_CARD_INPUT_STRUCT,
+			FwType.INFRATP_OVERVIEW_V2,
 			new Dictionary<string, FwElement>
 			{
                                 { "batteryVoltage", new FwElement ( 0, FwType.uint16, "Battery voltage mV" ) },
@@ -1201,7 +1201,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.LANMEZO_RF_DATA_STRUCT,
+			FwType.INFRATP_REMOTE_COMMAND,
 			new Dictionary<string, FwElement>
 			{
                                 { "pressType", new FwElement ( 0, FwType.APPREMOTE_PRESS_TYPE, "The type of presses to send serial for" ) },
@@ -1211,7 +1211,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.APPREMOTE_RX_DECODE_INFO_STRUCT,
+			FwType.INFRATP_RF_TRIGGER,
 			new Dictionary<string, FwElement>
 			{
                                 { "flags", new FwElement ( 0, FwType.uint16, "Flags of whether remote or serial" ) },
@@ -1224,7 +1224,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.APPGATE_CLEAR_ALARM_STRUCT,
+			FwType.INFRATP_SET_LIMIT_FAIL,
 			new Dictionary<string, FwElement>
 			{
                                 { "fail", new FwElement ( 0, FwType.APPGATE_LIMITS_FAIL, "The reason the limits failed" ) },
@@ -1234,7 +1234,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.APPCONFIG_SET_REAL_TIME_STRUCT,
+			FwType.INFRATP_SET_TIME,
 			new Dictionary<string, FwElement>
 			{
                                 { "time", new FwElement ( 0, FwType.GALTELIO_DATE_TIME, "The time to set" ) },
@@ -1245,7 +1245,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.APPCONFIG_EVENT_TRIGGER_CONFIG_NOTIFY_INFO_STRUCT,
+			FwType.INFRATP_TRIGGER,
 			new Dictionary<string, FwElement>
 			{
                                 { "flags", new FwElement ( 0, FwType.uint16, "Flags for future use" ) },
@@ -1253,7 +1253,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.APPDEVICE_INFO_STRUCT,
+			FwType.INFRATP_VERSION_INFO,
 			new Dictionary<string, FwElement>
 			{
                                 { "packageVersion", new FwElement ( 0, FwType.uint32, "Version of the entire bootload package" ) },
@@ -1296,7 +1296,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
 			}
 		},
 		{
-			FwType.NONE,
+			FwType.INFRATP_XMR,
 			new Dictionary<string, FwElement>
 			{
                                 { "future", new FwElement ( 0, FwType.uint32) },

@@ -7,7 +7,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
     /// Firmware value table for this controller's config version. The numeric value of each member
     /// is taken from its position, so members must stay in order.
     /// </summary>
-    public class Fw : SmartLibrary.Firmware.GlobalFw
+    public partial class Fw : SmartLibrary.Firmware.GlobalFw
     {
         /// <summary>
         /// Limit on how many remotes one controller of this type may hold. It overrides the value

@@ -260,7 +260,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
             // makes the initializer throw ArgumentException when it runs. Some entries use the
             // GlobalFw type and others the local Fw type; changing which one is used changes the
             // enum values the tools show. INFRALOG_IND passes a 2 to the EnumType constructor, and
-            // LANMEZO_BOOLEAN and LANMEZO_STATUS pass isDefault false; the other entries
+            // LANMEZO_BOOLEAN and LANMEZO_STATUS pass invalidNeeded false; the other entries
             // pass neither.
             return new Dictionary<FwType, EnumType>(){
                 { FwType.APPBEAM_STATUS,               new EnumType(typeof(Fw.APPBEAM_STATUS),          Block.appBeam,   "Beam status") },
@@ -289,8 +289,8 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware
                 { FwType.APPXMR_SENSITIVITY,           new EnumType(typeof(Fw.APPXMR_SENSITIVITY),       Block.appXmr,    "Accelerometer sensitivity") },
 
                 // These need to be added because of duplicates
-                { FwType.LANMEZO_BOOLEAN,          new EnumType(typeof(GlobalFw.LANMEZO_BOOLEAN),      isDefault: false, Block.lanmeZo,"Generic boolean") },
-                { FwType.LANMEZO_STATUS,           new EnumType(typeof(GlobalFw.LANMEZO_STATUS),       isDefault: false, Block.lanmeZo,"Generic status") },
+                { FwType.LANMEZO_BOOLEAN,          new EnumType(typeof(GlobalFw.LANMEZO_BOOLEAN),      invalidNeeded: false, Block.lanmeZo,"Generic boolean") },
+                { FwType.LANMEZO_STATUS,           new EnumType(typeof(GlobalFw.LANMEZO_STATUS),       invalidNeeded: false, Block.lanmeZo,"Generic status") },
                 { FwType.INFRALOG_IND,                 new EnumType(typeof(Fw.INFRALOG_IND),             2,                Block.infraLog,   "Log types") },
                 { FwType.INFRALOG_NOTIF_IND,           new EnumType(typeof(GlobalFw.INFRALOG_NOTIF_IND),                         Block.infraLog,   "Notifications with inherent priority") },
                 { FwType.INFRALOG_BUZZER_TYPES,        new EnumType(typeof(GlobalFw.INFRALOG_BUZZER_TYPES),                      Block.infraLog,   "Enum of all buzzer pulse types") },

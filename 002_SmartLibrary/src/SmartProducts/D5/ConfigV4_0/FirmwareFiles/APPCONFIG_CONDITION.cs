@@ -1,4 +1,4 @@
-using Files;
+using static SmartLibrary.Files;
 using SmartLibrary.Enums;
 using SmartLibrary.Firmware;
 using System;

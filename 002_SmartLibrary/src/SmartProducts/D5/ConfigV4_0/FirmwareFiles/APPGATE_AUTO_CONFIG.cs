@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Newtonsoft.Json;
 using SmartLibrary.Firmware;
 using static SmartLibrary.Firmware.GlobalFw;
-using SmartLibrary.Firmware.Files;
 using SmartLibrary.Enums;
 using static SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware.Fw;
 
@@ -74,32 +73,32 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.FirmwareFiles
         public Int32 aveOpenCurrent { get; set; }
         public Int32 maxCloseCurrent { get; set; }
         public Int32 aveCloseCurrent { get; set; }
-        public Int32 closePos { get; set; }
-        public Int32 openPos { get; set; }
-        public Int32 magnetPos { get; set; }
-        public Int32 openCrawlPos { get; set; }
-        public Int32 closeCrawlPos { get; set; }
-        public float maxOpenSpeed { get; set; }
-        public float maxCloseSpeed { get; set; }
-        public float maxOpenTorque { get; set; }
-        public float aveOpenTorque { get; set; }
-        public float maxCloseTorque { get; set; }
-        public float aveCloseTorque { get; set; }
+        public long closePos { get; set; }
+        public long openPos { get; set; }
+        public long magnetPos { get; set; }
+        public long openCrawlPos { get; set; }
+        public long closeCrawlPos { get; set; }
+        public double maxOpenSpeed { get; set; }
+        public double maxCloseSpeed { get; set; }
+        public double maxOpenTorque { get; set; }
+        public double aveOpenTorque { get; set; }
+        public double maxCloseTorque { get; set; }
+        public double aveCloseTorque { get; set; }
         public Int32 peakOpenCrawlCurrent { get; set; }
         public Int32 peakCloseCrawlCurrent { get; set; }
-        public Int32 xmrX { get; set; }
-        public Int32 xmrY { get; set; }
-        public Int32 xmrZ { get; set; }
-        public Int32 openCycles { get; set; }
-        public Int32 closeCycles { get; set; }
+        public long xmrX { get; set; }
+        public long xmrY { get; set; }
+        public long xmrZ { get; set; }
+        public long openCycles { get; set; }
+        public long closeCycles { get; set; }
         public Byte maxOpenSensitivity { get; set; }
         public Byte maxCloseSensitivity { get; set; }
         public Byte maxCrawlOpenSensitivity { get; set; }
         public Byte maxCrawlCloseSensitivity { get; set; }
         public Byte pcmSensitivity { get; set; }
         public Byte pomSensitivity { get; set; }
-        public float pcmSpeed { get; set; }
-        public float pomSpeed { get; set; }
+        public double pcmSpeed { get; set; }
+        public double pomSpeed { get; set; }
         public override SmartFiles GetFileName()
         {
             return SmartFiles.APPGATE_AUTO_CONFIG;

@@ -1,8 +1,6 @@
 using SmartLibrary.Enums;
-using SmartLibrary.Files;
+using static SmartLibrary.Files;
 using SmartLibrary.Firmware;
-using SmartLibrary.Firmware._Base;
-using SmartLibrary.Interfaces;
 using System;
 using System.Collections.Generic;
 

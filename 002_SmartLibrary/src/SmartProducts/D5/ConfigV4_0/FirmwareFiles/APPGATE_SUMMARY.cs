@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Newtonsoft.Json;
 using SmartLibrary.Firmware;
 using static SmartLibrary.Firmware.GlobalFw;
-using SmartLibrary.Firmware.Files;
 using SmartLibrary.Enums;
 
 namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.FirmwareFiles

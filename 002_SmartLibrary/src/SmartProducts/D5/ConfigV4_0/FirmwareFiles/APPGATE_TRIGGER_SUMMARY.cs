@@ -1,9 +1,5 @@
 using SmartLibrary.Enums;
-using SmartLibrary.Files;
-using SmartLibrary.FileStructs;
 using SmartLibrary.Firmware;
-using SmartLibrary.Firmware._Base;
-using SmartLibrary.Interfaces;
 using System;
 
 namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.FirmwareFiles

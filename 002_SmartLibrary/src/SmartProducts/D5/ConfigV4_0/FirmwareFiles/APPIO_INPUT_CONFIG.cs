@@ -2,7 +2,6 @@ using System;
 using Newtonsoft.Json;
 using SmartLibrary.Firmware;
 using static SmartLibrary.Firmware.GlobalFw;
-using SmartLibrary.Firmware.Files;
 using SmartLibrary.Enums;
 
 namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.FirmwareFiles

@@ -1,3 +1,7 @@
+using SmartLibrary.Enums;
+using SmartLibrary.Firmware;
+using System.Collections.Generic;
+
 namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.FirmwareFiles
 {
     using Enums;

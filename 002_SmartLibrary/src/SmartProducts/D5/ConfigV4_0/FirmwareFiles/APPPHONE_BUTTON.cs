@@ -1,6 +1,6 @@
 using SmartLibrary.Enums;
 using SmartLibrary.Firmware;
-using FileInfo = SmartLibrary.Firmware.Files.FileInfo;
+using FileInfo = SmartLibrary.Files.FileInfo;
 
 namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.FirmwareFiles
 {

@@ -1,6 +1,6 @@
 using SmartLibrary.Enums;
 using SmartLibrary.Firmware;
-using SmartLibrary.Firmware.Files;
+using static SmartLibrary.Files;
 using System.Collections.Generic;
 
 namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.FirmwareFiles

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using SmartLibrary.Enums;
 using SmartLibrary.Firmware;
-using SmartLibrary.Firmware.Files;
+using static SmartLibrary.Files;
 
 namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.FirmwareFiles
 {

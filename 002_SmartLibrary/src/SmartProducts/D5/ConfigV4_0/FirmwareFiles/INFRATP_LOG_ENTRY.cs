@@ -1,5 +1,5 @@
 using SmartLibrary.Enums;
-using SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware.Fw;
+using static SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware.Fw;
 using System;
 using System.Runtime.InteropServices;
 

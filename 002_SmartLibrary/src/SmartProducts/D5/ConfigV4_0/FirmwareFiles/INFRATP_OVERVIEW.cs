@@ -1,6 +1,6 @@
 using SmartLibrary.Enums;
-using SmartLibrary.Firmware.GlobalFw;
-using SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware.Fw;
+using static SmartLibrary.Firmware.GlobalFw;
+using static SmartLibrary.SmartProducts.D5.ConfigV4_0.Firmware.Fw;
 using System;
 using System.Runtime.InteropServices;
 

@@ -1,5 +1,5 @@
 using SmartLibrary.Enums;
-using SmartLibrary.Firmware.GlobalFw;
+using static SmartLibrary.Firmware.GlobalFw;
 using System;
 using System.Runtime.InteropServices;
 

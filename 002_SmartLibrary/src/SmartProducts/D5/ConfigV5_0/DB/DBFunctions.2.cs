@@ -6,6 +6,7 @@ using static UNC.BT.COM.DeviceIO.BLEXPModularProtocolApplication;
 using SmartLibrary.DB.Shared.AppTables;
 using static SmartLibrary.Firmware.GlobalFw;
 using SmartLibrary.Enums;
+using TriggerFunctions = SmartLibrary.DB.Shared.TriggerFunctions;
 using System.Reflection;
 using SmartLibrary;
 
@@ -15,7 +16,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.DB
     /// Supplies the lookup data that this configuration version seeds into the local database, plus
     /// a filtered query over the stored pin functions.
     /// </summary>
-    public class DBFunctions : SmartLibrary.DB.GlobalDBFunctions
+    public partial class DBFunctions : SmartLibrary.DB.GlobalDBFunctions
     {
         /// <summary>
         /// Seed rows for the pin-function lookup table. Each ID is the PIN_FUNCTION value cast to

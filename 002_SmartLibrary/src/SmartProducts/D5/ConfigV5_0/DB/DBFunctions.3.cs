@@ -1,9 +1,7 @@
 using NodaTime;
 using SmartLibrary.Firmware;
 using SmartLibrary.DB.Shared;
-using SmartLibrary.FwConfiguration;
 using SmartLibrary.DB.Shared.AppTables;
-using SmartLibrary.DB.Shared.ErrorLog;
 using Newtonsoft.Json;
 using SmartLibrary.SmartProducts;
 using SmartLibrary.DB;
@@ -14,7 +12,6 @@ using System.Linq;
 using System.Text;
 using System.Runtime;
 using SmartLibrary.Enums;
-using SmartLibrary.Objects;
 
 namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.DB
 {

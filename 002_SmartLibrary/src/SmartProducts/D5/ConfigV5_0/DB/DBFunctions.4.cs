@@ -4,9 +4,9 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.DB
 {
     /// <summary>
     /// Overrides GlobalDBFunctions so that this configuration version supplies empty default lists
-    /// of country support contacts and products.
+    /// of country support contacts, products and log entry descriptions.
     /// </summary>
-    public class DBFunctions : SmartLibrary.DB.GlobalDBFunctions
+    public partial class DBFunctions : SmartLibrary.DB.GlobalDBFunctions
     {
 		public override List<SmartLibrary.DB.Shared.AppTables.CountrySupportContact> GetDefaultCountrySupportContact()
 		{
@@ -16,6 +16,14 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.DB
 		public override List<SmartLibrary.DB.Shared.AppTables.CountryProduct> GetDefaultCountryProducts()
 		{
 			return new List<SmartLibrary.DB.Shared.AppTables.CountryProduct>();
+		}
+
+		/// <summary>
+		/// This version ships no log entry descriptions, so the LogInfo table starts empty.
+		/// </summary>
+		public override List<SmartLibrary.DB.Shared.LogInfo> GetDefaultLogInfo()
+		{
+			return new List<SmartLibrary.DB.Shared.LogInfo>();
 		}
 	}
 }

@@ -12,7 +12,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.DB
     /// from GlobalDBFunctions, and this class overrides only the default notification and feedback
     /// lists.
     /// </summary>
-    public class DBFunctions : GlobalDBFunctions
+    public partial class DBFunctions : GlobalDBFunctions
     {
         /// <summary>
         /// Passes the product type, connection string and database name to the base class

@@ -5,7 +5,7 @@ using static SmartLibrary.Enums.FwType;
 
 namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.Firmware
 {
-    public class Fw : GlobalFw
+    public partial class Fw : GlobalFw
     {
         /**** D5 Configuration Settings ****/
         // General lengths.

@@ -20,19 +20,19 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.Firmware
             // such a gap would shift every later field.
             return new Dictionary<FwType, IDictionary<string, FwElement>>
             {
-                { FwType.APPBEAM_ACTION, new Dictionary<string, FwElement>
+                { FwType.APPBEAM_CONDITION, new Dictionary<string, FwElement>
                     {
                         { "flags", new FwElement(0, FwType.uint16) },
                         { "action", new FwElement(2, FwType.uint16, FwType.APPBEAM_STATUS, FwCategory.Enumeration, "Reference to the map file") }
                     }
                 },
-                { FwType.APPBEAM_TRIGGER_ACTION, new Dictionary<string, FwElement>
+                { FwType.APPBEAM_SET_DEPENDENT, new Dictionary<string, FwElement>
                     {
                         { "flags", new FwElement(0, FwType.uint16) },
                         { "action", new FwElement(2, FwType.uint16, FwType.APPBEAM_TRIGGER, FwCategory.Enumeration, "Reference to the trigger file") }
                     }
                 },
-                { FwType.APPBEAM_CONFIG, new Dictionary<string, FwElement>
+                { FwType.APPBEAM_STATUS_TRIGGER, new Dictionary<string, FwElement>
                     {
                         { "flags", new FwElement(0, FwType.uint16) },
                         { "trigger", new FwElement(2, FwType.uint16, FwType.APPBEAM_TRIGGER, FwCategory.Enumeration, "Reference to the trigger file") },
@@ -49,7 +49,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.Firmware
                         { "pad2", new FwElement(40, FwType.uint32) }
                     }
                 },
-                { FwType.APPBOOTLOAD_DATES, new Dictionary<string, FwElement>
+                { FwType.APPBOOT_BOOTLOAD_STATS, new Dictionary<string, FwElement>
                     {
                         { "coreBootloadDateInSec", new FwElement(0, FwType.uint32, "Date that the last core bootload took place") },
                         { "mcBootloadDateInSec", new FwElement(4, FwType.uint32, "Date that the last Motor Control bootload took place") },
@@ -58,19 +58,19 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.Firmware
                         { "expBootloadDateInSec", new FwElement(16, FwType.uint32, "Date that the last Expander Board bootload took place") }
                     }
                 },
-                { FwType.APPBUZZER_CONFIG, new Dictionary<string, FwElement>
+                { FwType.APPBUZZER_EVENT_ACTION, new Dictionary<string, FwElement>
                     {
                         { "flags", new FwElement(0, FwType.uint16) },
                         { "action", new FwElement(2, FwType.APPBUZZER_ACTION, "Action for the buzzer to do") }
                     }
                 },
-                { FwType.APPCONFIG_SWITCH, new Dictionary<string, FwElement>
+                { FwType.APPCONFIG_ACTION, new Dictionary<string, FwElement>
                     {
                         { "flags", new FwElement(0, FwType.uint16) },
                         { "switchFlags", new FwElement(4, FwType.uint32, "Config flags to switch") }
                     }
                 },
-                { FwType.APPCONFIG_CONDITIONAL, new Dictionary<string, FwElement>
+                { FwType.APPCONFIG_CONDITION, new Dictionary<string, FwElement>
                     {
                         { "flags", new FwElement(0, FwType.uint16) },
                         { "condition", new FwElement(4, FwType.uint32, "The config state to use") },
@@ -78,7 +78,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.Firmware
                         { "conditionNotMet", new FwElement(10, FwType.uint16, "Next action if the condition was not met") }
                     }
                 },
-                { FwType.APPCONFIG_CONFIG, new Dictionary<string, FwElement>
+                { FwType.APPCONFIG_DEVICE, new Dictionary<string, FwElement>
                     {
                         { "flags", new FwElement(0, FwType.uint16) },
                         { "countryId", new FwElement(2, FwType.uint16, "Global country ID") },
@@ -93,7 +93,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.Firmware
                         { "gpsLongitude", new FwElement(336, FwType.character, FwType.APPCONFIG_GPS_MAX_CHAR, "GPS longitude coordinates") }
                     }
                 },
-                { FwType.APPEVENT_FEATURE_ENTRY, new Dictionary<string, FwElement>
+                { FwType.APPEVENT_MAP, new Dictionary<string, FwElement>
                     {
                         { "flags", new FwElement(0, FwType.uint16) },
                         { "mapEntry", new FwElement(2, FwType.uint16, "The map entry to go to if the skip flag is on") },
@@ -101,7 +101,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.Firmware
                         { "file", new FwElement(6, FwType.uint8, "Which feature file") }
                     }
                 },
-                { FwType.APPEVENT_SPLIT, new Dictionary<string, FwElement>
+                { FwType.APPEVENT_SPLIT_ACTION, new Dictionary<string, FwElement>
                     {
                         { "flags", new FwElement(0, FwType.uint16) },
                         { "actions", new FwElement(2, FwType.uint16, FwType.APPEVENT_SPLIT_BRANCHES, FwCategory.UintDefine, "Array of map file indexes") }
@@ -116,7 +116,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.Firmware
                         { "description", new FwElement(37, FwType.character, FwType.APPEVENT_DESCRIPTION_MAX_CHAR, "Description") }
                     }
                 },
-                { FwType.APPGATE_RUN, new Dictionary<string, FwElement>
+                { FwType.APPGATE_ACTION, new Dictionary<string, FwElement>
                     {
                         { "flags", new FwElement(0, FwType.uint16) },
                         { "runType", new FwElement(2, FwType.APPGATE_RUN_TYPE, "What action to execute") },
@@ -127,7 +127,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.Firmware
                         { "speed", new FwElement(12, FwType.float32, "The max speed (not for stop run type)") }
                     }
                 },
-                { FwType.APPGATE_LIMITS, new Dictionary<string, FwElement>
+                { FwType.APPGATE_AUTO_CONFIG, new Dictionary<string, FwElement>
                     {
                         { "flags", new FwElement(0, FwType.uint16) },
                         { "inputSensitivity", new FwElement(2, FwType.uint8, "The set limits sensitivity") },
@@ -225,7 +225,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.Firmware
                         { "futureUse3", new FwElement(152, FwType.float32, "The close torque limit in kgF") }
                     }
                 },
-                { FwType.APPGATE_POSITION_CONDITIONAL, new Dictionary<string, FwElement>
+                { FwType.APPGATE_POS_CONDITION, new Dictionary<string, FwElement>
                     {
                         { "flags", new FwElement(0, FwType.uint16) },
                         { "pos1", new FwElement(2, FwType.uint16, "First position in count") },
@@ -242,7 +242,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.Firmware
                         { "speed", new FwElement(4, FwType.float32, "The max speed (not for stop run type)") }
                     }
                 },
-                { FwType.APPGATE_TRIGGER_IN_PLAY, new Dictionary<string, FwElement>
+                { FwType.APPGATE_SET_DEPENDENT, new Dictionary<string, FwElement>
                     {
                         { "flags", new FwElement(0, FwType.uint16) },
                         { "triggerRef", new FwElement(2, FwType.uint16, "Reference to which gate trigger is in play in gate summary") },
@@ -250,7 +250,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.Firmware
                         { "action", new FwElement(6, FwType.uint16, FwType.APPGATE_STATUS, FwCategory.Enumeration, "Map file per gat status trigger") }
                     }
                 },
-                { FwType.APPGATE_STATUS_ACTION, new Dictionary<string, FwElement>
+                { FwType.APPGATE_STATUS_CONDITION, new Dictionary<string, FwElement>
                     {
                         { "flags", new FwElement(0, FwType.uint16) },
                         { "action", new FwElement(2, FwType.uint16, FwType.APPGATE_STATUS, FwCategory.Enumeration, "Map file ref for each gate status condition") }
@@ -269,7 +269,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.Firmware
                         { "posDist", new FwElement(2, FwType.uint16, "Final pos for open/close, dist for retract/stop (not incl crawl) in count") }
                     }
                 },
-                { FwType.APPGATE_SUMMARY_CONFIG, new Dictionary<string, FwElement>
+                { FwType.APPGATE_SUMMARY, new Dictionary<string, FwElement>
                     {
                         { "flags", new FwElement(0, FwType.uint16) },
                         { "mainsOffOpenSpeed", new FwElement(4, FwType.float32, "Speed mains off for open") },
@@ -306,13 +306,13 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.Firmware
                         { "prePirac", new FwElement(236, FwType.GALTELIO_TIME_LENGTH, "Pre pirac info") }
                     }
                 },
-                { FwType.APPIO_ARM, new Dictionary<string, FwElement>
+                { FwType.APPINPUT_ARM_ACTION, new Dictionary<string, FwElement>
                     {
                         { "flags", new FwElement(0, FwType.uint16) },
                         { "terminal", new FwElement(2, FwType.APPIO_TERMINAL, "Which input to arm or disarm") }
                     }
                 },
-                { FwType.APPIO_CONDITIONAL, new Dictionary<string, FwElement>
+                { FwType.APPIO_CONDITION, new Dictionary<string, FwElement>
                     {
                         { "flags", new FwElement(0, FwType.uint16) },
                         { "terminal", new FwElement(2, FwType.APPIO_TERMINAL, "The terminal to check") },
@@ -370,7 +370,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.Firmware
                         { "fallingEdgeConfig", new FwElement(20, FwType.APPIO_EDGE_CONFIG, "Falling edge configuration") }
                     }
                 },
-                { FwType.APPIO_OUTPUT, new Dictionary<string, FwElement>
+                { FwType.APPOUTPUT_ACTION, new Dictionary<string, FwElement>
                     {
                         { "flags", new FwElement(0, FwType.uint16) },
                         { "terminal", new FwElement(2, FwType.APPIO_TERMINAL, "Which output to trigger") },
@@ -403,7 +403,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.Firmware
                         { "name", new FwElement(10, FwType.character, FwType.APPPHONE_BUTTON_NAME_MAX_CHAR, "Button name") }
                     }
                 },
-                { FwType.APPPHONE_FEEDBACK, new Dictionary<string, FwElement>
+                { FwType.APPPHONE_FEEDBACK_ACTION, new Dictionary<string, FwElement>
                     {
                         { "flags", new FwElement(0, FwType.uint16) },
                         { "feedbackId", new FwElement(2, FwType.uint16, "Hard coded FK value in the DB if there is one") }
@@ -416,7 +416,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.Firmware
                         { "upper", new FwElement(8, FwType.uint32, "Upper part of storage") }
                     }
                 },
-                { FwType.APPPHONE_USER_TRIGGER_CONFIG, new Dictionary<string, FwElement>
+                { FwType.APPPHONE_TEMPLATE, new Dictionary<string, FwElement>
                     {
                         { "flags", new FwElement(0, FwType.uint16) },
                         { "name", new FwElement(2, FwType.character, FwType.APPPHONE_USER_TRIGGER_CONFIG_NAME_MAX_CHAR, "Name of the user button template") },
@@ -432,30 +432,30 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.Firmware
                         { "name", new FwElement(8, FwType.character, FwType.LANMEZO_PHONE_USER_NAME_MAX_CHAR, "Name of the user") }
                     }
                 },
-                { FwType.APPPHONE_PHONE_NUMBER, new Dictionary<string, FwElement>
+                { FwType.APPPHONE_USER_NUMBER, new Dictionary<string, FwElement>
                     {
                         { "phoneNumber", new FwElement(0, FwType.APPPHONE_PHONE_NUMBER_STORAGE, "Phone number stored") }
                     }
                 },
-                { FwType.APPPOWER_BATTERY_ACTION, new Dictionary<string, FwElement>
+                { FwType.APPPOWER_BATT_CONDITION, new Dictionary<string, FwElement>
                     {
                         { "flags", new FwElement(0, FwType.uint16) },
                         { "action", new FwElement(2, FwType.uint16, FwType.APPPOWER_BATTERY, FwCategory.Enumeration, "Action based on battery status") }
                     }
                 },
-                { FwType.APPPOWER_BATTERY_TRIGGER, new Dictionary<string, FwElement>
+                { FwType.APPPOWER_BATT_DEPENDENT, new Dictionary<string, FwElement>
                     {
                         { "flags", new FwElement(0, FwType.uint16) },
                         { "trigger", new FwElement(2, FwType.uint16, FwType.APPPOWER_BATTERY, FwCategory.Enumeration, "Trigger based on battery status") }
                     }
                 },
-                { FwType.APPPOWER_STATUS_ACTION, new Dictionary<string, FwElement>
+                { FwType.APPPOWER_CONDITION, new Dictionary<string, FwElement>
                     {
                         { "flags", new FwElement(0, FwType.uint16) },
                         { "action", new FwElement(2, FwType.uint16, FwType.APPPOWER_STATUS, FwCategory.Enumeration, "Action based on status") }
                     }
                 },
-                { FwType.APPPOWER_CHARGER_CONFIG, new Dictionary<string, FwElement>
+                { FwType.APPPOWER_CONFIG, new Dictionary<string, FwElement>
                     {
                         { "flags", new FwElement(0, FwType.uint16) },
                         { "chargerType", new FwElement(2, FwType.APPPOWER_CHARGER_TYPE, "What type of charger is connected") }
@@ -483,7 +483,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.Firmware
                         { "name", new FwElement(8, FwType.character, FwType.APPREMOTE_REMOTE_NAME_MAX_CHAR, "The name of the remote, if given") }
                     }
                 },
-                { FwType.APPREMOTE_RX_PACKET, new Dictionary<string, FwElement>
+                { FwType.APPREMOTE_COMMS, new Dictionary<string, FwElement>
                     {
                         { "flags", new FwElement(0, FwType.uint8) },
                         { "rxButtonChannel", new FwElement(1, FwType.uint8, "Button Press/Channel of Rx packet") },
@@ -491,14 +491,14 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.Firmware
                         { "serialNumber", new FwElement(4, FwType.uint32, "The serial number for the remote with the first 4 bits always flagged ON") }
                     }
                 },
-                { FwType.APPREMOTE_PRESS_CONFIG, new Dictionary<string, FwElement>
+                { FwType.APPREMOTE_CONFIG, new Dictionary<string, FwElement>
                     {
                         { "flags", new FwElement(0, FwType.uint16) },
                         { "minimumPressMs", new FwElement(2, FwType.uint16, "The minimum amount of MS that a press must last before it is considered for anything") },
                         { "minimumLongPressMs", new FwElement(4, FwType.uint16, "The minimum amount of MS that a press must last before it is considered a long press") }
                     }
                 },
-                { FwType.APPREMOTE_LEARN, new Dictionary<string, FwElement>
+                { FwType.APPREMOTE_ENTER_LEARN, new Dictionary<string, FwElement>
                     {
                         { "fromPhone", new FwElement(0, FwType.LANMEZO_BOOLEAN, "True if command coming from phone otherwise from LCD") },
                         { "ignoreExisting", new FwElement(1, FwType.LANMEZO_BOOLEAN, "True if existing remotes must be ignored") },
@@ -507,13 +507,13 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.Firmware
                         { "templateRef", new FwElement(4, FwType.uint16, "Template reference to add remotes to") }
                     }
                 },
-                { FwType.APPREMOTE_SERIAL_COUNT, new Dictionary<string, FwElement>
+                { FwType.APPREMOTE_FILE_HEADER, new Dictionary<string, FwElement>
                     {
                         { "flags", new FwElement(0, FwType.uint16) },
                         { "serialCount", new FwElement(4, FwType.uint32, "Number of RF device serial numbers") }
                     }
                 },
-                { FwType.APPREMOTE_REMOTE_CONFIG, new Dictionary<string, FwElement>
+                { FwType.APPREMOTE_REMOTE, new Dictionary<string, FwElement>
                     {
                         { "flags", new FwElement(0, FwType.uint16) },
                         { "timeWindow", new FwElement(2, FwType.uint16, "The time window the remote will be enabled in") },
@@ -525,14 +525,14 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.Firmware
                         { "templateRef", new FwElement(40, FwType.uint16, "Ref to the remote button action template to use") }
                     }
                 },
-                { FwType.APPREMOTE_REMOTE_INDEX, new Dictionary<string, FwElement>
+                { FwType.APPREMOTE_SERIAL, new Dictionary<string, FwElement>
                     {
                         { "flags", new FwElement(0, FwType.uint16) },
                         { "index", new FwElement(2, FwType.uint16, "Index for this remote/SGA in the full remote config file") },
                         { "serialNumber", new FwElement(4, FwType.uint32, "The serial number for the remote with the first 4 bits always flagged ON") }
                     }
                 },
-                { FwType.APPREMOTE_SGA_CONFIG, new Dictionary<string, FwElement>
+                { FwType.APPREMOTE_SMART_GUARD_AIR, new Dictionary<string, FwElement>
                     {
                         { "flags", new FwElement(0, FwType.uint16) },
                         { "contactList", new FwElement(2, FwType.uint16, "Bulk edit or delete remotes according to this variable") },
@@ -547,13 +547,13 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.Firmware
                         { "name", new FwElement(10, FwType.character, FwType.APPREMOTE_TEMPLATE_NAME_MAX_CHAR, "Name of the template") }
                     }
                 },
-                { FwType.APPTIMER_CANCEL, new Dictionary<string, FwElement>
+                { FwType.APPTIME_CANCEL_TIMER, new Dictionary<string, FwElement>
                     {
                         { "flags", new FwElement(0, FwType.uint16) },
                         { "cancelFlag", new FwElement(2, FwType.uint16, "Flag associated with timer for cancel actions") }
                     }
                 },
-                { FwType.APPTIMER_WINDOW_CONDITIONAL, new Dictionary<string, FwElement>
+                { FwType.APPTIME_CONDITION, new Dictionary<string, FwElement>
                     {
                         { "flags", new FwElement(0, FwType.uint16) },
                         { "window", new FwElement(2, FwType.uint16, "Which window to use") },
@@ -561,7 +561,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.Firmware
                         { "outWindow", new FwElement(6, FwType.uint16, "Action if outside window") }
                     }
                 },
-                { FwType.APPTIMER_TIMER, new Dictionary<string, FwElement>
+                { FwType.APPTIME_TIMER_ACTION, new Dictionary<string, FwElement>
                     {
                         { "flags", new FwElement(0, FwType.uint16) },
                         { "action", new FwElement(2, FwType.uint16, "Action after time has elapsed") },
@@ -569,12 +569,12 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.Firmware
                         { "time", new FwElement(8, FwType.GALTELIO_TIME_LENGTH, "The actual time length") }
                     }
                 },
-                { FwType.APPTIMER_STOP, new Dictionary<string, FwElement>
+                { FwType.APPXMR_ARM_ACTION, new Dictionary<string, FwElement>
                     {
                         { "flags", new FwElement(0, FwType.uint16) }
                     }
                 },
-                { FwType.APPTAMPER_CONFIG, new Dictionary<string, FwElement>
+                { FwType.APPXMR_CONFIG, new Dictionary<string, FwElement>
                     {
                         { "flags", new FwElement(0, FwType.uint16) },
                         { "sensitivity", new FwElement(2, FwType.uint8, "The accelerometer sensitivity") },
@@ -634,7 +634,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.Firmware
                         { "minutesMonth", new FwElement(2, FwType.uint16, "Total number of full minutes which have passed since beginning of month") }
                     }
                 },
-                { FwType.GALTELIO_SPECIAL_DAYS, new Dictionary<string, FwElement>
+                { FwType.GALTELIO_SPECIAL_DAYS_CONFIG, new Dictionary<string, FwElement>
                     {
                         { "flags", new FwElement(0, FwType.uint16) },
                         { "year", new FwElement(2, FwType.uint8, "The year that these special days occur (no century)") },
@@ -660,7 +660,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.Firmware
                         { "bytes", new FwElement(0, FwType.uint8, FwType.GALTELIO_WINDOW_SIZE, FwCategory.UintDefine, "Base window") }
                     }
                 },
-                { FwType.GALTELIO_WINDOW_GENERIC, new Dictionary<string, FwElement>
+                { FwType.GALTELIO_WINDOW_PARAMETER, new Dictionary<string, FwElement>
                     {
                         { "window", new FwElement(0, FwType.GALTELIO_BASE_WINDOW, "Base window") }
                     }
@@ -691,7 +691,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.Firmware
                         { "future", new FwElement(0, FwType.uint32) }
                     }
                 },
-                { FwType.INFRALOG_LOG, new Dictionary<string, FwElement>
+                { FwType.INFRALOG_ACTION, new Dictionary<string, FwElement>
                     {
                         { "flags", new FwElement(0, FwType.uint16) },
                         { "log", new FwElement(2, FwType.INFRALOG_IND, "Which log to log") }
@@ -710,24 +710,24 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.Firmware
                         { "engCategoryLogic", new FwElement(8, FwType.INFRALOG_CATEGORY, "The category logic to determine what is logged in the engineering file") }
                     }
                 },
-                { FwType.INFRALOG_NOTIF_OFF, new Dictionary<string, FwElement>
+                { FwType.INFRALOG_CLEAR_NOTIF, new Dictionary<string, FwElement>
                     {
                         { "flags", new FwElement(0, FwType.uint16) },
                         { "notification", new FwElement(2, FwType.INFRALOG_NOTIF_IND, "Which notification to set off") }
                     }
                 },
-                { FwType.INFRALOG_LOG_COUNT, new Dictionary<string, FwElement>
+                { FwType.INFRALOG_LOG_HEADER, new Dictionary<string, FwElement>
                     {
                         { "logCount", new FwElement(0, FwType.uint16, "Number of logs that will be sent") }
                     }
                 },
-                { FwType.INFRALOG_NOTIF_ON, new Dictionary<string, FwElement>
+                { FwType.INFRALOG_NOTIF_ACTION, new Dictionary<string, FwElement>
                     {
                         { "flags", new FwElement(0, FwType.uint16) },
                         { "notification", new FwElement(2, FwType.INFRALOG_NOTIF_IND, "Which notification to set on") }
                     }
                 },
-                { FwType.INFRALOG_NOTIFICATION, new Dictionary<string, FwElement>
+                { FwType.INFRALOG_NOTIF_ENTRY, new Dictionary<string, FwElement>
                     {
                         { "notifType", new FwElement(0, FwType.INFRALOG_NOTIF_IND, "Type of notification by enum") },
                         { "sequenceNumber", new FwElement(1, FwType.uint8, "Sequence number of what notification it is") },
@@ -735,18 +735,18 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.Firmware
                         { "message", new FwElement(12, FwType.character, FwType.INFRALOG_MESSAGE_MAX_CHAR, "Message to send when notification is on") }
                     }
                 },
-                { FwType.LANMEZO_INSTALL_INFO, new Dictionary<string, FwElement>
+                { FwType.INFRAOVERVIEW_STATS, new Dictionary<string, FwElement>
                     {
                         { "installDateInSec", new FwElement(0, FwType.uint32, "Date the operator was first installed. Stored in seconds from GALTELIO_EPOCH_YEAR (00:00 1 Jan 2018)") },
                         { "operatorCycleCount", new FwElement(4, FwType.uint32, "Number of cycles the operator has done since installation.") }
                     }
                 },
-                { FwType.APPLCD_AUTHENTICATE, new Dictionary<string, FwElement>
+                { FwType.INFRATP_AUTHENTICATION_INFO, new Dictionary<string, FwElement>
                     {
                         { "lcdButton", new FwElement(0, FwType.APPLCD_BUTTONS, "The LCD button the user must press to authenticate the connection") }
                     }
                 },
-                { FwType.INFRAVERSION_PRODUCTCODE, new Dictionary<string, FwElement>
+                { FwType.INFRATP_BOOTLOAD_STATUS, new Dictionary<string, FwElement>
                     {
                         { "productCode", new FwElement(0, FwType.uint8) },
                         { "bootloadPassed", new FwElement(1, FwType.LANMEZO_STATUS) },
@@ -754,7 +754,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.Firmware
                         { "futureUse2", new FwElement(3, FwType.uint8) }
                     }
                 },
-                { FwType.APPGATE_CALIBRATION_STATUS, new Dictionary<string, FwElement>
+                { FwType.INFRATP_CONFIRM_END_STOP, new Dictionary<string, FwElement>
                     {
                         { "finishedSlow", new FwElement(0, FwType.LANMEZO_BOOLEAN, "Whether the slow calibration cycles have completed or not") },
                         { "futureUse1", new FwElement(1, FwType.uint8) },
@@ -762,7 +762,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.Firmware
                         { "futureUse3", new FwElement(3, FwType.uint8) }
                     }
                 },
-                { FwType.APPGATE_LIMITS_RESULT, new Dictionary<string, FwElement>
+                { FwType.INFRATP_CONFIRM_FINAL_STATE, new Dictionary<string, FwElement>
                     {
                         { "open", new FwElement(0, FwType.LANMEZO_BOOLEAN, "true if open, false is closed") },
                         { "pcmEnabled", new FwElement(1, FwType.LANMEZO_BOOLEAN, "true if user chose to enable pcm") },
@@ -780,7 +780,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.Firmware
                         { "pomSpeed", new FwElement(16, FwType.float32, "crawl open speed if pom was enabled") }
                     }
                 },
-                { FwType.INFRATP_DEVICE_INFO, new Dictionary<string, FwElement>
+                { FwType.INFRATP_CONNECT_INFO, new Dictionary<string, FwElement>
                     {
                         { "flags", new FwElement(0, FwType.uint32, "Flags (mains connected)") },
                         { "serialNumber1", new FwElement(4, FwType.uint32, "first 4 bytes of the serial number") },
@@ -791,13 +791,13 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.Firmware
                         { "limitsSet", new FwElement(18, FwType.LANMEZO_BOOLEAN, "Are the gate limits set") }
                     }
                 },
-                { FwType.APPPHONE_CONNECTION, new Dictionary<string, FwElement>
+                { FwType.INFRATP_CONNECT_REQUEST, new Dictionary<string, FwElement>
                     {
                         { "phoneNumber", new FwElement(0, FwType.APPPHONE_PHONE_NUMBER_STORAGE, "Phone number of the app connectiong (set to 0s if unregistered)") },
                         { "lastConnected", new FwElement(12, FwType.character, FwType.APPPHONE_DATE_TIME_MAX_CHAR, "Date time string of connection for storage") }
                     }
                 },
-                { FwType.INFRAVERSION_SERIAL_NUMBERS, new Dictionary<string, FwElement>
+                { FwType.INFRATP_CONTROLLER_INFO, new Dictionary<string, FwElement>
                     {
                         { "coreProductCode", new FwElement(0, FwType.INFRAVERSION_PRODUCTCODE) },
                         { "coreSerialNumber1", new FwElement(4, FwType.uint32, "hardcoded unique id - 96bit ID code UID[31:0]") },
@@ -813,7 +813,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.Firmware
                         { "expSerialNumber3", new FwElement(44, FwType.uint32, "hardcoded unique id - 96bit ID code UID[95:64]") }
                     }
                 },
-                { FwType.INFRADIAG_BATTERY, new Dictionary<string, FwElement>
+                { FwType.INFRATP_DIAG_BATT, new Dictionary<string, FwElement>
                     {
                         { "battDiagResults", new FwElement(0, FwType.LANMEZO_BOOLEAN, "pass or fail batt test") },
                         { "pad0", new FwElement(1, FwType.uint8) },
@@ -823,14 +823,14 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.Firmware
                         { "pad2", new FwElement(7, FwType.uint8) }
                     }
                 },
-                { FwType.INFRADIAG_IO_LOOP, new Dictionary<string, FwElement>
+                { FwType.INFRATP_DIAG_IOLOOP, new Dictionary<string, FwElement>
                     {
                         { "ioLoopResultFlag", new FwElement(0, FwType.uint16, "24 flags to show resaults of the IO tests") },
                         { "pad0", new FwElement(2, FwType.uint8) },
                         { "pad1", new FwElement(3, FwType.uint8) }
                     }
                 },
-                { FwType.INFRADIAG_GATE_SLIPPAGE, new Dictionary<string, FwElement>
+                { FwType.INFRATP_DIAG_SLIPPAGE, new Dictionary<string, FwElement>
                     {
                         { "gateSlippageOpenResult", new FwElement(0, FwType.LANMEZO_BOOLEAN, "Pass or fail gate slippage open test") },
                         { "slippageOpenDistance", new FwElement(1, FwType.uint8, "Distance in mm gate slipped in open movement") },
@@ -838,14 +838,14 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.Firmware
                         { "slippageCloseDistance", new FwElement(3, FwType.uint8, "Distance in mm gate slipped in close movement") }
                     }
                 },
-                { FwType.INFRADIAG_SOURCE, new Dictionary<string, FwElement>
+                { FwType.INFRATP_DIAG_SOURCE, new Dictionary<string, FwElement>
                     {
                         { "sourceDiagResults", new FwElement(0, FwType.LANMEZO_BOOLEAN, "Pass or fail 12V or 24V source test") },
                         { "overCurrentProtectionCount", new FwElement(1, FwType.uint8, "Count of how many IO's wntt into overcurrent protection") },
                         { "maxCurrentDelivered", new FwElement(2, FwType.uint16, "Max current deliversd from 12V or 24V source") }
                     }
                 },
-                { FwType.APPGATE_SET_LIMITS, new Dictionary<string, FwElement>
+                { FwType.INFRATP_ENTER_LIMITS_INFO, new Dictionary<string, FwElement>
                     {
                         { "sensitivity", new FwElement(0, FwType.uint8, "The sensitivity to use (0xFF for use default)") },
                         { "limitLevel", new FwElement(1, FwType.APPGATE_LIMITS_LEVEL, "The level of resistance to use for setting limits") },
@@ -854,7 +854,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.Firmware
                         { "speed", new FwElement(4, FwType.float32, "The speed of") }
                     }
                 },
-                { FwType.INFRATP_UPLOAD_STATUS, new Dictionary<string, FwElement>
+                { FwType.INFRATP_FILE_UPLOAD_STATUS, new Dictionary<string, FwElement>
                     {
                         { "configFilesReadyForUpload", new FwElement(0, FwType.uint8, "Flag to indicate whether config files are ready to be uploaded to phone, 1 yes, 0 no") },
                         { "userLogFileReadyForUpload", new FwElement(1, FwType.uint8, "Flag to indicate whether log files are ready to be uploaded to phone, 1 yes, 0 no") },
@@ -862,7 +862,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.Firmware
                         { "autoConfigReadyForUpload", new FwElement(3, FwType.uint8, "Flag to indicate whether auto config file is ready to be uploaded to phone, 1 yes, 0 no") }
                     }
                 },
-                { FwType.APPGATE_BUSY_STATUS, new Dictionary<string, FwElement>
+                { FwType.INFRATP_GATE_READY_STATUS, new Dictionary<string, FwElement>
                     {
                         { "gateTriggerBusy", new FwElement(0, FwType.uint8, "Flag to indicate whether gate is stationary, 0 yes, 1 no") },
                         { "futureUse1", new FwElement(1, FwType.uint8) },
@@ -894,7 +894,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.Firmware
                         { "blePeripherals", new FwElement(4, FwType.INFRATP_BLE_PERIPHERAL_INFO, FwType.INFRATP_MAX_NUMBER_OF_PERIPHERALS, FwCategory.UintDefine, "Peripheral serial number part 1") }
                     }
                 },
-                { FwType.APPGATE_CYCLE_LOG, new Dictionary<string, FwElement>
+                { FwType.INFRATP_GATE_REPORT, new Dictionary<string, FwElement>
                     {
                         { "flags", new FwElement(0, FwType.uint32, "flags of whether collision or not") },
                         { "averageTemp", new FwElement(4, FwType.uint8, "The average temp for the cycle in deg C") },
@@ -916,7 +916,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.Firmware
                         { "futureUse2", new FwElement(47, FwType.uint8) }
                     }
                 },
-                { FwType.APPGATE_STATE_LOG, new Dictionary<string, FwElement>
+                { FwType.INFRATP_GATE_STATE, new Dictionary<string, FwElement>
                     {
                         { "pos", new FwElement(0, FwType.uint32, "Position of the gate in count") },
                         { "flags", new FwElement(4, FwType.uint16, "Which values are populated/valid") },
@@ -929,7 +929,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.Firmware
                         { "openCycles", new FwElement(20, FwType.uint32, "Total amount of open cycles") }
                     }
                 },
-                { FwType.APPLCD_DISPLAY, new Dictionary<string, FwElement>
+                { FwType.INFRATP_IOVIEW, new Dictionary<string, FwElement>
                     {
                         { "notificationFlags1", new FwElement(0, FwType.uint32, "Notification/warning flags") },
                         { "notificationFlags2", new FwElement(4, FwType.uint32, "Notification/warning flags") },
@@ -951,12 +951,12 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.Firmware
                         { "irbcStatus", new FwElement(23, FwType.APPBEAM_DISPLAY, "Beam display status") }
                     }
                 },
-                { FwType.APPGATE_LENGTH, new Dictionary<string, FwElement>
+                { FwType.INFRATP_LIMITS_FINAL, new Dictionary<string, FwElement>
                     {
                         { "gateLength", new FwElement(0, FwType.uint32, "Total gate length in count") }
                     }
                 },
-                { FwType.APPGATE_LIMITS_STEP_OPEN, new Dictionary<string, FwElement>
+                { FwType.INFRATP_LIMITS_USER_REQUEST, new Dictionary<string, FwElement>
                     {
                         { "peakCurrent", new FwElement(0, FwType.uint16, "Peak current in mA") },
                         { "originState", new FwElement(2, FwType.APPGATE_ORIGIN, "State of the origin during set limits") },
@@ -969,7 +969,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.Firmware
                         { "crawlNotClosePeakCurrent", new FwElement(18, FwType.uint16, "Crawl max current in open direction if user selects close in next step") }
                     }
                 },
-                { FwType.APPGATE_LIMITS_STEP_CLOSE, new Dictionary<string, FwElement>
+                { FwType.INFRATP_LIMITS_USER_INFO, new Dictionary<string, FwElement>
                     {
                         { "peakCurrent", new FwElement(0, FwType.uint16, "Peak current in mA") },
                         { "originState", new FwElement(2, FwType.APPGATE_ORIGIN, "State of the origin during set limits") },
@@ -982,7 +982,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.Firmware
                         { "crawlNotClosePeakCurrent", new FwElement(18, FwType.uint16, "Crawl max current in open direction if user selects close in next step") }
                     }
                 },
-                { FwType.INFRALOG_ENTRY, new Dictionary<string, FwElement>
+                { FwType.INFRATP_LOG_ENTRY, new Dictionary<string, FwElement>
                     {
                         { "logType", new FwElement(0, FwType.INFRALOG_IND, "Log type enum") },
                         { "logHandle", new FwElement(2, FwType.uint16, "Handle value to group logs by") },
@@ -992,19 +992,19 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.Firmware
                         { "data", new FwElement(9, FwType.uint8, FwType.INFRALOG_DATA_LENGTH, FwCategory.UintDefine, "Data for the log") }
                     }
                 },
-                { FwType.INFRALOG_SEND_CRITERIA, new Dictionary<string, FwElement>
+                { FwType.INFRATP_LOG_REQUEST, new Dictionary<string, FwElement>
                     {
                         { "timeStamp", new FwElement(0, FwType.GALTELIO_TIME_STAMP_MIN, "Time stamp as criteria for sending logs") }
                     }
                 },
-                { FwType.INFRATP_PHOTON_INFO, new Dictionary<string, FwElement>
+                { FwType.APPPHOPRO_PHOTON_BEAM, new Dictionary<string, FwElement>
                     {
                         { "advertisingNameLength", new FwElement(0, FwType.uint8, "Ble address of photon beam") },
                         { "bleAddress", new FwElement(1, FwType.uint8, FwType.INFRATP_BLE_ADDRESS_LENGTH, FwCategory.UintDefine) },
                         { "advertisingName", new FwElement(7, FwType.character, FwType.INFRATP_BLE_PHOTON_ADVERTISE_NAME_MAX_LENGTH) }
                     }
                 },
-                { FwType.APPLCD_STATUS, new Dictionary<string, FwElement>
+                { FwType.INFRATP_OVERVIEW, new Dictionary<string, FwElement>
                     {
                         { "batteryVoltage", new FwElement(0, FwType.uint16, "Battery voltage mV") },
                         { "gatePos", new FwElement(2, FwType.uint8, "Gate pos dimensionless 0 = closed 250 = fully open 255 = unknown") },
@@ -1032,7 +1032,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.Firmware
                         { "triggerInd", new FwElement(38, FwType.uint16, "Trigger file index") }
                     }
                 },
-                { FwType.APPLCD_STATUS_SHORT, new Dictionary<string, FwElement>
+                { FwType.INFRATP_OVERVIEW_V2, new Dictionary<string, FwElement>
                     {
                         { "batteryVoltage", new FwElement(0, FwType.uint16, "Battery voltage mV") },
                         { "gatePos", new FwElement(2, FwType.uint8, "Gate pos dimensionless 0 = closed 250 = fully open 255 = unknown") },
@@ -1056,7 +1056,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.Firmware
                         { "futureUse3", new FwElement(35, FwType.uint8) }
                     }
                 },
-                { FwType.APPREMOTE_SEND_SERIAL, new Dictionary<string, FwElement>
+                { FwType.INFRATP_REMOTE_COMMAND, new Dictionary<string, FwElement>
                     {
                         { "pressType", new FwElement(0, FwType.APPREMOTE_PRESS_TYPE, "The type of presses to send serial for") },
                         { "action", new FwElement(1, FwType.APPREMOTE_ACTION_TYPE, "Action for command") },
@@ -1064,7 +1064,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.Firmware
                         { "futureUse2", new FwElement(3, FwType.uint8) }
                     }
                 },
-                { FwType.APPREMOTE_RX_INFO, new Dictionary<string, FwElement>
+                { FwType.INFRATP_RF_TRIGGER, new Dictionary<string, FwElement>
                     {
                         { "flags", new FwElement(0, FwType.uint16, "Flags of whether remote or serial") },
                         { "index", new FwElement(2, FwType.uint16, "Remote/SGA index") },
@@ -1075,7 +1075,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.Firmware
                         { "futureUse1", new FwElement(11, FwType.uint8) }
                     }
                 },
-                { FwType.APPGATE_LIMITS_FAIL_INFO, new Dictionary<string, FwElement>
+                { FwType.INFRATP_SET_LIMIT_FAIL, new Dictionary<string, FwElement>
                     {
                         { "fail", new FwElement(0, FwType.APPGATE_LIMITS_FAIL, "The reason the limits failed") },
                         { "futureUse1", new FwElement(1, FwType.uint8) },
@@ -1083,7 +1083,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.Firmware
                         { "futureUse3", new FwElement(3, FwType.uint8) }
                     }
                 },
-                { FwType.GALTELIO_SET_TIME, new Dictionary<string, FwElement>
+                { FwType.INFRATP_SET_TIME, new Dictionary<string, FwElement>
                     {
                         { "time", new FwElement(0, FwType.GALTELIO_DATE_TIME, "The time to set") },
                         { "dstAdded", new FwElement(8, FwType.LANMEZO_BOOLEAN, "Whether the DST has been added to the time or not") },
@@ -1092,13 +1092,13 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.Firmware
                         { "futureUse3", new FwElement(11, FwType.uint8) }
                     }
                 },
-                { FwType.APPEVENT_TRIGGER, new Dictionary<string, FwElement>
+                { FwType.INFRATP_TRIGGER, new Dictionary<string, FwElement>
                     {
                         { "flags", new FwElement(0, FwType.uint16, "Flags for future use") },
                         { "trigger", new FwElement(2, FwType.uint16, "Ref trigger in event trigger config file") }
                     }
                 },
-                { FwType.INFRAVERSION_VERSIONS, new Dictionary<string, FwElement>
+                { FwType.INFRATP_VERSION_INFO, new Dictionary<string, FwElement>
                     {
                         { "packageVersion", new FwElement(0, FwType.uint32, "Version of the entire bootload package") },
                         { "btFwMajor", new FwElement(4, FwType.uint8, "bluetooth fw version major") },
@@ -1139,7 +1139,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.Firmware
                         { "futureUse7", new FwElement(39, FwType.uint8) }
                     }
                 },
-                { FwType.INFRATP_FUTURE, new Dictionary<string, FwElement>
+                { FwType.INFRATP_XMR, new Dictionary<string, FwElement>
                     {
                         { "future", new FwElement(0, FwType.uint32) }
                     }

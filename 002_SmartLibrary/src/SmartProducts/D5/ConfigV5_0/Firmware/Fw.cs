@@ -11,8 +11,6 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.Firmware
         #region CONSTANTS
         public const int deviceName = 30;
         public const int gps = 100;
-        public const int address = 150;
-        public const int versionLength = 11;
         public const int maxSpecialDays = 10;
         public const int maxDst = 10;
         /// <summary>
@@ -20,20 +18,13 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.Firmware
         /// layout that configuration tools expect for this firmware version, so it must match the
         /// firmware.
         /// </summary>
-        public const int serialNumberBytes = 12;
-        public const int feedback = 151;        
         public const int companyName = 50;
         public const int contactListName = 50;
         public const int userTriggerConfigName = 50;
         public const int buttonName = 50;
-        public const int website = 150;
-        public const int colour = 6;
         public const int numberOfButtons = 8;
-        public const int dateTime = 17;
         public const int maxIconId = 10;
         public const int phoneUserName = 100;
-        public const int phoneNumberLength = 15;
-        public const int email = 150;
         public const int remoteName = 30;
         public const int templateName = 30;
         /// <summary>
@@ -41,14 +32,8 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.Firmware
         /// </summary>
         public const int maxNumberOfRemotes = 1500;
         public const int maxNumberOfSga = 5;
-        /// <summary>
-        /// Equals 31 plus the template channel count, so 3 channels gives 34. If the channel count
-        /// changes, this value must change with it.
-        /// </summary>
-        public const int batteryLowFeedback = 34; // 31 + MAX_TEMPLATE_CHANNELS
         public const int notificationMessage = 150;
         public const int logDataLength = 35;
-        public const int maxStaticHandles = 500;
         public const int timeWindowName = 30;
         public const int numberOfComposites = 4;
         public const int maxNumberSpecialDays = 35;
@@ -68,22 +53,11 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.Firmware
         /// placeholder will no longer cover it.
         /// </summary>
         public const int placeholderSize = 283; // Ensure placeholder is larger than all other templates/SGA which has specific numbers od beams
-        public const int openPosDimensionless = 250;
         /// <summary>
         /// Gate-safe feedback codes run in one unbroken series from 35 to 45. They start just after
         /// batteryLowFeedback (34), so the series must not overlap that code.
         /// </summary>
         public const int FeedbackGateSafeOverride = 35;
-        public const int FeedbackGateSafeInvalidFiles = 36;
-        public const int FeedbackGateSafeLimits = 37;
-        public const int FeedbackGateSafeTenp = 38;
-        public const int FeedbackGateSafeHardwareError = 39;
-        public const int FeedbackGateSafeXmrTilt = 40;
-        public const int FeedbackGateSafeSupplyFailure = 41;
-        public const int FeedbackGateSafeMaxCollisions = 42;
-        public const int FeedbackGateSafeStartUp = 43;
-        public const int FeedbackGateSafeFile = 44;
-        public const int FeedbackGateSafeShutdown = 45;
 
         /// <summary>
         /// The next three constants have no comment in the code; their values are 3, 30 and 50.

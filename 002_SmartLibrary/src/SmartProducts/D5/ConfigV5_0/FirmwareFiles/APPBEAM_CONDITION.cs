@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using SmartLibrary.Enums;
 using SmartLibrary.Firmware;
 using SmartLibrary.SmartProducts.D5.ConfigV5_0.Firmware;
-using Files;
 
 namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.FirmwareFiles
 {

@@ -3,7 +3,6 @@ using System.IO;
 using SmartLibrary.Enums;
 using SmartLibrary.Firmware;
 using SmartLibrary.SmartProducts.D5.ConfigV5_0.Firmware;
-using Files;
 
 namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.FirmwareFiles
 {

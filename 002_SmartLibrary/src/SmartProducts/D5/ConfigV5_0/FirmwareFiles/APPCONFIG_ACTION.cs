@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.IO;
 using SmartLibrary.Enums;
 using SmartLibrary.Firmware;
-using Files;
 
 namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.FirmwareFiles
 {

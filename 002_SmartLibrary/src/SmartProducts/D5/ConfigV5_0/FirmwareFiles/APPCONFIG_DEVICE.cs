@@ -1,5 +1,4 @@
 using System;
-using Files = SmartLibrary.SmartProducts.D5.ConfigV5_0.Files;
 using SmartLibrary.Enums;
 using SmartLibrary.Firmware;
 using static SmartLibrary.Firmware.GlobalFw;

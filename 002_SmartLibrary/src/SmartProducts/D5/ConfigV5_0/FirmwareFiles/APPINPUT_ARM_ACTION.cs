@@ -1,7 +1,7 @@
 namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.FirmwareFiles
 {
     using System.Collections.Generic;
-    using Files;
+    using static SmartLibrary.Files;
     using Enums;
     using SmartLibrary.Firmware;
 

@@ -1,8 +1,6 @@
-using SmartLibrary.Attributes;
-using SmartLibrary.Dimensions;
 using SmartLibrary.Enums;
 using SmartLibrary.Firmware;
-using SmartLibrary.Files;
+using static SmartLibrary.Files;
 using System;
 using System.Collections.Generic;
 using static SmartLibrary.Firmware.GlobalFw;

@@ -1,4 +1,3 @@
-using SmartLibrary.Attributes;
 using SmartLibrary.Enums;
 using SmartLibrary.Firmware;
 using System;

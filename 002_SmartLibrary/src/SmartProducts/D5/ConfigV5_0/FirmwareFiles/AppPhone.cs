@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Files;
+using static SmartLibrary.Files;
 using SmartLibrary.Firmware;
 
 namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.FirmwareFiles
@@ -13,7 +13,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.FirmwareFiles
     /// Admin record for an installer or admin phone. Its three bools and IsValid travel packed into
     /// the flags int, so they are stored through that property rather than one by one.
     /// </summary>
-    [GlobalFw.BasicInfo(Enums.FwCategory.File, Enums.Block.appPhone, "List of installer and admin users with permission to connect (or disabled)")]
+    [BasicInfo(Enums.FwCategory.File, Enums.Block.appPhone, "List of installer and admin users with permission to connect (or disabled)")]
     public class APPPHONE_ADMIN : BaseFile
     {
         // Constructor
@@ -141,7 +141,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.FirmwareFiles
     /// <summary>
     /// Per-user record for the phone app. The template field indexes an APPPHONE_TEMPLATE record.
     /// </summary>
-    [GlobalFw.BasicInfo(Enums.FwCategory.File, Enums.Block.appPhone, "List of users with permission to connect")]
+    [BasicInfo(Enums.FwCategory.File, Enums.Block.appPhone, "List of users with permission to connect")]
     public class APPPHONE_USER : BaseFile
     {
         #region Private Fields
@@ -234,7 +234,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.FirmwareFiles
     /// <summary>
     /// Holds only a phone number. It has no flags and never sets IsValid in Default.
     /// </summary>
-    [GlobalFw.BasicInfo(Enums.FwCategory.File, Enums.Block.appPhone, "List of users with permission to connect")]
+    [BasicInfo(Enums.FwCategory.File, Enums.Block.appPhone, "List of users with permission to connect")]
     public class APPPHONE_USER_NUMBER : BaseFile
     {
         // phone number
@@ -276,7 +276,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.FirmwareFiles
     /// <summary>
     /// A named set of buttons that users pick by index.
     /// </summary>
-    [GlobalFw.BasicInfo(Enums.FwCategory.File, Enums.Block.appPhone, "Button config for users")]
+    [BasicInfo(Enums.FwCategory.File, Enums.Block.appPhone, "Button config for users")]
     public class APPPHONE_TEMPLATE : BaseFile
     {
         // Flags
@@ -342,7 +342,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.FirmwareFiles
     /// <summary>
     /// Settings for one button in a template; trigger indexes the trigger to fire.
     /// </summary>
-    [GlobalFw.BasicInfo(Enums.FwCategory.File, Enums.Block.appPhone, "Config per button")]
+    [BasicInfo(Enums.FwCategory.File, Enums.Block.appPhone, "Config per button")]
     public class APPPHONE_BUTTON : BaseFile
     {
         #region Private Fields
@@ -427,7 +427,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.FirmwareFiles
     /// <summary>
     /// Holds one feedbackId and the valid flag.
     /// </summary>
-    [GlobalFw.BasicInfo(Enums.FwCategory.File, Enums.Block.appPhone, "Feedback action")]
+    [BasicInfo(Enums.FwCategory.File, Enums.Block.appPhone, "Feedback action")]
     public class APPPHONE_FEEDBACK_ACTION : BaseFile
     {
         // Constructor

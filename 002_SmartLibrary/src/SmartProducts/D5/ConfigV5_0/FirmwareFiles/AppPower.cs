@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Files;
+using static SmartLibrary.Files;
 using SmartLibrary.Firmware;
 
 namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.FirmwareFiles
@@ -9,7 +9,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.FirmwareFiles
     /// <summary>
     /// Holds the power charger state along with the valid flag.
     /// </summary>
-    [GlobalFw.BasicInfo(Enums.FwCategory.File, Enums.Block.appPower, "Trigger configuration")]
+    [BasicInfo(Enums.FwCategory.File, Enums.Block.appPower, "Trigger configuration")]
     public class APPPOWER_CONFIG : BaseFile
     {
         // Constructor
@@ -71,7 +71,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.FirmwareFiles
     /// <summary>
     /// Power condition entry holding a fixed list of action indexes.
     /// </summary>
-    [GlobalFw.BasicInfo(Enums.FwCategory.File, Enums.Block.appPower, "Power condition machine file")]
+    [BasicInfo(Enums.FwCategory.File, Enums.Block.appPower, "Power condition machine file")]
     public class APPPOWER_CONDITION : BaseFile
     {
         // Constructor
@@ -139,7 +139,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.FirmwareFiles
     /// <summary>
     /// Battery condition entry. Its action list has three slots, where the power condition has two.
     /// </summary>
-    [GlobalFw.BasicInfo(Enums.FwCategory.File, Enums.Block.appPower, "Battery condition machine file")]
+    [BasicInfo(Enums.FwCategory.File, Enums.Block.appPower, "Battery condition machine file")]
     public class APPPOWER_BATT_CONDITION : BaseFile
     {
         // Constructor
@@ -202,7 +202,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.FirmwareFiles
     /// <summary>
     /// Holds a three-slot trigger list tied to battery condition.
     /// </summary>
-    [GlobalFw.BasicInfo(Enums.FwCategory.File, Enums.Block.appPower, "Battery condition machine file")]
+    [BasicInfo(Enums.FwCategory.File, Enums.Block.appPower, "Battery condition machine file")]
     public class APPPOWER_BATT_DEPENDENT : BaseFile
     {
         #region Public Properties

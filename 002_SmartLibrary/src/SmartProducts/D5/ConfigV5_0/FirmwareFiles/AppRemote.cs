@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.InteropServices;
-using Files;
+using static SmartLibrary.Files;
 using SmartLibrary.Firmware;
 
 namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.FirmwareFiles
@@ -13,7 +13,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.FirmwareFiles
     /// Comms data for a remote press. It has a packed Bluetooth form and a wider managed form with
     /// the same four fields.
     /// </summary>
-    [GlobalFw.BasicInfo(Enums.FwCategory.Structure, Enums.Block.appRemote, "Remote press comms info")]
+    [BasicInfo(Enums.FwCategory.Structure, Enums.Block.appRemote, "Remote press comms info")]
     public class APPREMOTE_COMMS
     {
         /// <summary>
@@ -59,7 +59,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.FirmwareFiles
 
     #region APPREMOTE_ENTER_LEARN
 
-    [GlobalFw.BasicInfo(Enums.FwCategory.Structure, Enums.Block.appRemote, "Comms to enter remote learn mode")]
+    [BasicInfo(Enums.FwCategory.Structure, Enums.Block.appRemote, "Comms to enter remote learn mode")]
     public class APPREMOTE_ENTER_LEARN
     {
         // was the message sent from phone?
@@ -85,7 +85,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.FirmwareFiles
     /// <summary>
     /// Header for the remote serial file; it sits in entry 0, ahead of the serial records.
     /// </summary>
-    [GlobalFw.BasicInfo(Enums.FwCategory.Structure, Enums.Block.appRemote, "Remote file header which is entry 0")]
+    [BasicInfo(Enums.FwCategory.Structure, Enums.Block.appRemote, "Remote file header which is entry 0")]
     public class APPREMOTE_FILE_HEADER
     {
         /// <summary>
@@ -122,7 +122,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.FirmwareFiles
     /// Config for one remote channel. Only its constructor sets defaults, since it has no Default
     /// method.
     /// </summary>
-    [GlobalFw.BasicInfo(Enums.FwCategory.Structure, Enums.Block.appRemote, "SGA channel config")]
+    [BasicInfo(Enums.FwCategory.Structure, Enums.Block.appRemote, "SGA channel config")]
     public class APPREMOTE_CHANNEL_CONFIG
     {
         // synchronised count
@@ -182,7 +182,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.FirmwareFiles
     /// <summary>
     /// Serial records; entry 0 is the APPREMOTE_FILE_HEADER, per the attribute text.
     /// </summary>
-    [GlobalFw.BasicInfo(Enums.FwCategory.File, Enums.Block.appRemote, "Sorted file of serial numbers (first entry = header)")]
+    [BasicInfo(Enums.FwCategory.File, Enums.Block.appRemote, "Sorted file of serial numbers (first entry = header)")]
     public class APPREMOTE_SERIAL : BaseFile
     {
         // Constructor

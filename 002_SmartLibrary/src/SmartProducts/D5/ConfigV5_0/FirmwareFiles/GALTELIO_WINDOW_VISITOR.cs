@@ -1,4 +1,3 @@
-using Files;
 using SmartLibrary.Enums;
 using SmartLibrary.Firmware;
 using System;

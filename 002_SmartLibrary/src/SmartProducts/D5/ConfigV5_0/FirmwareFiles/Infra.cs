@@ -8,7 +8,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.FirmwareFiles
     //----------------------------------
     //structures
     //---------------------------------
-    [BasicInfo(enumType: FwCategory.Structure, firmwareName: Block.infraLog, description: "Log category logic stucture")]
+    [BasicInfo(FwCategory.Structure, Block.infraLog, "Log category logic stucture")]
     public class INFRALOG_CATEGORY
     {
         /// <summary>
@@ -250,7 +250,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.FirmwareFiles
     /// One notification entry. The constructor fills every field, so a new entry never has null
     /// members.
     /// </summary>
-    [BasicInfo(enumType: FwCategory.Structure, firmwareName: Block.infraLog, description: "Notification message sent over bluetooth")]
+    [BasicInfo(FwCategory.Structure, Block.infraLog, "Notification message sent over bluetooth")]
     public class INFRALOG_NOTIF_ENTRY
     {
         public GlobalFw.INFRALOG_NOTIF_IND notifType { get; set; }/**< \brief notification type */
@@ -276,7 +276,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.FirmwareFiles
     //----------------------------------
     //Files
     //---------------------------------
-    [BasicInfo(enumType: FwCategory.File, firmwareName: Block.infraLog, description: "log action")]
+    [BasicInfo(FwCategory.File, Block.infraLog, "log action")]
     public class INFRALOG_ACTION : BaseFile
     {
         #region Contructor
@@ -336,7 +336,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.FirmwareFiles
     /// Holds two separate category sets, one for user logs and one for engineering logs, each with
     /// its own on and off masks.
     /// </summary>
-    [BasicInfo(enumType: FwCategory.File, firmwareName: Block.infraLog, description: "Configuration for the notifications")]
+    [BasicInfo(FwCategory.File, Block.infraLog, "Configuration for the notifications")]
     public class INFRALOG_CONFIG : BaseFile
     {
         #region Contructor
@@ -400,7 +400,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.FirmwareFiles
         #endregion
     }
 
-    [BasicInfo(enumType: FwCategory.File, firmwareName: Block.infraLog, description: "Notification action")]
+    [BasicInfo(FwCategory.File, Block.infraLog, "Notification action")]
     public class INFRALOG_NOTIF_ACTION : BaseFile
     {
         #region Contructor
@@ -452,7 +452,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.FirmwareFiles
         #endregion
     }
 
-    [BasicInfo(enumType: FwCategory.File, firmwareName: Block.infraLog, description: "Clear notification action")]
+    [BasicInfo(FwCategory.File, Block.infraLog, "Clear notification action")]
     public class INFRALOG_CLEAR_NOTIF : BaseFile
     {
         #region Contructor

@@ -11,19 +11,19 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.FirmwareFiles
     /// <summary>
     /// Holds no data here; it exists as a named structure for the infraTp block.
     /// </summary>
-    [BasicInfo(enumType: FwCategory.Structure, firmwareName: Block.infraTp, description: "Connect request information sent from phone")]
+    [BasicInfo(FwCategory.Structure, Block.infraTp, "Connect request information sent from phone")]
     public class INFRATP_CONNECT_REQUEST
     {
         public INFRATP_CONNECT_REQUEST() { }
     }
 
-    [BasicInfo(enumType: FwCategory.Structure, firmwareName: Block.infraTp, description: "LCD button authentication information")]
+    [BasicInfo(FwCategory.Structure, Block.infraTp, "LCD button authentication information")]
     public class INFRATP_AUTHENTICATION_INFO
     {
         public INFRATP_AUTHENTICATION_INFO() { }
     }
 
-    [BasicInfo(enumType: FwCategory.Structure, firmwareName: Block.infraTp, description: "Connect request information requested from D5")]
+    [BasicInfo(FwCategory.Structure, Block.infraTp, "Connect request information requested from D5")]
     public class INFRATP_CONNECT_INFO
     {
         public INFRATP_CONNECT_INFO() { }
@@ -60,7 +60,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.FirmwareFiles
         #endregion
     }
 
-    [BasicInfo(enumType: FwCategory.Structure, firmwareName: Block.appBoot, description: "Bootload stats")]
+    [BasicInfo(FwCategory.Structure, Block.appBoot, "Bootload stats")]
     public class APPBOOT_BOOTLOAD_STATS
     {
         public APPBOOT_BOOTLOAD_STATS() { }
@@ -82,7 +82,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.FirmwareFiles
         #endregion
     }
 
-    [BasicInfo(enumType: FwCategory.Structure, firmwareName: Block.infraOverview, description: "overview stats")]
+    [BasicInfo(FwCategory.Structure, Block.infraOverview, "overview stats")]
     public class INFRAOVERVIEW_STATS
     {
         public INFRAOVERVIEW_STATS() { }
@@ -100,7 +100,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.FirmwareFiles
         #endregion
     }
 
-    [BasicInfo(enumType: FwCategory.Structure, firmwareName: Block.infraTp, description: "Controller Info, like serial numbers and product codes of all attached peripherals")]
+    [BasicInfo(FwCategory.Structure, Block.infraTp, "Controller Info, like serial numbers and product codes of all attached peripherals")]
     public class INFRATP_CONTROLLER_INFO
     {
         public INFRATP_CONTROLLER_INFO() { }

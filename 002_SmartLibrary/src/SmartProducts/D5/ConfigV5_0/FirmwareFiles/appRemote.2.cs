@@ -1,7 +1,6 @@
 using SmartLibrary.Enums;
-using SmartLibrary.Exceptions;
 using SmartLibrary.Firmware;
-using SmartLibrary.SmartProducts.D5.ConfigV5_0.Files;
+using static SmartLibrary.Files;
 using System;
 using System.Collections.Generic;
 

@@ -7,8 +7,7 @@ using SQLite;
 using SQLiteNetExtensions.Attributes;
 using SQLiteNetExtensions.Extensions;
 using Newtonsoft.Json;
-using SmartLibrary.FirmwareFiles;
-using SmartLibrary.Files;
+using static SmartLibrary.Files;
 
 namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.FirmwareFiles
 {

@@ -1,8 +1,7 @@
 using SmartLibrary.DB.Shared;
 using SmartLibrary.DB.Shared.AppTables;
 using SmartLibrary.Enums;
-using SmartLibrary.Extensions;
-using SmartLibrary.Firmware.GlobalFw;
+using static SmartLibrary.Firmware.GlobalFw;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -118,7 +117,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV6_0.DB
                 device.ConfigVersion = 2;
                 // The default device name comes from the product type's enum description, so each
                 // product gets its own name.
-                device.Name = _ProductType.GetEnumDescription();
+                device.Name = HelperUtilities.GetEnumDescription(_ProductType);
                 device.Address = "";
                 device.GpsLatitude = "";
                 device.GpsLongitude = "";
@@ -854,7 +853,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV6_0.DB
                 triggers[34].FkDevice = device.DeviceID;
                 // The IOFunctions value is narrowed to byte for FkTriggerFunction, so it must fit
                 // in 0 to 255.
-                triggers[34].FkTriggerFunction = (byte)IOFunctions.Gate0;
+                triggers[34].FkTriggerFunction = (byte)SmartLibrary.Enums.TriggerFunctions.Gate0;
                 triggers[34].TriggerInd = 34;
                 triggers[34].IsVisible = true;
                 triggers[34].IsIoFunction = false;
@@ -877,7 +876,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV6_0.DB
                 // TriggerPED
                 var pedIndex = 35;
                 triggers[35].FkDevice = device.DeviceID;
-                triggers[35].FkTriggerFunction = (byte)IOFunctions.Gate1;
+                triggers[35].FkTriggerFunction = (byte)SmartLibrary.Enums.TriggerFunctions.Gate1;
                 triggers[35].TriggerInd = 35;
                 triggers[35].IsVisible = true;
                 triggers[35].IsIoFunction = false;
@@ -897,7 +896,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV6_0.DB
                 triggers[35].Description = "Pedestrian Trigger";
                 // TriggerFRX
                 triggers[36].FkDevice = device.DeviceID;
-                triggers[36].FkTriggerFunction = (byte)IOFunctions.Gate2;
+                triggers[36].FkTriggerFunction = (byte)SmartLibrary.Enums.TriggerFunctions.Gate2;
                 triggers[36].TriggerInd = 36;
                 triggers[36].IsVisible = false;
                 triggers[36].IsIoFunction = false;
@@ -917,7 +916,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV6_0.DB
                 triggers[36].Description = "FRX Gate Trigger";
                 // TriggerCustom1
                 triggers[37].FkDevice = device.DeviceID;
-                triggers[37].FkTriggerFunction = (byte)IOFunctions.Gate3;
+                triggers[37].FkTriggerFunction = (byte)SmartLibrary.Enums.TriggerFunctions.Gate3;
                 triggers[37].TriggerInd = 37;
                 triggers[37].IsVisible = false;
                 triggers[37].IsIoFunction = false;
@@ -937,7 +936,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV6_0.DB
                 triggers[37].Description = "Gate Trigger";
                 // TriggerCustom2
                 triggers[38].FkDevice = device.DeviceID;
-                triggers[38].FkTriggerFunction = (byte)IOFunctions.Gate4;
+                triggers[38].FkTriggerFunction = (byte)SmartLibrary.Enums.TriggerFunctions.Gate4;
                 triggers[38].TriggerInd = 38;
                 triggers[38].IsVisible = false;
                 triggers[38].IsIoFunction = false;
@@ -957,7 +956,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV6_0.DB
                 triggers[38].Description = "Gate Trigger";
                 // TriggerCustom3
                 triggers[39].FkDevice = device.DeviceID;
-                triggers[39].FkTriggerFunction = (byte)IOFunctions.Gate5;
+                triggers[39].FkTriggerFunction = (byte)SmartLibrary.Enums.TriggerFunctions.Gate5;
                 triggers[39].TriggerInd = 39;
                 triggers[39].IsVisible = false;
                 triggers[39].IsIoFunction = false;
@@ -980,7 +979,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV6_0.DB
                 // Entries from here to the end are internal triggers with the description "NOT
                 // AVAILABLE TO USER". They are hidden and are not offered as remote or gate
                 // actions.
-                triggers[40].FkTriggerFunction = (byte)IOFunctions.Loop;
+                triggers[40].FkTriggerFunction = (byte)SmartLibrary.Enums.TriggerFunctions.FrxOn;
                 triggers[40].TriggerInd = 40;
                 triggers[40].IsVisible = false;
                 triggers[40].IsIoFunction = false;
@@ -1000,7 +999,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV6_0.DB
                 triggers[40].Description = "NOT AVAILABLE TO USER";
                 // TriggerLoopOff
                 triggers[41].FkDevice = device.DeviceID;
-                triggers[41].FkTriggerFunction = (byte)IOFunctions.LoopOff;
+                triggers[41].FkTriggerFunction = (byte)SmartLibrary.Enums.TriggerFunctions.FrxOff;
                 triggers[41].TriggerInd = 41;
                 triggers[41].IsVisible = false;
                 triggers[41].IsIoFunction = false;
@@ -1020,7 +1019,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV6_0.DB
                 triggers[41].Description = "NOT AVAILABLE TO USER";
                 // TriggerGate0KeepOpenEnter
                 triggers[42].FkDevice = device.DeviceID;
-                triggers[42].FkTriggerFunction = (byte)IOFunctions.Gate0OmniKeepOpenEnter;
+                triggers[42].FkTriggerFunction = (byte)SmartLibrary.Enums.TriggerFunctions.gate0KeepOpen;
                 triggers[42].TriggerInd = 42;
                 triggers[42].IsVisible = false;
                 triggers[42].IsIoFunction = false;
@@ -1040,7 +1039,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV6_0.DB
                 triggers[42].Description = "NOT AVAILABLE TO USER";
                 // TriggerGate0KeepOpenExit
                 triggers[43].FkDevice = device.DeviceID;
-                triggers[43].FkTriggerFunction = (byte)IOFunctions.Gate0OmniKeepOpenExit;
+                triggers[43].FkTriggerFunction = (byte)SmartLibrary.Enums.TriggerFunctions.gate0KeepOpenClose;
                 triggers[43].TriggerInd = 43;
                 triggers[43].IsVisible = false;
                 triggers[43].IsIoFunction = false;
@@ -1060,7 +1059,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV6_0.DB
                 triggers[43].Description = "NOT AVAILABLE TO USER";
                 // TriggerGate1KeepOpenEnter
                 triggers[44].FkDevice = device.DeviceID;
-                triggers[44].FkTriggerFunction = (byte)IOFunctions.Gate1OmniKeepOpenEnter;
+                triggers[44].FkTriggerFunction = (byte)SmartLibrary.Enums.TriggerFunctions.gate1KeepOpen;
                 triggers[44].TriggerInd = 44;
                 triggers[44].IsVisible = false;
                 triggers[44].IsIoFunction = false;
@@ -1080,7 +1079,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV6_0.DB
                 triggers[44].Description = "NOT AVAILABLE TO USER";
                 // TriggerGate1KeepOpenExit
                 triggers[45].FkDevice = device.DeviceID;
-                triggers[45].FkTriggerFunction = (byte)IOFunctions.Gate1OmniKeepOpenExit;
+                triggers[45].FkTriggerFunction = (byte)SmartLibrary.Enums.TriggerFunctions.gate1KeepOpenClose;
                 triggers[45].TriggerInd = 45;
                 triggers[45].IsVisible = false;
                 triggers[45].IsIoFunction = false;
@@ -1100,7 +1099,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV6_0.DB
                 triggers[45].Description = "NOT AVAILABLE TO USER";
                 // TriggerGate2KeepOpenEnter
                 triggers[46].FkDevice = device.DeviceID;
-                triggers[46].FkTriggerFunction = (byte)IOFunctions.Gate2OmniKeepOpenEnter;
+                triggers[46].FkTriggerFunction = (byte)SmartLibrary.Enums.TriggerFunctions.gate2KeepOpen;
                 triggers[46].TriggerInd = 46;
                 triggers[46].IsVisible = false;
                 triggers[46].IsIoFunction = false;
@@ -1120,7 +1119,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV6_0.DB
                 triggers[46].Description = "NOT AVAILABLE TO USER";
                 // TriggerGate2KeepOpenExit
                 triggers[47].FkDevice = device.DeviceID;
-                triggers[47].FkTriggerFunction = (byte)IOFunctions.Gate2OmniKeepOpenExit;
+                triggers[47].FkTriggerFunction = (byte)SmartLibrary.Enums.TriggerFunctions.gate2KeepOpenClose;
                 triggers[47].TriggerInd = 47;
                 triggers[47].IsVisible = false;
                 triggers[47].IsIoFunction = false;
@@ -1140,7 +1139,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV6_0.DB
                 triggers[47].Description = "NOT AVAILABLE TO USER";
                 // TriggerGate3KeepOpenEnter
                 triggers[48].FkDevice = device.DeviceID;
-                triggers[48].FkTriggerFunction = (byte)IOFunctions.Gate3OmniKeepOpenEnter;
+                triggers[48].FkTriggerFunction = (byte)SmartLibrary.Enums.TriggerFunctions.gate3KeepOpen;
                 triggers[48].TriggerInd = 48;
                 triggers[48].IsVisible = false;
                 triggers[48].IsIoFunction = false;
@@ -1160,7 +1159,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV6_0.DB
                 triggers[48].Description = "NOT AVAILABLE TO USER";
                 // TriggerGate3KeepOpenExit
                 triggers[49].FkDevice = device.DeviceID;
-                triggers[49].FkTriggerFunction = (byte)IOFunctions.Gate3OmniKeepOpenExit;
+                triggers[49].FkTriggerFunction = (byte)SmartLibrary.Enums.TriggerFunctions.gate3KeepOpenClose;
                 triggers[49].TriggerInd = 49;
                 triggers[49].IsVisible = false;
                 triggers[49].IsIoFunction = false;
@@ -1180,7 +1179,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV6_0.DB
                 triggers[49].Description = "NOT AVAILABLE TO USER";
                 // TriggerGate4KeepOpenEnter
                 triggers[50].FkDevice = device.DeviceID;
-                triggers[50].FkTriggerFunction = (byte)IOFunctions.Gate4OmniKeepOpenEnter;
+                triggers[50].FkTriggerFunction = (byte)SmartLibrary.Enums.TriggerFunctions.gate4KeepOpen;
                 triggers[50].TriggerInd = 50;
                 triggers[50].IsVisible = false;
                 triggers[50].IsIoFunction = false;
@@ -1200,7 +1199,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV6_0.DB
                 triggers[50].Description = "NOT AVAILABLE TO USER";
                 // TriggerGate4KeepOpenExit
                 triggers[51].FkDevice = device.DeviceID;
-                triggers[51].FkTriggerFunction = (byte)IOFunctions.Gate4OmniKeepOpenExit;
+                triggers[51].FkTriggerFunction = (byte)SmartLibrary.Enums.TriggerFunctions.gate4KeepOpenClose;
                 triggers[51].TriggerInd = 51;
                 triggers[51].IsVisible = false;
                 triggers[51].IsIoFunction = false;
@@ -1220,7 +1219,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV6_0.DB
                 triggers[51].Description = "NOT AVAILABLE TO USER";
                 // TriggerGate5KeepOpenEnter
                 triggers[52].FkDevice = device.DeviceID;
-                triggers[52].FkTriggerFunction = (byte)IOFunctions.Gate5OmniKeepOpenEnter;
+                triggers[52].FkTriggerFunction = (byte)SmartLibrary.Enums.TriggerFunctions.gate5KeepOpen;
                 triggers[52].TriggerInd = 52;
                 triggers[52].IsVisible = false;
                 triggers[52].IsIoFunction = false;
@@ -1240,7 +1239,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV6_0.DB
                 triggers[52].Description = "NOT AVAILABLE TO USER";
                 // TriggerGate5KeepOpenExit
                 triggers[53].FkDevice = device.DeviceID;
-                triggers[53].FkTriggerFunction = (byte)IOFunctions.Gate5OmniKeepOpenExit;
+                triggers[53].FkTriggerFunction = (byte)SmartLibrary.Enums.TriggerFunctions.gate5KeepOpenClose;
                 triggers[53].TriggerInd = 53;
                 triggers[53].IsVisible = false;
                 triggers[53].IsIoFunction = false;
@@ -1260,7 +1259,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV6_0.DB
                 triggers[53].Description = "NOT AVAILABLE TO USER";
                 // TriggerIndicateMainsOn
                 triggers[54].FkDevice = device.DeviceID;
-                triggers[54].FkTriggerFunction = (byte)IOFunctions.IndicateMainsOn;
+                triggers[54].FkTriggerFunction = (byte)SmartLibrary.Enums.TriggerFunctions.mainsOnInd;
                 triggers[54].TriggerInd = 54;
                 triggers[54].IsVisible = false;
                 triggers[54].IsIoFunction = false;
@@ -1280,7 +1279,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV6_0.DB
                 triggers[54].Description = "NOT AVAILABLE TO USER";
                 // TriggerIndicateMainsOff
                 triggers[55].FkDevice = device.DeviceID;
-                triggers[55].FkTriggerFunction = (byte)IOFunctions.IndicateMainsOff;
+                triggers[55].FkTriggerFunction = (byte)SmartLibrary.Enums.TriggerFunctions.mainsOffInd;
                 triggers[55].TriggerInd = 55;
                 triggers[55].IsVisible = false;
                 triggers[55].IsIoFunction = false;
@@ -1300,7 +1299,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV6_0.DB
                 triggers[55].Description = "NOT AVAILABLE TO USER";
                 // TriggerTheftAlarmTriggered
                 triggers[56].FkDevice = device.DeviceID;
-                triggers[56].FkTriggerFunction = (byte)IOFunctions.XmrTriggered;
+                triggers[56].FkTriggerFunction = (byte)SmartLibrary.Enums.TriggerFunctions.xmrAlarmOn;
                 triggers[56].TriggerInd = 56;
                 triggers[56].IsVisible = false;
                 triggers[56].IsIoFunction = false;
@@ -1320,7 +1319,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV6_0.DB
                 triggers[56].Description = "NOT AVAILABLE TO USER";
                 // TriggerIRBC_Break_Independent
                 triggers[57].FkDevice = device.DeviceID;
-                triggers[57].FkTriggerFunction = (byte)IOFunctions.IrbcBreakIndependentTrigger;
+                triggers[57].FkTriggerFunction = (byte)SmartLibrary.Enums.TriggerFunctions.irbcBreakIndependent;
                 triggers[57].TriggerInd = 57;
                 triggers[57].IsVisible = false;
                 triggers[57].IsIoFunction = false;
@@ -1340,7 +1339,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV6_0.DB
                 triggers[57].Description = "NOT AVAILABLE TO USER";
                 //TriggerIRBO_Make_Independent
                 triggers[58].FkDevice = device.DeviceID;
-                triggers[58].FkTriggerFunction = (byte)IOFunctions.IrboMakeIndependentTrigger;
+                triggers[58].FkTriggerFunction = (byte)SmartLibrary.Enums.TriggerFunctions.irboMakeIndependent;
                 triggers[58].TriggerInd = 58;
                 triggers[58].IsVisible = false;
                 triggers[58].IsIoFunction = false;
@@ -1360,7 +1359,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV6_0.DB
                 triggers[58].Description = "NOT AVAILABLE TO USER";
                 // TriggerIRBO_Break_Independent
                 triggers[59].FkDevice = device.DeviceID;
-                triggers[59].FkTriggerFunction = (byte)IOFunctions.IrboBreakIndependentTrigger;
+                triggers[59].FkTriggerFunction = (byte)SmartLibrary.Enums.TriggerFunctions.irboBreakIndependent;
                 triggers[59].TriggerInd = 59;
                 triggers[59].IsVisible = false;
                 triggers[59].IsIoFunction = false;
@@ -1380,7 +1379,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV6_0.DB
                 triggers[59].Description = "NOT AVAILABLE TO USER";
                 // TriggerIRBC_Make_Independent
                 triggers[60].FkDevice = device.DeviceID;
-                triggers[60].FkTriggerFunction = (byte)IOFunctions.IrbcMakeIndependentTrigger;
+                triggers[60].FkTriggerFunction = (byte)SmartLibrary.Enums.TriggerFunctions.irbcMakeIndependent;
                 triggers[60].TriggerInd = 60;
                 triggers[60].IsVisible = false;
                 triggers[60].IsIoFunction = false;
@@ -1400,7 +1399,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV6_0.DB
                 triggers[60].Description = "NOT AVAILABLE TO USER";
                 // TriggerIndGateOpen
                 triggers[61].FkDevice = device.DeviceID;
-                triggers[61].FkTriggerFunction = (byte)IOFunctions.GateOpenIndependentTrigger;
+                triggers[61].FkTriggerFunction = (byte)SmartLibrary.Enums.TriggerFunctions.OpenIndependent;
                 triggers[61].TriggerInd = 61;
                 triggers[61].IsVisible = false;
                 triggers[61].IsIoFunction = false;
@@ -1420,7 +1419,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV6_0.DB
                 triggers[61].Description = "NOT AVAILABLE TO USER";
                 // TriggerIndGateClosed
                 triggers[62].FkDevice = device.DeviceID;
-                triggers[62].FkTriggerFunction = (byte)IOFunctions.GateClosedIndependentTrigger;
+                triggers[62].FkTriggerFunction = (byte)SmartLibrary.Enums.TriggerFunctions.ClosedIndependent;
                 triggers[62].TriggerInd = 62;
                 triggers[62].IsVisible = false;
                 triggers[62].IsIoFunction = false;
@@ -1440,7 +1439,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV6_0.DB
                 triggers[62].Description = "NOT AVAILABLE TO USER";
                 // TriggerIndGatePartlyOpen
                 triggers[63].FkDevice = device.DeviceID;
-                triggers[63].FkTriggerFunction = (byte)IOFunctions.GatePartlyOpenIndependentTrigger;
+                triggers[63].FkTriggerFunction = (byte)SmartLibrary.Enums.TriggerFunctions.PartlyOpenIndependent;
                 triggers[63].TriggerInd = 63;
                 triggers[63].IsVisible = false;
                 triggers[63].IsIoFunction = false;
@@ -1460,7 +1459,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV6_0.DB
                 triggers[63].Description = "NOT AVAILABLE TO USER";
                 // TriggerIndGatePartlyClosed
                 triggers[64].FkDevice = device.DeviceID;
-                triggers[64].FkTriggerFunction = (byte)IOFunctions.GatePartlyClosedIndependentTrigger;
+                triggers[64].FkTriggerFunction = (byte)SmartLibrary.Enums.TriggerFunctions.PartlyClosedIndependent;
                 triggers[64].TriggerInd = 64;
                 triggers[64].IsVisible = false;
                 triggers[64].IsIoFunction = false;
@@ -1480,7 +1479,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV6_0.DB
                 triggers[64].Description = "NOT AVAILABLE TO USER";
                 //TriggerIndGateOpening
                 triggers[65].FkDevice = device.DeviceID;
-                triggers[65].FkTriggerFunction = (byte)IOFunctions.GateOpeningIndependentTrigger;
+                triggers[65].FkTriggerFunction = (byte)SmartLibrary.Enums.TriggerFunctions.OpeningIndependent;
                 triggers[65].TriggerInd = 65;
                 triggers[65].IsVisible = false;
                 triggers[65].IsIoFunction = false;
@@ -1500,7 +1499,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV6_0.DB
                 triggers[65].Description = "NOT AVAILABLE TO USER";
                 //TriggerIndGateClosing
                 triggers[66].FkDevice = device.DeviceID;
-                triggers[66].FkTriggerFunction = (byte)IOFunctions.GateClosingIndependentTrigger;
+                triggers[66].FkTriggerFunction = (byte)SmartLibrary.Enums.TriggerFunctions.ClosingIndependent;
                 triggers[66].TriggerInd = 66;
                 triggers[66].IsVisible = false;
                 triggers[66].IsIoFunction = false;
@@ -1520,7 +1519,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV6_0.DB
                 triggers[66].Description = "NOT AVAILABLE TO USER";
                 // TriggerEnterLost
                 triggers[67].FkDevice = device.DeviceID;
-                triggers[67].FkTriggerFunction = (byte)IOFunctions.EnterLostTrigger;
+                triggers[67].FkTriggerFunction = (byte)SmartLibrary.Enums.TriggerFunctions.enterLost;
                 triggers[67].TriggerInd = 67;
                 triggers[67].IsVisible = false;
                 triggers[67].IsIoFunction = false;
@@ -1540,7 +1539,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV6_0.DB
                 triggers[67].Description = "NOT AVAILABLE TO USER";
                 //TriggerExitLost
                 triggers[68].FkDevice = device.DeviceID;
-                triggers[68].FkTriggerFunction = (byte)IOFunctions.ExitLostTrigger;
+                triggers[68].FkTriggerFunction = (byte)SmartLibrary.Enums.TriggerFunctions.exitLost;
                 triggers[68].TriggerInd = 68;
                 triggers[68].IsVisible = false;
                 triggers[68].IsIoFunction = false;
@@ -1560,7 +1559,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV6_0.DB
                 triggers[68].Description = "NOT AVAILABLE TO USER";
                 // TriggerHoldToRunOpen
                 triggers[69].FkDevice = device.DeviceID;
-                triggers[69].FkTriggerFunction = (byte)IOFunctions.HoldToRunOpenTrigger;
+                triggers[69].FkTriggerFunction = (byte)SmartLibrary.Enums.TriggerFunctions.holdToRunOpen;
                 triggers[69].TriggerInd = 69;
                 triggers[69].IsVisible = false;
                 triggers[69].IsIoFunction = false;
@@ -1580,7 +1579,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV6_0.DB
                 triggers[69].Description = "NOT AVAILABLE TO USER";
                 // TriggerHoldToRunClose
                 triggers[70].FkDevice = device.DeviceID;
-                triggers[70].FkTriggerFunction = (byte)IOFunctions.HoldToRunCloseTrigger;
+                triggers[70].FkTriggerFunction = (byte)SmartLibrary.Enums.TriggerFunctions.holdToRunClose;
                 triggers[70].TriggerInd = 70;
                 triggers[70].IsVisible = false;
                 triggers[70].IsIoFunction = false;
@@ -1600,7 +1599,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV6_0.DB
                 triggers[70].Description = "NOT AVAILABLE TO USER";
                 // TriggerEmergencyStop
                 triggers[71].FkDevice = device.DeviceID;
-                triggers[71].FkTriggerFunction = (byte)IOFunctions.EmergencyStop;
+                triggers[71].FkTriggerFunction = (byte)SmartLibrary.Enums.TriggerFunctions.emergencyStop;
                 triggers[71].TriggerInd = 71;
                 triggers[71].IsVisible = false;
                 triggers[71].IsIoFunction = false;

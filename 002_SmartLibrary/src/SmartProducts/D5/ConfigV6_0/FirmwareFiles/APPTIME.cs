@@ -2,13 +2,12 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV6_0.FirmwareFiles
 {
   using System.Collections.Generic;
 
-  using Files;
+  using static SmartLibrary.Files;
 
   using Newtonsoft.Json;
 
   using SmartLibrary.Enums;
   using SmartLibrary.SmartProducts;
-  using SmartLibrary.SmartProducts.D5.Config;
   using SmartLibrary.SmartProducts.D5.ConfigV5_0.FirmwareFiles;
 
   /// <summary>

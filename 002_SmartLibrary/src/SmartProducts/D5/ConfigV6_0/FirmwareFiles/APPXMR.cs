@@ -2,11 +2,10 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV6_0.FirmwareFiles
 {
   using System.Collections.Generic;
 
-  using Files;
+  using static SmartLibrary.Files;
 
   using SmartLibrary.Enums;
   using SmartProducts;
-  using SmartProducts.D5.Config;
   using SmartProducts.D5.ConfigV5_0.FirmwareFiles;
 
   /// <summary>

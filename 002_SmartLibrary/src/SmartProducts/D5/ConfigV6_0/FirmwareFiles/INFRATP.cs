@@ -2,7 +2,6 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV6_0.FirmwareFiles
 {
   using Newtonsoft.Json;
   using SmartProducts;
-  using SmartProducts.D5.Config;
   using SmartLibrary.SmartProducts.D5.ConfigV5_0.FirmwareFiles;
   using SmartLibrary.Enums;
 

@@ -1,10 +1,8 @@
 namespace SmartLibrary.SmartProducts.D5.ConfigV6_0.FirmwareFiles
 {
-  using Files;
 
   using SmartLibrary.Enums;
   using SmartProducts;
-  using SmartProducts.D5.Config;
   using SmartProducts.D5.ConfigV5_0.FirmwareFiles;
 
   /// <summary>

@@ -9,22 +9,8 @@ using SmartLibrary.DB.Shared;
 using SmartLibrary.Firmware;
 using SmartLibrary.Enums;
 using SmartLibrary.DB.Shared.AppTables;
-using SmartLibrary.Files.Files;
 using Newtonsoft.Json.Linq;
-using SmartLibrary.Files.Files.Device;
-using static SmartLibrary.Enums.ActionFlag;
-using SmartLibrary.Files.Features.Functions;
-using SmartLibrary.SmartProducts.ConfigV1_0.FunctionLibrary;
-using SmartLibrary.Files.Features.Functions.Primitives;
-using static SmartLibrary.Firmware.GenericFn;
 using static SmartLibrary.Firmware.GlobalFw;
-using SmartLibrary.Files.Files.Device.ConfigV1;
-using SmartLibrary.SmartProducts.ConfigV1_0.DB.LoadList;
-using SmartLibrary.SmartProducts.ConfigV1_0.Validation;
-using SmartLibrary.SmartProducts.ConfigV1_0.Files;
-using SmartLibrary.SmartProducts.ConfigV1_0.Files.Download;
-using SmartLibrary.SmartProducts.ConfigV1_0.Files.Upload;
-using SmartLibrary.Utilities;
 
 namespace SmartLibrary.SmartProducts.D5V2.ConfigV1_0.DB
 {
@@ -1820,8 +1806,8 @@ namespace SmartLibrary.SmartProducts.D5V2.ConfigV1_0.DB
 
                 builder.AppendLine("Inserted Gate Summaries");
 
-                // Only two input configs exist, indexed by APPIO_TERMINAL.IO_1 and IO_2 cast to
-                // int. Those members must therefore be 0 and 1.
+                // Only two input configs exist, indexed by APPIO_TERMINAL.IO_1 and IO_2 less one
+                // (the terminals count from 1).
                 List<InputConfig> inputConfigs = new List<InputConfig>();
                 for (int t = 0; t < 2; t++)
                 {
@@ -1829,20 +1815,20 @@ namespace SmartLibrary.SmartProducts.D5V2.ConfigV1_0.DB
                 }
                 // Filter and blanking times of 0 ms apply no filtering or blanking on either edge
                 // by default.
-                inputConfigs[(int)APPIO_TERMINAL.IO_1].FkDevice = device.DeviceID;
-                inputConfigs[(int)APPIO_TERMINAL.IO_1].RisingFilterTimeMs = 0;
-                inputConfigs[(int)APPIO_TERMINAL.IO_1].RisingBlankingTimeMs = 0;
-                inputConfigs[(int)APPIO_TERMINAL.IO_1].RisingConditional = false;
-                inputConfigs[(int)APPIO_TERMINAL.IO_1].FallingFilterTimeMs = 0;
-                inputConfigs[(int)APPIO_TERMINAL.IO_1].FallingBlankingTimeMs = 0;
-                inputConfigs[(int)APPIO_TERMINAL.IO_1].FallingConditional = false;
-                inputConfigs[(int)APPIO_TERMINAL.IO_2].FkDevice = device.DeviceID;
-                inputConfigs[(int)APPIO_TERMINAL.IO_2].RisingFilterTimeMs = 0;
-                inputConfigs[(int)APPIO_TERMINAL.IO_2].RisingBlankingTimeMs = 0;
-                inputConfigs[(int)APPIO_TERMINAL.IO_2].RisingConditional = false;
-                inputConfigs[(int)APPIO_TERMINAL.IO_2].FallingFilterTimeMs = 0;
-                inputConfigs[(int)APPIO_TERMINAL.IO_2].FallingBlankingTimeMs = 0;
-                inputConfigs[(int)APPIO_TERMINAL.IO_2].FallingConditional = false;
+                inputConfigs[(int)APPIO_TERMINAL.IO_1 - 1].FkDevice = device.DeviceID;
+                inputConfigs[(int)APPIO_TERMINAL.IO_1 - 1].RisingFilterTimeMs = 0;
+                inputConfigs[(int)APPIO_TERMINAL.IO_1 - 1].RisingBlankingTimeMs = 0;
+                inputConfigs[(int)APPIO_TERMINAL.IO_1 - 1].RisingConditional = false;
+                inputConfigs[(int)APPIO_TERMINAL.IO_1 - 1].FallingFilterTimeMs = 0;
+                inputConfigs[(int)APPIO_TERMINAL.IO_1 - 1].FallingBlankingTimeMs = 0;
+                inputConfigs[(int)APPIO_TERMINAL.IO_1 - 1].FallingConditional = false;
+                inputConfigs[(int)APPIO_TERMINAL.IO_2 - 1].FkDevice = device.DeviceID;
+                inputConfigs[(int)APPIO_TERMINAL.IO_2 - 1].RisingFilterTimeMs = 0;
+                inputConfigs[(int)APPIO_TERMINAL.IO_2 - 1].RisingBlankingTimeMs = 0;
+                inputConfigs[(int)APPIO_TERMINAL.IO_2 - 1].RisingConditional = false;
+                inputConfigs[(int)APPIO_TERMINAL.IO_2 - 1].FallingFilterTimeMs = 0;
+                inputConfigs[(int)APPIO_TERMINAL.IO_2 - 1].FallingBlankingTimeMs = 0;
+                inputConfigs[(int)APPIO_TERMINAL.IO_2 - 1].FallingConditional = false;
 
                 // These inserts assign the input config IDs that the terminal rows reference next.
                 foreach (InputConfig inputConfig in inputConfigs)
@@ -1852,62 +1838,62 @@ namespace SmartLibrary.SmartProducts.D5V2.ConfigV1_0.DB
 
                 builder.AppendLine("Inserted Input Configs");
 
-                // Six terminal rows are indexed by APPIO_TERMINAL.IO_1 through IO_6 cast to int,
-                // so those members must be 0 through 5.
+                // Six terminal rows are indexed by APPIO_TERMINAL.IO_1 through IO_6 less one, 0
+                // through 5.
                 List<IoTerminalFunctions> ioTerminalFunctions = new List<IoTerminalFunctions>();
                 for (int t = 0; t < 6; t++)
                 {
                     ioTerminalFunctions.Add(new IoTerminalFunctions());
                 }
-                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_1].FkDevice = device.DeviceID;
-                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_1].Terminal = APPIO_TERMINAL.IO_1;
-                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_1].UseHardCoded = true;
+                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_1 - 1].FkDevice = device.DeviceID;
+                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_1 - 1].Terminal = APPIO_TERMINAL.IO_1;
+                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_1 - 1].UseHardCoded = true;
                 // A falling edge on IO_1 fires the TRG trigger and IO_2 fires PED. These match the
                 // "TRG" and "PED" PCB names.
-                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_1].FkFallingTrigger = toTriggers[indexTRG].ID;
-                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_1].FkInputConfig = inputConfigs[(int)APPIO_TERMINAL.IO_1].ID;
-                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_1].pcbName = "TRG";
-                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_1].FkHardCodedFunction = IOFunctions.Gate0;
+                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_1 - 1].FkFallingTrigger = toTriggers[indexTRG].ID;
+                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_1 - 1].FkInputConfig = inputConfigs[(int)APPIO_TERMINAL.IO_1 - 1].ID;
+                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_1 - 1].pcbName = "TRG";
+                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_1 - 1].FkHardCodedFunction = IOFunctions.Gate0;
 
-                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_2].FkDevice = device.DeviceID;
-                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_2].Terminal = APPIO_TERMINAL.IO_2;
-                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_2].UseHardCoded = true;
-                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_2].FkFallingTrigger = toTriggers[indexPED].ID;
-                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_2].FkInputConfig = inputConfigs[(int)APPIO_TERMINAL.IO_2].ID;
-                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_2].pcbName = "PED";
-                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_2].FkHardCodedFunction = IOFunctions.Gate1;
+                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_2 - 1].FkDevice = device.DeviceID;
+                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_2 - 1].Terminal = APPIO_TERMINAL.IO_2;
+                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_2 - 1].UseHardCoded = true;
+                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_2 - 1].FkFallingTrigger = toTriggers[indexPED].ID;
+                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_2 - 1].FkInputConfig = inputConfigs[(int)APPIO_TERMINAL.IO_2 - 1].ID;
+                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_2 - 1].pcbName = "PED";
+                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_2 - 1].FkHardCodedFunction = IOFunctions.Gate1;
 
-                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_3].FkDevice = device.DeviceID;
-                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_3].Terminal = APPIO_TERMINAL.IO_3;
-                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_3].UseHardCoded = true;
-                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_3].FkHardCodedFunction = IOFunctions.Irbc;
+                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_3 - 1].FkDevice = device.DeviceID;
+                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_3 - 1].Terminal = APPIO_TERMINAL.IO_3;
+                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_3 - 1].UseHardCoded = true;
+                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_3 - 1].FkHardCodedFunction = IOFunctions.Irbc;
                 // 0 is used instead of a row ID. SQLite auto-increment keys start at 1, so 0
                 // matches no input config row.
-                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_3].FkInputConfig = 0;
-                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_3].pcbName = "";
+                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_3 - 1].FkInputConfig = 0;
+                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_3 - 1].pcbName = "";
 
-                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_4].FkDevice = device.DeviceID;
-                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_4].Terminal = APPIO_TERMINAL.IO_4;
-                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_4].UseHardCoded = true;
-                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_4].FkHardCodedFunction = IOFunctions.GateStatus;
+                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_4 - 1].FkDevice = device.DeviceID;
+                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_4 - 1].Terminal = APPIO_TERMINAL.IO_4;
+                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_4 - 1].UseHardCoded = true;
+                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_4 - 1].FkHardCodedFunction = IOFunctions.GateStatus;
                 // IO_4 reuses IO_1's input config row instead of having its own, so editing that
                 // row changes both terminals.
-                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_4].FkInputConfig = inputConfigs[(int)APPIO_TERMINAL.IO_1].ID;
-                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_4].pcbName = "GS";
+                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_4 - 1].FkInputConfig = inputConfigs[(int)APPIO_TERMINAL.IO_1 - 1].ID;
+                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_4 - 1].pcbName = "GS";
 
-                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_5].FkDevice = device.DeviceID;
-                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_5].Terminal = APPIO_TERMINAL.IO_5;
-                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_5].UseHardCoded = true;
-                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_5].FkHardCodedFunction = IOFunctions.None;
-                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_5].FkInputConfig = 0;
-                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_5].pcbName = "";
+                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_5 - 1].FkDevice = device.DeviceID;
+                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_5 - 1].Terminal = APPIO_TERMINAL.IO_5;
+                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_5 - 1].UseHardCoded = true;
+                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_5 - 1].FkHardCodedFunction = IOFunctions.None;
+                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_5 - 1].FkInputConfig = 0;
+                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_5 - 1].pcbName = "";
 
-                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_6].FkDevice = device.DeviceID;
-                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_6].Terminal = APPIO_TERMINAL.IO_6;
-                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_6].UseHardCoded = true;
-                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_6].FkHardCodedFunction = IOFunctions.None;
-                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_6].FkInputConfig = 0;
-                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_6].pcbName = "";
+                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_6 - 1].FkDevice = device.DeviceID;
+                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_6 - 1].Terminal = APPIO_TERMINAL.IO_6;
+                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_6 - 1].UseHardCoded = true;
+                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_6 - 1].FkHardCodedFunction = IOFunctions.None;
+                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_6 - 1].FkInputConfig = 0;
+                ioTerminalFunctions[(int)APPIO_TERMINAL.IO_6 - 1].pcbName = "";
 
                 foreach (IoTerminalFunctions terminalFunc in ioTerminalFunctions)
                 {

@@ -1,4 +1,3 @@
-using SmartLibrary.Constants;
 using SmartLibrary.Enums;
 using System.Collections.Generic;
 

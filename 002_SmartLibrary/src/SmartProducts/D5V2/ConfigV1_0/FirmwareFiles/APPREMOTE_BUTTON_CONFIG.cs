@@ -1,6 +1,5 @@
-using SmartLibrary.Constants;
 using SmartLibrary.Enums;
-using SmartLibrary.Files;
+using static SmartLibrary.Files;
 using System.Collections.Generic;
 
 namespace SmartLibrary.SmartProducts.D5V2.ConfigV1_0.FirmwareFiles

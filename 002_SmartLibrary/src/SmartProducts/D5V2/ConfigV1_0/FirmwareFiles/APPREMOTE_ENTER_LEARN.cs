@@ -1,4 +1,3 @@
-using SmartLibrary.Constants;
 using SmartLibrary.Enums;
 
 namespace SmartLibrary.SmartProducts.D5V2.ConfigV1_0.FirmwareFiles

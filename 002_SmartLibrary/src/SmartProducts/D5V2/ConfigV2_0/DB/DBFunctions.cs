@@ -1977,6 +1977,25 @@ namespace SmartLibrary.SmartProducts.D5V2.ConfigV2_0.DB
                 builder.AppendLine("Inserted SensitiveEdges");
                 #endregion
 
+                #region OperationSafety
+                OperationSafety operationSafety = new OperationSafety();
+                operationSafety.FkDevice = device.DeviceID;
+                operationSafety.FailSafeInputEnabled = false;
+                operationSafety.EmergencyStopEnabled = false;
+                operationSafety.HoldToRunEnabled = false;
+                operationSafety.HoldToRunOpenSpeed = 35.0f;
+                operationSafety.HoldToRunCloseSpeed = 35.0f;
+                operationSafety.CrawlOpenDist = 500;
+                operationSafety.CrawlOpenDistUnit = GlobalFw.APPGATE_DISTANCE_UNIT.MM;
+                operationSafety.CrawlCloseDist = 500;
+                operationSafety.CrawlCloseDistUnit = GlobalFw.APPGATE_DISTANCE_UNIT.MM;
+                operationSafety.CrawlOpenSpeed = 5.0f;
+                operationSafety.CrawlCloseSpeed = 5.0f;
+
+                this.Connection.Insert(operationSafety);
+                builder.AppendLine("Inserted OperationSafety");
+                #endregion
+
                 #region WarningSummary
                 WarningSummary warningsummary = new WarningSummary();
                 warningsummary.FkDevice = device.DeviceID;

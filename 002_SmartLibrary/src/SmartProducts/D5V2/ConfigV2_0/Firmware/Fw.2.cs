@@ -9,7 +9,7 @@ namespace SmartLibrary.SmartProducts.D5V2.ConfigV2_0.Firmware
     /// writes must appear here; a type left out is absent from the returned map even if the base
     /// class lists it.
     /// </summary>
-    public class Fw : SmartLibrary.SmartProducts.D5.ConfigV6_0.Firmware.Fw
+    public partial class Fw : SmartLibrary.SmartProducts.D5.ConfigV6_0.Firmware.Fw
     {
         public override IDictionary<FwType, int> GetSizes() =>
             new Dictionary<FwType, int>

@@ -9,9 +9,9 @@ namespace SmartLibrary.SmartProducts.D5V2.ConfigV2_0.Firmware
     {
         /// <summary>
         /// Returns the byte layout of every firmware structure for this configuration version,
-        /// keyed first by structure type and then by field name. It overrides the base map, so any
-        /// structure missing here is not visible through this method, even if the base version
-        /// defines it. Each FwElement starts with the field's byte offset from the start of its
+        /// keyed first by structure type and then by field name. The structures listed here are
+        /// added to the base map, whose own structures (the file layouts the firmware file classes
+        /// read and write among them) are kept where both name the same type. Each FwElement starts with the field's byte offset from the start of its
         /// structure. Offsets are not always packed. For example, in APPGATE_RUN_INFO, crawlDist is
         /// a uint16 at 8 and ends at 10, but speed starts at 12, so bytes 10 and 11 are never
         /// mapped. A reader must seek by the listed offset rather than add up field sizes.
@@ -485,7 +485,7 @@ namespace SmartLibrary.SmartProducts.D5V2.ConfigV2_0.Firmware
                     }
                 },
                 {
-                    (FwType)remoteMinPressMs, new Dictionary<string, FwElement>
+                    FwType.APPPHONE_USER, new Dictionary<string, FwElement>
                     {
                         {"flags", new FwElement(0, FwType.uint16)},
                         {"configNumber", new FwElement(2, FwType.uint16, "Updates with every new config for app to know when to request firmware")},
@@ -1286,8 +1286,16 @@ namespace SmartLibrary.SmartProducts.D5V2.ConfigV2_0.Firmware
                     }
                 }
             };
-            // The caller receives the freshly built map and owns it.
-            return result;
+            // The caller receives the base map with this version's further structures added.
+            var elements = base.GetFWElements();
+            foreach (var structure in result)
+            {
+                if (!elements.ContainsKey(structure.Key))
+                {
+                    elements.Add(structure.Key, structure.Value);
+                }
+            }
+            return elements;
         }
     }
 }

@@ -1,6 +1,4 @@
 using SmartLibrary.Enums;
-using SmartLibrary.Interfaces;
-using SmartLibrary.Reports;
 using Files = SmartLibrary.Files;
 
 namespace SmartLibrary.SmartProducts.D5V2.ConfigV2_0.Firmware
@@ -9,7 +7,7 @@ namespace SmartLibrary.SmartProducts.D5V2.ConfigV2_0.Firmware
     /// Inherits all firmware behaviour from the D5 ConfigV6_0 version unchanged; this type exists
     /// so the D5V2 ConfigV2_0 namespace has its own firmware entry point.
     /// </summary>
-    public class Fw: D5.ConfigV6_0.Firmware.Fw
+    public partial class Fw : D5.ConfigV6_0.Firmware.Fw
     {
         public Fw() { }
     }

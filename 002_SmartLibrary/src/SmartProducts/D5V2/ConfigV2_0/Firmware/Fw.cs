@@ -10,7 +10,7 @@ namespace SmartLibrary.SmartProducts.D5V2.ConfigV2_0.Firmware
     /// class but replaces the whole flag table rather than adding to the inherited one, so any flag
     /// the base defines has to be listed here again or it is not returned by this class.
     /// </summary>
-    public class Fw : SmartLibrary.SmartProducts.D5.ConfigV6_0.Firmware.Fw
+    public partial class Fw : SmartLibrary.SmartProducts.D5.ConfigV6_0.Firmware.Fw
     {
         /// <summary>
         /// Returns all the flags relating to the firmwares control

@@ -1,9 +1,6 @@
 using System.Collections.Generic;
 using SmartLibrary.Enums;
-using SmartLibrary.Interfaces;
-using SmartLibrary.ScriptFiles;
 using Files = SmartLibrary.Files;
-using SmartLibrary.Util;
 
 namespace SmartLibrary.SmartProducts.D5V2.ConfigV2_0.FirmwareFiles
 {

@@ -1,6 +1,4 @@
 using SmartLibrary.Enums;
-using SmartLibrary.Interfaces;
-using SmartLibrary.Util;
 using System.Collections.Generic;
 using Files = SmartLibrary.Files;
 

@@ -1,8 +1,5 @@
 using SmartLibrary.Enums;
-using SmartLibrary.Interfaces;
-using SmartLibrary.ScriptFiles;
 using Files = SmartLibrary.Files;
-using SmartLibrary.Util;
 
 namespace SmartLibrary.SmartProducts.D5V2.ConfigV2_0.FirmwareFiles
 {

@@ -1,19 +1,9 @@
-using SmartLibrary.Communication;
-using SmartLibrary.DataTypes;
 using SmartLibrary.Enums;
 using SmartLibrary.Firmware;
-using SmartLibrary.SmartFunctions;
-using SmartLibrary.SmartProducts.Enums;
 using System.Collections.Generic;
-using static SmartLibrary.DataTypes.DataTypes;
 using static SmartLibrary.Firmware.GlobalFw;
 using Newtonsoft.Json;
-using SmartLibrary.Others;
-using SmartLibrary.SmartProducts.D5.ConfigV2_0.Storage38Parser;
 using System.IO;
-using SmartLibrary.SmartProducts.D5.ConfigV2_0.Storage38Parser.CsvModel;
-using SmartLibrary.SmartProducts.Others;
-using SmartLibrary.SmartProducts.TimeTasks;
 using System.Linq.Expressions;
 
 namespace SmartLibrary.SmartProducts.D5V2.ConfigV2_0.FirmwareFiles

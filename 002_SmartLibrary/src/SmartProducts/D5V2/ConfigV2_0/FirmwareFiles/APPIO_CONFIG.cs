@@ -1,17 +1,10 @@
-using SmartLibrary.Communication;
 using SmartLibrary.Enums;
+using SmartLibrary.SmartProducts.D5.ConfigV5_0.FirmwareFiles;
 using SmartLibrary.Firmware;
-using SmartLibrary.SmartFunctions;
-using SmartLibrary.SmartProducts.Enums;
 using System;
 using System.Collections.Generic;
-using SmartLibrary.Timers;
-using SmartLibrary.SmartProducts.TimeTasks;
-using static SmartLibrary.DataTypes.DataTypes;
 using static SmartLibrary.Firmware.GlobalFw;
-using static SmartLibrary.SmartProducts.D5.ConfigV2_0.Storage38Parser.Storage38FirmwareFileParser;
 using Newtonsoft.Json;
-using SmartLibrary.Others;
 
 namespace SmartLibrary.SmartProducts.D5V2.ConfigV2_0.FirmwareFiles
 {
@@ -82,14 +75,13 @@ namespace SmartLibrary.SmartProducts.D5V2.ConfigV2_0.FirmwareFiles
         /// <summary>
         /// Packs and unpacks the booleans using bit positions looked up in the Flags table by
         /// FwType. The shifts are done on int, so every bit position must be in the range 0 to 30.
-        /// A higher position wraps or sets the sign, and the long result would not match.
+        /// It is an int like the flags it hides, so the file reader finds this one by name.
         /// </summary>
-        public long flags
+        public new int flags
         {
             get
             {
-                // The value is built as an int and widened to long on return. Bits above 31 can
-                // never appear in it.
+                // The value is built as an int. Bits above 31 can never appear in it.
                 int returnValue = 0;
                 // The storage-valid bit comes first. It comes from the shared IsValid property,
                 // not from a flag of this file.
@@ -209,7 +201,7 @@ namespace SmartLibrary.SmartProducts.D5V2.ConfigV2_0.FirmwareFiles
         /// </summary>
         public List<APPIO_TYPE> type { get; set; } = default(List<APPIO_TYPE>);
         public List<APPIO_FUNCTION> functions { get; set; } = default(List<APPIO_FUNCTION>);
-        public List<APPIO_INPUT_CONFIG> inputConfig { get; set; } = default(List<APPIO_INPUT_CONFIG>);
+        public List<D5.ConfigV5_0.FirmwareFiles.APPIO_INPUT_CONFIG> inputConfig { get; set; } = default(List<D5.ConfigV5_0.FirmwareFiles.APPIO_INPUT_CONFIG>);
 
         #region btAux1
 
@@ -365,7 +357,7 @@ namespace SmartLibrary.SmartProducts.D5V2.ConfigV2_0.FirmwareFiles
             gateLockPulse.unit = GALTELIO_UNIT.SECOND;
             type = new List<APPIO_TYPE>();
             functions = new List<APPIO_FUNCTION>();
-            inputConfig = new List<APPIO_INPUT_CONFIG>();
+            inputConfig = new List<D5.ConfigV5_0.FirmwareFiles.APPIO_INPUT_CONFIG>();
             // Seven slots per list, kept in step. Index i in type, functions and inputConfig
             // refers to the same entry.
             for (int i = 0; i < 7; i++)
@@ -373,7 +365,7 @@ namespace SmartLibrary.SmartProducts.D5V2.ConfigV2_0.FirmwareFiles
                 type.Add(default(APPIO_TYPE));
                 functions.Add(default(APPIO_FUNCTION));
                 // A new instance for each slot, so no two slots share one input configuration.
-                inputConfig.Add(new APPIO_INPUT_CONFIG());
+                inputConfig.Add(new D5.ConfigV5_0.FirmwareFiles.APPIO_INPUT_CONFIG());
             }
             BtAux1IsSwEnabled = false;
             BtAux1IsIrbc = false;

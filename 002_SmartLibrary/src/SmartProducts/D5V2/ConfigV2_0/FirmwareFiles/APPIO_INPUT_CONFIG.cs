@@ -1,6 +1,4 @@
 using SmartLibrary.Enums;
-using SmartLibrary.Interfaces;
-using SmartLibrary.Util;
 using Files = SmartLibrary.Files;
 
 namespace SmartLibrary.SmartProducts.D5V2.ConfigV2_0.FirmwareFiles

@@ -1,14 +1,7 @@
-using SmartLibrary.Communication;
-using SmartLibrary.DataTypes;
 using SmartLibrary.Enums;
 using SmartLibrary.Firmware;
-using SmartLibrary.SmartFunctions;
-using SmartLibrary.SmartProducts.Enums;
-using static SmartLibrary.DataTypes.DataTypes;
 using static SmartLibrary.Firmware.GlobalFw;
-using static SmartLibrary.SmartProducts.D5.ConfigV2_0.Storage38Parser.Storage38FirmwareFileParser;
 using Newtonsoft.Json;
-using SmartLibrary.Others;
 
 namespace SmartLibrary.SmartProducts.D5V2.ConfigV2_0.FirmwareFiles
 {

@@ -1,12 +1,6 @@
-using SmartLibrary.Communication;
 using SmartLibrary.Enums;
 using SmartLibrary.Firmware;
-using SmartLibrary.SmartFunctions;
-using SmartLibrary.SmartProducts.Enums;
-using static SmartLibrary.DataTypes.DataTypes;
-using static SmartLibrary.SmartProducts.D5.ConfigV2_0.Storage38Parser.Storage38FirmwareFileParser;
 using Newtonsoft.Json;
-using SmartLibrary.Others;
 using static SmartLibrary.Firmware.GlobalFw;
 
 namespace SmartLibrary.SmartProducts.D5V2.ConfigV2_0.FirmwareFiles

@@ -1,5 +1,4 @@
 using System.Linq;
-using SmartLibrary.Abstracts;
 using SmartLibrary.Enums;
 
 namespace SmartLibrary.SmartProducts.D5V2.ConfigV2_0.FirmwareFiles

@@ -4,8 +4,8 @@ using System.Runtime.InteropServices;
 using System.Collections.Generic;
 using SmartLibrary.Enums;
 using SmartLibrary.BLE;
-using SmartLibrary.Firmware.GlobalFw;
-using SmartLibrary.SmartProducts.SDO.ConfigV1_0.Firmware.Fw;
+using static SmartLibrary.Firmware.GlobalFw;
+using static SmartLibrary.SmartProducts.SDO.ConfigV1_0.Firmware.Fw;
 
 namespace SmartLibrary.SmartProducts.SDO.ConfigV1_0.BLE
 {
@@ -136,41 +136,41 @@ namespace SmartLibrary.SmartProducts.SDO.ConfigV1_0.BLE
             // value. Each enum key appears once, or construction throws.
             return new Dictionary<Enum, uint>
             {
-                { LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_BIG_TEST_VARIABLE, 0x00000000 },
-                { LogicalAddresses.APPIPPMM_LOGADDR_CP_LOGS_VARIABLE, 0x00900000 },
-                { LogicalAddresses.APPIPPMM_LOGADDR_CP_LOGS_PREVIOUS_PACKET, 0x00900100 },
-                { LogicalAddresses.APPIPPMM_LOGADDR_CP_BLE_CONNECTION_STATUS, 0x00900200 },
-                { LogicalAddresses.APPIPPMM_LOGADDR_CP_D5_INFO_FOR_APP, 0x00900300 },
-                { LogicalAddresses.APPIPPMM_LOGADDR_CP_VERSION_INFO, 0x00900400 },
-                { LogicalAddresses.APPIPPMM_LOGADDR_CP_FILE_UPLOAD_READY_STATUS, 0x00900500 },
-                { LogicalAddresses.APPIPPMM_LOGADDR_CP_GATE_READY_STATUS, 0x00900550 },
-                { LogicalAddresses.APPIPPMM_LOGADDR_CP_GSM_INFO, 0x00900600 },
-                { LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_PSU_TEST_VARIABLE, 0x07FFFDFD },
-                { LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_BLE_TEST_VARIABLE, 0x07FFFDFE },
-                { LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_MOT_TEST_VARIABLE, 0x07FFFDFF },
-                { LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_PROFILING, 0x1011F000 },
-                { LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_COREFW, 0x10120000 },
-                { LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_MCFW, 0x1022E100 },
-                { LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_PSUFW, 0x1024D100 },
-                { LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_BLEFW, 0x1025A800 },
-                { LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_BLEINITFW, 0x10292D00 },
-                { LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_EXPFW, 0x10292E00 },
-                { LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_USER_LOGS_FILE, 0x10322F00 },
-                { LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_ENG_LOGS_FILE, 0x1035F600 },
-                { LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_CRC_FILE, 0x108A0000 },
-                { LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_MOTOR_TEST, 0x20000000 },
-                { LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_TEST, 0x30000000 },
-                { LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_TABLE_END, 0x0FFFFFFF },
-                { LogicalAddresses.FILE_BSPSTORAGE_SD04_CONFIG, 0x00000010 },
-                { LogicalAddresses.FILE_APPPHONE_ADMIN, 0x100007B3 },
-                { LogicalAddresses.FILE_BSPSTORAGE_REMOTE_CONFIG, 0x00000011 },
-                { LogicalAddresses.FILE_BSPSTORAGE_PHOTON, 0x00000012 },
-                { LogicalAddresses.FILE_INFRALOGGING_LOGS, 0x00000013 },
-                { LogicalAddresses.FILE_INFRALOGGING_LOGS1, 0x00000014 },
-                { LogicalAddresses.FILE_INFRALOGGING_LOGS2, 0x00000015 },
-                { LogicalAddresses.FILE_APPREMOTE_SMART_GUARD_AIR, 0x00000017 },
-                { LogicalAddresses.FILE_BSPSTORAGE_XMR_CONFIG, 0x00000018 },
-                { LogicalAddresses.FILE_BSPSTORAGE_IO_CONFIG, 0x00000019 },
+                { SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_BIG_TEST_VARIABLE, 0x00000000 },
+                { SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_LOGS_VARIABLE, 0x00900000 },
+                { SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_LOGS_PREVIOUS_PACKET, 0x00900100 },
+                { SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_BLE_CONNECTION_STATUS, 0x00900200 },
+                { SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_D5_INFO_FOR_APP, 0x00900300 },
+                { SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_VERSION_INFO, 0x00900400 },
+                { SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_FILE_UPLOAD_READY_STATUS, 0x00900500 },
+                { SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_GATE_READY_STATUS, 0x00900550 },
+                { SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_GSM_INFO, 0x00900600 },
+                { SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_PSU_TEST_VARIABLE, 0x07FFFDFD },
+                { SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_BLE_TEST_VARIABLE, 0x07FFFDFE },
+                { SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_MOT_TEST_VARIABLE, 0x07FFFDFF },
+                { SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_PROFILING, 0x1011F000 },
+                { SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_COREFW, 0x10120000 },
+                { SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_MCFW, 0x1022E100 },
+                { SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_PSUFW, 0x1024D100 },
+                { SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_BLEFW, 0x1025A800 },
+                { SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_BLEINITFW, 0x10292D00 },
+                { SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_EXPFW, 0x10292E00 },
+                { SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_USER_LOGS_FILE, 0x10322F00 },
+                { SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_ENG_LOGS_FILE, 0x1035F600 },
+                { SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_FS_CRC_FILE, 0x108A0000 },
+                { SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_MOTOR_TEST, 0x20000000 },
+                { SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_TEST, 0x30000000 },
+                { SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_TABLE_END, 0x0FFFFFFF },
+                { SmartLibrary.Enums.LogicalAddresses.FILE_BSPSTORAGE_SD04_CONFIG, 0x00000010 },
+                { SmartLibrary.Enums.LogicalAddresses.FILE_APPPHONE_ADMIN, 0x100007B3 },
+                { SmartLibrary.Enums.LogicalAddresses.FILE_BSPSTORAGE_REMOTE_CONFIG, 0x00000011 },
+                { SmartLibrary.Enums.LogicalAddresses.FILE_BSPSTORAGE_PHOTON, 0x00000012 },
+                { SmartLibrary.Enums.LogicalAddresses.FILE_INFRALOGGING_LOGS, 0x00000013 },
+                { SmartLibrary.Enums.LogicalAddresses.FILE_INFRALOGGING_LOGS1, 0x00000014 },
+                { SmartLibrary.Enums.LogicalAddresses.FILE_INFRALOGGING_LOGS2, 0x00000015 },
+                { SmartLibrary.Enums.LogicalAddresses.FILE_APPREMOTE_SMART_GUARD_AIR, 0x00000017 },
+                { SmartLibrary.Enums.LogicalAddresses.FILE_BSPSTORAGE_XMR_CONFIG, 0x00000018 },
+                { SmartLibrary.Enums.LogicalAddresses.FILE_BSPSTORAGE_IO_CONFIG, 0x00000019 },
             };
         }
 

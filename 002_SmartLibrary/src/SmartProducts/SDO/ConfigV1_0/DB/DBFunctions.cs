@@ -6,9 +6,10 @@ using SmartLibrary.DB.Shared;
 using SmartLibrary.DB.Shared.AppTables;
 using SQLiteNetExtensions.Extensions;
 using System.Reflection;
-using SmartLibrary.RemoteSetup;
 using SmartLibrary.Enums;
 using System.Text;
+using SmartLibrary.SmartProducts.SDO.Enums;
+using TriggerFunctions = SmartLibrary.DB.Shared.TriggerFunctions;
 
 namespace SmartLibrary.SmartProducts.SDO.ConfigV1_0.DB
 {
@@ -109,7 +110,7 @@ namespace SmartLibrary.SmartProducts.SDO.ConfigV1_0.DB
                 //SDO NOTIFICATIONS
                 new DefaultNotifications()
                 {
-                    Enum = (int)SDO_NOTIFICATION.COLLISION_3,
+                    Enum = (int)NotificationFlags.MaxCollisions,
                     ErrorTitle = "lGenericMaxCollisions",
                     ErrorMessage = "notificationErrorMessage23",
                     NonErrorTitle = "lGenericMaxCollisions",
@@ -119,7 +120,7 @@ namespace SmartLibrary.SmartProducts.SDO.ConfigV1_0.DB
                 },
                 new DefaultNotifications()
                 {
-                    Enum = (int)SDO_NOTIFICATION.SAFETY_STRIP,
+                    Enum = (int)NotificationFlags.SafetyStripAdvice,
                     ErrorTitle = "SafetyStripAdviceErrorTitle",
                     ErrorMessage = "SafetyStripAdviceErrorMsg",
                     NonErrorTitle = "SafetyStripAdviceNonErrorTitle",
@@ -129,7 +130,7 @@ namespace SmartLibrary.SmartProducts.SDO.ConfigV1_0.DB
                 },
                 new DefaultNotifications()
                 {
-                    Enum = (int)SDO_NOTIFICATION.DOOR_IMBALANCED,
+                    Enum = (int)NotificationFlags.DoorImbalanced,
                     ErrorTitle = "DoorImbalancedNonErrorTitle",
                     ErrorMessage = "DoorImbalancedErrorMsg",
                     NonErrorTitle = "DoorImbalancedNonErrorTitle",
@@ -139,7 +140,7 @@ namespace SmartLibrary.SmartProducts.SDO.ConfigV1_0.DB
                 },
                 new DefaultNotifications()
                 {
-                    Enum = (int)SDO_NOTIFICATION.RUN_TIME,
+                    Enum = (int)NotificationFlags.RunTimeExceeded,
                     ErrorTitle = "RuntimeErrorTitle",
                     ErrorMessage = "RuntimeErrorMsg",
                     NonErrorTitle = "RuntimeNonErrorTitle",
@@ -149,7 +150,7 @@ namespace SmartLibrary.SmartProducts.SDO.ConfigV1_0.DB
                 },
                 new DefaultNotifications()
                 {
-                    Enum = (int)SDO_NOTIFICATION.CURRENT_SENSOR,
+                    Enum = (int)NotificationFlags.CurrentSensor,
                     ErrorTitle = "CurrentSensorErrorTitle",
                     ErrorMessage = "CurrentSensorErrorMsg",
                     NonErrorTitle = "CurrentSensorNonErrorTitle",
@@ -159,7 +160,7 @@ namespace SmartLibrary.SmartProducts.SDO.ConfigV1_0.DB
                 },
                 new DefaultNotifications()
                 {
-                    Enum = (int)SDO_NOTIFICATION.COLLISION,
+                    Enum = (int)NotificationFlags.Collision,
                     ErrorTitle = "CollisionErrorTitle",
                     ErrorMessage = "CollisionErrorMsg",
                     NonErrorTitle = "CollisionNonErrorTitle",
@@ -169,7 +170,7 @@ namespace SmartLibrary.SmartProducts.SDO.ConfigV1_0.DB
                 },
                 new DefaultNotifications()
                 {
-                    Enum = (int)SDO_NOTIFICATION.DOOR_MAINS,
+                    Enum = (int)NotificationFlags.PowerLow,
                     ErrorTitle = "notificationErrorMessage36",
                     ErrorMessage = "notificationErrorMessage37",
                     NonErrorTitle = "lGenericMainsVoltage",
@@ -179,7 +180,7 @@ namespace SmartLibrary.SmartProducts.SDO.ConfigV1_0.DB
                 },
                 new DefaultNotifications()
                 {
-                    Enum = (int)SDO_NOTIFICATION.DRIVE_FAULT,
+                    Enum = (int)NotificationFlags.DriveFault,
                     ErrorTitle = "DriveFaultErrorTitle",
                     ErrorMessage = "DriveFaultErrorTitle",
                     NonErrorTitle = "DriveFaultErrorTitle",
@@ -189,7 +190,7 @@ namespace SmartLibrary.SmartProducts.SDO.ConfigV1_0.DB
                 },
                 new DefaultNotifications()
                 {
-                    Enum = (int)SDO_NOTIFICATION.DOSS_FAULT,
+                    Enum = (int)NotificationFlags.DOSSFault,
                     ErrorTitle = "DOSSFaultErrorTitle",
                     ErrorMessage = "DOSSFaultErrorTitle",
                     NonErrorTitle = "DOSSFaultErrorTitle",
@@ -199,7 +200,7 @@ namespace SmartLibrary.SmartProducts.SDO.ConfigV1_0.DB
                 },
                 new DefaultNotifications()
                 {
-                    Enum = (int)SDO_NOTIFICATION.BATTERY_LOW,
+                    Enum = (int)NotificationFlags.LowBattery,
                     ErrorTitle = "BatteryLowErrorTitle",
                     ErrorMessage = "BatteryLowErrorMsg",
                     NonErrorTitle = "BatteryLowNonTitle",
@@ -209,7 +210,7 @@ namespace SmartLibrary.SmartProducts.SDO.ConfigV1_0.DB
                 },
                 new DefaultNotifications()
                 {
-                    Enum = (int)SDO_NOTIFICATION.LEARNING,
+                    Enum = (int)NotificationFlags.LimitsNotSet,
                     ErrorTitle = "notificationErrorTitle26",
                     ErrorMessage = "notificationErrorMessage26",
                     NonErrorTitle = "notificationErrorTitle26",
@@ -219,7 +220,7 @@ namespace SmartLibrary.SmartProducts.SDO.ConfigV1_0.DB
                 },
                 new DefaultNotifications()
                 {
-                    Enum = (int)SDO_NOTIFICATION.MOTION_LOST,
+                    Enum = (int)NotificationFlags.Lost,
                     ErrorTitle = "Gate Motion Lost State",
                     ErrorMessage = "Gate In Lost!",
                     NonErrorTitle = "Gate Motion Lost State",
@@ -229,7 +230,7 @@ namespace SmartLibrary.SmartProducts.SDO.ConfigV1_0.DB
                 },
                 new DefaultNotifications()
                 {
-                    Enum = (int)SDO_NOTIFICATION.THEFT_ALARM,
+                    Enum = (int)NotificationFlags.XMR_ALARM,
                     ErrorTitle = "lGenericTamperAlarm",
                     ErrorMessage = "lGenericTriggered",
                     NonErrorTitle = "lGenericTamperAlarm",
@@ -239,7 +240,7 @@ namespace SmartLibrary.SmartProducts.SDO.ConfigV1_0.DB
                 },
                 new DefaultNotifications()
                 {
-                    Enum = (int)SDO_NOTIFICATION.EMERGENCY_STOP,
+                    Enum = (int)NotificationFlags.UserStop,
                     ErrorTitle = "lGenericEmergencyStop",
                     ErrorMessage = "notificationErrorMessage25",
                     NonErrorTitle = "lGenericEmergencyStop",
@@ -249,7 +250,7 @@ namespace SmartLibrary.SmartProducts.SDO.ConfigV1_0.DB
                 },
                 new DefaultNotifications()
                 {
-                    Enum = (int)SDO_NOTIFICATION.DISCONNECTED,
+                    Enum = (int)NotificationFlags.PhotonSmartDisconnected,
                     ErrorTitle = "BleBeamsTitle",
                     ErrorMessage = "lGenericDisconnected",
                     NonErrorTitle = "BleBeamsTitle",
@@ -259,7 +260,7 @@ namespace SmartLibrary.SmartProducts.SDO.ConfigV1_0.DB
                 },
                 new DefaultNotifications()
                 {
-                    Enum = (int)SDO_NOTIFICATION.BATTERY_LOW_18,
+                    Enum = (int)NotificationFlags.PhotonBatteryLow,
                     ErrorTitle = "BleBeamsTitle",
                     ErrorMessage = "lGenericBatteryVoltage",
                     NonErrorTitle = "BleBeamsTitle",
@@ -269,7 +270,7 @@ namespace SmartLibrary.SmartProducts.SDO.ConfigV1_0.DB
                 },
                 new DefaultNotifications()
                 {
-                    Enum = (int)SDO_NOTIFICATION.MAINS,
+                    Enum = (int)NotificationFlags.MainsDisconnected,
                     ErrorTitle = "notificationErrorMessage1",
                     ErrorMessage = "notificationErrorMessage5",
                     NonErrorTitle = "lGenericMainsVoltage",
@@ -962,7 +963,7 @@ namespace SmartLibrary.SmartProducts.SDO.ConfigV1_0.DB
 
             // The fallback trigger is looked up once, before the loop, and reused for every action
             // whose trigger cannot be resolved.
-            var defaultTrigger = connection.Table<SmartLibrary.DB.Shared.Triggers>().Where(x => x.FkTriggerFunction == (int)SDOTRIGGER._TRG_NONE).FirstOrDefault();
+            var defaultTrigger = connection.Table<SmartLibrary.DB.Shared.Triggers>().Where(x => x.FkTriggerFunction == (int)SmartLibrary.SmartProducts.SDO.Enums.TriggerFunctions.Invalid).FirstOrDefault();
 
             foreach (var item in templates)
             {

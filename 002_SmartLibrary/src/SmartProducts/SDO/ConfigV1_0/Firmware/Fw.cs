@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using SmartLibrary.SmartProducts.SDO.ConfigV1_0.Convert;
 using SmartLibrary.Enums;
 using SmartLibrary.Firmware;
 
@@ -407,21 +406,21 @@ namespace SmartLibrary.SmartProducts.SDO.ConfigV1_0.Firmware
         /// </summary>
         public enum APPMOBILE_DOOR_STATUS : byte
         {
-            [Attributes.DashboardDescription("OPEN")]
+            [DashboardDescription("OPEN")]
             APPMOBILE_DOOR_STATUS_OPEN = 1,
-            [Attributes.DashboardDescription("OPENING")]
+            [DashboardDescription("OPENING")]
             APPMOBILE_DOOR_STATUS_OPENING = 2,
-            [Attributes.DashboardDescription("CLOSED")]
+            [DashboardDescription("CLOSED")]
             APPMOBILE_DOOR_STATUS_CLOSED = 3,
-            [Attributes.DashboardDescription("CLOSING")]
+            [DashboardDescription("CLOSING")]
             APPMOBILE_DOOR_STATUS_CLOSING = 4,
-            [Attributes.DashboardDescription("PARTIALLY OPEN")]
+            [DashboardDescription("PARTIALLY OPEN")]
             APPMOBILE_DOOR_STATUS_PARTIALLY_OPEN = 5,
-            [Attributes.DashboardDescription("LEARN")]
+            [DashboardDescription("LEARN")]
             APPMOBILE_DOOR_STATUS_LEARN = 6,
-            [Attributes.DashboardDescription("LOST")]
+            [DashboardDescription("LOST")]
             APPMOBILE_DOOR_STATUS_LOST = 7,
-            [Attributes.DashboardDescription("UNKNOWN")]
+            [DashboardDescription("UNKNOWN")]
             APPMOBILE_DOOR_STATUS_END = 255
         };
         /// <summary>

@@ -1,5 +1,5 @@
 using SmartLibrary.Enums;
-using SmartLibrary.Files;
+using static SmartLibrary.Files;
 using SmartLibrary.Firmware;
 using System.Collections.Generic;
 

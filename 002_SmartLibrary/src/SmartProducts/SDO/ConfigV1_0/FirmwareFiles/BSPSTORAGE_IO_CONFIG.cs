@@ -1,5 +1,5 @@
 using SmartLibrary.Enums;
-using SmartLibrary.Files;
+using static SmartLibrary.Files;
 using SmartLibrary.Firmware;
 using SmartLibrary.SmartProducts.D5.ConfigV5_0.FirmwareFiles;
 using System;

@@ -1,6 +1,6 @@
 using Newtonsoft.Json;
 using SmartLibrary.Enums;
-using SmartLibrary.Files;
+using static SmartLibrary.Files;
 using SmartLibrary.Firmware;
 using System.Collections.Generic;
 

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using SmartLibrary.Enums;
 using SmartLibrary.Firmware;
-using SmartLibrary.SmartProducts.SDO.ConfigV1_0.Firmware.Fw;
+using static SmartLibrary.SmartProducts.SDO.ConfigV1_0.Firmware.Fw;
 using SQLite;
 
 namespace SmartLibrary.SmartProducts.SDO.ConfigV1_0.FirmwareFiles

@@ -1,0 +1,267 @@
+using System;
+using System.IO;
+using System.Linq;
+using SmartLibrary;
+using SmartLibrary.DB.Shared;
+using SmartLibrary.DB.Shared.AppTables;
+using SmartLibrary.Enums;
+using SmartLibrary.SmartProducts;
+using Xunit;
+using static SmartLibrary.Firmware.GlobalFw;
+using Overview = SmartLibrary.SmartProducts.D5.ConfigV5_0.BLE.BLEObjects.INFRATP_OVERVIEW_V2;
+using PowerDisplay = SmartLibrary.SmartProducts.D5.ConfigV5_0.Firmware.Fw.APPPOWER_DISPLAY_STATUS;
+
+namespace SmartLibrary.Tests
+{
+    /// <summary>
+    /// D3 (ConfigV1_0, ConfigV2_0) and D5V2 (ConfigV1_0, ConfigV2_0) jobs, each product made through
+    /// SmartProductFactory.GetDevice on temp folders. HOME points at a temp folder, so the Binary
+    /// and Ftp folders (MyDocuments/...) land there too. The 1.x configs of both products share the
+    /// D5V2 ConfigV1_0 path; D5V2 2.x and D3 2.x each read the files with their own code.
+    /// </summary>
+    public class D3D5V2Tests : IDisposable
+    {
+        private readonly string _root;
+        private readonly string _oldHome;
+        private readonly string _oldXdg;
+
+        public D3D5V2Tests()
+        {
+            _root = Path.Combine(Path.GetTempPath(), "d3d5v2_" + Guid.NewGuid().ToString("N"));
+            // MyDocuments is $HOME/Documents, and only when that folder exists.
+            Directory.CreateDirectory(Path.Combine(_root, "Documents"));
+            _oldHome = Environment.GetEnvironmentVariable("HOME");
+            _oldXdg = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+            Environment.SetEnvironmentVariable("HOME", _root);
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(_root, ".config"));
+        }
+
+        public void Dispose()
+        {
+            SmartLibrary.DB.DBConnection.CloseConnection();
+            Environment.SetEnvironmentVariable("HOME", _oldHome);
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", _oldXdg);
+            try { Directory.Delete(_root, true); } catch { }
+        }
+
+        private SmartProduct New(Products product, int major, bool withRegion = true)
+        {
+            var device = SmartProductFactory.GetDevice(product, new Version(major, 0), "ftp", Path.Combine(_root, "db"));
+            if (withRegion)
+            {
+                // The app's own product fills the country tables of the shared DB; the defaults
+                // only need South Africa's region row from them.
+                device.DBFunctions.Connection.Insert(new CountryToRegion { CountryCode = CountryCode.ZA, FkTimeZoneRegion = 1 });
+            }
+            return device;
+        }
+
+        private SmartProduct NewWithDefaults(Products product, int major)
+        {
+            var device = New(product, major);
+            Assert.True(device.InsertDeviceDefaultSettings());
+            return device;
+        }
+
+        [Theory]
+        [InlineData(Products.D3Smart, 1, typeof(SmartProducts.D3.ConfigV1_0.Config), typeof(SmartProducts.D3.ConfigV1_0.DB.DBFunctions))]
+        [InlineData(Products.D3Smart, 2, typeof(SmartProducts.D3.ConfigV2_0.Config), typeof(SmartProducts.D3.ConfigV2_0.DB.DBFunctions))]
+        [InlineData(Products.D5SmartV2, 1, typeof(SmartProducts.D5V2.ConfigV1_0.Config), typeof(SmartProducts.D5V2.ConfigV1_0.DB.DBFunctions))]
+        [InlineData(Products.D5SmartV2, 2, typeof(SmartProducts.D5V2.ConfigV2_0.Config), typeof(SmartProducts.D5V2.ConfigV2_0.DB.DBFunctions))]
+        public void CreateDbAndDefaults_FillsDeviceTables(Products product, int major, Type config, Type dbFunctions)
+        {
+            var device = NewWithDefaults(product, major);
+            Assert.IsType(config, device.Config);
+            Assert.IsType(dbFunctions, device.DBFunctions);
+
+            var db = device.DBFunctions.Connection;
+            var row = db.Table<Device>().Single(d => d.SerialNumber == "000000000000");
+            Assert.NotEmpty(db.Table<Triggers>().Where(t => t.FkDevice == row.DeviceID).ToList());
+            Assert.NotEmpty(db.Table<GateSummary>().ToList());
+            // A second call finds the default device and adds nothing.
+            Assert.True(device.InsertDeviceDefaultSettings());
+            Assert.Single(device.DBFunctions.Connection.Table<Device>().ToList());
+        }
+
+        [Theory]
+        [InlineData(Products.D3Smart, 2)]
+        [InlineData(Products.D5SmartV2, 1)]
+        public void Defaults_WithoutCountryRegion_RollBackAndFail(Products product, int major)
+        {
+            var device = New(product, major, withRegion: false);
+            Assert.False(device.InsertDeviceDefaultSettings());
+            Assert.Empty(device.DBFunctions.Connection.Table<Device>().ToList());
+        }
+
+        [Theory]
+        [InlineData(Products.D5SmartV2, 1, false)]
+        [InlineData(Products.D5SmartV2, 2, false)]
+        [InlineData(Products.D3Smart, 2, true)]
+        public void WriteFilesFromDB_WritesEveryFileAtItsSize(Products product, int major, bool toFtp)
+        {
+            var device = NewWithDefaults(product, major);
+            var result = device.WriteFilesFromDB(false, toFtp);
+            Assert.True(result.Key, result.Value);
+
+            string folder = toFtp ? device.Config.FtpFolderPath : device.Config.BinaryFolderPath;
+            Assert.StartsWith(_root, folder);
+            foreach (var info in device.Config.EntryAssignment.Values)
+            {
+                var file = new FileInfo(Path.Combine(folder, info.fileName));
+                Assert.True(file.Exists, info.fileName);
+                Assert.Equal(info.totalSize, file.Length);
+            }
+        }
+
+        [Theory]
+        [InlineData(Products.D5SmartV2, 1)]
+        [InlineData(Products.D5SmartV2, 2)]
+        [InlineData(Products.D3Smart, 2)]
+        public void WriteDBFromFiles_BringsBackWhatWasWritten(Products product, int major)
+        {
+            var device = NewWithDefaults(product, major);
+            var db = device.DBFunctions.Connection;
+            int deviceId = device.DBFunctions.GetOperatorID();
+            db.Insert(new StoredAdmins { FkDevice = deviceId, Name = "Installer", PhoneNumber = "27821234567", IsInstaller = true, Email = "a@b.co" });
+            var row = db.Table<Device>().Single(d => d.DeviceID == deviceId);
+            row.LogUserCategory3 = false;
+            db.Update(row);
+            var trigger = db.Table<Triggers>().Single(t => t.FkDevice == deviceId && t.TriggerInd == 1);
+            trigger.Name = "Renamed";
+            db.Update(trigger);
+            var written = device.WriteFilesFromDB(false, false);
+            Assert.True(written.Key, written.Value);
+
+            // Change the DB after the export; the import has to restore the written values.
+            db = device.DBFunctions.Connection;
+            db.DeleteAll<StoredAdmins>();
+            row.LogUserCategory3 = true;
+            db.Update(row);
+            trigger.Name = "changed";
+            db.Update(trigger);
+
+            var result = device.WriteDBFromFiles(false);
+            Assert.True(result.Key, result.Value);
+
+            db = device.DBFunctions.Connection;
+            var admin = db.Table<StoredAdmins>().Single();
+            Assert.Equal("Installer", admin.Name);
+            Assert.Equal("27821234567", admin.PhoneNumber);
+            Assert.True(admin.IsInstaller);
+            Assert.False(db.Table<Device>().Single(d => d.DeviceID == deviceId).LogUserCategory3);
+            Assert.Equal("Renamed", db.Table<Triggers>().Single(t => t.ID == trigger.ID).Name);
+        }
+
+        [Theory]
+        [InlineData(Products.D5SmartV2, 1)]
+        [InlineData(Products.D5SmartV2, 2)]
+        [InlineData(Products.D3Smart, 2)]
+        public void WriteDBFromFiles_MissingFile_FailsWithItsName(Products product, int major)
+        {
+            var device = NewWithDefaults(product, major);
+            Assert.True(device.WriteFilesFromDB(false, false).Key);
+            File.Delete(Path.Combine(device.Config.BinaryFolderPath, "appPhoneAdmin.bin"));
+
+            var result = device.WriteDBFromFiles(false);
+            Assert.False(result.Key);
+            Assert.Contains("appPhoneAdmin.bin", result.Value);
+        }
+
+        [Theory]
+        [InlineData(Products.D5SmartV2, 1)]
+        [InlineData(Products.D5SmartV2, 2)]
+        [InlineData(Products.D3Smart, 2)]
+        public void WriteAutoConfig_StoresPositionsAndLength(Products product, int major)
+        {
+            var device = NewWithDefaults(product, major);
+            var config = device.Config;
+            config.CreateDefaultFiles(false, false);
+            // Each config reads the file through its own firmware file class; the bytes are the same.
+            var file = new SmartProducts.D5.ConfigV5_0.FirmwareFiles.APPGATE_AUTO_CONFIG(config.EntryAssignment, config.CrcHeaderSize, config.BinaryFolderPath, config.DebugFolderPath, config.FtpFolderPath);
+            file.AddEntry(new SmartProducts.D5.ConfigV5_0.FirmwareFiles.APPGATE_AUTO_CONFIG { IsValid = true, LimitsSet = true, PositiveOpen = true, closePos = 1000, openPos = 5000 });
+            file.WriteBytes(false, false);
+
+            var result = device.WriteAutoConfig();
+            Assert.True(result.Key, result.Value);
+            var row = device.DBFunctions.Connection.Table<GateAutoConfig>().Single();
+            Assert.True(row.LimitsSet);
+            Assert.Equal(1000, row.ClosePosition);
+            Assert.Equal(5000, row.OpenPosition);
+            // 4000 counts with pinion radius 34, the product's ratio and 8 counts a turn.
+            double ratio = product == Products.D3Smart ? 39 : 23;
+            Assert.Equal((long)Math.Round(4000 * 34 * 2 * Math.PI / ratio / 8), row.GateLength);
+        }
+
+        /// <summary>
+        /// The AutoGens write beside the library into a folder named with Windows separators,
+        /// which on Linux is one file-name segment of the assembly folder.
+        /// </summary>
+        private static string AutoGenFile(string name)
+        {
+            string asmDir = Path.GetDirectoryName(typeof(SmartProduct).Assembly.Location);
+            return Path.GetFullPath(Path.Combine(asmDir, "..\\..\\..\\..\\D5\\Config_V5_0")) + "\\" + name;
+        }
+
+        [Theory]
+        [InlineData(Products.D3Smart, 1)]
+        [InlineData(Products.D5SmartV2, 1)]
+        public void AutoGenRun_WritesTheCFiles(Products product, int major)
+        {
+            var device = New(product, major);
+            string structs = AutoGenFile("appGate_structs.txt");
+            File.Delete(structs);
+            device.AutoGenRun();
+            Assert.True(File.Exists(structs));
+            Assert.Contains("typedef struct", File.ReadAllText(structs));
+        }
+
+        [Theory]
+        [InlineData(Products.D3Smart, 2)]
+        [InlineData(Products.D5SmartV2, 2)]
+        public void AutoGenRun_V2_ReportsTheFileTheBleTableHasNoAddressFor(Products product, int major)
+        {
+            // The 2.x file tables list GALTELIO_DST, which their BLE address tables lack; the
+            // AutoGen reports it (and the files after it, whose addresses shift) instead of
+            // writing headers.
+            var device = New(product, major);
+            string report = AutoGenFile("EntryAssignment.txt");
+            string structs = AutoGenFile("appGate_structs.txt");
+            File.Delete(report);
+            File.Delete(structs);
+            device.AutoGenRun();
+            Assert.StartsWith("GALTELIO_DST  0x", File.ReadAllText(report));
+            Assert.False(File.Exists(structs));
+        }
+
+        [Theory]
+        [InlineData(Products.D3Smart, 1)]
+        [InlineData(Products.D3Smart, 2)]
+        [InlineData(Products.D5SmartV2, 1)]
+        [InlineData(Products.D5SmartV2, 2)]
+        public void MaxRemotesAndOverviewStatus(Products product, int major)
+        {
+            var device = New(product, major);
+            Assert.Equal(1500, device.GetMaxRemotes());
+            Assert.Equal(100, device.Config.GetMaxRemotes());
+
+            var ble = device.BLEFunctions;
+            var overview = new Overview
+            {
+                gateStatus = APPGATE_STATUS.PARTLY_OPEN,
+                powerStatus = PowerDisplay.PSU_COMMS_OFF,
+                irboStatus = APPBEAM_DISPLAY.BROKEN,
+                irbcStatus = APPBEAM_DISPLAY.IO_MADE_BLE_WAITING,
+                batteryVoltage = 1320,
+                notificationFlags1 = 0x10000000u,
+            };
+            Assert.Equal(GateStatuses.PartlyOpen, ble.GetGateStatus(overview));
+            Assert.Equal(MainsStatuses.CommsOff, ble.GetMainsStatus(overview));
+            Assert.Equal(BeamStatuses.Broken, ble.GetIRBOStatus(overview));
+            Assert.Equal(BatteryStatuses.Replace, ble.GetBatteryStatus(overview));
+            Assert.Equal((ushort)1320, ble.GetBatteryVoltage(overview));
+            // The 1.x configs know only the four plain beam states; the 2.x ones decode the
+            // IO/BLE beam pairs.
+            Assert.Equal(major == 1 ? BeamStatuses.Unknown : BeamStatuses.IO_MADE_BLE_WAITING, ble.GetIRBCStatus(overview));
+        }
+    }
+}
