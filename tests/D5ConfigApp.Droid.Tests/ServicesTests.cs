@@ -41,10 +41,7 @@ namespace D5ConfigApp.Droid.Tests
             GlobalVariables.SmartProduct = SmartLibrary.SmartProductFactory.GetDevice(Products.MyMiveraPro, new Version(1, 0), "", Path.Combine(dataRoot, "smart.db3"), false);
         }
 
-        public virtual void Dispose()
-        {
-            Directory.Delete(dataRoot, true);
-        }
+        public void Dispose() => Directory.Delete(dataRoot, true);
 
         protected string Local(string name, byte[] bytes)
         {
@@ -67,21 +64,19 @@ namespace D5ConfigApp.Droid.Tests
 
         public FtpServer()
         {
-            var start = new ProcessStartInfo("/usr/bin/python3", $"-m pyftpdlib -i 127.0.0.1 -p 21 -w -u {User} -P {Password} -d {Root}")
+            process = Process.Start(new ProcessStartInfo("/usr/bin/python3", $"-m pyftpdlib -i 127.0.0.1 -p 21 -w -u {User} -P {Password} -d {Root}")
             {
                 UseShellExecute = false, RedirectStandardError = true, RedirectStandardOutput = true
-            };
-            process = Process.Start(start);
-            process.ErrorDataReceived += (s, e) => { };
-            process.OutputDataReceived += (s, e) => { };
+            });
+            // Its log is read and dropped, so a full pipe never stops it.
             process.BeginErrorReadLine();
             process.BeginOutputReadLine();
-            for (int i = 0; i < 100; i++)
+            for (int i = 0; i < 100 && !process.HasExited; i++)
             {
                 try { using (new TcpClient("127.0.0.1", 21)) return; }
                 catch (SocketException) { Thread.Sleep(100); }
             }
-            throw new InvalidOperationException("pyftpdlib did not start on 127.0.0.1:21");
+            throw new InvalidOperationException("pyftpdlib did not start on 127.0.0.1:21 (port busy, or not root?)");
         }
 
         public void Dispose()
@@ -94,12 +89,14 @@ namespace D5ConfigApp.Droid.Tests
 
     public class FtpTests : StartedApp, IClassFixture<FtpServer>
     {
+        private const string U = FtpServer.User, P = FtpServer.Password, S = FtpServer.Address;
         private readonly FtpServer server;
-        private readonly IFtp ftp = DependencyService.Get<IFtp>();
+        private readonly IFtp ftp;
 
         public FtpTests(FtpServer server)
         {
             this.server = server;
+            ftp = DependencyService.Get<IFtp>();
         }
 
         [Fact]
@@ -110,16 +107,16 @@ namespace D5ConfigApp.Droid.Tests
             try
             {
                 var local = Local("a.bin", new byte[5000]);
-                Assert.True(ftp.UploadToFtpServerDirectory(FtpServer.User, FtpServer.Password, FtpServer.Address, "a.bin", Path.GetDirectoryName(local), "dev1"));
+                Assert.True(ftp.UploadToFtpServerDirectory(U, P, S, "a.bin", Path.GetDirectoryName(local), "dev1"));
                 Assert.Equal(5000, new FileInfo(Path.Combine(server.Root, "dev1", "a.bin")).Length);
                 Assert.Equal(100, progress.Last());
 
                 // The directory exists now: the upload still goes ahead.
                 File.WriteAllBytes(local, new byte[] { 1, 2, 3 });
-                Assert.True(ftp.UploadToFtpServerDirectory(FtpServer.User, FtpServer.Password, FtpServer.Address, "a.bin", Path.GetDirectoryName(local), "dev1"));
+                Assert.True(ftp.UploadToFtpServerDirectory(U, P, S, "a.bin", Path.GetDirectoryName(local), "dev1"));
                 Assert.Equal(new byte[] { 1, 2, 3 }, File.ReadAllBytes(Path.Combine(server.Root, "dev1", "a.bin")));
 
-                Assert.False(ftp.UploadToFtpServerDirectory(FtpServer.User, "wrong", FtpServer.Address, "a.bin", Path.GetDirectoryName(local), "dev1"));
+                Assert.False(ftp.UploadToFtpServerDirectory(U, "wrong", S, "a.bin", Path.GetDirectoryName(local), "dev1"));
                 Assert.Contains("FTP: ", File.ReadAllText(LogFile));
             }
             finally
@@ -137,7 +134,7 @@ namespace D5ConfigApp.Droid.Tests
             {
                 var files = Enumerable.Range(0, 23).Select(i => Local("f" + i + ".bin", new byte[] { (byte)i })).ToList();
 
-                Assert.True(ftp.BulkUploadToFtpServerDirectory(FtpServer.User, FtpServer.Password, FtpServer.Address, files, Path.GetDirectoryName(files[0]), "bulk"));
+                Assert.True(ftp.BulkUploadToFtpServerDirectory(U, P, S, files, Path.GetDirectoryName(files[0]), "bulk"));
 
                 Assert.Equal(23, Directory.GetFiles(Path.Combine(server.Root, "bulk")).Length);
                 Assert.Equal(new byte[] { 22 }, File.ReadAllBytes(Path.Combine(server.Root, "bulk", "f22.bin")));
@@ -155,7 +152,7 @@ namespace D5ConfigApp.Droid.Tests
         {
             var local = Local("b.bin", new byte[] { 9, 8, 7 });
 
-            Assert.True(ftp.UploadToFtpServer(FtpServer.User, FtpServer.Password, FtpServer.Address, "b.bin", Path.GetDirectoryName(local), "single/b.bin"));
+            Assert.True(ftp.UploadToFtpServer(U, P, S, "b.bin", Path.GetDirectoryName(local), "single/b.bin"));
 
             Assert.Equal(new byte[] { 9, 8, 7 }, File.ReadAllBytes(Path.Combine(server.Root, "single", "b.bin")));
         }
@@ -167,15 +164,15 @@ namespace D5ConfigApp.Droid.Tests
             File.WriteAllBytes(Path.Combine(server.Root, "fw", "x.bin"), new byte[] { 1, 2, 3, 4 });
             int tracked = Microsoft.AppCenter.Crashes.Crashes.TrackedErrors.Count;
 
-            Assert.Equal(new byte[] { 1, 2, 3, 4 }, ftp.DownloadFromFtpServer(FtpServer.User, FtpServer.Password, new Uri(FtpServer.Address + "/fw/x.bin")));
-            Assert.Equal(new byte[] { 1, 2, 3, 4 }, ftp.DownloadBinFromFtpServer(FtpServer.User, FtpServer.Password, FtpServer.Address, "x.bin", "fw"));
-            Assert.Null(ftp.DownloadFromFtpServer(FtpServer.User, FtpServer.Password, new Uri("http://127.0.0.1/fw/x.bin")));
-            Assert.Null(ftp.DownloadBinFromFtpServer(FtpServer.User, FtpServer.Password, "http://127.0.0.1", "x.bin", "fw"));
-            Assert.Null(ftp.DownloadBinFromFtpServer(FtpServer.User, FtpServer.Password, FtpServer.Address, "missing.bin", "fw"));
-            Assert.Null(ftp.DownloadFromFtpServer(FtpServer.User, FtpServer.Password, new Uri(FtpServer.Address + "/fw/missing.bin")));
+            Assert.Equal(new byte[] { 1, 2, 3, 4 }, ftp.DownloadFromFtpServer(U, P, new Uri(S + "/fw/x.bin")));
+            Assert.Equal(new byte[] { 1, 2, 3, 4 }, ftp.DownloadBinFromFtpServer(U, P, S, "x.bin", "fw"));
+            Assert.Null(ftp.DownloadFromFtpServer(U, P, new Uri("http://127.0.0.1/fw/x.bin")));
+            Assert.Null(ftp.DownloadBinFromFtpServer(U, P, "http://127.0.0.1", "x.bin", "fw"));
+            Assert.Null(ftp.DownloadBinFromFtpServer(U, P, S, "missing.bin", "fw"));
+            Assert.Null(ftp.DownloadFromFtpServer(U, P, new Uri(S + "/fw/missing.bin")));
 
             Assert.Equal(tracked + 2, Microsoft.AppCenter.Crashes.Crashes.TrackedErrors.Count);
-            Assert.Contains("missing.bin", File.ReadAllText(LogFile));
+            Assert.Contains("(550)", File.ReadAllText(LogFile));
         }
 
         [Fact]
@@ -185,15 +182,15 @@ namespace D5ConfigApp.Droid.Tests
             File.WriteAllBytes(path, new byte[1]);
             File.SetLastWriteTimeUtc(path, new DateTime(2021, 3, 4, 12, 0, 0, DateTimeKind.Utc));
 
-            Assert.Equal(new DateTime(2021, 3, 4).ToLongDateString(), ftp.GetFtpLastModified(FtpServer.User, FtpServer.Password, FtpServer.Address, "dated.bin", ""));
+            Assert.Equal(new DateTime(2021, 3, 4).ToLongDateString(), ftp.GetFtpLastModified(U, P, S, "dated.bin", ""));
         }
 
         [Fact]
         public void CheckFtpDirectory_FalseWhenItIsMade_TrueWhenItExists()
         {
-            Assert.False(ftp.CheckFtpDirectory(FtpServer.User, FtpServer.Password, FtpServer.Address, "newdir"));
+            Assert.False(ftp.CheckFtpDirectory(U, P, S, "newdir"));
             Assert.True(Directory.Exists(Path.Combine(server.Root, "newdir")));
-            Assert.True(ftp.CheckFtpDirectory(FtpServer.User, FtpServer.Password, FtpServer.Address, "newdir"));
+            Assert.True(ftp.CheckFtpDirectory(U, P, S, "newdir"));
         }
     }
 
@@ -400,24 +397,40 @@ namespace D5ConfigApp.Droid.Tests
         }
 
         [Fact]
-        public void SmallServices_ToastLogKeyboardOsVersionAndStatusBar()
+        public void Toast_LongAndShortAlertsAreShown()
         {
             DependencyService.Get<IToastMessage>().LongAlert("long");
             DependencyService.Get<IToastMessage>().ShortAlert("short");
             Assert.Equal(new[] { "long", "short" }, AndroidOS.Toasts);
+        }
 
+        [Fact]
+        public void ConsoleLogger_WritesEachSeverityUnderItsTag()
+        {
             var console = DependencyService.Get<IConsoleLogger>();
             console.LogError("e");
             console.LogInfo("i");
             console.LogWarning("w");
             Assert.Equal(new[] { "E/D5LoggerTag: e", "I/D5LoggerTag: i", "W/D5LoggerTag: w" }, AndroidOS.LogLines.Skip(AndroidOS.LogLines.Count - 3));
+        }
 
+        [Fact]
+        public void KeyboardDismissal_HidesTheSoftKeyboard()
+        {
             AndroidOS.KeyboardShown = true;
             DependencyService.Get<IForceKeyboardDismissalService>().DismissKeyboard();
             Assert.False(AndroidOS.KeyboardShown);
+        }
 
+        [Fact]
+        public void OsVersion_IsTheApiLevel()
+        {
             Assert.Equal(29, DependencyService.Get<IOsVersion>().GetOsVersion());
+        }
 
+        [Fact]
+        public void StatusBarColor_SetsTheColourGiven()
+        {
             DependencyService.Get<IStatusBarColor>().SetColor("#123456");
             Assert.Equal(Android.Graphics.Color.ParseColor("#123456"), AndroidOS.StatusBarColor);
         }

@@ -74,8 +74,19 @@ namespace SmartLibrary.Tests
             Assert.Equal(productType, product.ProductType);
             var db = product.DBFunctions.Connection;
             var device = db.Table<Device>().Single(d => d.SerialNumber == "000000000000");
-            Assert.NotEmpty(db.Table<Triggers>().Where(t => t.FkDevice == device.DeviceID).ToList());
-            Assert.NotEmpty(db.Table<SmartLibrary.DB.Shared.TriggerFunctions>().ToList());
+            var triggers = db.Table<Triggers>().Where(t => t.FkDevice == device.DeviceID).ToList();
+            Assert.NotEmpty(triggers);
+            if (major == 1)
+            {
+                // Every 1.x default trigger names a trigger function the DB holds.
+                var functions = db.Table<SmartLibrary.DB.Shared.TriggerFunctions>().ToList().Select(f => f.TriggerFunctionsID).ToHashSet();
+                Assert.All(triggers, t => Assert.Contains(t.FkTriggerFunction, functions));
+            }
+            else
+            {
+                // The 2.x files-to-DB job needs the device's operation safety row.
+                Assert.Single(db.Table<OperationSafety>().Where(o => o.FkDevice == device.DeviceID).ToList());
+            }
         }
 
         [Theory]
@@ -83,10 +94,12 @@ namespace SmartLibrary.Tests
         public void WriteFilesFromDB_WritesEveryFileAtItsSize(Products productType, int major)
         {
             var product = NewWithDefaults(productType, major);
-            var result = product.WriteFilesFromDB(false, true);
+            // 1.x writes to the Binary folder, 2.x to the Ftp one, so both targets are covered.
+            bool toFtp = major == 2;
+            var result = product.WriteFilesFromDB(false, toFtp);
             Assert.True(result.Key, result.Value);
 
-            string folder = product.Config.FtpFolderPath;
+            string folder = toFtp ? product.Config.FtpFolderPath : product.Config.BinaryFolderPath;
             Assert.StartsWith(_root, folder);
             foreach (var info in product.Config.EntryAssignment.Values)
             {
@@ -160,6 +173,10 @@ namespace SmartLibrary.Tests
             Assert.True(row.LimitsSet);
             Assert.Equal(5000, row.ClosePosition);
             Assert.Equal(1000, row.OpenPosition);
+            // Open is the negative direction here, so the span is close minus open: 4000 counts
+            // through each product's own pinion radius and gearbox ratio, 8 counts a turn.
+            var (pinion, ratio) = productType == Products.D10Smart ? (34, 34) : productType == Products.D10TurboSmart ? (40, 24) : (26, 34);
+            Assert.Equal((long)Math.Round(4000 * pinion * 2 * Math.PI / ratio / 8), row.GateLength);
         }
 
         [Theory]
@@ -167,10 +184,23 @@ namespace SmartLibrary.Tests
         public void AutoGenRun_WritesTheCFiles(Products productType, int major)
         {
             var product = New(productType, major);
-            product.AutoGenRun();
             string asmDir = Path.GetDirectoryName(typeof(SmartProduct).Assembly.Location);
-            string outDir = Path.GetFullPath(Path.Combine(asmDir, "..\\..\\..\\..\\D5\\Config_V5_0"));
-            Assert.True(File.Exists(outDir + "\\EntryAssignment.txt") || File.Exists(outDir + "\\sysFileTable.txt"));
+            DateTime before = DateTime.UtcNow.AddSeconds(-1);
+            product.AutoGenRun();
+            // The generators write under "..\..\..\..\D5\Config_V5_0" beside the library (one
+            // file name on Linux). The 1.x tables pass their checks and give the C files of every
+            // block; the 2.x file tables hold GALTELIO_DST, which their BLE address tables lack, so
+            // they give only the correction files, listing the addresses from GALTELIO_DST on.
+            var written = Directory.GetFiles(asmDir, "*Config_V5_0*").Where(f => File.GetLastWriteTimeUtc(f) >= before).ToList();
+            if (major == 1)
+            {
+                Assert.Contains(written, f => f.EndsWith("sysFileTable.txt"));
+                Assert.Contains(written, f => f.EndsWith("appGate_structs.txt"));
+            }
+            else
+            {
+                Assert.StartsWith("GALTELIO_DST", File.ReadAllText(written.Single(f => f.EndsWith("EntryAssignment.txt"))).TrimStart());
+            }
         }
 
         [Theory]
@@ -196,6 +226,35 @@ namespace SmartLibrary.Tests
             Assert.Equal(BeamStatuses.Made, ble.GetIRBCStatus(overview));
             Assert.Equal(BatteryStatuses.Replace, ble.GetBatteryStatus(overview));
             Assert.Equal((ushort)1250, ble.GetBatteryVoltage(overview));
+
+            // Only the 2.x BLE objects know the Bluetooth beam states.
+            overview.irbcStatus = APPBEAM_DISPLAY.IO_MADE_BLE_BROKEN;
+            overview.irboStatus = APPBEAM_DISPLAY.IO_NC_BLE_WAITING;
+            Assert.Equal(major == 1 ? BeamStatuses.Unknown : BeamStatuses.IO_MADE_BLE_BROKEN, ble.GetIRBCStatus(overview));
+            Assert.Equal(major == 1 ? BeamStatuses.Unknown : BeamStatuses.IO_NC_BLE_WAITING, ble.GetIRBOStatus(overview));
+        }
+
+        [Theory]
+        [InlineData(Products.D10Smart)]
+        [InlineData(Products.D10TurboSmart)]
+        [InlineData(Products.D20Smart)]
+        public void Factories_PickTheVersionedParts(Products productType)
+        {
+            string ns = "SmartLibrary.SmartProducts." + productType.ToString().Replace("Smart", "");
+            var v15 = New(productType, 1);
+            Assert.Equal(ns + ".ConfigV1_0.Config", v15.Config.GetType().FullName);
+            Assert.Equal(ns + ".ConfigV1_0.DB.DBFunctions", v15.DBFunctions.GetType().FullName);
+            var v2 = SmartProductFactory.GetDevice(productType, new Version(2, 9), "d10ftp", Path.Combine(_root, "db"));
+            Assert.Equal(ns + ".ConfigV2_0.Config", v2.Config.GetType().FullName);
+            Assert.Equal(ns + ".ConfigV2_0.BLE.BLEObjects", v2.BLEFunctions.GetType().FullName);
+            // D20's 2.x generator is the one shipped under EvneRel, joined to D20's namespace.
+            Assert.Equal(ns + ".ConfigV2_0.AutoGen", v2.GetAutoGen(v2.ConfigVersion, v2.CrcHeaderSize).GetType().FullName);
+            // The 2.x file tables: 100 remote templates and 10 admins.
+            Assert.Equal(100, v2.Config.GetMaxRemotes());
+            Assert.Equal(10, v2.Config.GetMaxAdmins());
+
+            var ex = Assert.Throws<Exception>(() => SmartProductFactory.GetDevice(productType, new Version(3, 0), "d10ftp", Path.Combine(_root, "db")));
+            Assert.Equal($"No Config found for Product: {productType}, Config Version: 3.0", ex.Message);
         }
     }
 }

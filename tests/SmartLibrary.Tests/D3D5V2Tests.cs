@@ -84,8 +84,25 @@ namespace SmartLibrary.Tests
         }
 
         [Theory]
-        [InlineData(Products.D3Smart, 2)]
+        [InlineData(Products.D3Smart, 1)]
         [InlineData(Products.D5SmartV2, 1)]
+        [InlineData(Products.D5SmartV2, 2)]
+        public void DefaultTriggers_CarryTheGateFunctions(Products product, int major)
+        {
+            // The 1.x defaults name their trigger functions differently from the 2.x ones; the
+            // same place in the list must give the same firmware function.
+            var device = NewWithDefaults(product, major);
+            var triggers = device.DBFunctions.Connection.Table<Triggers>().ToList();
+            var trg = triggers.Single(t => t.TriggerInd == 34);
+            Assert.Equal("TRG", trg.Name);
+            Assert.Equal((int)APPGATE_TRIGGER_FUNCTION.GATE_TRIGGER, (int)trg.FkTriggerFunction);
+            Assert.Equal((int)APPGATE_TRIGGER_FUNCTION.PEDESTRIAN_TRIGGER, (int)triggers.Single(t => t.TriggerInd == 35).FkTriggerFunction);
+            Assert.Equal((int)APPGATE_TRIGGER_FUNCTION.EXIT_REMOTE_LOST, (int)triggers.Single(t => t.TriggerInd == 68).FkTriggerFunction);
+        }
+
+        [Theory]
+        [InlineData(Products.D5SmartV2, 1)]
+        [InlineData(Products.D5SmartV2, 2)]
         public void Defaults_WithoutCountryRegion_RollBackAndFail(Products product, int major)
         {
             var device = New(product, major, withRegion: false);

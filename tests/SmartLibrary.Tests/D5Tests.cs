@@ -122,7 +122,15 @@ namespace SmartLibrary.Tests
             db.Update(feedback);
             var template = db.Table<RemoteTemplates>().First();
             db.Insert(new Remote { FkDevice = deviceId, SerialNumber = "8811223", Name = "Gate remote", IsEnabled = true, FkTemplate = template.RemoteTemplatesID });
+            db.Insert(new SmartGuardAir { FkDevice = deviceId, SerialNumber = "445566", Name = "Guard" });
+            var guard = db.Table<SmartGuardAir>().Single();
+            var trigger = db.Table<Triggers>().First(t => t.FkDevice == deviceId);
+            db.Insert(new ChannelActions { FkDevice = deviceId, FkSmartGuardAir = guard.SmartGuardAirID, Channel = APPREMOTE_CHANNEL.IND_8, Name = "Ch 9", FkTrigger = trigger.ID });
             int links = db.Table<RemoteTemplatesToButtonActions>().Count();
+            Assert.True(links > 0);
+            var alarm = db.Table<AlarmSummary>().Single(a => a.FkDevice == deviceId);
+            alarm.IrbcAlarmAfterMakeValue = 7;
+            db.Update(alarm);
             Assert.True(product.WriteFilesFromDB(false, false).Key);
 
             // Change the DB after the export; the import has to restore every value.
@@ -132,6 +140,8 @@ namespace SmartLibrary.Tests
             db.Update(device);
             feedback.Message = "changed";
             db.Update(feedback);
+            alarm.IrbcAlarmAfterMakeValue = 0;
+            db.Update(alarm);
 
             var result = product.WriteDBFromFiles(false);
             Assert.True(result.Key, result.Value);
@@ -149,6 +159,12 @@ namespace SmartLibrary.Tests
             Assert.Equal(("8811223", "Gate remote"), (remote.SerialNumber, remote.Name));
             Assert.Equal(template.Name, db.Table<RemoteTemplates>().Single(t => t.RemoteTemplatesID == remote.FkTemplate).Name);
             Assert.Equal(links, db.Table<RemoteTemplatesToButtonActions>().Count());
+            Assert.Equal("Guard", db.Table<SmartGuardAir>().Single().Name);
+            var channel = db.Table<ChannelActions>().Single();
+            Assert.Equal((APPREMOTE_CHANNEL.IND_8, "Ch 9", trigger.ID), (channel.Channel, channel.Name, channel.FkTrigger));
+            // The IO file keeps IO_3 as the closing beam, so the beam stays enabled.
+            Assert.Equal(7, db.Table<AlarmSummary>().Single(a => a.FkDevice == deviceId).IrbcAlarmAfterMakeValue);
+            Assert.True(db.Table<IrbConfig>().Single(i => i.FkDevice == deviceId).IrbcEnabled);
         }
 
         [Fact]

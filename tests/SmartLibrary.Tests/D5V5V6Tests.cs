@@ -103,6 +103,10 @@ namespace SmartLibrary.Tests
             var db = product.DBFunctions.Connection;
             int deviceId = product.DBFunctions.GetOperatorID();
             db.Insert(new StoredAdmins { FkDevice = deviceId, Name = "Installer", PhoneNumber = "27821234567", IsInstaller = true, Email = "a@b.co" });
+            db.Insert(new UserAppUsers { FkDevice = deviceId, Name = "Anna", PhoneNumber = "27820000001", IsEnabled = true });
+            var warning = db.Table<WarningSummary>().Single(w => w.FkDevice == deviceId);
+            warning.OpeningType = WarningType.Flash;
+            db.Update(warning);
             var device = db.Table<Device>().Single(d => d.DeviceID == deviceId);
             device.Name = "Front gate";
             device.LogUserCategory3 = false;
@@ -113,6 +117,7 @@ namespace SmartLibrary.Tests
             // Change the DB after the export; the import has to restore every value.
             db = product.DBFunctions.Connection;
             db.DeleteAll<StoredAdmins>();
+            db.DeleteAll<UserAppUsers>();
             device.Name = "changed";
             device.LogUserCategory3 = true;
             device.LogEngCategory1 = false;
@@ -121,6 +126,8 @@ namespace SmartLibrary.Tests
             io1.pcbName = "XX";
             io1.FkHardCodedFunction = IOFunctions.None;
             db.Update(io1);
+            warning.OpeningType = WarningType.Off;
+            db.Update(warning);
             var trigger = db.Table<Triggers>().Single(t => t.TriggerInd == 34);
             trigger.Name = "changed";
             db.Update(trigger);
@@ -134,6 +141,10 @@ namespace SmartLibrary.Tests
             Assert.Equal("Installer", admin.Name.TrimEnd('\0'));
             Assert.Equal("27821234567", admin.PhoneNumber.TrimEnd('\0'));
             Assert.True(admin.IsInstaller);
+            var user = db.Table<UserAppUsers>().Single();
+            Assert.Equal("Anna", user.Name.TrimEnd('\0'));
+            Assert.Equal("27820000001", user.PhoneNumber);
+            Assert.True(user.IsEnabled);
             var back = db.Table<Device>().Single(d => d.DeviceID == deviceId);
             Assert.Equal("Front gate", back.Name.TrimEnd('\0'));
             Assert.False(back.LogUserCategory3);
@@ -142,6 +153,7 @@ namespace SmartLibrary.Tests
             Assert.Equal("TRG", io1.pcbName.TrimEnd('\0'));
             Assert.Equal(IOFunctions.Gate0, io1.FkHardCodedFunction);
             Assert.Equal("TRG", db.Table<Triggers>().Single(t => t.TriggerInd == 34).Name.TrimEnd('\0'));
+            Assert.Equal(WarningType.Flash, db.Table<WarningSummary>().Single(w => w.FkDevice == deviceId).OpeningType);
         }
 
         [Theory]

@@ -497,11 +497,7 @@ namespace SmartLibrary.Firmware
             GATE_5 = 19,
             AUX = 20,
             OPEN = 21,
-            CLOSE = 22,
-            /// <summary>
-            /// Other name of UNSPECIFIED.
-            /// </summary>
-            NO_FUNCTION = UNSPECIFIED
+            CLOSE = 22
         }
 
         public enum APPIO_TERMINAL : byte
@@ -513,12 +509,7 @@ namespace SmartLibrary.Firmware
             IO_4 = 4,
             IO_5 = 5,
             IO_6 = 6,
-            TOTAL_NUMBER = 7,
-            /// <summary>
-            /// Other names of the first value past the terminals.
-            /// </summary>
-            COUNT = TOTAL_NUMBER,
-            UNINITIALISED = TOTAL_NUMBER,
+            TOTAL_NUMBER = 7
         }
 
         public enum APPIO_TYPE : byte
@@ -575,14 +566,7 @@ namespace SmartLibrary.Firmware
             IND_1 = 1,
             IND_2 = 2,
             IND_3 = 3,
-            TOTAL_NUMBER = 4,
-            /// <summary>
-            /// Other names of the same four buttons.
-            /// </summary>
-            B0 = IND_0,
-            B3 = IND_3,
-            UP = IND_0,
-            SHIFT = IND_3,
+            TOTAL_NUMBER = 4
         }
 
         /// <summary>
@@ -670,10 +654,6 @@ namespace SmartLibrary.Firmware
             /// There are 15 channels, 0 to 14. An array sized by this enum gets length 15.
             /// </summary>
             TOTAL_NUMBER = 15,
-            /// <summary>
-            /// First value past the channels: a channel not yet set.
-            /// </summary>
-            AIR_UNINITIALISED = TOTAL_NUMBER,
         }
 
         public enum APPREMOTE_PRESS_TYPE : byte
@@ -888,13 +868,7 @@ namespace SmartLibrary.Firmware
             RESERVED_61 = 61,
             RESERVED_62 = 62,
             RESERVED_63 = 63,
-            TOTAL_NUMBER = 64,
-            /// <summary>
-            /// Other names of the first value past the error notifications (the gate operating
-            /// state notifications start there).
-            /// </summary>
-            MAX_ERROR = TOTAL_NUMBER,
-            OP_STATE_OPENING = TOTAL_NUMBER,
+            TOTAL_NUMBER = 64
         }
 
         /// <summary>

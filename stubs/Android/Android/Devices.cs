@@ -75,8 +75,6 @@ namespace Android.Media
             }
             state = State.Stopped;
         }
-
-        public bool IsPlaying => state == State.Started;
     }
 }
 

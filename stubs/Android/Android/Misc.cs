@@ -61,8 +61,6 @@ namespace Android.Util
             return old;
         }
 
-        public void Clear() => entries.Clear();
-
         public System.Collections.ICollection Values() => entries.ConvertAll(e => e.Value);
     }
 

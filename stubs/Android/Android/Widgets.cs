@@ -52,8 +52,6 @@ namespace Android.Widget
 
         /// <summary>The tint of the button drawable (the circle of a radio button); null for the theme's.</summary>
         public Android.Content.Res.ColorStateList ButtonTintList { get; set; }
-
-        public bool Checked { get; set; }
     }
 
     public class RadioButton : CompoundButton

@@ -78,8 +78,6 @@ namespace Java.Lang
         /// <summary>Stand-in: the .NET type behind the class.</summary>
         public Type Type { get; }
 
-        public string Name => Type.GetCustomAttribute<Android.Runtime.RegisterAttribute>()?.Name.Replace('/', '.') ?? Type.FullName;
-
         public static Class FromType(Type type) => new Class(type);
 
         /// <summary>The stand-in's class registered under this Java name (e.g. android.app.ActivityThread).</summary>
@@ -103,9 +101,6 @@ namespace Java.Lang
             var field = Type.GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.Instance | BindingFlags.DeclaredOnly);
             return field != null ? new Reflect.Field(field) : throw new NoSuchFieldException(name);
         }
-
-        public override bool Equals(object obj) => obj is Class c && c.Type == Type;
-        public override int GetHashCode() => Type.GetHashCode();
     }
 }
 

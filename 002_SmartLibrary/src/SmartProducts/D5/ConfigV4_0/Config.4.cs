@@ -16,7 +16,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
         /// <summary>
         /// Writes the database rows of DeviceID into the controller files that WriteDBFromFiles
         /// reads back: triggers, admins, logging, remote templates and buttons, remotes, beam
-        /// status and feedback. Files not listed keep the contents CreateDefaultFiles gave them.
+        /// status, IO, alarms and outputs, and feedback. Files not listed keep the contents CreateDefaultFiles gave them.
         /// Returns (true, empty) on success, or (false, text) with the files written so far and
         /// the exception.
         /// </summary>
@@ -149,15 +149,14 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
                 builder.AppendLine(String.Format("Wrote File: {0}", buttonConfigMaster.FileName));
                 //REMOTE TEMPLATES AND BUTTONS
 
-                //REMOTES
+                //REMOTES, SMART_GUARD_AIR
                 // Entry 0 of the serial file is the header whose serialNumber holds the receiver
                 // count; receiver n sits at n + 1 and points at its remote file entry.
                 List<Remote> dbRemotes = dBFunctions.Connection.Table<Remote>().Where(s => s.FkDevice == DeviceID).ToList()
-                    .Where(x => templatePositions.ContainsKey(x.FkTemplate)).Take(EntryAssignment[SmartFiles.APPREMOTE_REMOTE].entries).ToList();
+                    .Where(x => templatePositions.ContainsKey(x.FkTemplate)).Take(Math.Min(EntryAssignment[SmartFiles.APPREMOTE_REMOTE].entries, EntryAssignment[SmartFiles.APPREMOTE_SERIAL].entries - 1)).ToList();
                 APPREMOTE_SERIAL serialMaster = new APPREMOTE_SERIAL(EntryAssignment, CrcHeaderSize, BinaryFolderPath, DebugFolderPath, FtpFolderPath);
                 APPREMOTE_REMOTE remoteMaster = new APPREMOTE_REMOTE(EntryAssignment, CrcHeaderSize, BinaryFolderPath, DebugFolderPath, FtpFolderPath);
                 APPREMOTE_SERIAL serialHeader = new APPREMOTE_SERIAL();
-                serialHeader.serialNumber = dbRemotes.Count;
                 serialMaster.AddEntry(serialHeader);
                 foreach (Remote remote in dbRemotes)
                 {
@@ -177,11 +176,47 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
                     serialEntry.serialNumber = Convert.ToInt64(remote.SerialNumber);
                     serialMaster.AddEntry(serialEntry);
                 }
+
+                // SmartGuard Air receivers follow the remotes in the serial file. Each channel
+                // goes to the slot the reader maps back to it.
+                APPREMOTE_CHANNEL[] slotChannels = { APPREMOTE_CHANNEL.IND_0, APPREMOTE_CHANNEL.IND_1, APPREMOTE_CHANNEL.IND_2, APPREMOTE_CHANNEL.IND_3, APPREMOTE_CHANNEL.IND_8,
+                    APPREMOTE_CHANNEL.IND_9, APPREMOTE_CHANNEL.IND_12, APPREMOTE_CHANNEL.IND_6, APPREMOTE_CHANNEL.IND_10, APPREMOTE_CHANNEL.IND_11, APPREMOTE_CHANNEL.IND_5,
+                    APPREMOTE_CHANNEL.IND_13, APPREMOTE_CHANNEL.IND_4, APPREMOTE_CHANNEL.IND_7, APPREMOTE_CHANNEL.IND_14 };
+                List<ChannelActions> channels = dBFunctions.Connection.Table<ChannelActions>().Where(s => s.FkDevice == DeviceID).ToList();
+                APPREMOTE_SMART_GUARD_AIR remoteSmartGuardAirMaster = new APPREMOTE_SMART_GUARD_AIR(EntryAssignment, CrcHeaderSize, BinaryFolderPath, DebugFolderPath, FtpFolderPath);
+                int maxReceivers = EntryAssignment[SmartFiles.APPREMOTE_SERIAL].entries - 1;
+                foreach (SmartGuardAir smartGuardAir in dBFunctions.Connection.Table<SmartGuardAir>().Where(s => s.FkDevice == DeviceID).ToList()
+                    .Take(Math.Min(EntryAssignment[SmartFiles.APPREMOTE_SMART_GUARD_AIR].entries, maxReceivers - dbRemotes.Count)))
+                {
+                    APPREMOTE_SMART_GUARD_AIR smartGuardAirEntry = new APPREMOTE_SMART_GUARD_AIR();
+                    smartGuardAirEntry.IsDisabled = !smartGuardAir.IsEnabled;
+                    smartGuardAirEntry.name = smartGuardAir.Name ?? string.Empty;
+                    foreach (ChannelActions channel in channels.Where(x => x.FkSmartGuardAir == smartGuardAir.SmartGuardAirID))
+                    {
+                        int slot = Array.IndexOf(slotChannels, channel.Channel);
+                        if (slot == -1) continue;
+                        APPREMOTE_CHANNEL_CONFIG channelConfig = smartGuardAirEntry.channelConfig[slot];
+                        channelConfig.IsValid = true;
+                        channelConfig.IsDisabled = !channel.IsEnabled;
+                        channelConfig.name = channel.Name ?? string.Empty;
+                        channelConfig.syncCount = channel.SyncCount;
+                        if (triggerPositions.ContainsKey(channel.FkTrigger)) channelConfig.trigger = triggerPositions[channel.FkTrigger];
+                    }
+
+                    APPREMOTE_SERIAL serialEntry = new APPREMOTE_SERIAL();
+                    serialEntry.IsSmartGuardAir = true;
+                    serialEntry.index = remoteSmartGuardAirMaster.AddEntry(smartGuardAirEntry);
+                    serialEntry.serialNumber = Convert.ToInt64(smartGuardAir.SerialNumber);
+                    serialMaster.AddEntry(serialEntry);
+                }
+                serialHeader.serialNumber = serialMaster.FileEntries.Count - 1;
                 serialMaster.WriteBytes(iOS, toFTP);
                 builder.AppendLine(String.Format("Wrote File: {0}", serialMaster.FileName));
                 remoteMaster.WriteBytes(iOS, toFTP);
                 builder.AppendLine(String.Format("Wrote File: {0}", remoteMaster.FileName));
-                //REMOTES
+                remoteSmartGuardAirMaster.WriteBytes(iOS, toFTP);
+                builder.AppendLine(String.Format("Wrote File: {0}", remoteSmartGuardAirMaster.FileName));
+                //REMOTES, SMART_GUARD_AIR
 
                 //IRB
                 IrbConfig irbConfEntry = dBFunctions.Connection.Table<IrbConfig>().Where(s => s.FkDevice == DeviceID).ToList().FirstOrDefault();
@@ -206,6 +241,125 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
                 appBeamStatusTriggerMaster.WriteBytes(iOS, toFTP);
                 builder.AppendLine(String.Format("Wrote File: {0}", appBeamStatusTriggerMaster.FileName));
                 //IRB
+
+                //IO
+                // The reader turns each terminal's type and function back into its hard-coded
+                // function. An input's rising reference holds the trigger function and its falling
+                // reference the trigger's file position.
+                APPIO_CONFIG appIoConfigMaster = new APPIO_CONFIG(EntryAssignment, CrcHeaderSize, BinaryFolderPath, DebugFolderPath, FtpFolderPath);
+                APPIO_CONFIG appIoConfigEntry = new APPIO_CONFIG();
+                foreach (IoTerminalFunctions ioModel in dBFunctions.Connection.Table<IoTerminalFunctions>().Where(s => s.FkDevice == DeviceID).ToList().Where(x => (byte)x.Terminal < 7))
+                {
+                    int terminal = (int)ioModel.Terminal;
+                    appIoConfigEntry.inputConfig[terminal].pcbName = ioModel.pcbName ?? string.Empty;
+                    APPIO_TYPE type = APPIO_TYPE.OUTPUT;
+                    APPIO_FUNCTION function = APPIO_FUNCTION.UNSPECIFIED;
+                    if (!ioModel.UseHardCoded)
+                    {
+                        type = APPIO_TYPE.INPUT;
+                        if (ioModel.FkHardCodedFunction == IOFunctions.Loop) function = APPIO_FUNCTION.LOOP;
+                        Triggers rising = triggerEntries.FirstOrDefault(x => x.ID == ioModel.FkRisingTrigger);
+                        if (rising != null) appIoConfigEntry.inputConfig[terminal].risingTrigger = rising.FkTriggerFunction;
+                        if (triggerPositions.ContainsKey(ioModel.FkFallingTrigger)) appIoConfigEntry.inputConfig[terminal].fallingTrigger = triggerPositions[ioModel.FkFallingTrigger];
+                    }
+                    else
+                    {
+                        switch (ioModel.FkHardCodedFunction)
+                        {
+                            case IOFunctions.Output: break;
+                            case IOFunctions.Alarm: function = APPIO_FUNCTION.ALARM; break;
+                            case IOFunctions.Ambush: function = APPIO_FUNCTION.AMBUSH; break;
+                            case IOFunctions.Warning: function = APPIO_FUNCTION.WARNING; break;
+                            case IOFunctions.IrboAlarm: function = APPIO_FUNCTION.IRBO; break;
+                            case IOFunctions.IrbcAlarm: function = APPIO_FUNCTION.IRBC; break;
+                            case IOFunctions.Courtesy: function = APPIO_FUNCTION.COURTESY; break;
+                            case IOFunctions.GateStatus: type = APPIO_TYPE.GATE_STATUS; break;
+                            case IOFunctions.SafetyCommon: type = APPIO_TYPE.SAFETY_COMMON; break;
+                            case IOFunctions.Irbo: type = APPIO_TYPE.BEAM_OPEN; break;
+                            case IOFunctions.Irbc: type = APPIO_TYPE.BEAM_CLOSE; break;
+                            case IOFunctions.EmergencyStop: type = APPIO_TYPE.EMERGENCY_STOP; break;
+                            default: type = APPIO_TYPE.NULL; break;
+                        }
+                    }
+                    appIoConfigEntry.type[terminal] = type;
+                    appIoConfigEntry.functions[terminal] = function;
+                }
+                appIoConfigMaster.AddEntry(appIoConfigEntry);
+                appIoConfigMaster.WriteBytes(iOS, toFTP);
+                builder.AppendLine(String.Format("Wrote File: {0}", appIoConfigMaster.FileName));
+                //IO
+
+                //ALARMS AND OUTPUTS
+                // A valid IO file makes the reader take the XMR, output and timer files too, at the
+                // entry positions used here.
+                Outputs outputs = dBFunctions.Connection.Table<Outputs>().Where(s => s.FkDevice == DeviceID).ToList().FirstOrDefault();
+                if (alarmSummary != null && outputs != null)
+                {
+                    APPXMR_CONFIG appXmrConfigMaster = new APPXMR_CONFIG(EntryAssignment, CrcHeaderSize, BinaryFolderPath, DebugFolderPath, FtpFolderPath);
+                    APPXMR_CONFIG appXmrEntry = new APPXMR_CONFIG();
+                    appXmrEntry.IsEnabled = alarmSummary.XmrEnabled;
+                    appXmrEntry.TamperEnabled = alarmSummary.TamperEnabled;
+                    appXmrEntry.ArmedByDefault = alarmSummary.XmrArmedByDefault;
+                    appXmrEntry.TamperPopulated = true;
+                    appXmrEntry.sensitivity = (byte)alarmSummary.XmrSensitivity;
+                    appXmrEntry.tamperWindow = alarmSummary.XmrTimeLengthValue;
+                    appXmrEntry.tamperCount = (byte)alarmSummary.XmrTamperCount;
+                    appXmrConfigMaster.AddEntry(appXmrEntry);
+                    appXmrConfigMaster.WriteBytes(iOS, toFTP);
+                    builder.AppendLine(String.Format("Wrote File: {0}", appXmrConfigMaster.FileName));
+
+                    // Entry 2 is the courtesy light pulse and entry 4 the alarm output pulse.
+                    APPOUTPUT_TRIGGER appOutputTriggerMaster = new APPOUTPUT_TRIGGER(EntryAssignment, CrcHeaderSize, BinaryFolderPath, DebugFolderPath, FtpFolderPath);
+                    for (int outputIndex = 0; outputIndex < 5; outputIndex++)
+                    {
+                        APPOUTPUT_TRIGGER outputTriggerEntry = new APPOUTPUT_TRIGGER();
+                        outputTriggerEntry.IsValid = (outputIndex == 2 && outputs.CourtesyEnabled) || outputIndex == 4;
+                        if (outputIndex == 2)
+                        {
+                            outputTriggerEntry.info.onTime.unit = outputs.CourtesyPulseUnit;
+                            outputTriggerEntry.info.onTime.length = outputs.CourtesyPulseValue;
+                        }
+                        if (outputIndex == 4)
+                        {
+                            outputTriggerEntry.info.onTime.unit = alarmSummary.AlarmIoTimeLengthUnit;
+                            outputTriggerEntry.info.onTime.length = alarmSummary.AlarmIoTimeLengthValue;
+                        }
+                        appOutputTriggerMaster.AddEntry(outputTriggerEntry);
+                    }
+                    appOutputTriggerMaster.WriteBytes(iOS, toFTP);
+                    builder.AppendLine(String.Format("Wrote File: {0}", appOutputTriggerMaster.FileName));
+
+                    // Entry 2 is the alarm action: trigger 0 for option 1, trigger 4 for option 3.
+                    APPOUTPUT_ACTION appOutputActionMaster = new APPOUTPUT_ACTION(EntryAssignment, CrcHeaderSize, BinaryFolderPath, DebugFolderPath, FtpFolderPath);
+                    for (int actionIndex = 0; actionIndex < 3; actionIndex++)
+                    {
+                        APPOUTPUT_ACTION appOutputActionEntry = new APPOUTPUT_ACTION();
+                        appOutputActionEntry.IsValid = actionIndex == 2 && (alarmSummary.FkAlarmTriggerOption == 1 || alarmSummary.FkAlarmTriggerOption == 3);
+                        if (appOutputActionEntry.IsValid)
+                        {
+                            appOutputActionEntry.trigger = alarmSummary.FkAlarmTriggerOption == 1 ? 0 : 4;
+                        }
+                        appOutputActionMaster.AddEntry(appOutputActionEntry);
+                    }
+                    appOutputActionMaster.WriteBytes(iOS, toFTP);
+                    builder.AppendLine(String.Format("Wrote File: {0}", appOutputActionMaster.FileName));
+
+                    // Entries 0 and 2 hold the IRBO and IRBC alarm lengths, 1 and 3 their after-make
+                    // times.
+                    APPTIME_TIMER_ACTION appTimeTimerActionMaster = new APPTIME_TIMER_ACTION(EntryAssignment, CrcHeaderSize, BinaryFolderPath, DebugFolderPath, FtpFolderPath);
+                    GALTELIO_UNIT[] units = { alarmSummary.IrboAlarmTimeLengthUnit, alarmSummary.IrboAlarmAfterMakeUnit, alarmSummary.IrbcAlarmTimeLengthUnit, alarmSummary.IrbcAlarmAfterMakeUnit };
+                    int[] lengths = { alarmSummary.IrboAlarmTimeLengthValue, alarmSummary.IrboAlarmAfterMakeValue, alarmSummary.IrbcAlarmTimeLengthValue, alarmSummary.IrbcAlarmAfterMakeValue };
+                    for (int timerIndex = 0; timerIndex < 4; timerIndex++)
+                    {
+                        APPTIME_TIMER_ACTION appTimeTimerActionEntry = new APPTIME_TIMER_ACTION();
+                        appTimeTimerActionEntry.time.unit = units[timerIndex];
+                        appTimeTimerActionEntry.time.length = lengths[timerIndex];
+                        appTimeTimerActionMaster.AddEntry(appTimeTimerActionEntry);
+                    }
+                    appTimeTimerActionMaster.WriteBytes(iOS, toFTP);
+                    builder.AppendLine(String.Format("Wrote File: {0}", appTimeTimerActionMaster.FileName));
+                }
+                //ALARMS AND OUTPUTS
 
                 //FEEDBACK
                 // The reader takes file position 0 to 21 as the feedback Index; positions with no

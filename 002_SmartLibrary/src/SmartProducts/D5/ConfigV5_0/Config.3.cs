@@ -12,9 +12,11 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0
 {
     /// <summary>
     /// Writes the device's settings from the local database into the controller's files, the
-    /// reverse of WriteDBFromFiles for the device, power, remote, log, trigger and admin settings.
-    /// The other files keep the default entry written here or the all-zero file from
-    /// CreateDefaultFiles.
+    /// reverse of WriteDBFromFiles for the device, power, remote, log, trigger, admin, app user,
+    /// beam, XMR and IO (terminals, outputs, warnings) settings. The gate summary gets its default entry; the
+    /// other files keep the all-zero file from CreateDefaultFiles, whose entries are not valid:
+    /// WriteDBFromFiles leaves the gate, remote template and app template tables as they are, and
+    /// rebuilds special days, time windows, schedules and remotes empty from them.
     /// </summary>
     public partial class Config
     {
@@ -128,6 +130,33 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0
                 adminFile.WriteBytes(iOS, toFTP);
                 progress.AppendLine($"Wrote File: {adminFile.FileName}");
 
+                // The user file and the user-number file are parallel: user n takes the phone
+                // number of number entry n. Templates and time windows are referred to by their
+                // file positions.
+                APPPHONE_USER userFile = new APPPHONE_USER(EntryAssignment, CrcHeaderSize, BinaryFolderPath, DebugFolderPath, FtpFolderPath);
+                APPPHONE_USER_NUMBER userNumberFile = new APPPHONE_USER_NUMBER(EntryAssignment, CrcHeaderSize, BinaryFolderPath, DebugFolderPath, FtpFolderPath);
+                List<UserAppTemplates> userTemplates = dBFunctions.Connection.Table<UserAppTemplates>().Where(s => s.FkDevice == DeviceID).ToList();
+                List<TimeWindows> timeWindows = dBFunctions.Connection.Table<TimeWindows>().ToList();
+                foreach (UserAppUsers user in dBFunctions.Connection.Table<UserAppUsers>().Where(s => s.FkDevice == DeviceID).ToList().Take(EntryAssignment[SmartFiles.APPPHONE_USER].entries))
+                {
+                    APPPHONE_USER userEntry = new APPPHONE_USER();
+                    userEntry.name = user.Name ?? string.Empty;
+                    userEntry.IsDisabled = !user.IsEnabled;
+                    userEntry.StatusAllowed = user.StatusAllowed;
+                    UserAppTemplates template = userTemplates.FirstOrDefault(t => t.UserAppTemplatesID == user.FkTemplate);
+                    userEntry.template = template == null ? UInt16.MaxValue : template.TemplateInd;
+                    TimeWindows window = timeWindows.FirstOrDefault(t => t.ID == user.FkTimeWindow);
+                    userEntry.timeWindow = window == null ? UInt16.MaxValue : window.WindowInd;
+                    userFile.FileEntries.Add(userEntry);
+                    APPPHONE_USER_NUMBER userNumberEntry = new APPPHONE_USER_NUMBER();
+                    userNumberEntry.phoneNumber.PhoneNumber = user.PhoneNumber ?? string.Empty;
+                    userNumberFile.FileEntries.Add(userNumberEntry);
+                }
+                userFile.WriteBytes(iOS, toFTP);
+                progress.AppendLine($"Wrote File: {userFile.FileName}");
+                userNumberFile.WriteBytes(iOS, toFTP);
+                progress.AppendLine($"Wrote File: {userNumberFile.FileName}");
+
                 // The beam enables and alarm timings come from the IRB and alarm summary rows.
                 APPBEAM_STATUS_TRIGGER beamFile = new APPBEAM_STATUS_TRIGGER(EntryAssignment, CrcHeaderSize, BinaryFolderPath, DebugFolderPath, FtpFolderPath);
                 APPBEAM_STATUS_TRIGGER beamEntry = new APPBEAM_STATUS_TRIGGER();
@@ -227,6 +256,44 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0
                             break;
                     }
                 }
+                // The output and warning settings also travel in the IO config.
+                Outputs refOutput = dBFunctions.Connection.Table<Outputs>().Where(s => s.FkDevice == DeviceID).ToList().FirstOrDefault();
+                if (refOutput != null)
+                {
+                    ioConfigEntry.HolidayLockEnabled = refOutput.HolidayLockInputEnabled;
+                    ioConfigEntry.CourtesyEnabled = refOutput.CourtesyEnabled;
+                    ioConfigEntry.courtesyPulse.unit = refOutput.CourtesyPulseUnit;
+                    ioConfigEntry.courtesyPulse.length = refOutput.CourtesyPulseValue;
+                    ioConfigEntry.DaylightBarringEnabled = refOutput.CourtesyDaylightBarringEnabled;
+                    ioConfigEntry.AuxEnabled = refOutput.AuxEnabled;
+                    ioConfigEntry.auxOutputPulse.unit = refOutput.AuxPulseUnit;
+                    ioConfigEntry.auxOutputPulse.length = refOutput.AuxPulseValue;
+                    ioConfigEntry.GateLockEnabled = refOutput.GateLockEnabled;
+                    ioConfigEntry.gateLockPulse.unit = refOutput.GateLockPulseUnit;
+                    ioConfigEntry.gateLockPulse.length = refOutput.GateLockPulseValue;
+                    ioConfigEntry.preGateLockTime.unit = refOutput.GateLockPreOpenUnit;
+                    ioConfigEntry.preGateLockTime.length = refOutput.GateLockPreOpenValue;
+                    ioConfigEntry.GateExtIndEnabled = refOutput.ExternalGateInditcationEnabled;
+                    ioConfigEntry.ClosedExternalIndication = refOutput.ClosedIndication;
+                    ioConfigEntry.OpenExternalIndication = refOutput.OpenIndication;
+                    ioConfigEntry.ClosingExternalIndication = refOutput.ClosingIndication;
+                    ioConfigEntry.OpeningExternalIndication = refOutput.OpeningIndication;
+                    ioConfigEntry.PartlyClosedExternalIndication = refOutput.PartlyClosedIndication;
+                    ioConfigEntry.PartlyOpenExternalIndication = refOutput.PartlyOpenIndication;
+                }
+                WarningSummary refWarningSummary = dBFunctions.Connection.Table<WarningSummary>().Where(s => s.FkDevice == DeviceID).ToList().FirstOrDefault();
+                if (refWarningSummary != null)
+                {
+                    ioConfigEntry.WarningEnabled = refWarningSummary.WarningEnabled;
+                    ioConfigEntry.warningOpeningFlash = ToFlash(refWarningSummary.OpeningType);
+                    ioConfigEntry.warningClosingFlash = ToFlash(refWarningSummary.ClosingType);
+                    ioConfigEntry.warningPreOpenFlash = ToFlash(refWarningSummary.PreOpenType);
+                    ioConfigEntry.warningPreCloseFlash = ToFlash(refWarningSummary.PreCloseType);
+                    ioConfigEntry.preOpenWarningTime.unit = refWarningSummary.PreOpenTimeUnit;
+                    ioConfigEntry.preOpenWarningTime.length = refWarningSummary.PreOpenTimeLength;
+                    ioConfigEntry.preCloseWarningTime.unit = refWarningSummary.PreCloseTimeUnit;
+                    ioConfigEntry.preCloseWarningTime.length = refWarningSummary.PreCloseTimeLength;
+                }
                 ioConfigFile.FileEntries.Add(ioConfigEntry);
                 ioConfigFile.WriteBytes(iOS, toFTP);
                 progress.AppendLine($"Wrote File: {ioConfigFile.FileName}");
@@ -236,6 +303,22 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0
                 return new KeyValuePair<bool, string>(false, $"Exception writing Files From DB\nProgress:\n{progress}\nException:\n{ex}");
             }
             return new KeyValuePair<bool, string>(true, string.Empty);
+        }
+
+        /// <summary>
+        /// The warning light mode as the IO config stores it; the reverse of WriteDBFromFiles.
+        /// </summary>
+        private static GlobalFw.APPIO_FLASH ToFlash(WarningType type)
+        {
+            switch (type)
+            {
+                case WarningType.On:
+                    return GlobalFw.APPIO_FLASH.SOLID;
+                case WarningType.Flash:
+                    return GlobalFw.APPIO_FLASH.FLASH_1S;
+                default:
+                    return GlobalFw.APPIO_FLASH.NONE;
+            }
         }
     }
 }

@@ -753,7 +753,7 @@ namespace SmartLibrary.SmartProducts.D5V2.ConfigV1_0
 
                     // Walks every button slot from UP through SHIFT. A slot holding 65535 has no
                     // button configuration.
-                    for (APPREMOTE_BUTTON btn = APPREMOTE_BUTTON.UP; btn <= APPREMOTE_BUTTON.SHIFT; btn++)
+                    for (APPREMOTE_BUTTON btn = APPREMOTE_BUTTON.IND_0; btn <= APPREMOTE_BUTTON.IND_3; btn++)
                     {
                         if (remoteEntry.buttonConfig[(byte)btn] == 65535)
                             continue;
@@ -970,8 +970,8 @@ namespace SmartLibrary.SmartProducts.D5V2.ConfigV1_0
                                 dBFunctions.Connection.Insert(smartGuardAirDBEntry);
 
                                 // Channels run from 0 up to the value just below
-                                // AIR_UNINITIALISED. Invalid channels get no row.
-                                for (int channel = 0; channel < (int)APPREMOTE_CHANNEL.AIR_UNINITIALISED; ++channel)
+                                // TOTAL_NUMBER. Invalid channels get no row.
+                                for (int channel = 0; channel < (int)APPREMOTE_CHANNEL.TOTAL_NUMBER; ++channel)
                                 {
                                     if (!appRemoteSmartGuardAirEntry.channelConfig[channel].IsValid)
                                         continue;
@@ -1177,7 +1177,7 @@ namespace SmartLibrary.SmartProducts.D5V2.ConfigV1_0
                 // Walks every terminal from IO_1 up to the value just below UNINITIALISED. Any
                 // terminal without a row gets a new default row, so each terminal always ends up
                 // with a row.
-                for (APPIO_TERMINAL term = APPIO_TERMINAL.IO_1; (byte)term < (byte)APPIO_TERMINAL.UNINITIALISED; term++)
+                for (APPIO_TERMINAL term = APPIO_TERMINAL.IO_1; (byte)term < (byte)APPIO_TERMINAL.TOTAL_NUMBER; term++)
                 {
                     var index = ioFunctionEntries.FindIndex(x => x.Terminal == term);
 

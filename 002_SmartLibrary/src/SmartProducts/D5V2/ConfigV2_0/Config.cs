@@ -737,7 +737,7 @@ namespace SmartLibrary.SmartProducts.D5V2.ConfigV2_0
 
                             // The loop covers buttons B0 to B3, and each one can yield up to six
                             // actions: short, long and double press, each shifted and unshifted.
-                            for (int i = (byte)GlobalFw.APPREMOTE_BUTTON.B0; i <= (byte)GlobalFw.APPREMOTE_BUTTON.B3; i++)
+                            for (int i = (byte)GlobalFw.APPREMOTE_BUTTON.IND_0; i <= (byte)GlobalFw.APPREMOTE_BUTTON.IND_3; i++)
                             {
                                 // 65535 marks a button with no config. Any other value is used
                                 // directly as an index into the button config file.
@@ -1161,7 +1161,7 @@ namespace SmartLibrary.SmartProducts.D5V2.ConfigV2_0
                     operationSafetyDBentry.HoldToRunEnabled = appIoConfigEntry.HoldToRunEnabled;
 
                     //iterate through all IO terminals
-                    for (GlobalFw.APPIO_TERMINAL terminal = GlobalFw.APPIO_TERMINAL.IO_1; terminal < GlobalFw.APPIO_TERMINAL.COUNT; terminal++)
+                    for (GlobalFw.APPIO_TERMINAL terminal = GlobalFw.APPIO_TERMINAL.IO_1; terminal < GlobalFw.APPIO_TERMINAL.TOTAL_NUMBER; terminal++)
                     {
                         int ind = ioList.FindIndex(x => x.Terminal == terminal);
                         if (ind == -1)

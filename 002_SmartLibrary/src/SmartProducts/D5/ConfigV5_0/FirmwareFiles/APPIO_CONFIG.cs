@@ -271,7 +271,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.FirmwareFiles
             for (int i = 0; i < 7; i++)
             {
                 type.Add(APPIO_TYPE.DRY);
-                functions.Add(APPIO_FUNCTION.NO_FUNCTION);
+                functions.Add(APPIO_FUNCTION.UNSPECIFIED);
                 inputConfig.Add(new APPIO_INPUT_CONFIG());
             }
 

@@ -851,7 +851,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV6_0.DB
                 // TriggerTRG
                 var trgIndex = 34;
                 triggers[34].FkDevice = device.DeviceID;
-                // The IOFunctions value is narrowed to byte for FkTriggerFunction, so it must fit
+                // The TriggerFunctions value is narrowed to byte for FkTriggerFunction, so it must fit
                 // in 0 to 255.
                 triggers[34].FkTriggerFunction = (byte)SmartLibrary.Enums.TriggerFunctions.Gate0;
                 triggers[34].TriggerInd = 34;

@@ -1958,9 +1958,9 @@ namespace SmartLibrary.SmartProducts.D5V2.ConfigV1_0.DB
                 List<Notifications> notifications = new List<Notifications>();
                 foreach (DefaultNotifications notification in defaultNotifications)
                 {
-                    // Only entries below MAX_ERROR are copied. Defaults at or above that value get
+                    // Only entries below TOTAL_NUMBER are copied. Defaults at or above that value get
                     // no per-device row.
-                    if (notification.Enum < (int)INFRALOG_NOTIF_IND.MAX_ERROR)
+                    if (notification.Enum < (int)INFRALOG_NOTIF_IND.TOTAL_NUMBER)
                     {
                         Notifications newNotification = new Notifications();
                         newNotification.FkDevice = device.DeviceID;

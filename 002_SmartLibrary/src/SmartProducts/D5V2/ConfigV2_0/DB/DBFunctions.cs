@@ -2043,9 +2043,9 @@ namespace SmartLibrary.SmartProducts.D5V2.ConfigV2_0.DB
 
                 foreach (DefaultNotifications defaultNotification in defaultNotifications)
                 {
-                    // Only enum values below OP_STATE_OPENING become per-device notifications, and
+                    // Only enum values below TOTAL_NUMBER become per-device notifications, and
                     // each starts enabled. Values at or above it are skipped.
-                    if (defaultNotification.Enum < (int)GlobalFw.INFRALOG_NOTIF_IND.OP_STATE_OPENING)
+                    if (defaultNotification.Enum < (int)GlobalFw.INFRALOG_NOTIF_IND.TOTAL_NUMBER)
                     {
                         Notifications notification = new Notifications();
                         notification.FkDevice = device.DeviceID;

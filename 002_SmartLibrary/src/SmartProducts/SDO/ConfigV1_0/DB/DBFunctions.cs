@@ -99,9 +99,9 @@ namespace SmartLibrary.SmartProducts.SDO.ConfigV1_0.DB
         }
 
         /// <summary>
-        /// Each notification is keyed by its SDO_NOTIFICATION value cast to int. Most titles and
-        /// messages are localisation keys, while the motion-lost entry holds literal text.
-        /// AllowDisable is false on every entry, and the buzzer pattern is set per entry.
+        /// Each notification is keyed by its NotificationFlags value (the flag's bit number) cast to
+        /// int. Most titles and messages are localisation keys, while the motion-lost entry holds
+        /// literal text. AllowDisable is false on every entry, and the buzzer pattern is set per entry.
         /// </summary>
         public override List<DefaultNotifications> GetDefaultNotifications()
         {
