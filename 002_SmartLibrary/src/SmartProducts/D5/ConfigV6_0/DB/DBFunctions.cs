@@ -2112,6 +2112,8 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV6_0.DB
                 operationSafety.CrawlCloseDistUnit = APPGATE_DISTANCE_UNIT.MM;
                 operationSafety.CrawlOpenSpeed = 5.0f;
                 operationSafety.CrawlCloseSpeed = 5.0f;
+                Connection.Insert(operationSafety);
+                sb.AppendLine("Inserted OperationSafety");
                 #endregion
 
                 #region WarningSummary
