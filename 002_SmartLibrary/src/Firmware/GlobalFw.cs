@@ -914,19 +914,12 @@ namespace SmartLibrary.Firmware
             public int Map;
         }
 
-        /// <summary>
-        /// The config generations name their file types differently (AutoGen writes the name into
-        /// the C file table as SYSFILE_TYPE_&lt;name&gt;), so every generation's names stand here.
-        /// </summary>
         public enum SYSFILE_TYPE : byte
         {
             CONFIG,
             NORMAL,
             MACHINE,
             OBSOLETE,
-            FUNCTION,
-            SINGLE,
-            TABLE,
         }
         #endregion
     }
