@@ -158,6 +158,15 @@ namespace D5ConfigApp.Droid.Tests
         }
 
         [Fact]
+        public void BulkAndSingleUpload_WrongPasswordFails()
+        {
+            var local = Local("w.bin", new byte[] { 1 });
+
+            Assert.False(ftp.BulkUploadToFtpServerDirectory(U, "wrong", S, new List<string> { local }, Path.GetDirectoryName(local), "bulk"));
+            Assert.False(ftp.UploadToFtpServer(U, "wrong", S, "w.bin", Path.GetDirectoryName(local), "single/w.bin"));
+        }
+
+        [Fact]
         public void Downloads_GiveTheBytes_NullForAnUriNotFtpAndForAMissingFile()
         {
             Directory.CreateDirectory(Path.Combine(server.Root, "fw"));

@@ -198,8 +198,8 @@ namespace D5ConfigApp.Droid.Persistence
         }
 
         /// <summary>
-        /// Uploads each chunk of 10 on its own connection in parallel. Errors inside a chunk are
-        /// swallowed, so true is returned even when files failed.
+        /// Uploads each chunk of 10 on its own connection in parallel. An exception inside a chunk
+        /// is caught and makes the method return false.
         /// </summary>
         public bool BulkUploadToFtpServerDirectory(string userName, string password, string server,
             List<string> fileNames, string filePath, string destPath)
@@ -212,6 +212,7 @@ namespace D5ConfigApp.Droid.Persistence
                 // Split list into chunks
                 List<List<string>> lists = SplitList(fileNames);
                 List<Task> tasks = new List<Task>();
+                bool failed = false;
 
                 foreach (List<string> list in lists)
                 {
@@ -227,6 +228,7 @@ namespace D5ConfigApp.Droid.Persistence
                         }
                         catch (Exception)
                         {
+                            failed = true;
                         }
                     });
                     tasks.Add(t);
@@ -235,7 +237,7 @@ namespace D5ConfigApp.Droid.Persistence
 
                 Task.WaitAll(tasks.ToArray());
 
-                return true;
+                return !failed;
             }
             catch (Exception ex)
             {
@@ -309,7 +311,7 @@ namespace D5ConfigApp.Droid.Persistence
         }
 
         /// <summary>
-        /// Throws on any network or server error; the response is not closed here.
+        /// Throws on any network or server error; the response is closed before returning.
         /// </summary>
         public string GetFtpLastModified(string userName, string password, string server, string fileName, string filePath)
         {
@@ -318,13 +320,15 @@ namespace D5ConfigApp.Droid.Persistence
             FtpWebRequest request = (FtpWebRequest)WebRequest.Create(serverUri);
             request.Credentials = new NetworkCredential(userName, password);
             request.Method = WebRequestMethods.Ftp.GetDateTimestamp;
-            FtpWebResponse res = (FtpWebResponse)request.GetResponse();
-            DateTime lastModified = res.LastModified;
-            return lastModified.ToLongDateString();
+            using (FtpWebResponse res = (FtpWebResponse)request.GetResponse())
+            {
+                DateTime lastModified = res.LastModified;
+                return lastModified.ToLongDateString();
+            }
         }
 
         /// <summary>
-        /// Always returns true, even when the upload failed and was only logged.
+        /// Returns false when the upload failed; the error is logged.
         /// </summary>
         public bool UploadToFtpServer(string userName, string password, string server, string fileName,
             string filePath, string destinationPath)
@@ -340,6 +344,7 @@ namespace D5ConfigApp.Droid.Persistence
             catch (Exception e)
             {
                 LogManager.LogError(e, LogManager.LOG_CATEGORY.FILESYSTEM);
+                return false;
             }
 
             return true;
@@ -362,17 +367,19 @@ namespace D5ConfigApp.Droid.Persistence
                 int readBytes = 0;
                 // Progress here is a 0-100 percentage sent from "FTP", unlike the 0-1 fraction the
                 // bulk progress sends.
-                FileStream stream = File.OpenRead(state.FileName);
-                do
+                using (FileStream stream = File.OpenRead(state.FileName))
                 {
-                    readBytes = stream.Read(buffer, 0, bufferLength);
-                    requestStream.Write(buffer, 0, readBytes);
-                    count += readBytes;
+                    do
+                    {
+                        readBytes = stream.Read(buffer, 0, bufferLength);
+                        requestStream.Write(buffer, 0, readBytes);
+                        count += readBytes;
 
-                    double progress = ((double)count / stream.Length) * 100;
-                    MessagingCenter.Send("FTP", "Upload", progress);
+                        double progress = ((double)count / stream.Length) * 100;
+                        MessagingCenter.Send("FTP", "Upload", progress);
 
-                } while (readBytes != 0);
+                    } while (readBytes != 0);
+                }
 
                 LogManager.LogInfoToConsole("Writing " + count + " bytes to the stream.", LogManager.LOG_CATEGORY.FTP);
                 // IMPORTANT: Close the request stream before sending the request.
