@@ -70,17 +70,17 @@ namespace D5ConfigApp.Droid.Persistence
                     var wifiConfig = new WifiConfiguration
                     {
                         Ssid = string.Format("\"{0}\"", ssid),
-                        PreSharedKey = string.Format("{0}", password)
+                        PreSharedKey = string.Format("\"{0}\"", password)
                     };
 
                     var netId = wifiMgr.AddNetwork(wifiConfig);
                     var networkList = wifiMgr.ConfiguredNetworks;
 
                     wifiMgr.Disconnect();
-                    // The stored SSID carries quotes, so Contains is used. The first configured
-                    // network whose name contains ssid is enabled, and true is returned without
-                    // waiting for the connection.
-                    wifiMgr.EnableNetwork(networkList.FirstOrDefault(x => x.Ssid.Contains(ssid)).NetworkId, true);
+                    // The network just added is enabled. If it could not be added, the first
+                    // configured network whose name contains ssid is used, as the stored SSID
+                    // carries quotes. True is returned without waiting for the connection.
+                    wifiMgr.EnableNetwork(netId != -1 ? netId : networkList.FirstOrDefault(x => x.Ssid.Contains(ssid)).NetworkId, true);
                     wifiMgr.Reconnect();
 
                     return true;
