@@ -306,7 +306,7 @@ namespace SmartLibrary.BLE
             IntPtr ptr = Marshal.AllocHGlobal(size);
             try
             {
-                Marshal.StructureToPtr(obj, ptr, true);
+                Marshal.StructureToPtr(obj, ptr, false);
                 Marshal.Copy(ptr, byteArray, 0, size);
             }
             finally
