@@ -169,14 +169,19 @@ namespace SmartLibrary
             arrayByteInd = 0;
             arrayByteSize = 0;
             arrayLength = 1;
+            Type currentType = structType;
             for (int i = 0; i < keys.Length; i++)
             {
-                // The lookup always uses structType for every key, not the structure reached by
-                // the previous key.
-                FwDataStructures structTest = GlobalFw.per_fw_data_structs[structType];
+                // Each key is looked up in the structure reached by the previous key, starting
+                // from structType.
+                FwDataStructures structTest = GlobalFw.per_fw_data_structs[currentType];
                 Data ind = structTest.data[keys[i]];
+                if (i < keys.Length - 1)
+                {
+                    currentType = ind.structType;
+                }
                 // Only one array level is allowed along the key path, and a second one throws.
-                if (haveEnteredArray)
+                if (haveEnteredArray && ind.arrayLength == 0 && i < keys.Length - 1)
                 {
                     throw new Exception("Array within an array");
                 }
@@ -199,8 +204,8 @@ namespace SmartLibrary
                 }
             }
 
-            // fwType comes from the last key, looked up in structType.
-            Data dataTest = GlobalFw.per_fw_data_structs[structType].data[keys[keys.Length - 1]];
+            // fwType comes from the last key, looked up in the structure reached by the path.
+            Data dataTest = GlobalFw.per_fw_data_structs[currentType].data[keys[keys.Length - 1]];
             fwType = dataTest.type;
 
             // There is one byte buffer slot for each array element, or a single slot when the path
