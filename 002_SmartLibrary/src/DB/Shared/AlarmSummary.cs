@@ -98,13 +98,13 @@ namespace SmartLibrary.DB.Shared
         public int AlarmIoTimeLengthValue { get; set; }
 
         /* Relationships */
-        [OneToMany]
+        [ManyToOne]
         public Device Device { get; set; }
 
         /// <summary>
         /// Filled from FkAlarmTriggerOption; not a stored column.
         /// </summary>
-        [OneToMany]
+        [ManyToOne]
         public AlarmTriggerOptions AlarmTriggerOptions { get; set; }
 
     }
