@@ -35,7 +35,7 @@ namespace SmartLibrary.DB.Shared.AppTables
         public string NewValue { get; set; }
         public string Field { get; set; }
 
-        [OneToMany]
+        [ManyToOne]
         public AuditAction AuditAction { get; set; }
     }
 }
