@@ -25,7 +25,7 @@ namespace SmartLibrary.DB.Shared.AppTables
         [OneToMany]
         public Country Countries { get; set; }
 
-        [OneToMany]
+        [ManyToOne]
         public TimeZoneRegions TimeZoneRegions { get; set; }
     }
 }
