@@ -26,7 +26,7 @@ namespace SmartLibrary.DB.Shared.AppTables
         [NotNull]
         public int MinutesForward { get; set; }
 
-        [OneToMany]
+        [ManyToOne]
         public TimeZoneRegions TimeZoneRegions { get; set; }
     }
 }
