@@ -28,7 +28,7 @@ namespace SmartLibrary.DB.Shared
         /// </summary>
         public string MacAddress { get; set; }
 
-        [OneToMany]
+        [ManyToOne]
         public Device Device { get; set; }
     }
 }
