@@ -44,16 +44,16 @@ namespace SmartLibrary.DB.Shared
 		[ForeignKey ( typeof( SmartGuardAir ))]
 		public int FkSmartGuardAir { get; set; }
 
-		[OneToMany]
+		[ManyToOne]
 		public Device Device { get; set; }
 
-		[OneToMany]
+		[ManyToOne]
 		public TimeWindows TimeWindows { get; set; }
 
-		[OneToMany]
+		[ManyToOne]
 		public Triggers Triggers { get; set; }
 
-        [OneToMany]
+        [ManyToOne]
         public SmartGuardAir SmartGuardAir { get; set; }
 
         #endregion Properties
