@@ -110,7 +110,7 @@ namespace SmartLibrary.DB.Shared
 
         public byte monthsEpoch { get; set; }
 
-        [OneToMany]
+        [ManyToOne]
         public Device Device { get; set; }
     }
 }
