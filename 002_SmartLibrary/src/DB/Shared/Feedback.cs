@@ -45,10 +45,10 @@ namespace SmartLibrary.DB.Shared
 
         public string Message { get; set; }
 
-        [OneToMany]
+        [ManyToOne]
         public Device Device { get; set; }
 
-        [OneToMany]
+        [ManyToOne]
         public HardCodedFeedback HardCodedFeedback { get; set; }
 
         #endregion Properties
