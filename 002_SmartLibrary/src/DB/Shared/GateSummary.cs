@@ -33,8 +33,8 @@ namespace SmartLibrary.DB.Shared
         public int FkTriggerFeedback { get; set; }
 
         /// <summary>
-        /// Points at the same Feedback table as FkTriggerFeedback; both keys feed the one Feedback
-        /// relationship.
+        /// Points at the same Feedback table as FkTriggerFeedback; only FkTriggerFeedback feeds the
+        /// Feedback relationship.
         /// </summary>
         [ForeignKey(typeof(Feedback))]
         public int FkTriggerPiracOffFeedback { get; set; }
@@ -291,17 +291,17 @@ namespace SmartLibrary.DB.Shared
         public int PreReverseCloseWarningLength { get; set; }
 
         /*  Relationships */
-        [OneToMany]
+        [ManyToOne]
         public Triggers Triggers { get; set; }
 
         /// <summary>
         /// Device, Triggers and Feedback are filled from the foreign keys above; they are not
         /// columns of this table.
         /// </summary>
-        [OneToMany]
+        [ManyToOne]
         public Device Device { get; set; }
 
-        [OneToMany]
+        [ManyToOne(nameof(FkTriggerFeedback))]
         public Feedback Feedback { get; set; }
     }
 }
