@@ -41,13 +41,13 @@ namespace SmartLibrary.DB.Shared
         /// <summary>
         /// Navigation properties are loaded from the Fk columns and not stored themselves.
         /// </summary>
-        [OneToMany]
+        [ManyToOne]
         public Device Device { get; set; }
 
-        [OneToMany]
+        [ManyToOne]
         public TimeWindows TimeWindows { get; set; }
 
-        [OneToMany]
+        [ManyToOne]
         public Triggers Triggers { get; set; }
 
         #endregion Properties
