@@ -28,10 +28,10 @@ namespace SmartLibrary.DB.Shared
         [ForeignKey ( typeof( RemoteButtonActions ) )]
         public int FkButtonAction { get; set; }
 
-        [OneToMany]
+        [ManyToOne]
         public RemoteTemplates RemoteTemplates { get; set; }
 
-        [OneToMany]
+        [ManyToOne]
         public RemoteButtonActions RemoteButtonActions { get; set; }
 
         #endregion Properties
