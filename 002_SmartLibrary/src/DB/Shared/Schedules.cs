@@ -46,7 +46,7 @@ namespace SmartLibrary.DB.Shared
         public int FkTimeWindow { get; set; }
 
         /// <summary>
-        /// Enter and exit both point at Triggers, and both feed the one Triggers relationship.
+        /// Enter and exit both point at Triggers; each feeds its own Triggers relationship.
         /// </summary>
         [ForeignKey(typeof(Triggers))]
         public int FkEnterWindowTrigger { get; set; }
@@ -54,13 +54,16 @@ namespace SmartLibrary.DB.Shared
         [ForeignKey(typeof(Triggers))]
         public int FkExitWindowTrigger { get; set; }
 
-        [OneToMany]
+        [ManyToOne]
         public Device Device { get; set; }
 
-        [OneToMany]
+        [ManyToOne]
         public TimeWindows TimeWindows { get; set; }
 
-        [OneToMany]
+        [ManyToOne(nameof(FkEnterWindowTrigger))]
         public Triggers Triggers { get; set; }
+
+        [ManyToOne(nameof(FkExitWindowTrigger))]
+        public Triggers ExitWindowTrigger { get; set; }
     }
 }
