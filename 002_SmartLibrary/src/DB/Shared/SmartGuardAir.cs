@@ -27,7 +27,7 @@ namespace SmartLibrary.DB.Shared
 
         public string Name { get; set; }
 
-        [OneToMany]
+        [ManyToOne]
         public Device Device { get; set; }
 
         #endregion Properties
