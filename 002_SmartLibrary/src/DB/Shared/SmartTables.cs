@@ -377,7 +377,7 @@ namespace SmartLibrary.DB.Shared
         [NotNull]
         public int CloseSensitivity { get; set; }
 
-        [OneToMany]
+        [ManyToOne]
         public Device Device { get; set; }
     }
 
@@ -405,7 +405,7 @@ namespace SmartLibrary.DB.Shared
         public double CrawlOpenSpeed { get; set; }
         public double CrawlCloseSpeed { get; set; }
 
-        [OneToMany]
+        [ManyToOne]
         public Device Device { get; set; }
     }     
     
@@ -426,7 +426,7 @@ namespace SmartLibrary.DB.Shared
         [NotNull]
         public double LowBatteryCloseSpeed { get; set; }
 
-        [OneToMany]
+        [ManyToOne]
         public Device Device { get; set; }
     }
 
@@ -460,7 +460,7 @@ namespace SmartLibrary.DB.Shared
         /// </summary>
         public bool RobustEnabled { get; set; }
 
-        [OneToMany]
+        [ManyToOne]
         public Device Device { get; set; }
     }    
     
@@ -515,7 +515,7 @@ namespace SmartLibrary.DB.Shared
         public double PcmSpeed { get; set; }
         public double PomSpeed { get; set; }
         public bool RobustEnabled { get; set; }
-        [OneToMany]
+        [ManyToOne]
         public Device Device { get; set; }
     }
 
@@ -566,9 +566,9 @@ namespace SmartLibrary.DB.Shared
         [NotNull]
         public APPGATE_DISTANCE_UNIT TrgStopDistUnit { get; set; }
 
-        [OneToMany]
+        [ManyToOne]
         public Device Device { get; set; }
-        [OneToMany]
+        [ManyToOne]
         public Feedback Feedback { get; set; }
     }
 }
