@@ -30,7 +30,7 @@ namespace SmartLibrary.DB.Shared
         /// <summary>
         /// Filled by the extension library from FkDevice, not stored.
         /// </summary>
-        [OneToMany]
+        [ManyToOne]
         public Device Device { get; set; }
         #endregion Properties
     }
