@@ -19,7 +19,7 @@ namespace SmartLibrary.DB.Shared
         /// <summary>
         /// Relationship properties are not columns; only the Fk integers persist.
         /// </summary>
-        [OneToMany]
+        [ManyToOne]
         public Device Device { get; set; }
 
         public string Name { get; set; }
@@ -50,13 +50,13 @@ namespace SmartLibrary.DB.Shared
         [ForeignKey ( typeof( TimeWindows) )]
         public int FkTimeWindow { get; set; }
 
-        [OneToMany]
+        [ManyToOne]
         public TimeWindows TimeWindows { get; set; }
 
         [ForeignKey( typeof( UserAppTemplates ))]
         public int FkTemplate { get; set; }
 
-        [OneToMany]
+        [ManyToOne]
         public UserAppTemplates UserAppTemplates { get; set; }
 
 
