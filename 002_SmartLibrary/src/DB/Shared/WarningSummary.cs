@@ -52,7 +52,7 @@ namespace SmartLibrary.DB.Shared
         public int FlashOffMs { get; set; }
 
         /* Relationships */
-        [OneToMany]
+        [ManyToOne]
         public Device Device { get; set; }
     }
 }
