@@ -92,6 +92,13 @@ namespace SmartLibrary.Tests
             Assert.Empty(DateSystemExt.GetPublicHoliday(2024, NagerCountry.FR));
         }
 
+        [Fact]
+        public void PublicHolidays_BahrainIsNotGivenAlbaniasHolidays()
+        {
+            Assert.Empty(DateSystemExt.GetPublicHoliday(2024, NagerCountry.BH));
+            Assert.Contains(DateSystemExt.GetPublicHoliday(2024, NagerCountry.AL), h => h.Date == new DateTime(2024, 11, 28)); // Flag Day
+        }
+
         // Job 2
         [Fact]
         public void HelperUtilities_DescriptionsConversionsValidatorsAddressesHashAndLogEntries()

@@ -25,7 +25,7 @@ namespace SmartLibrary.DateSystem
         /// </summary>
         private static readonly Dictionary<CountryCode, IPublicHolidayProvider> _publicHolidaysProviders
             = new Dictionary<CountryCode, IPublicHolidayProvider>() {
-                {CountryCode.BH, new AlbaniaProvider(DateSystemExt._orthodoxProvider)},
+                {CountryCode.AL, new AlbaniaProvider(DateSystemExt._orthodoxProvider)},
                 {CountryCode.BF, new BurkinaFasoProvider() },
                 {CountryCode.BI, new BurundiProvider(DateSystemExt._catholicProvider)},
                 {CountryCode.CM, new CameroonProvider(DateSystemExt._catholicProvider)},
