@@ -45,6 +45,7 @@ namespace SmartLibrary.SmartProducts.D20.ConfigV2_0
         {
             if (property.Name != element.Key)
             {
+                pass = false;
                 return "FAIL! Bluetooth Struct name;\n";
             }
             switch (element.Value.fwType)
@@ -469,8 +470,10 @@ namespace SmartLibrary.SmartProducts.D20.ConfigV2_0
                                                     pos += item.Value.size * item.Value.length;
                                                     if (type2 != null)
                                                     {
-                                                        string buffer = BluetoothCheckMember(propertyInfos[blueToothMemberOn], item, ref pass);
-                                                        if (pass)
+                                                        bool memberPass = true;
+                                                        string buffer = BluetoothCheckMember(propertyInfos[blueToothMemberOn], item, ref memberPass);
+                                                        pass = pass && memberPass;
+                                                        if (memberPass)
                                                         {
                                                             files += buffer;
                                                         }
@@ -499,8 +502,10 @@ namespace SmartLibrary.SmartProducts.D20.ConfigV2_0
                                                     pos += item.Value.size * item.Value.length;
                                                     if (type2 != null)
                                                     {
-                                                        string buffer = BluetoothCheckMember(propertyInfos[blueToothMemberOn], item, ref pass);
-                                                        if (pass)
+                                                        bool memberPass = true;
+                                                        string buffer = BluetoothCheckMember(propertyInfos[blueToothMemberOn], item, ref memberPass);
+                                                        pass = pass && memberPass;
+                                                        if (memberPass)
                                                         {
                                                             files += buffer;
                                                         }
@@ -530,8 +535,10 @@ namespace SmartLibrary.SmartProducts.D20.ConfigV2_0
                                                         }
                                                         files += "public byte " + propertyInfos[blueToothMemberOn].Name + " {get;set;}\n";
                                                         blueToothMemberOn++;
-                                                        string buffer = BluetoothCheckMember(propertyInfos[blueToothMemberOn], item, ref pass);
-                                                        if (pass)
+                                                        bool memberPass = true;
+                                                        string buffer = BluetoothCheckMember(propertyInfos[blueToothMemberOn], item, ref memberPass);
+                                                        pass = pass && memberPass;
+                                                        if (memberPass)
                                                         {
                                                             files += buffer;
                                                         }
@@ -585,8 +592,10 @@ namespace SmartLibrary.SmartProducts.D20.ConfigV2_0
                                                         }
                                                         files += "public byte " + propertyInfos[blueToothMemberOn].Name + " {get;set;}\n";
                                                         blueToothMemberOn++;
-                                                        string buffer = BluetoothCheckMember(propertyInfos[blueToothMemberOn], item, ref pass);
-                                                        if (pass)
+                                                        bool memberPass = true;
+                                                        string buffer = BluetoothCheckMember(propertyInfos[blueToothMemberOn], item, ref memberPass);
+                                                        pass = pass && memberPass;
+                                                        if (memberPass)
                                                         {
                                                             files += buffer;
                                                         }
@@ -613,8 +622,10 @@ namespace SmartLibrary.SmartProducts.D20.ConfigV2_0
                                                     pos += item.Value.size * item.Value.length;
                                                     if (type2 != null)
                                                     {
-                                                        string buffer = BluetoothCheckMember(propertyInfos[blueToothMemberOn], item, ref pass);
-                                                        if (pass)
+                                                        bool memberPass = true;
+                                                        string buffer = BluetoothCheckMember(propertyInfos[blueToothMemberOn], item, ref memberPass);
+                                                        pass = pass && memberPass;
+                                                        if (memberPass)
                                                         {
                                                             files += buffer;
                                                         }
@@ -656,8 +667,10 @@ namespace SmartLibrary.SmartProducts.D20.ConfigV2_0
                                                         }
                                                         files += "public byte " + propertyInfos[blueToothMemberOn].Name + " {get;set;}\n";
                                                         blueToothMemberOn++;
-                                                        string buffer = BluetoothCheckMember(propertyInfos[blueToothMemberOn], item, ref pass);
-                                                        if (pass)
+                                                        bool memberPass = true;
+                                                        string buffer = BluetoothCheckMember(propertyInfos[blueToothMemberOn], item, ref memberPass);
+                                                        pass = pass && memberPass;
+                                                        if (memberPass)
                                                         {
                                                             files += buffer;
                                                         }
@@ -686,8 +699,10 @@ namespace SmartLibrary.SmartProducts.D20.ConfigV2_0
                                                     pos += item.Value.size * item.Value.length;
                                                     if (type2 != null)
                                                     {
-                                                        string buffer = BluetoothCheckMember(propertyInfos[blueToothMemberOn], item, ref pass);
-                                                        if (pass)
+                                                        bool memberPass = true;
+                                                        string buffer = BluetoothCheckMember(propertyInfos[blueToothMemberOn], item, ref memberPass);
+                                                        pass = pass && memberPass;
+                                                        if (memberPass)
                                                         {
                                                             files += buffer;
                                                         }
@@ -717,8 +732,10 @@ namespace SmartLibrary.SmartProducts.D20.ConfigV2_0
                                                         }
                                                         files += "public byte " + propertyInfos[blueToothMemberOn].Name + " {get;set;}\n";
                                                         blueToothMemberOn++;
-                                                        string buffer = BluetoothCheckMember(propertyInfos[blueToothMemberOn], item, ref pass);
-                                                        if (pass)
+                                                        bool memberPass = true;
+                                                        string buffer = BluetoothCheckMember(propertyInfos[blueToothMemberOn], item, ref memberPass);
+                                                        pass = pass && memberPass;
+                                                        if (memberPass)
                                                         {
                                                             files += buffer;
                                                         }
@@ -793,6 +810,7 @@ namespace SmartLibrary.SmartProducts.D20.ConfigV2_0
                                         if (item.Value.startInd != 0)
                                         {
                                             buffer += "ERROR: Union must have all indexes = 0";
+                                            pass = false;
                                         }
                                         buffer += item.Value.code.Replace("%s", item.Key);
                                         if (item.Value.size * item.Value.length > max)
@@ -813,7 +831,7 @@ namespace SmartLibrary.SmartProducts.D20.ConfigV2_0
                                     // The union body is written twice: once inside the
                                     // documentation block and once as real code, wrapped in the
                                     // rule 18.4 disable/enable markers.
-                                    filesStruct[(int)basicInfo.block] += "/**\n * @brief " + basicInfo.description + "\n */\nMISRAC_DISABLE_18_4\n/**\n * @misra_start{0}\n * @misra_entry {bspUartFtProtocol.h, 80, rule_18_4, 18.4, J Doe, }\n * " + buffer + " /\n * @misra_end{galteLio_Struct_Types}\n */\n" + buffer + "MISRAC_ENABLE_18_4\n\n";
+                                    filesStruct[(int)basicInfo.block] += "/**\n * @brief " + basicInfo.description + "\n */\nMISRAC_DISABLE_18_4\n/**\n * @misra_start{0}\n * @misra_entry {bspUartFtProtocol.h, 80, rule_18_4, 18.4, J Doe, }\n * " + buffer.Replace("*/", "* /") + " /\n * @misra_end{galteLio_Struct_Types}\n */\n" + buffer + "MISRAC_ENABLE_18_4\n\n";
                                 }
                                 break;
                         }
