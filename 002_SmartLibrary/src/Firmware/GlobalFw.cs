@@ -83,7 +83,7 @@ namespace SmartLibrary.Firmware
             {
                 // The structure is copied into the unmanaged block first, because a managed struct
                 // has no layout that can be copied byte by byte.
-                Marshal.StructureToPtr(obj, ptr, true);
+                Marshal.StructureToPtr(obj, ptr, false);
                 Marshal.Copy(ptr, destination, 0, num);
             }
             finally
@@ -1223,6 +1223,7 @@ namespace SmartLibrary.Firmware
                 length = 1;
                 this.arrayLength = arrayLength;
                 stringLength = FwType.Unknown;
+                this.lengthType = lengthType;
 
                 // Character arrays are rejected here. Strings go through the stringLength
                 // constructors.
@@ -1285,6 +1286,7 @@ namespace SmartLibrary.Firmware
                 length = 1;
                 this.arrayLength = arrayLength;
                 stringLength = FwType.Unknown;
+                this.lengthType = lengthType;
 
                 if (fwType == FwType.character)
                 {
