@@ -574,7 +574,7 @@ namespace SmartLibrary
 
             try
             {
-                Marshal.StructureToPtr(obj, ptr, true);
+                Marshal.StructureToPtr(obj, ptr, false);
                 Marshal.Copy(ptr, arr, 0, size);
             }
             finally
@@ -934,7 +934,7 @@ namespace SmartLibrary
             {
                 string str = null;
 
-                str = reversedHdrAddr[i].ToString("X"); // convert byte to hex string
+                str = reversedHdrAddr[i].ToString("X2"); // convert byte to hex string
 
                 if (i == reversedHdrAddr.Length - 1)
                     hdrAddrStr += str;
