@@ -379,10 +379,16 @@ namespace SmartLibrary.SmartProducts.AppOnly.ConfigV1_0.DB
                 var dstRegions = Connection.Table<TimeZoneRegions>().Where(tzr => tzr.HasDayLightSavings == true).ToList();
                 foreach (var region in dstRegions)
                 {
-                    // The Tzdb indexer throws for an identifier it does not know, such as a
-                    // Windows ID. That exception ends the whole loop via the catch below, and only
-                    // the periods gathered so far are kept.
-                    var tz = DateTimeZoneProviders.Tzdb[region.TimeZoneIdentifierName];
+                    // Windows IDs are first mapped to their primary Tzdb ID. The Tzdb indexer
+                    // throws for an identifier it does not know. That exception ends the whole
+                    // loop via the catch below, and only the periods gathered so far are kept.
+                    var tzId = region.TimeZoneIdentifierName;
+                    string mappedId;
+                    if (TzdbDateTimeZoneSource.Default.WindowsMapping.PrimaryMapping.TryGetValue(tzId, out mappedId))
+                    {
+                        tzId = mappedId;
+                    }
+                    var tz = DateTimeZoneProviders.Tzdb[tzId];
 
                     // The window runs from 1 January of last year to 1 January eleven years ahead,
                     // in local time. Lenient mapping avoids exceptions when midnight falls inside
