@@ -38,10 +38,10 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV1_0
         /// </summary>
         private static string BluetoothCheckMember(PropertyInfo property, KeyValuePair<string, FwElement> element, ref bool pass)
         {
-            // A name mismatch returns without touching pass, so the caller's pass keeps its
-            // earlier value and the FAIL text may still go into the Bluetooth struct.
+            // A name mismatch clears pass and returns a FAIL line.
             if (property.Name != element.Key)
             {
+                pass = false;
                 return "FAIL! Bluetooth Struct name;\n";
             }
 
@@ -478,12 +478,12 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV1_0
                                                         // Bluetooth properties in declaration order,
                                                         // matching the element order. Too few properties
                                                         // throws an IndexOutOfRangeException.
-                                                        string memberCode = BluetoothCheckMember(bluetoothProperties[propertyIndex], entry, ref pass);
-                                                        // pass is shared with the whole run. Once a member
-                                                        // fails, every later member's code goes into the
-                                                        // block text instead of the Bluetooth struct, even
-                                                        // if it matches.
-                                                        if (pass)
+                                                        bool memberPass = true;
+                                                        string memberCode = BluetoothCheckMember(bluetoothProperties[propertyIndex], entry, ref memberPass);
+                                                        pass &= memberPass;
+                                                        // memberPass holds this member's result only; a
+                                                        // failure also clears pass for the whole run.
+                                                        if (memberPass)
                                                         {
                                                             bluetoothStruct += memberCode;
                                                         }
@@ -511,8 +511,10 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV1_0
                                                     index += entry.Value.size * entry.Value.length;
                                                     if (bluetoothType != null)
                                                     {
-                                                        string memberCode = BluetoothCheckMember(bluetoothProperties[propertyIndex], entry, ref pass);
-                                                        if (pass)
+                                                        bool memberPass = true;
+                                                        string memberCode = BluetoothCheckMember(bluetoothProperties[propertyIndex], entry, ref memberPass);
+                                                        pass &= memberPass;
+                                                        if (memberPass)
                                                         {
                                                             bluetoothStruct += memberCode;
                                                         }
@@ -554,8 +556,10 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV1_0
                                                             bluetoothStruct += "public byte " + bluetoothProperties[propertyIndex].Name + " {get;set;}\n";
                                                             propertyIndex++;
                                                         }
-                                                        string memberCode = BluetoothCheckMember(bluetoothProperties[propertyIndex], entry, ref pass);
-                                                        if (pass)
+                                                        bool memberPass = true;
+                                                        string memberCode = BluetoothCheckMember(bluetoothProperties[propertyIndex], entry, ref memberPass);
+                                                        pass &= memberPass;
+                                                        if (memberPass)
                                                         {
                                                             bluetoothStruct += memberCode;
                                                         }
@@ -588,8 +592,10 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV1_0
                                                             bluetoothStruct += "public byte " + bluetoothProperties[propertyIndex].Name + " {get;set;}\n";
                                                             propertyIndex++;
                                                         }
-                                                        string memberCode = BluetoothCheckMember(bluetoothProperties[propertyIndex], entry, ref pass);
-                                                        if (pass)
+                                                        bool memberPass = true;
+                                                        string memberCode = BluetoothCheckMember(bluetoothProperties[propertyIndex], entry, ref memberPass);
+                                                        pass &= memberPass;
+                                                        if (memberPass)
                                                         {
                                                             bluetoothStruct += memberCode;
                                                         }
@@ -616,8 +622,10 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV1_0
                                                     index += entry.Value.size * entry.Value.length;
                                                     if (bluetoothType != null)
                                                     {
-                                                        string memberCode = BluetoothCheckMember(bluetoothProperties[propertyIndex], entry, ref pass);
-                                                        if (pass)
+                                                        bool memberPass = true;
+                                                        string memberCode = BluetoothCheckMember(bluetoothProperties[propertyIndex], entry, ref memberPass);
+                                                        pass &= memberPass;
+                                                        if (memberPass)
                                                         {
                                                             bluetoothStruct += memberCode;
                                                         }
@@ -651,8 +659,10 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV1_0
                                                             bluetoothStruct += "public byte " + bluetoothProperties[propertyIndex].Name + " {get;set;}\n";
                                                             propertyIndex++;
                                                         }
-                                                        string memberCode = BluetoothCheckMember(bluetoothProperties[propertyIndex], entry, ref pass);
-                                                        if (pass)
+                                                        bool memberPass = true;
+                                                        string memberCode = BluetoothCheckMember(bluetoothProperties[propertyIndex], entry, ref memberPass);
+                                                        pass &= memberPass;
+                                                        if (memberPass)
                                                         {
                                                             bluetoothStruct += memberCode;
                                                         }
@@ -679,8 +689,10 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV1_0
                                                     index += entry.Value.size * entry.Value.length;
                                                     if (bluetoothType != null)
                                                     {
-                                                        string memberCode = BluetoothCheckMember(bluetoothProperties[propertyIndex], entry, ref pass);
-                                                        if (pass)
+                                                        bool memberPass = true;
+                                                        string memberCode = BluetoothCheckMember(bluetoothProperties[propertyIndex], entry, ref memberPass);
+                                                        pass &= memberPass;
+                                                        if (memberPass)
                                                         {
                                                             bluetoothStruct += memberCode;
                                                         }
@@ -717,8 +729,10 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV1_0
                                                             bluetoothStruct += "public byte " + bluetoothProperties[propertyIndex].Name + " {get;set;}\n";
                                                             propertyIndex++;
                                                         }
-                                                        string memberCode = BluetoothCheckMember(bluetoothProperties[propertyIndex], entry, ref pass);
-                                                        if (pass)
+                                                        bool memberPass = true;
+                                                        string memberCode = BluetoothCheckMember(bluetoothProperties[propertyIndex], entry, ref memberPass);
+                                                        pass &= memberPass;
+                                                        if (memberPass)
                                                         {
                                                             bluetoothStruct += memberCode;
                                                         }
@@ -784,11 +798,12 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV1_0
                                 int size = 0;
                                 foreach (KeyValuePair<string, FwElement> entry in entryStruct.Value)
                                 {
-                                    // All union members must start at 0. A violation is only
-                                    // written into the text and does not clear pass.
+                                    // All union members must start at 0. A violation is
+                                    // written into the text and clears pass.
                                     if (entry.Value.startInd != 0)
                                     {
                                         structString += "ERROR: Union must have all indexes = 0";
+                                        pass = false;
                                     }
                                     structString += entry.Value.code.Replace("%s", entry.Key);
                                     // A union's size is its largest member; no alignment padding
@@ -810,7 +825,7 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV1_0
                                 // The union text is written twice: once inside the comment block
                                 // and once as code, wrapped by the MISRA disable and enable
                                 // macros.
-                                blockStruct[(int)basicInfo.block] += "/**\n * @brief " + basicInfo.description + "\n */\n" + "MISRAC_DISABLE_18_4\n/**\n * @misra_start{0}\n * @misra_entry {bspUartFtProtocol.h, 80, rule_18_4, 18.4, J Doe, }\n * " + structString + " /\n * @misra_end{galteLio_Struct_Types}\n */\n" + structString + "MISRAC_ENABLE_18_4\n\n";
+                                blockStruct[(int)basicInfo.block] += "/**\n * @brief " + basicInfo.description + "\n */\n" + "MISRAC_DISABLE_18_4\n/**\n * @misra_start{0}\n * @misra_entry {bspUartFtProtocol.h, 80, rule_18_4, 18.4, J Doe, }\n * " + structString.Replace("*/", "* /") + " /\n * @misra_end{galteLio_Struct_Types}\n */\n" + structString + "MISRAC_ENABLE_18_4\n\n";
                                 break;
                             default:
                                 break;
