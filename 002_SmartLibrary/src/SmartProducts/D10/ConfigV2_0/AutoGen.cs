@@ -47,13 +47,13 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0
         /// <summary>
         /// Checks one Bluetooth property against the firmware element at the same position and
         /// returns either a C# property line for the bleObjects output or a "FAIL!" line meant for
-        /// the struct text. On a name mismatch it returns a failure string without touching pass,
-        /// so pass keeps whatever value the caller passed in.
+        /// the struct text. On a name mismatch it returns a failure string and sets pass to false.
         /// </summary>
         private static string BluetoothCheckMember(PropertyInfo property, KeyValuePair<string, FwElement> element, ref bool pass)
         {
             if (property.Name != element.Key)
             {
+                pass = false;
                 return "FAIL! Bluetooth Struct name;\n";
             }
             // Each case compares against the CLR type the firmware type maps to. Any FwType not
@@ -492,8 +492,10 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0
                                                 index += fwElement.Value.size * fwElement.Value.length;
                                                 if (bluetoothType != null)
                                                 {
-                                                    var result = BluetoothCheckMember(bluetoothElements[bluetoothIndex], fwElement, ref pass);
-                                                    if (pass)
+                                                    bool memberPass = true;
+                                                    var result = BluetoothCheckMember(bluetoothElements[bluetoothIndex], fwElement, ref memberPass);
+                                                    pass &= memberPass;
+                                                    if (memberPass)
                                                     {
                                                         bleObjects += result;
                                                     }
@@ -521,8 +523,10 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0
                                                 index += fwElement.Value.size * fwElement.Value.length;
                                                 if (bluetoothType != null)
                                                 {
-                                                    var result = BluetoothCheckMember(bluetoothElements[bluetoothIndex], fwElement, ref pass);
-                                                    if (pass)
+                                                    bool memberPass = true;
+                                                    var result = BluetoothCheckMember(bluetoothElements[bluetoothIndex], fwElement, ref memberPass);
+                                                    pass &= memberPass;
+                                                    if (memberPass)
                                                     {
                                                         bleObjects += result;
                                                     }
@@ -562,8 +566,10 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0
                                                     // bytes, so this checks the real member that follows
                                                     // them. Too few Bluetooth properties throws
                                                     // IndexOutOfRangeException here.
-                                                    var result = BluetoothCheckMember(bluetoothElements[bluetoothIndex], fwElement, ref pass);
-                                                    if (pass)
+                                                    bool memberPass = true;
+                                                    var result = BluetoothCheckMember(bluetoothElements[bluetoothIndex], fwElement, ref memberPass);
+                                                    pass &= memberPass;
+                                                    if (memberPass)
                                                     {
                                                         bleObjects += result;
                                                     }
@@ -617,8 +623,10 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0
                                                     }
                                                     bleObjects += "public byte " + bluetoothElements[bluetoothIndex].Name + " {get;set;}\n";
                                                     bluetoothIndex++;
-                                                    var result = BluetoothCheckMember(bluetoothElements[bluetoothIndex], fwElement, ref pass);
-                                                    if (pass)
+                                                    bool memberPass = true;
+                                                    var result = BluetoothCheckMember(bluetoothElements[bluetoothIndex], fwElement, ref memberPass);
+                                                    pass &= memberPass;
+                                                    if (memberPass)
                                                     {
                                                         bleObjects += result;
                                                     }
@@ -648,8 +656,10 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0
                                                 index += fwElement.Value.size * fwElement.Value.length;
                                                 if (bluetoothType != null)
                                                 {
-                                                    var result = BluetoothCheckMember(bluetoothElements[bluetoothIndex], fwElement, ref pass);
-                                                    if (pass)
+                                                    bool memberPass = true;
+                                                    var result = BluetoothCheckMember(bluetoothElements[bluetoothIndex], fwElement, ref memberPass);
+                                                    pass &= memberPass;
+                                                    if (memberPass)
                                                     {
                                                         bleObjects += result;
                                                     }
@@ -691,8 +701,10 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0
                                                     }
                                                     bleObjects += "public byte " + bluetoothElements[bluetoothIndex].Name + " {get;set;}\n";
                                                     bluetoothIndex++;
-                                                    var result = BluetoothCheckMember(bluetoothElements[bluetoothIndex], fwElement, ref pass);
-                                                    if (pass)
+                                                    bool memberPass = true;
+                                                    var result = BluetoothCheckMember(bluetoothElements[bluetoothIndex], fwElement, ref memberPass);
+                                                    pass &= memberPass;
+                                                    if (memberPass)
                                                     {
                                                         bleObjects += result;
                                                     }
@@ -722,8 +734,10 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0
                                                 index += fwElement.Value.size * fwElement.Value.length;
                                                 if (bluetoothType != null)
                                                 {
-                                                    var result = BluetoothCheckMember(bluetoothElements[bluetoothIndex], fwElement, ref pass);
-                                                    if (pass)
+                                                    bool memberPass = true;
+                                                    var result = BluetoothCheckMember(bluetoothElements[bluetoothIndex], fwElement, ref memberPass);
+                                                    pass &= memberPass;
+                                                    if (memberPass)
                                                     {
                                                         bleObjects += result;
                                                     }
@@ -753,8 +767,10 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0
                                                     }
                                                     bleObjects += "public byte " + bluetoothElements[bluetoothIndex].Name + " {get;set;}\n";
                                                     bluetoothIndex++;
-                                                    var result = BluetoothCheckMember(bluetoothElements[bluetoothIndex], fwElement, ref pass);
-                                                    if (pass)
+                                                    bool memberPass = true;
+                                                    var result = BluetoothCheckMember(bluetoothElements[bluetoothIndex], fwElement, ref memberPass);
+                                                    pass &= memberPass;
+                                                    if (memberPass)
                                                     {
                                                         bleObjects += result;
                                                     }
@@ -817,8 +833,8 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0
                                 }
                                 break;
                             // A union's size is its largest member, size times length. Every
-                            // member must start at offset 0, and a member that doesn't only adds
-                            // an ERROR line without clearing pass.
+                            // member must start at offset 0, and a member that doesn't adds an
+                            // ERROR line and clears pass.
                             case FwCategory.Union:
                                 string unionText = StartShortStars + DoxyBrief + att.description + "\n" + EndShortStars + "typedef union\n{\n";
 
@@ -828,6 +844,7 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0
                                     if (fwElement.Value.startInd != 0)
                                     {
                                         unionText += "ERROR: Union must have all indexes = 0";
+                                        pass = false;
                                     }
                                     unionText += fwElement.Value.code.Replace("%s", fwElement.Key);
                                     int possibleSize = fwElement.Value.size * fwElement.Value.length;
@@ -848,7 +865,7 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0
                                 // and enable macros.
                                 structs[(int)att.block] += StartShortStars + DoxyBrief + att.description + "\n" + EndShortStars + "MISRAC_DISABLE_18_4\n";
                                 structs[(int)att.block] += "/**\n * @misra_start{0}\n * @misra_entry {bspUartFtProtocol.h, 80, rule_18_4, 18.4, J Doe, }\n * ";
-                                structs[(int)att.block] += unionText + " /\n * @misra_end{galteLio_Struct_Types}\n */\n";
+                                structs[(int)att.block] += unionText.Replace("*/", "* /") + " /\n * @misra_end{galteLio_Struct_Types}\n */\n";
                                 structs[(int)att.block] += unionText + "MISRAC_ENABLE_18_4\n\n";
                                 break;
                         }
