@@ -2149,6 +2149,7 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0.DB
                     operationSafety.CrawlOpenSpeed = 5;
                     operationSafety.CrawlCloseSpeed = 5;
                     Connection.Insert(operationSafety);
+                    builder.AppendLine("Inserted Operation Safety");
 
                     // The warning row starts with warnings disabled.
                     WarningSummary warningSummary = new WarningSummary();
