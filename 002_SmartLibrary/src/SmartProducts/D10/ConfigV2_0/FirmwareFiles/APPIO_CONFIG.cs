@@ -478,6 +478,20 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0.FirmwareFiles
             OpeningExternalIndication = false;
             ClosingExternalIndication = false;
             HolidayLockEnabled = false;
+            CourtesyEnabled = false;
+            GateLockEnabled = false;
+            AuxEnabled = false;
+            WarningEnabled = false;
+            GateExtIndEnabled = false;
+            DaylightBarringEnabled = false;
+            OpenEdgeEnabled = false;
+            CloseEdgeEnabled = false;
+            EdgeSafeCommonEnabled = false;
+            FailSafeEnabled = false;
+            EmergencyStopEnabled = false;
+            HoldToRunEnabled = false;
+            OpenEdge8K2Enabled = false;
+            CloseEdge8K2Enabled = false;
             // The false assignments above must come before this line, because the setter only sets
             // properties. Assigning 1 can switch on only the property whose table bit is 0; every
             // other property keeps its value.
