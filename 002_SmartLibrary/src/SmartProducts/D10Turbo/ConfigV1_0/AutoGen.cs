@@ -33,7 +33,7 @@ namespace SmartLibrary.SmartProducts.D10Turbo.ConfigV1_0
         /// Checks one Bluetooth property against the firmware member in the same position. On a
         /// match it returns the C# property line for bleObjects.txt and sets pass to true. On a
         /// type mismatch it returns a FAIL line and sets pass to false. On a name mismatch it
-        /// returns a FAIL line and leaves pass unchanged.
+        /// returns a FAIL line and sets pass to false.
         /// </summary>
         private static string BluetoothCheckMember(PropertyInfo property, KeyValuePair<string, FwElement> element, ref bool pass) 
         {         
@@ -41,6 +41,7 @@ namespace SmartLibrary.SmartProducts.D10Turbo.ConfigV1_0
             // names, in firmware order. Matching is by position, not by name lookup.
             if (property.Name != element.Key)
             { 
+                pass = false;
                 return "FAIL! Bluetooth Struct name;\n"; 
             }
             switch (element.Value.fwType)
@@ -488,8 +489,10 @@ namespace SmartLibrary.SmartProducts.D10Turbo.ConfigV1_0
                                                 startSize += member.Value.size * member.Value.length;
                                                 if (bluetooth != null)
                                                 {
-                                                    var ble = BluetoothCheckMember(properties[index], member, ref retVal);
-                                                    if (retVal)
+                                                    bool blePass = true;
+                                                    var ble = BluetoothCheckMember(properties[index], member, ref blePass);
+                                                    retVal &= blePass;
+                                                    if (blePass)
                                                     {
                                                         bleObjectsTxt += ble;
                                                     }
@@ -518,8 +521,10 @@ namespace SmartLibrary.SmartProducts.D10Turbo.ConfigV1_0
                                                     startSize += member.Value.size * member.Value.length;
                                                     if (bluetooth != null)
                                                     {
-                                                        var ble = BluetoothCheckMember(properties[index], member, ref retVal);
-                                                        if (retVal)
+                                                        bool blePass = true;
+                                                        var ble = BluetoothCheckMember(properties[index], member, ref blePass);
+                                                        retVal &= blePass;
+                                                        if (blePass)
                                                         {
                                                             bleObjectsTxt += ble;
                                                         }
@@ -556,8 +561,10 @@ namespace SmartLibrary.SmartProducts.D10Turbo.ConfigV1_0
                                                     index++;
                                                     // After the pad byte is checked, the member itself
                                                     // takes the next property.
-                                                    var ble = BluetoothCheckMember(properties[index], member, ref retVal);
-                                                    if (retVal)
+                                                    bool blePass = true;
+                                                    var ble = BluetoothCheckMember(properties[index], member, ref blePass);
+                                                    retVal &= blePass;
+                                                    if (blePass)
                                                     {
                                                         bleObjectsTxt += ble;
                                                     }
@@ -611,8 +618,10 @@ namespace SmartLibrary.SmartProducts.D10Turbo.ConfigV1_0
                                                     }
                                                     bleObjectsTxt += $@"public byte {properties[index].Name} {{get;set;}}" + "\n";
                                                     index++;
-                                                    var ble = BluetoothCheckMember(properties[index], member, ref retVal);
-                                                    if (retVal)
+                                                    bool blePass = true;
+                                                    var ble = BluetoothCheckMember(properties[index], member, ref blePass);
+                                                    retVal &= blePass;
+                                                    if (blePass)
                                                     {
                                                         bleObjectsTxt += ble;
                                                     }
@@ -641,8 +650,10 @@ namespace SmartLibrary.SmartProducts.D10Turbo.ConfigV1_0
                                                     startSize += member.Value.size * member.Value.length;
                                                     if (bluetooth != null)
                                                     {
-                                                        var ble = BluetoothCheckMember(properties[index], member, ref retVal);
-                                                        if (retVal)
+                                                        bool blePass = true;
+                                                        var ble = BluetoothCheckMember(properties[index], member, ref blePass);
+                                                        retVal &= blePass;
+                                                        if (blePass)
                                                         {
                                                             bleObjectsTxt += ble;
                                                         }
@@ -689,8 +700,10 @@ namespace SmartLibrary.SmartProducts.D10Turbo.ConfigV1_0
                                                     }
                                                     bleObjectsTxt += $@"public byte {properties[index].Name} {{get;set;}}" + "\n";
                                                     index++;
-                                                    var ble = BluetoothCheckMember(properties[index], member, ref retVal);
-                                                    if (retVal)
+                                                    bool blePass = true;
+                                                    var ble = BluetoothCheckMember(properties[index], member, ref blePass);
+                                                    retVal &= blePass;
+                                                    if (blePass)
                                                     {
                                                         bleObjectsTxt += ble;
                                                     }
@@ -720,8 +733,10 @@ namespace SmartLibrary.SmartProducts.D10Turbo.ConfigV1_0
                                                     startSize += member.Value.size * member.Value.length;
                                                     if (bluetooth != null)
                                                     {
-                                                        var ble = BluetoothCheckMember(properties[index], member, ref retVal);
-                                                        if (retVal)
+                                                        bool blePass = true;
+                                                        var ble = BluetoothCheckMember(properties[index], member, ref blePass);
+                                                        retVal &= blePass;
+                                                        if (blePass)
                                                         {
                                                             bleObjectsTxt += ble;
                                                         }
@@ -755,8 +770,10 @@ namespace SmartLibrary.SmartProducts.D10Turbo.ConfigV1_0
                                                     }
                                                     bleObjectsTxt += $@"public byte {properties[index].Name} {{get;set;}}" + "\n";
                                                     index++;
-                                                    var ble = BluetoothCheckMember(properties[index], member, ref retVal);
-                                                    if (retVal)
+                                                    bool blePass = true;
+                                                    var ble = BluetoothCheckMember(properties[index], member, ref blePass);
+                                                    retVal &= blePass;
+                                                    if (blePass)
                                                     {
                                                         bleObjectsTxt += ble;
                                                     }
@@ -827,6 +844,7 @@ namespace SmartLibrary.SmartProducts.D10Turbo.ConfigV1_0
                                     if (member.Value.startInd != 0)
                                     {
                                         codeComment += "ERROR: Union must have all indexes = 0";
+                                        retVal = false;
                                     }
                                     codeComment += member.Value.code.Replace("%s", $"{member.Key}");
                                     int memberSize = member.Value.size * member.Value.length;
@@ -845,7 +863,7 @@ namespace SmartLibrary.SmartProducts.D10Turbo.ConfigV1_0
                                 // The union text is emitted twice: once inside the MISRA deviation
                                 // comment and once as the real code, all between the 18.4 disable
                                 // and enable macros.
-                                structTypesBlocks[(int)(basicInfo.block)] += "/**\n * @brief " + basicInfo.description + "\n */\nMISRAC_DISABLE_18_4\n/**\n * @misra_start{0}\n * @misra_entry {bspUartFtProtocol.h, 80, rule_18_4, 18.4, J Doe, }\n * " + codeComment + " /\n * @misra_end{galteLio_Struct_Types}\n */\n" + codeComment + "MISRAC_ENABLE_18_4\n\n";
+                                structTypesBlocks[(int)(basicInfo.block)] += "/**\n * @brief " + basicInfo.description + "\n */\nMISRAC_DISABLE_18_4\n/**\n * @misra_start{0}\n * @misra_entry {bspUartFtProtocol.h, 80, rule_18_4, 18.4, J Doe, }\n * " + codeComment.Replace("*/", "* /") + " /\n * @misra_end{galteLio_Struct_Types}\n */\n" + codeComment + "MISRAC_ENABLE_18_4\n\n";
                                 break;
                         }
 
