@@ -68,6 +68,7 @@ namespace SmartLibrary.SmartProducts.D10Turbo.ConfigV2_0
             {
                 // Names must match exactly, because the Bluetooth struct mirrors the firmware
                 // struct member by member.
+                pass = false;
                 return "FAIL! Bluetooth Struct name;\n";
             }
 
@@ -493,6 +494,7 @@ namespace SmartLibrary.SmartProducts.D10Turbo.ConfigV2_0
                                         if (element.Value.startInd != 0)
                                         {
                                             result += "ERROR: Union must have all indexes = 0";
+                                            pass = false;
                                         }
 
                                         result += element.Value.code.Replace("%s", element.Key);
@@ -513,7 +515,7 @@ namespace SmartLibrary.SmartProducts.D10Turbo.ConfigV2_0
                                     // The union text appears twice: once inside the MISRA
                                     // deviation comment and once as real code, between the disable
                                     // and enable macros.
-                                    structDefine[(int)bia.block] += "/**\n * @brief " + bia.description + "\n */\nMISRAC_DISABLE_18_4\n/**\n * @misra_start{0}\n * @misra_entry {bspUartFtProtocol.h, 80, rule_18_4, 18.4, J Doe, }\n * " + result + " /\n * @misra_end{galteLio_Struct_Types}\n */\n" + result + "MISRAC_ENABLE_18_4\n\n";
+                                    structDefine[(int)bia.block] += "/**\n * @brief " + bia.description + "\n */\nMISRAC_DISABLE_18_4\n/**\n * @misra_start{0}\n * @misra_entry {bspUartFtProtocol.h, 80, rule_18_4, 18.4, J Doe, }\n * " + result.Replace("*/", "* /") + " /\n * @misra_end{galteLio_Struct_Types}\n */\n" + result + "MISRAC_ENABLE_18_4\n\n";
                                     break;
                                 }
                             #endregion
@@ -576,14 +578,16 @@ namespace SmartLibrary.SmartProducts.D10Turbo.ConfigV2_0
                                                         index += element.Value.size * element.Value.length;
                                                         if (bt != null)
                                                         {
-                                                            string lt = BluetoothCheckMember(properties[btIndex], element, ref pass);
-                                                            if (pass)
+                                                            bool memberPass = true;
+                                                            string lt = BluetoothCheckMember(properties[btIndex], element, ref memberPass);
+                                                            if (memberPass)
                                                             {
                                                                 fileBluetooth += lt;
                                                             }
                                                             else
                                                             {
                                                                 structDefine[(int)bia.block] += lt;
+                                                                pass = false;
                                                             }
                                                             btIndex++;
                                                         }
@@ -608,14 +612,16 @@ namespace SmartLibrary.SmartProducts.D10Turbo.ConfigV2_0
                                                         index += element.Value.size * element.Value.length;
                                                         if (bt != null)
                                                         {
-                                                            string lt = BluetoothCheckMember(properties[btIndex], element, ref pass);
-                                                            if (pass)
+                                                            bool memberPass = true;
+                                                            string lt = BluetoothCheckMember(properties[btIndex], element, ref memberPass);
+                                                            if (memberPass)
                                                             {
                                                                 fileBluetooth += lt;
                                                             }
                                                             else
                                                             {
                                                                 structDefine[(int)bia.block] += lt;
+                                                                pass = false;
                                                             }
                                                             btIndex++;
                                                         }
@@ -642,14 +648,16 @@ namespace SmartLibrary.SmartProducts.D10Turbo.ConfigV2_0
                                                             }
                                                             fileBluetooth += "public byte " + properties[btIndex].Name + " {get;set;}\n";
                                                             btIndex++;
-                                                            string lt = BluetoothCheckMember(properties[btIndex], element, ref pass);
-                                                            if (pass)
+                                                            bool memberPass = true;
+                                                            string lt = BluetoothCheckMember(properties[btIndex], element, ref memberPass);
+                                                            if (memberPass)
                                                             {
                                                                 fileBluetooth += lt;
                                                             }
                                                             else
                                                             {
                                                                 structDefine[(int)bia.block] += lt;
+                                                                pass = false;
                                                             }
                                                             btIndex++;
                                                         }
@@ -699,14 +707,16 @@ namespace SmartLibrary.SmartProducts.D10Turbo.ConfigV2_0
                                                             }
                                                             fileBluetooth += "public byte " + properties[btIndex].Name + " {get;set;}\n";
                                                             btIndex++;
-                                                            string lt = BluetoothCheckMember(properties[btIndex], element, ref pass);
-                                                            if (pass)
+                                                            bool memberPass = true;
+                                                            string lt = BluetoothCheckMember(properties[btIndex], element, ref memberPass);
+                                                            if (memberPass)
                                                             {
                                                                 fileBluetooth += lt;
                                                             }
                                                             else
                                                             {
                                                                 structDefine[(int)bia.block] += lt;
+                                                                pass = false;
                                                             }
                                                             btIndex++;
                                                         }
@@ -731,14 +741,16 @@ namespace SmartLibrary.SmartProducts.D10Turbo.ConfigV2_0
                                                         index += element.Value.size * element.Value.length;
                                                         if (bt != null)
                                                         {
-                                                            string lt = BluetoothCheckMember(properties[btIndex], element, ref pass);
-                                                            if (pass)
+                                                            bool memberPass = true;
+                                                            string lt = BluetoothCheckMember(properties[btIndex], element, ref memberPass);
+                                                            if (memberPass)
                                                             {
                                                                 fileBluetooth += lt;
                                                             }
                                                             else
                                                             {
                                                                 structDefine[(int)bia.block] += lt;
+                                                                pass = false;
                                                             }
                                                             btIndex++;
                                                         }
@@ -774,14 +786,16 @@ namespace SmartLibrary.SmartProducts.D10Turbo.ConfigV2_0
                                                             }
                                                             fileBluetooth += "public byte " + properties[btIndex].Name + " {get;set;}\n";
                                                             btIndex++;
-                                                            string lt = BluetoothCheckMember(properties[btIndex], element, ref pass);
-                                                            if (pass)
+                                                            bool memberPass = true;
+                                                            string lt = BluetoothCheckMember(properties[btIndex], element, ref memberPass);
+                                                            if (memberPass)
                                                             {
                                                                 fileBluetooth += lt;
                                                             }
                                                             else
                                                             {
                                                                 structDefine[(int)bia.block] += lt;
+                                                                pass = false;
                                                             }
                                                             btIndex++;
                                                         }
@@ -808,14 +822,16 @@ namespace SmartLibrary.SmartProducts.D10Turbo.ConfigV2_0
                                                         index += element.Value.size * element.Value.length;
                                                         if (bt != null)
                                                         {
-                                                            string lt = BluetoothCheckMember(properties[btIndex], element, ref pass);
-                                                            if (pass)
+                                                            bool memberPass = true;
+                                                            string lt = BluetoothCheckMember(properties[btIndex], element, ref memberPass);
+                                                            if (memberPass)
                                                             {
                                                                 fileBluetooth += lt;
                                                             }
                                                             else
                                                             {
                                                                 structDefine[(int)bia.block] += lt;
+                                                                pass = false;
                                                             }
                                                             btIndex++;
                                                         }
@@ -839,14 +855,16 @@ namespace SmartLibrary.SmartProducts.D10Turbo.ConfigV2_0
                                                             }
                                                             fileBluetooth += "public byte " + properties[btIndex].Name + " {get;set;}\n";
                                                             btIndex++;
-                                                            string lt = BluetoothCheckMember(properties[btIndex], element, ref pass);
-                                                            if (pass)
+                                                            bool memberPass = true;
+                                                            string lt = BluetoothCheckMember(properties[btIndex], element, ref memberPass);
+                                                            if (memberPass)
                                                             {
                                                                 fileBluetooth += lt;
                                                             }
                                                             else
                                                             {
                                                                 structDefine[(int)bia.block] += lt;
+                                                                pass = false;
                                                             }
                                                             btIndex++;
                                                         }
