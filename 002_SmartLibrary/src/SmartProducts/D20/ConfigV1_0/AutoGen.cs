@@ -41,9 +41,10 @@ namespace SmartLibrary.SmartProducts.D20.ConfigV1_0
         {
             // The names must match exactly, because the Bluetooth properties are walked in
             // declaration order alongside the firmware members. A name mismatch returns before the
-            // type is checked and leaves pass unchanged.
+            // type is checked and sets pass to false.
             if (property.Name != element.Key)
             {
+                pass = false;
                 return "FAIL! Bluetooth Struct name;\n";
             }
             else
@@ -510,8 +511,10 @@ namespace SmartLibrary.SmartProducts.D20.ConfigV1_0
                                                 index += data.Value.size * data.Value.length;
                                                 if (bleType != null)
                                                 {
-                                                    var results = BluetoothCheckMember(fieldInfos[tableIndex], data, ref pass);
-                                                    if (pass)
+                                                    bool memberPass = true;
+                                                    var results = BluetoothCheckMember(fieldInfos[tableIndex], data, ref memberPass);
+                                                    pass &= memberPass;
+                                                    if (memberPass)
                                                     {
                                                         bleEntries += results;
                                                     }
@@ -533,8 +536,10 @@ namespace SmartLibrary.SmartProducts.D20.ConfigV1_0
                                                 index += data.Value.size * data.Value.length;
                                                 if (bleType != null)
                                                 {
-                                                    var results = BluetoothCheckMember(fieldInfos[tableIndex], data, ref pass);
-                                                    if (pass)
+                                                    bool memberPass = true;
+                                                    var results = BluetoothCheckMember(fieldInfos[tableIndex], data, ref memberPass);
+                                                    pass &= memberPass;
+                                                    if (memberPass)
                                                     {
                                                         bleEntries += results;
                                                     }
@@ -562,8 +567,10 @@ namespace SmartLibrary.SmartProducts.D20.ConfigV1_0
                                                     { structSections[(int)fwAttrib.block] += "FAIL! Bluetooth Type (byte);\n"; pass = false; }
                                                     bleEntries += "public byte " + fieldInfos[tableIndex].Name + " {get;set;}\n";
                                                     tableIndex++;
-                                                    var results = BluetoothCheckMember(fieldInfos[tableIndex], data, ref pass);
-                                                    if (pass)
+                                                    bool memberPass = true;
+                                                    var results = BluetoothCheckMember(fieldInfos[tableIndex], data, ref memberPass);
+                                                    pass &= memberPass;
+                                                    if (memberPass)
                                                     {
                                                         bleEntries += results;
                                                     }
@@ -602,8 +609,10 @@ namespace SmartLibrary.SmartProducts.D20.ConfigV1_0
                                                     { structSections[(int)fwAttrib.block] += "FAIL! Bluetooth Type (byte);\n"; pass = false; }
                                                     bleEntries += "public byte " + fieldInfos[tableIndex].Name + " {get;set;}\n";
                                                     tableIndex++;
-                                                    var results = BluetoothCheckMember(fieldInfos[tableIndex], data, ref pass);
-                                                    if (pass)
+                                                    bool memberPass = true;
+                                                    var results = BluetoothCheckMember(fieldInfos[tableIndex], data, ref memberPass);
+                                                    pass &= memberPass;
+                                                    if (memberPass)
                                                     {
                                                         bleEntries += results;
                                                     }
@@ -626,8 +635,10 @@ namespace SmartLibrary.SmartProducts.D20.ConfigV1_0
                                                 index += data.Value.size * data.Value.length;
                                                 if (bleType != null)
                                                 {
-                                                    var results = BluetoothCheckMember(fieldInfos[tableIndex], data, ref pass);
-                                                    if (pass)
+                                                    bool memberPass = true;
+                                                    var results = BluetoothCheckMember(fieldInfos[tableIndex], data, ref memberPass);
+                                                    pass &= memberPass;
+                                                    if (memberPass)
                                                     {
                                                         bleEntries += results;
                                                     }
@@ -657,8 +668,10 @@ namespace SmartLibrary.SmartProducts.D20.ConfigV1_0
                                                     { structSections[(int)fwAttrib.block] += "FAIL! Bluetooth Type (byte);\n"; pass = false; }
                                                     bleEntries += "public byte " + fieldInfos[tableIndex].Name + " {get;set;}\n";
                                                     tableIndex++;
-                                                    var results = BluetoothCheckMember(fieldInfos[tableIndex], data, ref pass);
-                                                    if (pass)
+                                                    bool memberPass = true;
+                                                    var results = BluetoothCheckMember(fieldInfos[tableIndex], data, ref memberPass);
+                                                    pass &= memberPass;
+                                                    if (memberPass)
                                                     {
                                                         bleEntries += results;
                                                     }
@@ -681,8 +694,10 @@ namespace SmartLibrary.SmartProducts.D20.ConfigV1_0
                                                 index += data.Value.size * data.Value.length;
                                                 if (bleType != null)
                                                 {
-                                                    var results = BluetoothCheckMember(fieldInfos[tableIndex], data, ref pass);
-                                                    if (pass)
+                                                    bool memberPass = true;
+                                                    var results = BluetoothCheckMember(fieldInfos[tableIndex], data, ref memberPass);
+                                                    pass &= memberPass;
+                                                    if (memberPass)
                                                     {
                                                         bleEntries += results;
                                                     }
@@ -706,8 +721,10 @@ namespace SmartLibrary.SmartProducts.D20.ConfigV1_0
                                                     { structSections[(int)fwAttrib.block] += "FAIL! Bluetooth Type (byte);\n"; pass = false; }
                                                     bleEntries += "public byte " + fieldInfos[tableIndex].Name + " {get;set;}\n";
                                                     tableIndex++;
-                                                    var results = BluetoothCheckMember(fieldInfos[tableIndex], data, ref pass);
-                                                    if (pass)
+                                                    bool memberPass = true;
+                                                    var results = BluetoothCheckMember(fieldInfos[tableIndex], data, ref memberPass);
+                                                    pass &= memberPass;
+                                                    if (memberPass)
                                                     {
                                                         bleEntries += results;
                                                     }
@@ -766,7 +783,7 @@ namespace SmartLibrary.SmartProducts.D20.ConfigV1_0
                                     {
                                         if (data.Value.startInd != 0)
                                         {
-                                            union += "ERROR: Union must have all indexes = 0";
+                                            union += "ERROR: Union must have all indexes = 0\n"; pass = false;
                                         }
                                         union += data.Value.code.Replace("%s", data.Key);
                                         var size = data.Value.size * data.Value.length;
@@ -784,7 +801,7 @@ namespace SmartLibrary.SmartProducts.D20.ConfigV1_0
                                     // The union text appears twice: once inside the MISRA
                                     // deviation comment block and once as real code, wrapped in
                                     // the 18.4 disable/enable macros.
-                                    structSections[(int)fwAttrib.block] += "/**\n * @brief " + fwAttrib.description + "\n */\nMISRAC_DISABLE_18_4\n/**\n * @misra_start{0}\n * @misra_entry {bspUartFtProtocol.h, 80, rule_18_4, 18.4, J Doe, }\n * " + union + " /\n * @misra_end{galteLio_Struct_Types}\n */\n" + union + "MISRAC_ENABLE_18_4\n\n";
+                                    structSections[(int)fwAttrib.block] += "/**\n * @brief " + fwAttrib.description + "\n */\nMISRAC_DISABLE_18_4\n/**\n * @misra_start{0}\n * @misra_entry {bspUartFtProtocol.h, 80, rule_18_4, 18.4, J Doe, }\n * " + union.Replace("*/", "* /") + " /\n * @misra_end{galteLio_Struct_Types}\n */\n" + union + "MISRAC_ENABLE_18_4\n\n";
                                     break;
                                 }
                         }
