@@ -636,6 +636,20 @@ namespace SmartLibrary.SmartProducts.D20.ConfigV2_0.FirmwareFiles
             OpeningExternalIndication = false;
             ClosingExternalIndication = false;
             HolidayLockEnabled = false;
+            CourtesyEnabled = false;
+            GateLockEnabled = false;
+            AuxEnabled = false;
+            WarningEnabled = false;
+            GateExtIndEnabled = false;
+            DaylightBarringEnabled = false;
+            OpenEdgeEnabled = false;
+            CloseEdgeEnabled = false;
+            EdgeSafeCommonEnabled = false;
+            FailSafeEnabled = false;
+            EmergencyStopEnabled = false;
+            HoldToRunEnabled = false;
+            OpenEdge8K2Enabled = false;
+            CloseEdge8K2Enabled = false;
             // Setting flags to 1 turns on only the switch whose table bit is 0. The switches
             // cleared above stay off.
             flags = 1;
