@@ -483,18 +483,20 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV1_0
                                                 ind += sst.Value.size * sst.Value.length;
                                                 if (bluetooth != null)
                                                 {
-                                                    String status = BluetoothCheckMember(bluetoothMembers[blIndex], sst, ref retVal);
-                                                    // retVal was just set by BluetoothCheckMember, so it
+                                                    Boolean memberPass = true;
+                                                    String status = BluetoothCheckMember(bluetoothMembers[blIndex], sst, ref memberPass);
+                                                    // memberPass was just set by BluetoothCheckMember, so it
                                                     // holds the result of this member's check only.
                                                     // Success text goes into the C# struct, and failure
                                                     // text goes into the C struct report.
-                                                    if (retVal)
+                                                    if (memberPass)
                                                     {
                                                         bleObjs += status;
                                                     }
                                                     else
                                                     {
                                                         structs[info.block] += status;
+                                                        retVal = false;
                                                     }
                                                     blIndex++;
                                                 }
@@ -517,14 +519,16 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV1_0
                                                 ind += sst.Value.size * sst.Value.length;
                                                 if (bluetooth != null)
                                                 {
-                                                    String status = BluetoothCheckMember(bluetoothMembers[blIndex], sst, ref retVal);
-                                                    if (retVal)
+                                                    Boolean memberPass = true;
+                                                    String status = BluetoothCheckMember(bluetoothMembers[blIndex], sst, ref memberPass);
+                                                    if (memberPass)
                                                     {
                                                         bleObjs += status;
                                                     }
                                                     else
                                                     {
                                                         structs[info.block] += status;
+                                                        retVal = false;
                                                     }
                                                     blIndex++;
                                                 }
@@ -551,14 +555,16 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV1_0
                                                     }
                                                     bleObjs += "public byte " + bluetoothMembers[blIndex].Name + " {get;set;}\n";
                                                     blIndex++;
-                                                    String status = BluetoothCheckMember(bluetoothMembers[blIndex], sst, ref retVal);
-                                                    if (retVal)
+                                                    Boolean memberPass = true;
+                                                    String status = BluetoothCheckMember(bluetoothMembers[blIndex], sst, ref memberPass);
+                                                    if (memberPass)
                                                     {
                                                         bleObjs += status;
                                                     }
                                                     else
                                                     {
                                                         structs[info.block] += status;
+                                                        retVal = false;
                                                     }
                                                     blIndex++;
                                                 }
@@ -606,14 +612,16 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV1_0
                                                     }
                                                     bleObjs += "public byte " + bluetoothMembers[blIndex].Name + " {get;set;}\n";
                                                     blIndex++;
-                                                    String status = BluetoothCheckMember(bluetoothMembers[blIndex], sst, ref retVal);
-                                                    if (retVal)
+                                                    Boolean memberPass = true;
+                                                    String status = BluetoothCheckMember(bluetoothMembers[blIndex], sst, ref memberPass);
+                                                    if (memberPass)
                                                     {
                                                         bleObjs += status;
                                                     }
                                                     else
                                                     {
                                                         structs[info.block] += status;
+                                                        retVal = false;
                                                     }
                                                     blIndex++;
                                                 }
@@ -634,14 +642,16 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV1_0
                                                 ind += sst.Value.size * sst.Value.length;
                                                 if (bluetooth != null)
                                                 {
-                                                    String status = BluetoothCheckMember(bluetoothMembers[blIndex], sst, ref retVal);
-                                                    if (retVal)
+                                                    Boolean memberPass = true;
+                                                    String status = BluetoothCheckMember(bluetoothMembers[blIndex], sst, ref memberPass);
+                                                    if (memberPass)
                                                     {
                                                         bleObjs += status;
                                                     }
                                                     else
                                                     {
                                                         structs[info.block] += status;
+                                                        retVal = false;
                                                     }
                                                     blIndex++;
                                                 }
@@ -677,14 +687,16 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV1_0
                                                     }
                                                     bleObjs += "public byte " + bluetoothMembers[blIndex].Name + " {get;set;}\n";
                                                     blIndex++;
-                                                    String status = BluetoothCheckMember(bluetoothMembers[blIndex], sst, ref retVal);
-                                                    if (retVal)
+                                                    Boolean memberPass = true;
+                                                    String status = BluetoothCheckMember(bluetoothMembers[blIndex], sst, ref memberPass);
+                                                    if (memberPass)
                                                     {
                                                         bleObjs += status;
                                                     }
                                                     else
                                                     {
                                                         structs[info.block] += status;
+                                                        retVal = false;
                                                     }
                                                     blIndex++;
                                                 }
@@ -708,14 +720,16 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV1_0
                                                 ind += sst.Value.size * sst.Value.length;
                                                 if (bluetooth != null)
                                                 {
-                                                    String status = BluetoothCheckMember(bluetoothMembers[blIndex], sst, ref retVal);
-                                                    if (retVal)
+                                                    Boolean memberPass = true;
+                                                    String status = BluetoothCheckMember(bluetoothMembers[blIndex], sst, ref memberPass);
+                                                    if (memberPass)
                                                     {
                                                         bleObjs += status;
                                                     }
                                                     else
                                                     {
                                                         structs[info.block] += status;
+                                                        retVal = false;
                                                     }
                                                     blIndex++;
                                                 }
@@ -739,14 +753,16 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV1_0
                                                     }
                                                     bleObjs += "public byte " + bluetoothMembers[blIndex].Name + " {get;set;}\n";
                                                     blIndex++;
-                                                    String status = BluetoothCheckMember(bluetoothMembers[blIndex], sst, ref retVal);
-                                                    if (retVal)
+                                                    Boolean memberPass = true;
+                                                    String status = BluetoothCheckMember(bluetoothMembers[blIndex], sst, ref memberPass);
+                                                    if (memberPass)
                                                     {
                                                         bleObjs += status;
                                                     }
                                                     else
                                                     {
                                                         structs[info.block] += status;
+                                                        retVal = false;
                                                     }
                                                     blIndex++;
                                                 }
@@ -813,6 +829,7 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV1_0
                                     if (sst.Value.startInd != 0)
                                     {
                                         union += "ERROR: Union must have all indexes = 0";
+                                        retVal = false;
                                     }
                                     union += sst.Value.code.Replace("%s", sst.Key);
                                     Int32 dif = sst.Value.size * sst.Value.length;
@@ -831,7 +848,7 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV1_0
                                 // The union text appears twice: once inside the MISRA doc comment,
                                 // and once as code between the disable and enable macros.
                                 structs[info.block] += StartShortStars + DoxyBrief + info.description + "\n" + EndShortStars +
-                                           "MISRAC_DISABLE_18_4\n/**\n * @misra_start{0}\n * @misra_entry {bspUartFtProtocol.h, 80, rule_18_4, 18.4, J Doe, }\n * " + union + " /\n * @misra_end{galteLio_Struct_Types}\n */\n" + union + "MISRAC_ENABLE_18_4\n\n";
+                                           "MISRAC_DISABLE_18_4\n/**\n * @misra_start{0}\n * @misra_entry {bspUartFtProtocol.h, 80, rule_18_4, 18.4, J Doe, }\n * " + union.Replace("*/", "* /") + " /\n * @misra_end{galteLio_Struct_Types}\n */\n" + union + "MISRAC_ENABLE_18_4\n\n";
                                 break;
                         }
                         // File-category types with no SmartFiles member are collected. Their names
