@@ -38,7 +38,7 @@ namespace SmartLibrary.DB.Shared
         public bool FallingConditional { get; set; }
 
         /*  Relationships */
-        [OneToMany]
+        [ManyToOne]
         public Device Device { get; set; }
     }
 }

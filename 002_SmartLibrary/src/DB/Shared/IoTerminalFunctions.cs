@@ -57,16 +57,19 @@ namespace SmartLibrary.DB.Shared
         public string pcbName { get; set; }
 
         /*  Relationships */
-        [OneToMany]
+        [ManyToOne]
         public Device Device { get; set; }
 
-        [OneToMany]
+        [ManyToOne]
         public HardCodedIoFunctions HardCodedIoFunctions { get; set; }
 
-        [OneToMany]
+        [ManyToOne(nameof(FkRisingTrigger))]
         public Triggers Triggers { get; set; }
 
-        [OneToMany]
+        [ManyToOne(nameof(FkFallingTrigger))]
+        public Triggers FallingTrigger { get; set; }
+
+        [ManyToOne]
         public InputConfig InputConfig { get; set; }
     }
 }

@@ -43,7 +43,7 @@ namespace SmartLibrary.DB.Shared
         public string Message { get; set; }
 
         // Relationships
-        [OneToMany]
+        [ManyToOne]
         public Device Device { get; set; }
     }
 }
