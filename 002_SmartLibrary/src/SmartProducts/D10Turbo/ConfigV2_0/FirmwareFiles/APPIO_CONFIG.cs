@@ -262,6 +262,20 @@ namespace SmartLibrary.SmartProducts.D10Turbo.ConfigV2_0.FirmwareFiles
             OpeningExternalIndication = false;
             ClosingExternalIndication = false;
             HolidayLockEnabled = false;
+            CourtesyEnabled = false;
+            GateLockEnabled = false;
+            AuxEnabled = false;
+            WarningEnabled = false;
+            GateExtIndEnabled = false;
+            DaylightBarringEnabled = false;
+            OpenEdgeEnabled = false;
+            CloseEdgeEnabled = false;
+            EdgeSafeCommonEnabled = false;
+            FailSafeEnabled = false;
+            EmergencyStopEnabled = false;
+            HoldToRunEnabled = false;
+            OpenEdge8K2Enabled = false;
+            CloseEdge8K2Enabled = false;
 
             // This assignment can only add bits. It sets whichever switch owns bit 0 and clears
             // nothing.

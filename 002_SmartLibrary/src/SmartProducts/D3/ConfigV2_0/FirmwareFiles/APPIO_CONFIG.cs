@@ -551,6 +551,20 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV2_0.FirmwareFiles
             OpeningExternalIndication = false;
             ClosingExternalIndication = false;
             HolidayLockEnabled = false;
+            CourtesyEnabled = false;
+            GateLockEnabled = false;
+            AuxEnabled = false;
+            WarningEnabled = false;
+            GateExtIndEnabled = false;
+            DaylightBarringEnabled = false;
+            OpenEdgeEnabled = false;
+            CloseEdgeEnabled = false;
+            EdgeSafeCommonEnabled = false;
+            FailSafeEnabled = false;
+            EmergencyStopEnabled = false;
+            HoldToRunEnabled = false;
+            OpenEdge8K2Enabled = false;
+            CloseEdge8K2Enabled = false;
 
             // The setter only ORs bits in, so the earlier false assignments stay false and any
             // other switch keeps its current state; this sets only whatever 1 marks in the bit

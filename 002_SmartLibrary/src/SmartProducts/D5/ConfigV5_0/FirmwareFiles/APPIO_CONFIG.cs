@@ -221,6 +221,12 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.FirmwareFiles
             OpeningExternalIndication = false;
             ClosingExternalIndication = false;
             HolidayLockEnabled = false;
+            CourtesyEnabled = false;
+            GateLockEnabled = false;
+            AuxEnabled = false;
+            WarningEnabled = false;
+            GateExtIndEnabled = false;
+            DaylightBarringEnabled = false;
             // 1 sets only bit 0, so the only property turned on is the one whose Flags table bit
             // is 0.
             flags = 1;

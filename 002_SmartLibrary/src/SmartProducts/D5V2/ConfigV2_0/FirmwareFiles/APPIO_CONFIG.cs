@@ -319,6 +319,20 @@ namespace SmartLibrary.SmartProducts.D5V2.ConfigV2_0.FirmwareFiles
             OpeningExternalIndication = false;
             ClosingExternalIndication = false;
             HolidayLockEnabled = false;
+            CourtesyEnabled = false;
+            GateLockEnabled = false;
+            AuxEnabled = false;
+            WarningEnabled = false;
+            GateExtIndEnabled = false;
+            DaylightBarringEnabled = false;
+            OpenEdgeEnabled = false;
+            CloseEdgeEnabled = false;
+            EdgeSafeCommonEnabled = false;
+            FailSafeEnabled = false;
+            EmergencyStopEnabled = false;
+            HoldToRunEnabled = false;
+            OpenEdge8K2Enabled = false;
+            CloseEdge8K2Enabled = false;
             // Only the bits set in 1 take effect. Every boolean not cleared above keeps its
             // previous value.
             flags = 1;
