@@ -65,10 +65,10 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV2_0
         /// <returns>the declaration string for the bluetooth object</returns>
         private static string BluetoothCheckMember(PropertyInfo property, KeyValuePair<string, FwElement> element, ref bool pass)
         {
-            // A name mismatch returns a FAIL line without touching pass, so the caller's flag
-            // keeps whatever value it had.
+            // A name mismatch returns a FAIL line and clears pass.
             if (property.Name != element.Key)
             {
+                pass = false;
                 return "FAIL! Bluetooth Struct name;\n";
             }
 
@@ -506,12 +506,14 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV2_0
                                                 structsize += element.Value.size * element.Value.length;
                                                 if (bluetoothType != null)
                                                 {
-                                                    var line = BluetoothCheckMember(properties[padtmp], element, ref valid);
+                                                    bool memberPass = true;
+                                                    var line = BluetoothCheckMember(properties[padtmp], element, ref memberPass);
+                                                    valid &= memberPass;
                                                     // Whether the generated line or the FAIL text is
                                                     // emitted depends on the flag BluetoothCheckMember
                                                     // just set. A failing member's message lands in the
                                                     // C struct text instead of the Bluetooth output.
-                                                    if (valid)
+                                                    if (memberPass)
                                                     {
                                                         bluetooth += line;
                                                     }
@@ -540,8 +542,10 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV2_0
                                                     structsize += element.Value.size * element.Value.length;
                                                     if (bluetoothType != null)
                                                     {
-                                                        var line = BluetoothCheckMember(properties[padtmp], element, ref valid);
-                                                        if (valid)
+                                                        bool memberPass = true;
+                                                        var line = BluetoothCheckMember(properties[padtmp], element, ref memberPass);
+                                                        valid &= memberPass;
+                                                        if (memberPass)
                                                         {
                                                             bluetooth += line;
                                                         }
@@ -576,8 +580,10 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV2_0
                                                     }
                                                     bluetooth += "public byte " + properties[padtmp].Name + " {get;set;}\n";
                                                     padtmp++;
-                                                    var line = BluetoothCheckMember(properties[padtmp], element, ref valid);
-                                                    if (valid)
+                                                    bool memberPass = true;
+                                                    var line = BluetoothCheckMember(properties[padtmp], element, ref memberPass);
+                                                    valid &= memberPass;
+                                                    if (memberPass)
                                                     {
                                                         bluetooth += line;
                                                     }
@@ -631,8 +637,10 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV2_0
                                                     }
                                                     bluetooth += "public byte " + properties[padtmp].Name + " {get;set;}\n";
                                                     padtmp++;
-                                                    var line = BluetoothCheckMember(properties[padtmp], element, ref valid);
-                                                    if (valid)
+                                                    bool memberPass = true;
+                                                    var line = BluetoothCheckMember(properties[padtmp], element, ref memberPass);
+                                                    valid &= memberPass;
+                                                    if (memberPass)
                                                     {
                                                         bluetooth += line;
                                                     }
@@ -661,8 +669,10 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV2_0
                                                     structsize += element.Value.size * element.Value.length;
                                                     if (bluetoothType != null)
                                                     {
-                                                        var line = BluetoothCheckMember(properties[padtmp], element, ref valid);
-                                                        if (valid)
+                                                        bool memberPass = true;
+                                                        var line = BluetoothCheckMember(properties[padtmp], element, ref memberPass);
+                                                        valid &= memberPass;
+                                                        if (memberPass)
                                                         {
                                                             bluetooth += line;
                                                         }
@@ -708,8 +718,10 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV2_0
                                                     }
                                                     bluetooth += "public byte " + properties[padtmp].Name + " {get;set;}\n";
                                                     padtmp++;
-                                                    var line = BluetoothCheckMember(properties[padtmp], element, ref valid);
-                                                    if (valid)
+                                                    bool memberPass = true;
+                                                    var line = BluetoothCheckMember(properties[padtmp], element, ref memberPass);
+                                                    valid &= memberPass;
+                                                    if (memberPass)
                                                     {
                                                         bluetooth += line;
                                                     }
@@ -738,8 +750,10 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV2_0
                                                     structsize += element.Value.size * element.Value.length;
                                                     if (bluetoothType != null)
                                                     {
-                                                        var line = BluetoothCheckMember(properties[padtmp], element, ref valid);
-                                                        if (valid)
+                                                        bool memberPass = true;
+                                                        var line = BluetoothCheckMember(properties[padtmp], element, ref memberPass);
+                                                        valid &= memberPass;
+                                                        if (memberPass)
                                                         {
                                                             bluetooth += line;
                                                         }
@@ -771,8 +785,10 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV2_0
                                                     }
                                                     bluetooth += "public byte " + properties[padtmp].Name + " {get;set;}\n";
                                                     padtmp++;
-                                                    var line = BluetoothCheckMember(properties[padtmp], element, ref valid);
-                                                    if (valid)
+                                                    bool memberPass = true;
+                                                    var line = BluetoothCheckMember(properties[padtmp], element, ref memberPass);
+                                                    valid &= memberPass;
+                                                    if (memberPass)
                                                     {
                                                         bluetooth += line;
                                                     }
@@ -848,6 +864,7 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV2_0
                                     if (element.Value.startInd != 0)
                                     {
                                         code += "ERROR: Union must have all indexes = 0";
+                                        valid = false;
                                     }
                                     code += element.Value.code.Replace("%s", element.Key);
                                     if ((element.Value.size*element.Value.length) > unionsize)
@@ -868,7 +885,7 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV2_0
                                 // carrying the rule 18.4 deviation entry, and once as code between
                                 // the MISRAC_DISABLE_18_4 and MISRAC_ENABLE_18_4 macros. The
                                 // doubled braces produce literal braces.
-                                structs[(int) descAttribute.block] += $"{StartShortStars}{DoxyBrief}{descAttribute.description}\n{EndShortStars}MISRAC_DISABLE_18_4\n{StartShortStars} * @misra_start{{0}}\n * @misra_entry {{bspUartFtProtocol.h, 80, rule_18_4, 18.4, J Doe, }}\n{MiddleStars}{code} /\n * @misra_end{{galteLio_Struct_Types}}\n{EndShortStars}{code}MISRAC_ENABLE_18_4\n\n";
+                                structs[(int) descAttribute.block] += $"{StartShortStars}{DoxyBrief}{descAttribute.description}\n{EndShortStars}MISRAC_DISABLE_18_4\n{StartShortStars} * @misra_start{{0}}\n * @misra_entry {{bspUartFtProtocol.h, 80, rule_18_4, 18.4, J Doe, }}\n{MiddleStars}{code.Replace("*/", "* /")} /\n * @misra_end{{galteLio_Struct_Types}}\n{EndShortStars}{code}MISRAC_ENABLE_18_4\n\n";
                                 break;
                         }
                         // File types with no matching SmartFiles member are collected. They are

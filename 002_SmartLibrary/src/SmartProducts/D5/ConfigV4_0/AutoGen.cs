@@ -644,15 +644,15 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
                                 }
 
                             // A union's size is its largest member. Every member must start at
-                            // index 0. A nonzero index only adds an error line to the text and
-                            // does not clear pass.
+                            // index 0. A nonzero index adds an error line to the text and clears
+                            // pass.
                             case FwCategory.Union:
                                 {
                                     var text = "/**\n * @brief " + attr.description + "\n */\ntypedef union\n{\n";
                                     var size = 0;
                                     foreach (var element in item.Value)
                                     {
-                                        if (element.Value.startInd != 0) text += "ERROR: Union must have all indexes = 0";
+                                        if (element.Value.startInd != 0) { text += "ERROR: Union must have all indexes = 0"; pass = false; }
 
                                         text += element.Value.code.Replace("%s", element.Key);
                                         // For example, members of 4 bytes and of 2 times 6 bytes
@@ -672,7 +672,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
                                     // both wrapped in the rule 18.4 disable and enable macros.
                                     structArray[(int)attr.block] += "/**\n * @brief " + attr.description + "\n */\nMISRAC_DISABLE_18_4\n" +
                                                                     "/**\n * @misra_start{0}\n * @misra_entry {bspUartFtProtocol.h, 80, rule_18_4, 18.4, J Doe, }\n * "
-                                                                    + text + " /\n * @misra_end{galteLio_Struct_Types}\n */\n" +
+                                                                    + text.Replace("*/", "* /") + " /\n * @misra_end{galteLio_Struct_Types}\n */\n" +
                                                                     text + "MISRAC_ENABLE_18_4\n\n";
                                     break;
                                 }

@@ -41,9 +41,10 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0
         /// </summary>
         private static string BluetoothCheckMember(PropertyInfo property, KeyValuePair<string, FwElement> element, ref bool pass)
         {
-            // A name mismatch returns straight away, before any type check runs.
+            // A name mismatch clears pass and returns straight away, before any type check runs.
             if (property.Name != element.Key)
             {
+                pass = false;
                 return "FAIL! Bluetooth Struct name;\n";
             }
 
@@ -472,8 +473,10 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0
                                                     // padding byte. The Bluetooth type must therefore
                                                     // declare one byte property for each padding byte,
                                                     // in the same order as the C struct.
-                                                    String s = BluetoothCheckMember(btinfo[btPad], structElement, ref pass);
-                                                    if (pass)
+                                                    bool memberPass = true;
+                                                    String s = BluetoothCheckMember(btinfo[btPad], structElement, ref memberPass);
+                                                    pass &= memberPass;
+                                                    if (memberPass)
                                                     {
                                                         rolloverMap += s;
                                                     }
@@ -504,8 +507,10 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0
                                                     index += (structElement.Value.size * structElement.Value.length);
                                                     if (InnerType != null)
                                                     {
-                                                        String s = BluetoothCheckMember(btinfo[btPad], structElement, ref pass);
-                                                        if (pass)
+                                                        bool memberPass = true;
+                                                        String s = BluetoothCheckMember(btinfo[btPad], structElement, ref memberPass);
+                                                        pass &= memberPass;
+                                                        if (memberPass)
                                                         {
                                                             rolloverMap += s;
                                                         }
@@ -540,8 +545,10 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0
                                                     }
                                                     rolloverMap += "public byte " + btinfo[btPad].Name + " {get;set;}\n";
                                                     btPad++;
-                                                    String s = BluetoothCheckMember(btinfo[btPad], structElement, ref pass);
-                                                    if (pass)
+                                                    bool memberPass = true;
+                                                    String s = BluetoothCheckMember(btinfo[btPad], structElement, ref memberPass);
+                                                    pass &= memberPass;
+                                                    if (memberPass)
                                                     {
                                                         rolloverMap += s;
                                                     }
@@ -595,8 +602,10 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0
                                                     }
                                                     rolloverMap += "public byte " + btinfo[btPad].Name + " {get;set;}\n";
                                                     btPad++;
-                                                    String s = BluetoothCheckMember(btinfo[btPad], structElement, ref pass);
-                                                    if (pass)
+                                                    bool memberPass = true;
+                                                    String s = BluetoothCheckMember(btinfo[btPad], structElement, ref memberPass);
+                                                    pass &= memberPass;
+                                                    if (memberPass)
                                                     {
                                                         rolloverMap += s;
                                                     }
@@ -626,8 +635,10 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0
                                                     index += (structElement.Value.size * structElement.Value.length);
                                                     if (InnerType != null)
                                                     {
-                                                        String s = BluetoothCheckMember(btinfo[btPad], structElement, ref pass);
-                                                        if (pass)
+                                                        bool memberPass = true;
+                                                        String s = BluetoothCheckMember(btinfo[btPad], structElement, ref memberPass);
+                                                        pass &= memberPass;
+                                                        if (memberPass)
                                                         {
                                                             rolloverMap += s;
                                                         }
@@ -673,8 +684,10 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0
                                                     }
                                                     rolloverMap += "public byte " + btinfo[btPad].Name + " {get;set;}\n";
                                                     btPad++;
-                                                    String s = BluetoothCheckMember(btinfo[btPad], structElement, ref pass);
-                                                    if (pass)
+                                                    bool memberPass = true;
+                                                    String s = BluetoothCheckMember(btinfo[btPad], structElement, ref memberPass);
+                                                    pass &= memberPass;
+                                                    if (memberPass)
                                                     {
                                                         rolloverMap += s;
                                                     }
@@ -707,8 +720,10 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0
                                                     index += (structElement.Value.size * structElement.Value.length);
                                                     if (InnerType != null)
                                                     {
-                                                        String s = BluetoothCheckMember(btinfo[btPad], structElement, ref pass);
-                                                        if (pass)
+                                                        bool memberPass = true;
+                                                        String s = BluetoothCheckMember(btinfo[btPad], structElement, ref memberPass);
+                                                        pass &= memberPass;
+                                                        if (memberPass)
                                                         {
                                                             rolloverMap += s;
                                                         }
@@ -743,8 +758,10 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0
                                                     }
                                                     rolloverMap += "public byte " + btinfo[btPad].Name + " {get;set;}\n";
                                                     btPad++;
-                                                    String s = BluetoothCheckMember(btinfo[btPad], structElement, ref pass);
-                                                    if (pass)
+                                                    bool memberPass = true;
+                                                    String s = BluetoothCheckMember(btinfo[btPad], structElement, ref memberPass);
+                                                    pass &= memberPass;
+                                                    if (memberPass)
                                                     {
                                                         rolloverMap += s;
                                                     }
@@ -837,6 +854,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0
                                     if (structElement.Value.startInd != 0)
                                     {
                                         output += "ERROR: Union must have all indexes = 0";
+                                        pass = false;
                                     }
                                     output += structElement.Value.code.Replace("%s", structElement.Key);
                                     if ((structElement.Value.size * structElement.Value.length) > index)
@@ -856,7 +874,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0
                                 // comment block and once as real code, wrapped by the MISRAC
                                 // disable and enable markers.
                                 structs[(int)info.block] += "/**\n * @brief " + info.description + "\n */\nMISRAC_DISABLE_18_4\n" +
-                                                            "/**\n * @misra_start{0}\n * @misra_entry {bspUartFtProtocol.h, 80, rule_18_4, 18.4, J Doe, }\n * " + output +
+                                                            "/**\n * @misra_start{0}\n * @misra_entry {bspUartFtProtocol.h, 80, rule_18_4, 18.4, J Doe, }\n * " + output.Replace("*/", "* /") +
                                                             " /\n * @misra_end{galteLio_Struct_Types}\n */\n" + output +"MISRAC_ENABLE_18_4\n\n";
 
 

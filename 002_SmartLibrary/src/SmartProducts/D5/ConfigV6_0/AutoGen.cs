@@ -45,14 +45,14 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV6_0
         /// Compares one reflected property of a nested Bluetooth type with one firmware member. The
         /// names must match exactly, and the property type must be the C# type mapped to the
         /// member's fwType. On a match it returns the C# property line to emit and sets pass to
-        /// true. On a mismatch it returns a FAIL line and sets pass to false. Only a name mismatch
-        /// returns without touching pass. A uint32 or uint8 member longer than one element is
-        /// emitted as an array property.
+        /// true. On a mismatch it returns a FAIL line and sets pass to false. A uint32 or uint8
+        /// member longer than one element is emitted as an array property.
         /// </summary>
         private static string BluetoothCheckMember(PropertyInfo property, KeyValuePair<string, FwElement> element, ref Boolean pass)
         {
             if (property.Name != element.Key)
             {
+                pass = false;
                 return "FAIL! Bluetooth Struct name;\n";
             }
 
@@ -548,8 +548,10 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV6_0
                                                     // GetProperties returns them. If it has too few
                                                     // properties, the index runs past the array and an
                                                     // exception is thrown.
-                                                    string bleObjects2 = BluetoothCheckMember(BLEelements[bleCnt],element, ref pass);
-                                                    if (pass)
+                                                    bool memberPass = true;
+                                                    string bleObjects2 = BluetoothCheckMember(BLEelements[bleCnt],element, ref memberPass);
+                                                    pass &= memberPass;
+                                                    if (memberPass)
                                                     {
                                                         bleObjects1 += bleObjects2;
                                                     }
@@ -579,8 +581,10 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV6_0
                                                     result += element.Value.size * element.Value.length;
                                                     if (BLEType != null)
                                                     {
-                                                        string bleObjects2 = BluetoothCheckMember(BLEelements[bleCnt], element, ref pass);
-                                                        if (pass)
+                                                        bool memberPass = true;
+                                                        string bleObjects2 = BluetoothCheckMember(BLEelements[bleCnt], element, ref memberPass);
+                                                        pass &= memberPass;
+                                                        if (memberPass)
                                                         {
                                                             bleObjects1 += bleObjects2;
                                                         }
@@ -617,8 +621,10 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV6_0
                                                     bleObjects1 += "public byte " + BLEelements[bleCnt].Name + " {get;set;}\n";
                                                     bleCnt++;
 
-                                                    string bleObjects2 = BluetoothCheckMember(BLEelements[bleCnt], element, ref pass);
-                                                    if (pass)
+                                                    bool memberPass = true;
+                                                    string bleObjects2 = BluetoothCheckMember(BLEelements[bleCnt], element, ref memberPass);
+                                                    pass &= memberPass;
+                                                    if (memberPass)
                                                     {
                                                         bleObjects1 += bleObjects2;
                                                     }
@@ -673,8 +679,10 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV6_0
                                                     bleObjects1 += "public byte " + BLEelements[bleCnt].Name + " {get;set;}\n";
                                                     bleCnt++;
 
-                                                    string bleObjects2 = BluetoothCheckMember(BLEelements[bleCnt], element, ref pass);
-                                                    if (pass)
+                                                    bool memberPass = true;
+                                                    string bleObjects2 = BluetoothCheckMember(BLEelements[bleCnt], element, ref memberPass);
+                                                    pass &= memberPass;
+                                                    if (memberPass)
                                                     {
                                                         bleObjects1 += bleObjects2;
                                                     }
@@ -702,8 +710,10 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV6_0
                                                     result += element.Value.size * element.Value.length;
                                                     if (BLEType != null)
                                                     {
-                                                        string bleObjects2 = BluetoothCheckMember(BLEelements[bleCnt], element, ref pass);
-                                                        if (pass)
+                                                        bool memberPass = true;
+                                                        string bleObjects2 = BluetoothCheckMember(BLEelements[bleCnt], element, ref memberPass);
+                                                        pass &= memberPass;
+                                                        if (memberPass)
                                                         {
                                                             bleObjects1 += bleObjects2;
                                                         }
@@ -754,8 +764,10 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV6_0
                                                     bleObjects1 += "public byte " + BLEelements[bleCnt].Name + " {get;set;}\n";
                                                     bleCnt++;
 
-                                                    string bleObjects2 = BluetoothCheckMember(BLEelements[bleCnt], element, ref pass);
-                                                    if (pass)
+                                                    bool memberPass = true;
+                                                    string bleObjects2 = BluetoothCheckMember(BLEelements[bleCnt], element, ref memberPass);
+                                                    pass &= memberPass;
+                                                    if (memberPass)
                                                     {
                                                         bleObjects1 += bleObjects2;
                                                     }
@@ -783,8 +795,10 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV6_0
                                                     result += element.Value.size * element.Value.length;
                                                     if (BLEType != null)
                                                     {
-                                                        string bleObjects2 = BluetoothCheckMember(BLEelements[bleCnt], element, ref pass);
-                                                        if (pass)
+                                                        bool memberPass = true;
+                                                        string bleObjects2 = BluetoothCheckMember(BLEelements[bleCnt], element, ref memberPass);
+                                                        pass &= memberPass;
+                                                        if (memberPass)
                                                         {
                                                             bleObjects1 += bleObjects2;
                                                         }
@@ -820,8 +834,10 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV6_0
                                                     }
                                                     bleObjects1 += "public byte " + BLEelements[bleCnt].Name + " {get;set;}\n";
                                                     bleCnt++;
-                                                    string bleObjects2 = BluetoothCheckMember(BLEelements[bleCnt], element, ref pass);
-                                                    if (pass)
+                                                    bool memberPass = true;
+                                                    string bleObjects2 = BluetoothCheckMember(BLEelements[bleCnt], element, ref memberPass);
+                                                    pass &= memberPass;
+                                                    if (memberPass)
                                                     {
                                                         bleObjects1 += bleObjects2;
                                                     }
@@ -901,11 +917,12 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV6_0
                                 foreach (var element in struc.Value)
                                 {
                                     // Every union member must start at offset 0. A member with any
-                                    // other startInd gets an error marker in the text, but pass is
-                                    // left unchanged here.
+                                    // other startInd gets an error marker in the text and clears
+                                    // pass.
                                     if (element.Value.startInd != 0)
                                     {
                                         temp += "ERROR: Union must have all indexes = 0";
+                                        pass = false;
                                     }
                                     temp += element.Value.code.Replace("%s", element.Key);
                                     int currentSize = element.Value.size * element.Value.length;
@@ -930,7 +947,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV6_0
                                 // disable and enable macros.
                                 fileJsonStructs[(int)basic.block] += StartShortStars + DoxyBrief +
                                     basic.description + "\n" +
-                                    EndShortStars + "MISRAC_DISABLE_18_4\n/**\n * @misra_start{0}\n * @misra_entry {bspUartFtProtocol.h, 80, rule_18_4, 18.4, J Doe, }\n * " + temp + " /\n * @misra_end{galteLio_Struct_Types}\n */\n" + temp + "MISRAC_ENABLE_18_4\n\n";
+                                    EndShortStars + "MISRAC_DISABLE_18_4\n/**\n * @misra_start{0}\n * @misra_entry {bspUartFtProtocol.h, 80, rule_18_4, 18.4, J Doe, }\n * " + temp.Replace("*/", "* /") + " /\n * @misra_end{galteLio_Struct_Types}\n */\n" + temp + "MISRAC_ENABLE_18_4\n\n";
                                 break;
                         }
 

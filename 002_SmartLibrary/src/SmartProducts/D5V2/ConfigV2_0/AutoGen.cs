@@ -43,9 +43,8 @@ namespace SmartLibrary.SmartProducts.D5V2.ConfigV2_0
         /// <summary>
         /// Checks one property of a nested Bluetooth mirror struct against the firmware element at
         /// the same position. On a match it sets pass to true and returns the C# property line to
-        /// add to the mirror text. Otherwise it returns a FAIL line for the struct report. A name
-        /// mismatch returns early and leaves pass as it was, so the caller's flag keeps its earlier
-        /// value.
+        /// add to the mirror text. Otherwise it returns a FAIL line for the struct report and sets
+        /// pass to false.
         /// </summary>
         private static string BluetoothCheckMember(PropertyInfo property, KeyValuePair<string, FwElement> element, ref bool pass)
         {
@@ -53,6 +52,7 @@ namespace SmartLibrary.SmartProducts.D5V2.ConfigV2_0
             // caller pairs properties with elements by position only.
             if (property.Name != element.Key)
             {
+                pass = false;
                 return "FAIL! Bluetooth Struct name;\n";
             }
 
@@ -513,12 +513,12 @@ namespace SmartLibrary.SmartProducts.D5V2.ConfigV2_0
 
                                                 if (bluetoothStruct != null)
                                                 {
-                                                    // retVal is passed by ref, so a failing check also
-                                                    // fails the whole run. Once it has failed, later
-                                                    // matching members also have their lines sent to the
-                                                    // struct report instead of the mirror.
-                                                    string check = BluetoothCheckMember(bsProperties[bluetoothIndex], param, ref retVal);
-                                                    if (retVal)
+                                                    // memberPass holds this member's result only; a
+                                                    // failing check also fails the whole run.
+                                                    bool memberPass = true;
+                                                    string check = BluetoothCheckMember(bsProperties[bluetoothIndex], param, ref memberPass);
+                                                    retVal &= memberPass;
+                                                    if (memberPass)
                                                     {
                                                         top += check;
                                                     }
@@ -547,8 +547,10 @@ namespace SmartLibrary.SmartProducts.D5V2.ConfigV2_0
                                                 badj += param.Value.size * param.Value.length;
                                                 if (bluetoothStruct != null)
                                                 {
-                                                    string check = BluetoothCheckMember(bsProperties[bluetoothIndex], param, ref retVal);
-                                                    if (retVal)
+                                                    bool memberPass = true;
+                                                    string check = BluetoothCheckMember(bsProperties[bluetoothIndex], param, ref memberPass);
+                                                    retVal &= memberPass;
+                                                    if (memberPass)
                                                     {
                                                         top += check;
                                                     }
@@ -586,8 +588,10 @@ namespace SmartLibrary.SmartProducts.D5V2.ConfigV2_0
                                                     top += "public byte " + bsProperties[bluetoothIndex].Name + " {get;set;}\n";
                                                     bluetoothIndex++;
 
-                                                    string check = BluetoothCheckMember(bsProperties[bluetoothIndex], param, ref retVal);
-                                                    if (retVal)
+                                                    bool memberPass = true;
+                                                    string check = BluetoothCheckMember(bsProperties[bluetoothIndex], param, ref memberPass);
+                                                    retVal &= memberPass;
+                                                    if (memberPass)
                                                     {
                                                         top += check;
                                                     }
@@ -652,8 +656,10 @@ namespace SmartLibrary.SmartProducts.D5V2.ConfigV2_0
                                                     top += "public byte " + bsProperties[bluetoothIndex].Name + " {get;set;}\n";
                                                     bluetoothIndex++;
 
-                                                    string check = BluetoothCheckMember(bsProperties[bluetoothIndex], param, ref retVal);
-                                                    if (retVal)
+                                                    bool memberPass = true;
+                                                    string check = BluetoothCheckMember(bsProperties[bluetoothIndex], param, ref memberPass);
+                                                    retVal &= memberPass;
+                                                    if (memberPass)
                                                     {
                                                         top += check;
                                                     }
@@ -682,8 +688,10 @@ namespace SmartLibrary.SmartProducts.D5V2.ConfigV2_0
                                                 badj += param.Value.size * param.Value.length;
                                                 if (bluetoothStruct != null)
                                                 {
-                                                    string check = BluetoothCheckMember(bsProperties[bluetoothIndex], param, ref retVal);
-                                                    if (retVal)
+                                                    bool memberPass = true;
+                                                    string check = BluetoothCheckMember(bsProperties[bluetoothIndex], param, ref memberPass);
+                                                    retVal &= memberPass;
+                                                    if (memberPass)
                                                     {
                                                         top += check;
                                                     }
@@ -733,8 +741,10 @@ namespace SmartLibrary.SmartProducts.D5V2.ConfigV2_0
                                                     top += "public byte " + bsProperties[bluetoothIndex].Name + " {get;set;}\n";
                                                     bluetoothIndex++;
 
-                                                    string check = BluetoothCheckMember(bsProperties[bluetoothIndex], param, ref retVal);
-                                                    if (retVal)
+                                                    bool memberPass = true;
+                                                    string check = BluetoothCheckMember(bsProperties[bluetoothIndex], param, ref memberPass);
+                                                    retVal &= memberPass;
+                                                    if (memberPass)
                                                     {
                                                         top += check;
                                                     }
@@ -763,8 +773,10 @@ namespace SmartLibrary.SmartProducts.D5V2.ConfigV2_0
                                                 badj += param.Value.size * param.Value.length;
                                                 if (bluetoothStruct != null)
                                                 {
-                                                    string check = BluetoothCheckMember(bsProperties[bluetoothIndex], param, ref retVal);
-                                                    if (retVal)
+                                                    bool memberPass = true;
+                                                    string check = BluetoothCheckMember(bsProperties[bluetoothIndex], param, ref memberPass);
+                                                    retVal &= memberPass;
+                                                    if (memberPass)
                                                     {
                                                         top += check;
                                                     }
@@ -799,8 +811,10 @@ namespace SmartLibrary.SmartProducts.D5V2.ConfigV2_0
                                                     top += "public byte " + bsProperties[bluetoothIndex].Name + " {get;set;}\n";
                                                     bluetoothIndex++;
 
-                                                    string check = BluetoothCheckMember(bsProperties[bluetoothIndex], param, ref retVal);
-                                                    if (retVal)
+                                                    bool memberPass = true;
+                                                    string check = BluetoothCheckMember(bsProperties[bluetoothIndex], param, ref memberPass);
+                                                    retVal &= memberPass;
+                                                    if (memberPass)
                                                     {
                                                         top += check;
                                                     }
@@ -876,11 +890,11 @@ namespace SmartLibrary.SmartProducts.D5V2.ConfigV2_0
                                 foreach (KeyValuePair<string, FwElement> param in structure.Value)
                                 {
                                     // Every union member must start at offset 0. A violation is
-                                    // written into the output text but does not change the return
-                                    // value.
+                                    // written into the output text and fails the return value.
                                     if (param.Value.startInd != 0)
                                     {
                                         build += "ERROR: Union must have all indexes = 0";
+                                        retVal = false;
                                     }
 
                                     build += param.Value.code.Replace("%s", param.Key);
@@ -904,7 +918,7 @@ namespace SmartLibrary.SmartProducts.D5V2.ConfigV2_0
                                 // The union is wrapped in macros that disable and re-enable the
                                 // MISRA rule 18.4 check. Its text is also repeated inside a
                                 // documentation block before the real definition.
-                                structs[(int)info.block] += "/**\n * @brief " + info.description + "\n */\nMISRAC_DISABLE_18_4\n" + "/**\n" + " * @misra_start{0}\n" + " * @misra_entry {bspUartFtProtocol.h, 80, rule_18_4, 18.4, J Doe, }\n" + " * " + build + " /\n" + " * @misra_end{galteLio_Struct_Types}\n" + " */\n" + build + "MISRAC_ENABLE_18_4\n\n";
+                                structs[(int)info.block] += "/**\n * @brief " + info.description + "\n */\nMISRAC_DISABLE_18_4\n" + "/**\n" + " * @misra_start{0}\n" + " * @misra_entry {bspUartFtProtocol.h, 80, rule_18_4, 18.4, J Doe, }\n" + " * " + build.Replace("*/", "* /") + " /\n" + " * @misra_end{galteLio_Struct_Types}\n" + " */\n" + build + "MISRAC_ENABLE_18_4\n\n";
                                 break;
                         }
 
