@@ -458,12 +458,11 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV2_0
                     {
                         device.LogEngCategory15 = false;
                     }
-
-                    // This is the only write of the device row in this method. The name, time
-                    // zone, charger and other device fields set above are therefore saved only
-                    // when the log config is valid.
-                    dBFunctions.Connection.Update(device);
                 }
+
+                // This is the only write of the device row in this method. It saves the name,
+                // time zone, charger, log categories and other device fields set above.
+                dBFunctions.Connection.Update(device);
 
 				foreach (APPEVENT_TRIGGER_CONFIG entry in triggerConfig.FileEntries)
 				{
@@ -1473,7 +1472,7 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV2_0
 									// trigger on that edge.
 									if (appIoConfigEntry.inputConfig[(byte)terminal].risingTrigger < appTriggerConfigEntries.Count)
 									{
-										j = triggers.FindIndex(a => a.FkTriggerFunction == appIoConfigEntry.inputConfig[(byte)terminal].risingTrigger);
+										j = triggers.FindIndex(a => a.TriggerInd == appIoConfigEntry.inputConfig[(byte)terminal].risingTrigger);
 										if (j != -1)
 										{
 											ioTerminalFunctions[index].FkRisingTrigger = triggers[j].ID;
@@ -1684,7 +1683,7 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV2_0
                 if (appIoConfigEntry.preGateLockTime.unit == GALTELIO_UNIT.SECOND)
                 {
                     outputs.GateLockPreOpenUnit = GALTELIO_UNIT.MILLISECOND;
-                    outputs.GateLockPreOpenValue = appIoConfigEntry.preGateLockTime.length * 100;
+                    outputs.GateLockPreOpenValue = appIoConfigEntry.preGateLockTime.length * 1000;
                 }
                 else 
                 {
@@ -1809,9 +1808,8 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV2_0
 				#endregion
 
 				#region GateConfig
-				// val may be null here. The gate summary loop allows for that, but the gate config
-				// block reads val.RobustEnabled directly, so a valid gate config requires this
-				// device to have a GateAutoConfig row.
+				// val may be null here. The gate summary loop and the gate config block both allow
+				// for that.
 				GateAutoConfig val = dBFunctions.Connection.Table<GateAutoConfig>().Where(s => s.FkDevice == DeviceID).ToList().FirstOrDefault();
 
 				APPGATE_CONFIG appGateConfigEntry = (APPGATE_CONFIG)gateConfig.FileEntries.FirstOrDefault();
@@ -1894,7 +1892,10 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV2_0
 					gateProfileConfigDataEntry.CrawlOpenLength = (int)ConvertCountToMM(appGateConfigEntry.crawlOpenLength);
 					gateProfileConfigDataEntry.PcmForce = appGateConfigEntry.pcmForce;
 					gateProfileConfigDataEntry.PomForce = appGateConfigEntry.pomForce;
-					gateProfileConfigDataEntry.RobustEnabled = val.RobustEnabled;
+					if (val != null)
+					{
+						gateProfileConfigDataEntry.RobustEnabled = val.RobustEnabled;
+					}
 					dBFunctions.Connection.DeleteAll<GateProfile>();
 					dBFunctions.Connection.Insert(gateProfileConfigDataEntry);
 				}
