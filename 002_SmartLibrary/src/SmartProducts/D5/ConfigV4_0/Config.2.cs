@@ -26,7 +26,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
 		public override KeyValuePair<bool, string> DbFromAutoConfig(int DeviceID, GlobalDBFunctions dBFunctions, bool fromFTP = false)
 		{
 			// All table changes and the insert run in one transaction, so any failure rolls back
-			// the drop as well and the previous setup record survives.
+			// the delete as well and the previous setup record survives.
 			dBFunctions.Connection.BeginTransaction();
 			try
 			{
@@ -37,10 +37,9 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
 				// into the catch.
 				APPGATE_AUTO_CONFIG configFile = file.FileEntries[0] as APPGATE_AUTO_CONFIG;
 
-				// Dropping and recreating the table clears the saved setup of every device, not
-				// only DeviceID, leaving just this one row.
-				dBFunctions.Connection.DropTable<GateAutoConfig>();
+				// Only the saved setup of DeviceID is replaced; other devices keep their rows.
 				dBFunctions.Connection.CreateTable<GateAutoConfig>();
+				dBFunctions.Connection.Table<GateAutoConfig>().Delete(g => g.FkDevice == DeviceID);
 
 				GateAutoConfig gateAutoConfig = new GateAutoConfig();
 				gateAutoConfig.FkDevice = DeviceID;
