@@ -982,12 +982,11 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
                                     }
                                     else
                                     {
-                                        // The rising reference is compared with FkTriggerFunction,
-                                        // while the falling reference below is compared with
-                                        // TriggerInd.
+                                        // The rising reference, like the falling reference below,
+                                        // is compared with TriggerInd.
                                         if (appIoConfigEntry.inputConfig[(int)terminal].risingTrigger < eventTriggerConfigMaster.FileEntries.Count)
                                         {
-                                            logicIndex = triggerEntries.FindIndex(a => a.FkTriggerFunction == (byte)appIoConfigEntry.inputConfig[(int)terminal].risingTrigger);
+                                            logicIndex = triggerEntries.FindIndex(a => a.TriggerInd == appIoConfigEntry.inputConfig[(int)terminal].risingTrigger);
                                             if (logicIndex != -1)
                                             {
                                                 ioModels[index].FkRisingTrigger = triggerEntries[logicIndex].ID;
@@ -1053,14 +1052,14 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
                                 {
                                     ioModels[index].UseHardCoded = true;
                                     ioModels[index].FkHardCodedFunction = IOFunctions.Irbo;
-                                    irboTerminal = (APPIO_TERMINAL)index;
+                                    irboTerminal = terminal;
                                     break;
                                 }
                             case APPIO_TYPE.BEAM_CLOSE:
                                 {
                                     ioModels[index].UseHardCoded = true;
                                     ioModels[index].FkHardCodedFunction = IOFunctions.Irbc;
-                                    irbcTerminal = (APPIO_TERMINAL)index;
+                                    irbcTerminal = terminal;
                                     break;
                                 }
                             case APPIO_TYPE.EMERGENCY_STOP:
@@ -1381,7 +1380,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
                             gateSummaryEntry.AutocloseWarningLength = appGateSummaryEntry.triggers[gateTrg].autoclose.warningTime.length;
                             gateSummaryEntry.EnumPreOpenDelayUnit = appGateSummaryEntry.triggers[gateTrg].preOpen.delayTime.unit;
                             gateSummaryEntry.PreOpenDelayLength = appGateSummaryEntry.triggers[gateTrg].preOpen.delayTime.length;
-                            gateSummaryEntry.EnumPreReverseOpenWarningUnit = appGateSummaryEntry.triggers[gateTrg].preOpen.warningTime.unit;
+                            gateSummaryEntry.EnumPreOpenWarningUnit = appGateSummaryEntry.triggers[gateTrg].preOpen.warningTime.unit;
                             gateSummaryEntry.PreOpenWarningLength = appGateSummaryEntry.triggers[gateTrg].preOpen.warningTime.length;
                             gateSummaryEntry.EnumPreCloseDelayUnit = appGateSummaryEntry.triggers[gateTrg].preClose.delayTime.unit;
                             gateSummaryEntry.PreCloseDelayLength = appGateSummaryEntry.triggers[gateTrg].preClose.delayTime.length;
