@@ -165,15 +165,13 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.FirmwareFiles
 
                 return xFlags;
             }
-            // Decoding only turns options on. A clear bit never sets a property to false, so to
-            // reload a word cleanly the options must start from false.
+            // Decoding only turns options on, except TriggerValid, which follows its bit. A clear
+            // bit never sets any other property to false, so to reload a word cleanly the other
+            // options must start from false.
             set
             {
                 // value is a long, so each mask is widened from the int shift before the AND.
-                if ((value & 1 << GlobalFw.Flags[FwType.SYSFILE_STORAGE_BIT_VALID_FLAG].bit) > 0)
-                {
-                    TriggerValid = true;
-                }
+                TriggerValid = (value & 1 << GlobalFw.Flags[FwType.SYSFILE_STORAGE_BIT_VALID_FLAG].bit) > 0;
 
                 if ((value & 1 << GlobalFw.Flags[FwType.APPGATE_TRIGGER_DISABLED_FLAG].bit) > 0)
                 {
