@@ -86,21 +86,21 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.FirmwareFiles
                     while (i < 24 && i >= 16)
                     {
                         // Assumes every character is a digit from '0' to '9'; any other character
-                        // shifts a value outside 0..9 into the nibble. The shifted value is an
-                        // int, so it is OR-ed in after sign extension to long.
-                        lower |= (value[count - i - 1] - '0') << ((23 - i) * 4);
+                        // shifts a value outside 0..9 into the nibble. The value is widened to
+                        // long before it is shifted and OR-ed in.
+                        lower |= (long)(value[count - i - 1] - '0') << ((23 - i) * 4);
                         i--;
                     }
                     // set the middle half byte 8 to 15
                     while (i < 16 && i >= 8)
                     {
-                        mid |= (value[count - i - 1] - '0') << ((15 - i) * 4);
+                        mid |= (long)(value[count - i - 1] - '0') << ((15 - i) * 4);
                         i--;
                     }
                     // set the upper half byte 0 to 7
                     while (i < 8 && i >= 0)
                     {
-                        upper |= (value[count - i - 1] - '0') << ((7 - i) * 4);
+                        upper |= (long)(value[count - i - 1] - '0') << ((7 - i) * 4);
                         i--;
                     }
                 }
