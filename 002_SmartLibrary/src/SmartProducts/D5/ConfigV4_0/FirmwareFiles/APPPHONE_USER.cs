@@ -155,16 +155,16 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.FirmwareFiles
         public APPPHONE_CONTACT_LIST() { }
 
         /// <summary>
-        /// Returns the APPPHONE_USER name and type, so this record is addressed as a user file.
+        /// Returns the APPPHONE_CONTACT_LIST name and type, so this record is addressed as a contact list file.
         /// </summary>
         public override SmartFiles GetFileName()
         {
-            return SmartFiles.APPPHONE_USER;
+            return SmartFiles.APPPHONE_CONTACT_LIST;
         }
 
         public override FwType GetFWType()
         {
-            return FwType.APPPHONE_USER;
+            return FwType.APPPHONE_CONTACT_LIST;
         }
 
         public override void Default()
