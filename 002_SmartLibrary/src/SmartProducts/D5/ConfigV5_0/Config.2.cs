@@ -134,8 +134,8 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0
                 {
                     refDevice.CountryCode = (CountryCode)appConfigEntry_.countryId;
                 }
-                // Device fields are set on the object here but written only inside the log config
-                // block below. If that entry is invalid, none of these device changes are saved.
+                // Device fields are set on the object here and written after the log config
+                // block below.
                 refDevice.IANATimeZoneName = appConfigEntry_.region;
                 refDevice.TimeZoneMinuteDifference = appConfigEntry_.timeZone;
                 refDevice.OperatingStandard = appConfigEntry_.operatingStandard;
@@ -423,12 +423,12 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0
                     {
                         refDevice.LogEngCategory15 = false;
                     }
-
-                    // This is the only Update of refDevice, so country, names, location, charger
-                    // type and receiver settings from above are saved only when the log config
-                    // entry is valid.
-                    dBFunctions.Connection.Update(refDevice);
                 }
+
+                // This is the only Update of refDevice, so country, names, location, charger
+                // type and receiver settings from above are saved whether or not the log config
+                // entry is valid.
+                dBFunctions.Connection.Update(refDevice);
 
                 // Existing trigger rows are matched to file entries by trigger function and never
                 // created or deleted here. Later lookups resolve file references through
@@ -497,7 +497,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0
                             specialDaysEntry_.IsCustom = galteLioSpecialDayEntry.IsCustom[specialDay];
                             // Example for 2024, a leap year: day 59 is not below Mar 1's
                             // DayOfYear-1 (60) but is below Feb's upper bound, so the date becomes
-                            // Feb 59+1-32 = 29.
+                            // Feb 59+2-32 = 29.
                             if (galteLioSpecialDayEntry.specialDays[specialDay] < new DateTime(year, 7, 1).DayOfYear - 1)
                             {
                                 if (galteLioSpecialDayEntry.specialDays[specialDay] < new DateTime(year, 4, 1).DayOfYear - 1)
@@ -510,26 +510,26 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0
                                     }
                                     else if (galteLioSpecialDayEntry.specialDays[specialDay] < new DateTime(year, 3, 1).DayOfYear - 1)
                                     {
-                                        specialDaysEntry_.SpecialDate = new DateTime(year, 2, (galteLioSpecialDayEntry.specialDays[specialDay] + 1) - new DateTime(year, 2, 1).DayOfYear).ToString();
+                                        specialDaysEntry_.SpecialDate = new DateTime(year, 2, (galteLioSpecialDayEntry.specialDays[specialDay] + 2) - new DateTime(year, 2, 1).DayOfYear).ToString();
                                     }
                                     else
                                     {
-                                        specialDaysEntry_.SpecialDate = new DateTime(year, 3, (galteLioSpecialDayEntry.specialDays[specialDay] + 1) - new DateTime(year, 3, 1).DayOfYear).ToString();
+                                        specialDaysEntry_.SpecialDate = new DateTime(year, 3, (galteLioSpecialDayEntry.specialDays[specialDay] + 2) - new DateTime(year, 3, 1).DayOfYear).ToString();
                                     }
                                 }
                                 else
                                 {
                                     if (galteLioSpecialDayEntry.specialDays[specialDay] < new DateTime(year, 5, 1).DayOfYear - 1)
                                     {
-                                        specialDaysEntry_.SpecialDate = new DateTime(year, 4, (galteLioSpecialDayEntry.specialDays[specialDay] + 1) - new DateTime(year, 4, 1).DayOfYear).ToString();
+                                        specialDaysEntry_.SpecialDate = new DateTime(year, 4, (galteLioSpecialDayEntry.specialDays[specialDay] + 2) - new DateTime(year, 4, 1).DayOfYear).ToString();
                                     }
                                     else if (galteLioSpecialDayEntry.specialDays[specialDay] < new DateTime(year, 6, 1).DayOfYear - 1)
                                     {
-                                        specialDaysEntry_.SpecialDate = new DateTime(year, 5, (galteLioSpecialDayEntry.specialDays[specialDay] + 1) - new DateTime(year, 5, 1).DayOfYear).ToString();
+                                        specialDaysEntry_.SpecialDate = new DateTime(year, 5, (galteLioSpecialDayEntry.specialDays[specialDay] + 2) - new DateTime(year, 5, 1).DayOfYear).ToString();
                                     }
                                     else
                                     {
-                                        specialDaysEntry_.SpecialDate = new DateTime(year, 6, (galteLioSpecialDayEntry.specialDays[specialDay] + 1) - new DateTime(year, 6, 1).DayOfYear).ToString();
+                                        specialDaysEntry_.SpecialDate = new DateTime(year, 6, (galteLioSpecialDayEntry.specialDays[specialDay] + 2) - new DateTime(year, 6, 1).DayOfYear).ToString();
                                     }
                                 }
                             }
@@ -539,32 +539,32 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0
                                 {
                                     if (galteLioSpecialDayEntry.specialDays[specialDay] < new DateTime(year, 8, 1).DayOfYear - 1)
                                     {
-                                        specialDaysEntry_.SpecialDate = new DateTime(year, 7, (galteLioSpecialDayEntry.specialDays[specialDay] + 1) - new DateTime(year, 7, 1).DayOfYear).ToString();
+                                        specialDaysEntry_.SpecialDate = new DateTime(year, 7, (galteLioSpecialDayEntry.specialDays[specialDay] + 2) - new DateTime(year, 7, 1).DayOfYear).ToString();
                                     }
                                     else if (galteLioSpecialDayEntry.specialDays[specialDay] < new DateTime(year, 9, 1).DayOfYear - 1)
                                     {
-                                        specialDaysEntry_.SpecialDate = new DateTime(year, 8, (galteLioSpecialDayEntry.specialDays[specialDay] + 1) - new DateTime(year, 8, 1).DayOfYear).ToString();
+                                        specialDaysEntry_.SpecialDate = new DateTime(year, 8, (galteLioSpecialDayEntry.specialDays[specialDay] + 2) - new DateTime(year, 8, 1).DayOfYear).ToString();
                                     }
                                     else
                                     {
-                                        specialDaysEntry_.SpecialDate = new DateTime(year, 9, (galteLioSpecialDayEntry.specialDays[specialDay] + 1) - new DateTime(year, 9, 1).DayOfYear).ToString();
+                                        specialDaysEntry_.SpecialDate = new DateTime(year, 9, (galteLioSpecialDayEntry.specialDays[specialDay] + 2) - new DateTime(year, 9, 1).DayOfYear).ToString();
                                     }
                                 }
                                 else
                                 {
                                     if (galteLioSpecialDayEntry.specialDays[specialDay] < new DateTime(year, 11, 1).DayOfYear - 1)
                                     {
-                                        specialDaysEntry_.SpecialDate = new DateTime(year, 10, (galteLioSpecialDayEntry.specialDays[specialDay] + 1) - new DateTime(year, 10, 1).DayOfYear).ToString();
+                                        specialDaysEntry_.SpecialDate = new DateTime(year, 10, (galteLioSpecialDayEntry.specialDays[specialDay] + 2) - new DateTime(year, 10, 1).DayOfYear).ToString();
                                     }
                                     else if (galteLioSpecialDayEntry.specialDays[specialDay] < new DateTime(year, 12, 1).DayOfYear - 1)
                                     {
-                                        specialDaysEntry_.SpecialDate = new DateTime(year, 11, (galteLioSpecialDayEntry.specialDays[specialDay] + 1) - new DateTime(year, 11, 1).DayOfYear).ToString();
+                                        specialDaysEntry_.SpecialDate = new DateTime(year, 11, (galteLioSpecialDayEntry.specialDays[specialDay] + 2) - new DateTime(year, 11, 1).DayOfYear).ToString();
                                     }
                                     else
                                     {
                                         // A value past the last day of December makes the DateTime
                                         // constructor throw, which rolls back the whole import.
-                                        specialDaysEntry_.SpecialDate = new DateTime(year, 12, (galteLioSpecialDayEntry.specialDays[specialDay] + 1) - new DateTime(year, 12, 1).DayOfYear).ToString();
+                                        specialDaysEntry_.SpecialDate = new DateTime(year, 12, (galteLioSpecialDayEntry.specialDays[specialDay] + 2) - new DateTime(year, 12, 1).DayOfYear).ToString();
                                     }
                                 }
                             }
@@ -1452,10 +1452,9 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0
                                             refIoTerminalFunction[index].UseHardCoded = false;
                                             if (appIoConfigEntry_.inputConfig[(int)terminal].risingTrigger < triggerEntry.FileEntries.Count)
                                             {
-                                                // The rising trigger is matched on trigger function,
-                                                // while the falling trigger is matched on
-                                                // TriggerInd, the file position.
-                                                index1 = refTrigger.FindIndex(a => a.FkTriggerFunction == appIoConfigEntry_.inputConfig[(int)terminal].risingTrigger);
+                                                // Both the rising and the falling trigger are
+                                                // matched on TriggerInd, the file position.
+                                                index1 = refTrigger.FindIndex(a => a.TriggerInd == appIoConfigEntry_.inputConfig[(int)terminal].risingTrigger);
                                                 if (index1 != -1)
                                                 {
                                                     refIoTerminalFunction[index].FkRisingTrigger = refTrigger[index1].ID;
@@ -1602,13 +1601,13 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0
                 refOutput.GateLockEnabled = appIoConfigEntry_.GateLockEnabled;
                 refOutput.GateLockPulseUnit = appIoConfigEntry_.gateLockPulse.unit;
                 refOutput.GateLockPulseValue = appIoConfigEntry_.gateLockPulse.length;
-                // A pre-lock time given in seconds is converted with a factor of 100 and stored as
-                // milliseconds, e.g. 2 becomes 200. For any other unit, lengths below 100 are
+                // A pre-lock time given in seconds is converted with a factor of 1000 and stored as
+                // milliseconds, e.g. 2 becomes 2000. For any other unit, lengths below 100 are
                 // raised to 100.
                 if (appIoConfigEntry_.preGateLockTime.unit == GALTELIO_UNIT.SECOND)
                 {
                     refOutput.GateLockPreOpenUnit = GALTELIO_UNIT.MILLISECOND;
-                    refOutput.GateLockPreOpenValue = appIoConfigEntry_.preGateLockTime.length * 100;
+                    refOutput.GateLockPreOpenValue = appIoConfigEntry_.preGateLockTime.length * 1000;
                 }
                 else
                 {
@@ -1752,8 +1751,8 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0
 
                 dBFunctions.Connection.Insert(refAuxilary);
 
-                // This row may be null. The gate profile reads RobustEnabled from it without a
-                // check, while the gate summary code does check for null.
+                // This row may be null. The gate profile and the gate summary code both check
+                // for null.
                 GateAutoConfig refGateAutoConfig = dBFunctions.Connection.Table<GateAutoConfig>().Where(s => s.FkDevice == DeviceID).ToList().FirstOrDefault();
 
                 APPGATE_CONFIG appGateConfigEntry_ = (APPGATE_CONFIG)appGateConfigEntry.FileEntries.FirstOrDefault();
@@ -1842,7 +1841,10 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0
                     refGateProfile.CrawlOpenLength = (int)ConvertCountToMM(appGateConfigEntry_.crawlOpenLength);
                     refGateProfile.PcmForce = appGateConfigEntry_.pcmForce;
                     refGateProfile.PomForce = appGateConfigEntry_.pomForce;
-                    refGateProfile.RobustEnabled = refGateAutoConfig.RobustEnabled;
+                    if (refGateAutoConfig != null)
+                    {
+                        refGateProfile.RobustEnabled = refGateAutoConfig.RobustEnabled;
+                    }
 
                     dBFunctions.Connection.DeleteAll<GateProfile>();
                     dBFunctions.Connection.Insert(refGateProfile);
