@@ -190,8 +190,8 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.FirmwareFiles
         /// </summary>
         public int AddEntry()
         {
-            // The new entry is built with the parameterless constructor and does not run Default,
-            // so it starts with IsValid false and both links 0 rather than 65535.
+            // The parameterless constructor runs Default (through BaseFile), so the new entry
+            // starts with IsValid true and both links 65535.
             var entry = new APPCONFIG_CONDITION();
             this.FileEntries.Add(entry);
 
