@@ -78,17 +78,17 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.FirmwareFiles
                     // upper. Each loop continues where the one before it stopped.
                     while (counter >= 16 && counter < 24)
                     {
-                        lower |= ((value[length - counter - 1]) - '0') << ((23 - counter) * 4);
+                        lower |= (long)((value[length - counter - 1]) - '0') << ((23 - counter) * 4);
                         counter--;
                     }
                     while (counter >= 8 && counter < 16)
                     {
-                        mid |= ((value[length - counter - 1]) - '0') << ((15 - counter) * 4);
+                        mid |= (long)((value[length - counter - 1]) - '0') << ((15 - counter) * 4);
                         counter--;
                     }
                     while (counter >= 0 && counter < 8)
                     {
-                        upper |= ((value[length - counter - 1]) - '0') << ((7 - counter) * 4);
+                        upper |= (long)((value[length - counter - 1]) - '0') << ((7 - counter) * 4);
                         counter--;
                     }
                 }
