@@ -52,10 +52,10 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.FirmwareFiles
                     value |= 1 << GlobalFw.Flags[FwType.GALTELIO_SUNDAY_FLAG].bit;
                 return (byte)value;
             }
-            // Bits are only ever added, so days already set stay set; clear all seven days first
-            // when the mask must replace them.
+            // All seven days are cleared first, so the mask replaces the days already set.
             set
             {
+                Monday = Tuesday = Wednesday = Thursday = Friday = Saturday = Sunday = false;
                 if ((value & (1 << GlobalFw.Flags[FwType.GALTELIO_MONDAY_FLAG].bit)) > 0 )
                     Monday = true;
                 if ((value & (1 << GlobalFw.Flags[FwType.GALTELIO_TUESDAY_FLAG].bit)) > 0)
@@ -127,8 +127,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.FirmwareFiles
                 int index = 0;
                 byte[] singleByte = new byte[GlobalFw.Elements[FwType.GALTELIO_WINDOW_WEEKLY]["startDays"].size];
                 Array.Copy(returnByteArray, index, singleByte, 0, 1);
-                // Because the startDays setter only adds days, reading into a window that already
-                // has days set merges the two.
+                // The startDays setter replaces any days already set with those in the mask.
                 startDays = (byte)GetValue(typeof(GALTELIO_WINDOW_WEEKLY), GlobalFw.Elements[FwType.GALTELIO_WINDOW_WEEKLY]["startDays"], singleByte);
                 index++;
                 singleByte = new byte[GlobalFw.Elements[FwType.GALTELIO_WINDOW_WEEKLY]["numberOfMidnights"].size];
