@@ -314,11 +314,11 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.FirmwareFiles
         #region Methods
         public override SmartFiles GetFileName()
         {
-            return SmartFiles.INFRALOG_NOTIF_ACTION;
+            return SmartFiles.INFRALOG_ACTION;
         }
         public override FwType GetFWType()
         {
-            return FwType.INFRALOG_NOTIF_ACTION;
+            return FwType.INFRALOG_ACTION;
         }
         /// <summary>
         /// Marks the file valid and leaves the log choice at its out-of-range marker until a caller
