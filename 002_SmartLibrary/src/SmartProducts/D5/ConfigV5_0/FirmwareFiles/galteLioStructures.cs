@@ -34,13 +34,14 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.FirmwareFiles
 
 
         /// <summary>
-        /// The result holds only the encoded subWindow list. Its length is set by the element
-        /// definition, not by GALTELIO_WINDOW_SIZE.
+        /// The result holds the encoded subWindow list, padded with zeros up to
+        /// GALTELIO_WINDOW_SIZE.
         /// </summary>
         public override List<byte> GetWindowBytes()
         {
             var bytes = new byte[GlobalFw.Values[FwType.GALTELIO_WINDOW_SIZE].value];
             List<byte> data = GetBytes(GlobalFw.Elements[FwType.GALTELIO_WINDOW_COMPOSITE]["subWindow"], subWindow).ToList();
+            data.AddRange(bytes.Skip(data.Count));
             return data;
             
         }
