@@ -322,10 +322,10 @@ namespace SmartLibrary.SmartProducts.D5V2.ConfigV1_0
                         device.LogEngCategory15 = true;
                     if (logConfigEntry.engCategoryLogic.OffCategory15)
                         device.LogEngCategory15 = false;
-
-                    // The device row, including the fields set above, is written here.
-                    dBFunctions.Connection.Update(device);
                 }
+
+                // The device row, including the fields set above, is written here.
+                dBFunctions.Connection.Update(device);
 
                 // These trigger rows are reused throughout the method to turn trigger indices from
                 // the files into database IDs.
@@ -417,13 +417,13 @@ namespace SmartLibrary.SmartProducts.D5V2.ConfigV1_0
                                     if (specialDayEntry.specialDays[i] < (new DateTime(year, 3, 1).DayOfYear - 1))
                                     {
                                         // For later months, the one-based start of the month is
-                                        // subtracted from the value plus one to give the day of
+                                        // subtracted from the value plus two to give the day of
                                         // the month.
-                                        dayDB.SpecialDate = new DateTime(year, 2, specialDayEntry.specialDays[i] + 1 - new DateTime(year, 2, 1).DayOfYear).ToString();
+                                        dayDB.SpecialDate = new DateTime(year, 2, specialDayEntry.specialDays[i] + 2 - new DateTime(year, 2, 1).DayOfYear).ToString();
                                     }
                                     else
                                     {
-                                        dayDB.SpecialDate = new DateTime(year, 3, specialDayEntry.specialDays[i] + 1 - new DateTime(year, 3, 1).DayOfYear).ToString();
+                                        dayDB.SpecialDate = new DateTime(year, 3, specialDayEntry.specialDays[i] + 2 - new DateTime(year, 3, 1).DayOfYear).ToString();
                                     }
                                 }
                             }
@@ -431,17 +431,17 @@ namespace SmartLibrary.SmartProducts.D5V2.ConfigV1_0
                             {
                                 if (specialDayEntry.specialDays[i] < (new DateTime(year, 5, 1).DayOfYear - 1))
                                 {
-                                    dayDB.SpecialDate = new DateTime(year, 4, specialDayEntry.specialDays[i] + 1 - new DateTime(year, 4, 1).DayOfYear).ToString();
+                                    dayDB.SpecialDate = new DateTime(year, 4, specialDayEntry.specialDays[i] + 2 - new DateTime(year, 4, 1).DayOfYear).ToString();
                                 }
                                 else
                                 {
                                     if (specialDayEntry.specialDays[i] < (new DateTime(year, 6, 1).DayOfYear - 1))
                                     {
-                                        dayDB.SpecialDate = new DateTime(year, 5, specialDayEntry.specialDays[i] + 1 - new DateTime(year, 5, 1).DayOfYear).ToString();
+                                        dayDB.SpecialDate = new DateTime(year, 5, specialDayEntry.specialDays[i] + 2 - new DateTime(year, 5, 1).DayOfYear).ToString();
                                     }
                                     else
                                     {
-                                        dayDB.SpecialDate = new DateTime(year, 6, specialDayEntry.specialDays[i] + 1 - new DateTime(year, 6, 1).DayOfYear).ToString();
+                                        dayDB.SpecialDate = new DateTime(year, 6, specialDayEntry.specialDays[i] + 2 - new DateTime(year, 6, 1).DayOfYear).ToString();
                                     }
                                 }
                             }
@@ -452,17 +452,17 @@ namespace SmartLibrary.SmartProducts.D5V2.ConfigV1_0
                             {
                                 if (specialDayEntry.specialDays[i] < (new DateTime(year, 8, 1).DayOfYear - 1))
                                 {
-                                    dayDB.SpecialDate = new DateTime(year, 7, specialDayEntry.specialDays[i] + 1 - new DateTime(year, 7, 1).DayOfYear).ToString();
+                                    dayDB.SpecialDate = new DateTime(year, 7, specialDayEntry.specialDays[i] + 2 - new DateTime(year, 7, 1).DayOfYear).ToString();
                                 }
                                 else
                                 {
                                     if (specialDayEntry.specialDays[i] < (new DateTime(year, 9, 1).DayOfYear - 1))
                                     {
-                                        dayDB.SpecialDate = new DateTime(year, 8, specialDayEntry.specialDays[i] + 1 - new DateTime(year, 8, 1).DayOfYear).ToString();
+                                        dayDB.SpecialDate = new DateTime(year, 8, specialDayEntry.specialDays[i] + 2 - new DateTime(year, 8, 1).DayOfYear).ToString();
                                     }
                                     else
                                     {
-                                        dayDB.SpecialDate = new DateTime(year, 9, specialDayEntry.specialDays[i] + 1 - new DateTime(year, 9, 1).DayOfYear).ToString();
+                                        dayDB.SpecialDate = new DateTime(year, 9, specialDayEntry.specialDays[i] + 2 - new DateTime(year, 9, 1).DayOfYear).ToString();
                                     }
                                 }
                             }
@@ -470,17 +470,17 @@ namespace SmartLibrary.SmartProducts.D5V2.ConfigV1_0
                             {
                                 if (specialDayEntry.specialDays[i] < (new DateTime(year, 11, 1).DayOfYear - 1))
                                 {
-                                    dayDB.SpecialDate = new DateTime(year, 10, specialDayEntry.specialDays[i] + 1 - new DateTime(year, 10, 1).DayOfYear).ToString();
+                                    dayDB.SpecialDate = new DateTime(year, 10, specialDayEntry.specialDays[i] + 2 - new DateTime(year, 10, 1).DayOfYear).ToString();
                                 }
                                 else
                                 {
                                     if (specialDayEntry.specialDays[i] < (new DateTime(year, 12, 1).DayOfYear - 1))
                                     {
-                                        dayDB.SpecialDate = new DateTime(year, 11, specialDayEntry.specialDays[i] + 1 - new DateTime(year, 11, 1).DayOfYear).ToString();
+                                        dayDB.SpecialDate = new DateTime(year, 11, specialDayEntry.specialDays[i] + 2 - new DateTime(year, 11, 1).DayOfYear).ToString();
                                     }
                                     else
                                     {
-                                        dayDB.SpecialDate = new DateTime(year, 12, specialDayEntry.specialDays[i] + 1 - new DateTime(year, 12, 1).DayOfYear).ToString();
+                                        dayDB.SpecialDate = new DateTime(year, 12, specialDayEntry.specialDays[i] + 2 - new DateTime(year, 12, 1).DayOfYear).ToString();
                                     }
                                 }
                             }
@@ -1378,7 +1378,7 @@ namespace SmartLibrary.SmartProducts.D5V2.ConfigV1_0
                                     ioFunctionEntries[index].UseHardCoded = false;
                                     if (appIoConfigEntry.inputConfig[(byte)term].risingTrigger < appTriggerConfig.FileEntries.Count)
                                     {
-                                        int triggerInd = triggersDBEntries.FindIndex(a => a.FkTriggerFunction == (byte)appIoConfigEntry.inputConfig[(byte)term].risingTrigger);
+                                        int triggerInd = triggersDBEntries.FindIndex(a => a.TriggerInd == appIoConfigEntry.inputConfig[(byte)term].risingTrigger);
 
                                         if (triggerInd != -1)
                                             ioFunctionEntries[index].FkRisingTrigger = triggersDBEntries[triggerInd].ID;
@@ -1519,12 +1519,12 @@ namespace SmartLibrary.SmartProducts.D5V2.ConfigV1_0
                 outputs.GateLockPulseValue = appIoConfigEntry.gateLockPulse.length;
 
                 // A pre-lock time given in seconds is stored with the millisecond unit and length
-                // times 100: 3 becomes 300. Any other unit keeps its unit, with the length raised
+                // times 1000: 3 becomes 3000. Any other unit keeps its unit, with the length raised
                 // to at least 100: 40 becomes 100.
                 if (appIoConfigEntry.preGateLockTime.unit == GALTELIO_UNIT.SECOND)
                 {
                     outputs.GateLockPreOpenUnit = GALTELIO_UNIT.MILLISECOND;
-                    outputs.GateLockPreOpenValue = appIoConfigEntry.preGateLockTime.length * 100;
+                    outputs.GateLockPreOpenValue = appIoConfigEntry.preGateLockTime.length * 1000;
                 }
                 else
                 {
@@ -1749,8 +1749,9 @@ namespace SmartLibrary.SmartProducts.D5V2.ConfigV1_0
                     profileEntry.PcmForce = appGateConfigEntry.pcmForce;
                     profileEntry.PomForce = appGateConfigEntry.pomForce;
                     // RobustEnabled is carried over from the stored auto config rather than read
-                    // from the files, so that row must exist when the gate config is valid.
-                    profileEntry.RobustEnabled = gateAutoConfigDB.RobustEnabled;
+                    // from the files, when that row exists.
+                    if (gateAutoConfigDB != null)
+                        profileEntry.RobustEnabled = gateAutoConfigDB.RobustEnabled;
 
                     dBFunctions.Connection.DeleteAll<GateProfile>();
                     dBFunctions.Connection.Insert(profileEntry);
