@@ -262,10 +262,10 @@ namespace SmartLibrary.SmartProducts.D5V2.ConfigV2_0
 
                         if (infraLogEntry.engCategoryLogic.OnCategory15) { deviceDBEntry.LogEngCategory15 = true; }
                         if (infraLogEntry.engCategoryLogic.OffCategory15) { deviceDBEntry.LogEngCategory15 = false; }
-
-                        //write log
-                        dBFunctions.Connection.Update(deviceDBEntry);
                     }
+
+                    //write log
+                    dBFunctions.Connection.Update(deviceDBEntry);
 
                     //write event action summary
                     //write current values
@@ -1345,7 +1345,7 @@ namespace SmartLibrary.SmartProducts.D5V2.ConfigV2_0
                                             //set the triggers
                                             if (appIoConfigEntry.inputConfig[(int)terminal].risingTrigger < tempEvents.Count)
                                             {
-                                                trgInd = triggerList.FindIndex(a => a.FkTriggerFunction == appIoConfigEntry.inputConfig[(int)terminal].risingTrigger);
+                                                trgInd = triggerList.FindIndex(a => a.TriggerInd == appIoConfigEntry.inputConfig[(int)terminal].risingTrigger);
                                                 if (trgInd != -1)
                                                 {
                                                     ioList[ind].FkRisingTrigger = triggerList[trgInd].ID;
@@ -1582,7 +1582,7 @@ namespace SmartLibrary.SmartProducts.D5V2.ConfigV2_0
                     if (appIoConfigEntry.preGateLockTime.unit == GlobalFw.GALTELIO_UNIT.SECOND)
                     {
                         outputsDBEntry.GateLockPreOpenUnit = GlobalFw.GALTELIO_UNIT.MILLISECOND;
-                        outputsDBEntry.GateLockPreOpenValue = appIoConfigEntry.preGateLockTime.length * 100;
+                        outputsDBEntry.GateLockPreOpenValue = appIoConfigEntry.preGateLockTime.length * 1000;
                     }
                     else
                     {
@@ -1778,9 +1778,11 @@ namespace SmartLibrary.SmartProducts.D5V2.ConfigV2_0
                         gateProfile.CrawlOpenLength = (int)ConvertCountToMM(appGateConfigEntry.crawlOpenLength);
                         gateProfile.PcmForce = appGateConfigEntry.pcmForce;
                         gateProfile.PomForce = appGateConfigEntry.pomForce;
-                        // A missing GateAutoConfig row makes this line throw, which rolls the
-                        // whole import back.
-                        gateProfile.RobustEnabled = gateAutoConfigDBEntry.RobustEnabled;
+                        // A missing GateAutoConfig row leaves RobustEnabled as it is.
+                        if (gateAutoConfigDBEntry != null)
+                        {
+                            gateProfile.RobustEnabled = gateAutoConfigDBEntry.RobustEnabled;
+                        }
 
                         // The gate profile table is cleared and refilled with this single row.
                         dBFunctions.Connection.DeleteAll<GateProfile>();
