@@ -215,7 +215,7 @@ namespace SmartLibrary.SmartProducts.D5V2.ConfigV2_0.Firmware
                         {"crawlOpenDistanceUnit", new FwElement(18, FwType.APPGATE_DISTANCE_UNIT, "Distance unit for crawl open length")},
                         {"useEndStopOverDistanceUnit", new FwElement(19, FwType.APPGATE_DISTANCE_UNIT, "Distance unit for useEndStopLengthOver")},
                         {"useEndStopUnderDistanceUnit", new FwElement(20, FwType.APPGATE_DISTANCE_UNIT, "Distance unit for useEndStopLengthUnder")},
-                        {"originReferenceEndStop", new FwElement(20, FwType.APPGATE_CALIBRATE_END_STOP, "Origin reference end stop")},
+                        {"originReferenceEndStop", new FwElement(21, FwType.APPGATE_CALIBRATE_END_STOP, "Origin reference end stop")},
                         {"crawlCloseLength", new FwElement(24, FwType.uint32, "The length the gate must crawl to closed in count")},
                         {"crawlLimitsLength", new FwElement(28, FwType.uint32, "The length the gate must crawl during confirming end stops in set limit mode in count")},
                         {"crawlOpenLength", new FwElement(32, FwType.uint32, "The length the gate must crawl to open in count")},
