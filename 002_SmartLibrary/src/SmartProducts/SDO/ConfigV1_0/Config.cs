@@ -189,12 +189,12 @@ namespace SmartLibrary.SmartProducts.SDO.ConfigV1_0
                 BSPSTORAGE_ALL_REMOTE_CONFIGS remotesFile = new BSPSTORAGE_ALL_REMOTE_CONFIGS(EntryAssignment, CrcHeaderSize, BinaryFolderPath, DebugFolderPath, FtpFolderPath);
                 remotesFile.ReadBytes(fromFTP);
                 var allRemoteConfigsEntry = remotesFile.FileEntries.FirstOrDefault() as BSPSTORAGE_ALL_REMOTE_CONFIGS;
-                // Maps each Triggers ID to its FkTriggerFunction. The press values in the remotes
-                // file are looked up here as Triggers IDs, and the stored FkTrigger becomes that
-                // row's FkTriggerFunction. A press value with no matching ID throws
-                // KeyNotFoundException, which ends the whole import in the catch block.
-                // ToDictionary also throws if two Triggers rows share an ID.
-                var triggerFunctions = dBFunctions.GetAllGateTriggers().ToDictionary(x => x.ID, x => x.FkTriggerFunction);
+                // Maps each FkTriggerFunction to the ID of the first Triggers row that has it. The
+                // press values in the remotes file are looked up here as trigger functions, and
+                // the stored FkTrigger becomes that row's ID, matching the export join. A press
+                // value with no matching function throws KeyNotFoundException, which ends the
+                // whole import in the catch block.
+                var triggerFunctions = dBFunctions.GetAllGateTriggers().GroupBy(x => x.FkTriggerFunction).ToDictionary(g => g.Key, g => g.First().ID);
                 foreach (BSPSTORAGE_REMOTE bspStorageRemoteConfigEntry in allRemoteConfigsEntry.remoteConfigs)
                 {
                     if (bspStorageRemoteConfigEntry.IsSGA)
@@ -597,7 +597,7 @@ namespace SmartLibrary.SmartProducts.SDO.ConfigV1_0
                     // applied. The INPUT case below repoints FkInputConfig to the device's first
                     // InputConfig, but the timings are still written to the row found here and
                     // saved by the Update after the switch.
-                    var dbInputConfigEntry = dBFunctions.Connection.Table<InputConfig>().Where(s => s.ID == inputConfigFK).FirstOrDefault();
+                    var dbInputConfigEntry = dBFunctions.Connection.Table<InputConfig>().Where(s => s.ID == inputConfigFK).FirstOrDefault() ?? dbInputConfig;
                     // Both triggers are reset for every entry, so only INPUT entries end up with a
                     // falling trigger. The rising trigger is always -1 after import.
                     appIoConfig[indexOfTerminal].FkFallingTrigger = -1;
