@@ -460,15 +460,6 @@ namespace SmartLibrary.SmartProducts.SDO.ConfigV1_0.DB
                         seAdjustment = 1
                     };
                     this.Connection.Insert(newConfig);
-                    this.Connection.Commit();
-
-                    SDO4Config sdoConfig = new SDO4Config()
-                    {
-                        FkDevice = 1,
-                        
-                    };
-                    this.Connection.Insert(sdoConfig);
-                    this.Connection.Commit();
 
                     
                     // For each trigger, FkTriggerFunction and TriggerInd both equal the
@@ -724,7 +715,6 @@ namespace SmartLibrary.SmartProducts.SDO.ConfigV1_0.DB
                     // InsertAll writes all ten trigger rows in a single call.
                     this.Connection.InsertAll(triggers);
 
-                    this.Connection.Commit();
                     sb.AppendLine("Inserted Triggers");
 
                     //Alarm Summary
@@ -926,10 +916,12 @@ namespace SmartLibrary.SmartProducts.SDO.ConfigV1_0.DB
                         this.Connection.Insert(ioterm);
                     }
                     sb.AppendLine("Inserted IO Terminal Functions");
+                    this.Connection.Commit();
                 }
                 catch
                 {
                     this.Connection.Rollback();
+                    return false;
                 }
             }
 
