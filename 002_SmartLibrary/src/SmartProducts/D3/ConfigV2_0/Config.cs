@@ -220,9 +220,8 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV2_0
         /// </summary>
         public override KeyValuePair<bool, string> DbFromAutoConfig(int DeviceID, GlobalDBFunctions dBFunctions, bool fromFTP = false)
         {
-            // The transaction spans the table drop and recreate as well as the insert, so on
-            // failure the rollback is meant to restore the previous GateAutoConfig table along
-            // with its rows.
+            // The transaction spans the delete of this device's row as well as the insert, so on
+            // failure the rollback is meant to restore the previous GateAutoConfig row.
             dBFunctions.Connection.BeginTransaction();
             try
             {
@@ -234,11 +233,11 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV2_0
                 // automatic gate setup file one entry. If the read produced no entries this
                 // throws, and the catch block rolls back.
                 D3FW.APPGATE_AUTO_CONFIG file0 = file.FileEntries[0] as D3FW.APPGATE_AUTO_CONFIG;
-                // The table is dropped and recreated rather than updated, so after a successful
-                // call it holds exactly one record, for this DeviceID, and any rows for other
-                // devices are lost.
-                dBFunctions.Connection.DropTable<GateAutoConfig>();
+                // This DeviceID's record is deleted and inserted again rather than updated, so
+                // after a successful call it has exactly one record; rows for other devices are
+                // kept.
                 dBFunctions.Connection.CreateTable<GateAutoConfig>();
+                dBFunctions.Connection.Table<GateAutoConfig>().Delete(g => g.FkDevice == DeviceID);
                 GateAutoConfig gateAutoConfig = new GateAutoConfig();
                 gateAutoConfig.FkDevice = DeviceID;
                 gateAutoConfig.LimitsSet = file0.LimitsSet;

@@ -145,15 +145,15 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0
                 // read. If the cast fails, lines is null and the first field access throws, which
                 // the catch turns into a rollback and a false result.
                 APPGATE_AUTO_CONFIG lines = tempFile.FileEntries[0] as APPGATE_AUTO_CONFIG;
-                // Dropping and recreating the table discards every stored auto config row, for all
-                // devices, before the new one is inserted. The drop is inside the transaction, so
-                // a later failure rolls it back and the previous rows remain.
-                dBFunctions.Connection.DropTable<GateAutoConfig>();
+                // Only the stored auto config row of DeviceID is deleted before the new one is
+                // inserted; other devices keep theirs. The delete is inside the transaction, so a
+                // later failure rolls it back and the previous row remains.
                 dBFunctions.Connection.CreateTable<GateAutoConfig>();
+                dBFunctions.Connection.Table<GateAutoConfig>().Delete(g => g.FkDevice == DeviceID);
                 GateAutoConfig gateAuto = new GateAutoConfig();
 
-                // The row is keyed to the device passed in, so the single stored row belongs to
-                // that device.
+                // The row is keyed to the device passed in, so the new row belongs to that
+                // device.
                 gateAuto.FkDevice = DeviceID;
                 gateAuto.LimitsSet = lines.LimitsSet;
                 gateAuto.MagnetPresent = lines.Magnet;

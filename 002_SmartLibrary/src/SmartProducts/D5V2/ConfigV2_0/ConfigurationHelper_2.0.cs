@@ -121,8 +121,8 @@ namespace SmartLibrary.SmartProducts.D5V2.ConfigV2_0
 		#region GateAutoConfig
 		public override KeyValuePair<bool, string> DbFromAutoConfig(int DeviceID, GlobalDBFunctions dBFunctions, Boolean fromFTP = false)
 		{
-			// The drop, create and insert share one transaction, so any failure while reading the
-			// file or building the row rolls back and leaves the previous GateAutoConfig table in
+			// The delete and insert share one transaction, so any failure while reading the
+			// file or building the row rolls back and leaves the previous GateAutoConfig row in
 			// place.
 			dBFunctions.Connection.BeginTransaction();
 			try
@@ -141,10 +141,10 @@ namespace SmartLibrary.SmartProducts.D5V2.ConfigV2_0
 				// declared with a single entry in GetDictionary, so there is only one record to
 				// copy.
 				FirmwareFiles.APPGATE_AUTO_CONFIG appGateConfigFile = (appGateAuto.FileEntries[0] as FirmwareFiles.APPGATE_AUTO_CONFIG);
-				// The table is dropped and recreated on every call, so it only ever holds the row
-				// for the last device read; rows for any other DeviceID are lost.
-				dBFunctions.Connection.DropTable<GateAutoConfig>();
+				// Only this DeviceID's row is replaced on every call; rows for any other DeviceID
+				// are kept.
 				dBFunctions.Connection.CreateTable<GateAutoConfig>();
+				dBFunctions.Connection.Table<GateAutoConfig>().Delete(g => g.FkDevice == DeviceID);
 				GateAutoConfig gateAutoConfigRow = new GateAutoConfig();
 				gateAutoConfigRow.FkDevice = DeviceID;
 				gateAutoConfigRow.LimitsSet = appGateConfigFile.LimitsSet;
