@@ -244,8 +244,8 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
 
                 //IO
                 // The reader turns each terminal's type and function back into its hard-coded
-                // function. An input's rising reference holds the trigger function and its falling
-                // reference the trigger's file position.
+                // function. An input's rising and falling references hold the triggers' file
+                // positions.
                 APPIO_CONFIG appIoConfigMaster = new APPIO_CONFIG(EntryAssignment, CrcHeaderSize, BinaryFolderPath, DebugFolderPath, FtpFolderPath);
                 APPIO_CONFIG appIoConfigEntry = new APPIO_CONFIG();
                 foreach (IoTerminalFunctions ioModel in dBFunctions.Connection.Table<IoTerminalFunctions>().Where(s => s.FkDevice == DeviceID).ToList().Where(x => (byte)x.Terminal < 7))
@@ -258,8 +258,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
                     {
                         type = APPIO_TYPE.INPUT;
                         if (ioModel.FkHardCodedFunction == IOFunctions.Loop) function = APPIO_FUNCTION.LOOP;
-                        Triggers rising = triggerEntries.FirstOrDefault(x => x.ID == ioModel.FkRisingTrigger);
-                        if (rising != null) appIoConfigEntry.inputConfig[terminal].risingTrigger = rising.FkTriggerFunction;
+                        if (triggerPositions.ContainsKey(ioModel.FkRisingTrigger)) appIoConfigEntry.inputConfig[terminal].risingTrigger = triggerPositions[ioModel.FkRisingTrigger];
                         if (triggerPositions.ContainsKey(ioModel.FkFallingTrigger)) appIoConfigEntry.inputConfig[terminal].fallingTrigger = triggerPositions[ioModel.FkFallingTrigger];
                     }
                     else

@@ -205,8 +205,8 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0
                 progress.AppendLine($"Wrote File: {gateSummaryFile.FileName}");
 
                 // Each terminal's type and function are the reverse of the mapping in
-                // WriteDBFromFiles; a general-purpose input keeps its own triggers, the rising one
-                // by trigger function and the falling one by TriggerInd.
+                // WriteDBFromFiles; a general-purpose input keeps its own triggers, both by
+                // TriggerInd.
                 APPIO_CONFIG ioConfigFile = new APPIO_CONFIG(EntryAssignment, CrcHeaderSize, BinaryFolderPath, DebugFolderPath, FtpFolderPath);
                 APPIO_CONFIG ioConfigEntry = new APPIO_CONFIG();
                 foreach (IoTerminalFunctions terminal in dBFunctions.Connection.Table<IoTerminalFunctions>().Where(s => s.FkDevice == DeviceID).ToList())
@@ -251,7 +251,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0
                             ioConfigEntry.type[ind] = GlobalFw.APPIO_TYPE.INPUT;
                             Triggers rising = refTriggers.FirstOrDefault(t => t.ID == terminal.FkRisingTrigger);
                             Triggers falling = refTriggers.FirstOrDefault(t => t.ID == terminal.FkFallingTrigger);
-                            ioConfigEntry.inputConfig[ind].risingTrigger = rising == null ? UInt16.MaxValue : rising.FkTriggerFunction;
+                            ioConfigEntry.inputConfig[ind].risingTrigger = rising == null ? UInt16.MaxValue : rising.TriggerInd;
                             ioConfigEntry.inputConfig[ind].fallingTrigger = falling == null ? UInt16.MaxValue : falling.TriggerInd;
                             break;
                     }
