@@ -118,17 +118,17 @@ namespace SmartLibrary.SmartProducts.SDO.ConfigV1_0.FirmwareFiles
 
                     for (; i < 24 && i >= 16; i--)
                     {
-                        this.lower = this.lower | ((value[count - i - 1] - '0') << (23 - i) * 4);
+                        this.lower = this.lower | ((long)(value[count - i - 1] - '0') << (23 - i) * 4);
                     }
 
                     for (; i < 16 && i >= 8; i--)
                     {
-                        this.mid = this.mid | ((value[count - i - 1] - '0') << (15 - i) * 4);
+                        this.mid = this.mid | ((long)(value[count - i - 1] - '0') << (15 - i) * 4);
                     }
 
                     for (; i < 8 && i >= 0; i--)
                     {
-                        this.upper = this.upper | ((value[count - i - 1] - '0') << (7 - i) * 4);
+                        this.upper = this.upper | ((long)(value[count - i - 1] - '0') << (7 - i) * 4);
                     }
                 }
                

@@ -59,14 +59,14 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.FirmwareFiles
 
                 return flags;
             }
-            // The setter only turns flags on: a bit that is clear in value leaves the matching
-            // property unchanged, so reading a record onto an object that already has flags set
-            // merges rather than replaces. Assigning 0 clears nothing.
+            // The setter only turns flags on, except TriggerValid, which follows its bit: a bit
+            // that is clear in value leaves any other matching property unchanged, so reading a
+            // record onto an object that already has flags set merges rather than replaces.
             set
             {
                 // Each test uses > 0 on a long value, so a flag at bit 31 of an int mask would be
                 // sign-extended; a flag is recognised only when its bit is set in the low 31 bits.
-                if ((value & (1 << GlobalFw.Flags[FwType.SYSFILE_STORAGE_BIT_VALID_FLAG].bit)) > 0) { TriggerValid = true; }
+                TriggerValid = (value & (1 << GlobalFw.Flags[FwType.SYSFILE_STORAGE_BIT_VALID_FLAG].bit)) > 0;
                 if ((value & (1 << GlobalFw.Flags[FwType.APPGATE_TRIGGER_DISABLED_FLAG].bit)) > 0) { Disabled = true; }
                 if ((value & (1 << GlobalFw.Flags[FwType.APPGATE_HOLIDAY_LOCK_FLAG].bit)) > 0) { HolidayLock = true; }
                 if ((value & (1 << GlobalFw.Flags[FwType.APPGATE_FRX_FLAG].bit)) > 0) { Frx = true; }
