@@ -256,8 +256,7 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV2_0
         // </summary>
         public override bool GenerateFWFiles(IDictionary<SmartFiles, Files.FileInfo> entryAssignments)
         {
-            // Cleared by any failed check. It is also passed by ref into BluetoothCheckMember,
-            // which sets it to true or false for each member it checks.
+            // Cleared by any failed check, including a failed Bluetooth member check.
             bool valid = true;
             const string fname = "SmartFiles";
             const string faddrName = "APPIPPMM_LOGADDR";

@@ -566,9 +566,8 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV2_0.FirmwareFiles
             OpenEdge8K2Enabled = false;
             CloseEdge8K2Enabled = false;
 
-            // The setter only ORs bits in, so the earlier false assignments stay false and any
-            // other switch keeps its current state; this sets only whatever 1 marks in the bit
-            // table, with IsValid already true.
+            // The setter only ORs bits in, so the earlier false assignments stay false; this sets
+            // only whatever 1 marks in the bit table, with IsValid already true.
             flags = 1;
 
             #endregion
