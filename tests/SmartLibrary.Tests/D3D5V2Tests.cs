@@ -188,6 +188,85 @@ namespace SmartLibrary.Tests
         [InlineData(Products.D5SmartV2, 1)]
         [InlineData(Products.D5SmartV2, 2)]
         [InlineData(Products.D3Smart, 2)]
+        public void WriteDBFromFiles_InvalidLogConfig_StillSavesTheDeviceFields(Products product, int major)
+        {
+            var device = NewWithDefaults(product, major);
+            var config = device.Config;
+            int deviceId = device.DBFunctions.GetOperatorID();
+            var row = device.DBFunctions.Connection.Table<Device>().Single(d => d.DeviceID == deviceId);
+            row.Name = "Front gate";
+            device.DBFunctions.Connection.Update(row);
+            Assert.True(device.WriteFilesFromDB(false, false).Key);
+            var log = new SmartProducts.D5.ConfigV5_0.FirmwareFiles.INFRALOG_CONFIG(config.EntryAssignment, config.CrcHeaderSize, config.BinaryFolderPath, config.DebugFolderPath, config.FtpFolderPath);
+            var entry = new SmartProducts.D5.ConfigV5_0.FirmwareFiles.INFRALOG_CONFIG();
+            entry.Default();
+            entry.IsValid = false;
+            log.AddEntry(entry);
+            log.WriteBytes(false, false);
+            row.Name = "changed";
+            device.DBFunctions.Connection.Update(row);
+
+            var result = device.WriteDBFromFiles(false);
+            Assert.True(result.Key, result.Value);
+            Assert.Equal("Front gate", device.DBFunctions.Connection.Table<Device>().Single(d => d.DeviceID == deviceId).Name.TrimEnd('\0'));
+        }
+
+        [Fact]
+        public void WriteDBFromFiles_V1_SpecialDayOnTheFirstOfAMonth_PreGateLockInMilliseconds()
+        {
+            var device = NewWithDefaults(Products.D5SmartV2, 1);
+            var config = device.Config;
+            int deviceId = device.DBFunctions.GetOperatorID();
+            var outputs = device.DBFunctions.Connection.Table<Outputs>().Single(o => o.FkDevice == deviceId);
+            outputs.GateLockPreOpenUnit = GALTELIO_UNIT.SECOND;
+            outputs.GateLockPreOpenValue = 2;
+            device.DBFunctions.Connection.Update(outputs);
+            Assert.True(device.WriteFilesFromDB(false, false).Key);
+            var file = new SmartProducts.D5.ConfigV5_0.FirmwareFiles.GALTELIO_SPECIAL_DAYS_CONFIG(config.EntryAssignment, config.CrcHeaderSize, config.BinaryFolderPath, config.DebugFolderPath, config.FtpFolderPath);
+            var entry = new SmartProducts.D5.ConfigV5_0.FirmwareFiles.GALTELIO_SPECIAL_DAYS_CONFIG();
+            entry.Default();
+            entry.year = 24;
+            entry.numberOfSpecialDays = 1;
+            // Day 31 counted from 0 on 1 January is 1 February.
+            entry.specialDays = Enumerable.Repeat(0, entry.DayValid.Count).ToList();
+            entry.specialDays[0] = 31;
+            file.AddEntry(entry);
+            file.WriteBytes(false, false);
+
+            var result = device.WriteDBFromFiles(false);
+            Assert.True(result.Key, result.Value);
+            var db = device.DBFunctions.Connection;
+            Assert.Equal(new DateTime(2024, 2, 1).ToString(), db.Table<SpecialDays>().Single().SpecialDate);
+            var back = db.Table<Outputs>().Single(o => o.FkDevice == deviceId);
+            Assert.Equal((GALTELIO_UNIT.MILLISECOND, 2000), (back.GateLockPreOpenUnit, back.GateLockPreOpenValue));
+        }
+
+        [Theory]
+        [InlineData(Products.D5SmartV2, 1)]
+        [InlineData(Products.D5SmartV2, 2)]
+        [InlineData(Products.D3Smart, 2)]
+        public void WriteDBFromFiles_ValidGateConfigWithoutAutoConfigRow(Products product, int major)
+        {
+            var device = NewWithDefaults(product, major);
+            var config = device.Config;
+            Assert.True(device.WriteFilesFromDB(false, false).Key);
+            var file = new SmartProducts.D5.ConfigV5_0.FirmwareFiles.APPGATE_CONFIG(config.EntryAssignment, config.CrcHeaderSize, config.BinaryFolderPath, config.DebugFolderPath, config.FtpFolderPath);
+            var entry = new SmartProducts.D5.ConfigV5_0.FirmwareFiles.APPGATE_CONFIG();
+            entry.Default();
+            file.AddEntry(entry);
+            file.WriteBytes(false, false);
+            // A device whose gate was never set up has no auto config row.
+            device.DBFunctions.Connection.DeleteAll<GateAutoConfig>();
+
+            var result = device.WriteDBFromFiles(false);
+            Assert.True(result.Key, result.Value);
+            Assert.Single(device.DBFunctions.Connection.Table<GateProfile>().ToList());
+        }
+
+        [Theory]
+        [InlineData(Products.D5SmartV2, 1)]
+        [InlineData(Products.D5SmartV2, 2)]
+        [InlineData(Products.D3Smart, 2)]
         public void WriteAutoConfig_StoresPositionsAndLength(Products product, int major)
         {
             var device = NewWithDefaults(product, major);
@@ -207,6 +286,28 @@ namespace SmartLibrary.Tests
             // 4000 counts with pinion radius 34, the product's ratio and 8 counts a turn.
             double ratio = product == Products.D3Smart ? 39 : 23;
             Assert.Equal((long)Math.Round(4000 * 34 * 2 * Math.PI / ratio / 8), row.GateLength);
+        }
+
+        [Theory]
+        [InlineData(Products.D5SmartV2, 1)]
+        [InlineData(Products.D5SmartV2, 2)]
+        [InlineData(Products.D3Smart, 2)]
+        public void WriteAutoConfig_KeepsOtherDevicesRows(Products product, int major)
+        {
+            var device = NewWithDefaults(product, major);
+            var config = device.Config;
+            config.CreateDefaultFiles(false, false);
+            var file = new SmartProducts.D5.ConfigV5_0.FirmwareFiles.APPGATE_AUTO_CONFIG(config.EntryAssignment, config.CrcHeaderSize, config.BinaryFolderPath, config.DebugFolderPath, config.FtpFolderPath);
+            file.AddEntry(new SmartProducts.D5.ConfigV5_0.FirmwareFiles.APPGATE_AUTO_CONFIG { IsValid = true, LimitsSet = true, PositiveOpen = true, closePos = 1000, openPos = 5000 });
+            file.WriteBytes(false, false);
+            int deviceId = device.DBFunctions.GetOperatorID();
+            device.DBFunctions.Connection.Insert(new GateAutoConfig { FkDevice = deviceId + 1, ClosePosition = 7 });
+
+            var result = device.WriteAutoConfig();
+            Assert.True(result.Key, result.Value);
+            var db = device.DBFunctions.Connection;
+            Assert.Equal(7, db.Table<GateAutoConfig>().Single(g => g.FkDevice == deviceId + 1).ClosePosition);
+            Assert.Equal(1000, db.Table<GateAutoConfig>().Single(g => g.FkDevice == deviceId).ClosePosition);
         }
 
         /// <summary>

@@ -204,6 +204,63 @@ namespace SmartLibrary.Tests
         }
 
         [Fact]
+        public void GateSummaryFile_KeepsAnInvalidTriggerInvalid()
+        {
+            var config = NewD5().Config;
+            config.CreateDefaultFiles(false, false);
+            var file = new APPGATE_SUMMARY(config.EntryAssignment, config.CrcHeaderSize, config.BinaryFolderPath, config.DebugFolderPath, config.FtpFolderPath);
+            var entry = new APPGATE_SUMMARY();
+            entry.triggers[1].TriggerValid = false;
+            file.AddEntry(entry);
+            file.WriteBytes(false, false);
+
+            var back = new APPGATE_SUMMARY(config.EntryAssignment, config.CrcHeaderSize, config.BinaryFolderPath, config.DebugFolderPath, config.FtpFolderPath);
+            back.ReadBytes(false);
+            var triggers = ((APPGATE_SUMMARY)back.FileEntries[0]).triggers;
+            Assert.True(triggers[0].TriggerValid);
+            Assert.False(triggers[1].TriggerValid);
+        }
+
+        [Fact]
+        public void WriteDBFromFiles_GeneralInput_KeepsItsRisingTrigger()
+        {
+            // Both trigger references of a general-purpose input are trigger file positions.
+            var product = NewD5WithDefaults();
+            var db = product.DBFunctions.Connection;
+            int deviceId = product.DBFunctions.GetOperatorID();
+            var trigger = db.Table<Triggers>().Where(t => t.FkDevice == deviceId).ToList().First(t => t.TriggerInd != t.FkTriggerFunction);
+            var io1 = db.Table<IoTerminalFunctions>().Single(t => t.Terminal == APPIO_TERMINAL.IO_1);
+            io1.UseHardCoded = false;
+            io1.FkHardCodedFunction = IOFunctions.GateTrigger;
+            io1.FkRisingTrigger = trigger.ID;
+            db.Update(io1);
+            Assert.True(product.WriteFilesFromDB(false, false).Key);
+
+            var result = product.WriteDBFromFiles(false);
+            Assert.True(result.Key, result.Value);
+            Assert.Equal(trigger.ID, product.DBFunctions.Connection.Table<IoTerminalFunctions>().Single(t => t.Terminal == APPIO_TERMINAL.IO_1).FkRisingTrigger);
+        }
+
+        [Fact]
+        public void WriteAutoConfig_KeepsOtherDevicesRows()
+        {
+            var product = NewD5WithDefaults();
+            var config = product.Config;
+            config.CreateDefaultFiles(false, false);
+            var file = new APPGATE_AUTO_CONFIG(config.EntryAssignment, config.CrcHeaderSize, config.BinaryFolderPath, config.DebugFolderPath, config.FtpFolderPath);
+            file.AddEntry(new APPGATE_AUTO_CONFIG { LimitsSet = true, PositiveOpen = true, closePos = 1000, openPos = 5000 });
+            file.WriteBytes(false, false);
+            int deviceId = product.DBFunctions.GetOperatorID();
+            product.DBFunctions.Connection.Insert(new GateAutoConfig { FkDevice = deviceId + 1, ClosePosition = 7 });
+
+            var result = product.WriteAutoConfig();
+            Assert.True(result.Key, result.Value);
+            var db = product.DBFunctions.Connection;
+            Assert.Equal(7, db.Table<GateAutoConfig>().Single(g => g.FkDevice == deviceId + 1).ClosePosition);
+            Assert.Equal(1000, db.Table<GateAutoConfig>().Single(g => g.FkDevice == deviceId).ClosePosition);
+        }
+
+        [Fact]
         public void AutoGenRun_ChecksEveryStructAgainstItsSize()
         {
             var product = NewD5();

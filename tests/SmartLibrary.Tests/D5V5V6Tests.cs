@@ -174,6 +174,118 @@ namespace SmartLibrary.Tests
             Assert.Equal("Kept", product.DBFunctions.Connection.Table<StoredAdmins>().Single().Name);
         }
 
+        [Fact]
+        public void WriteDBFromFiles_GeneralInput_KeepsItsRisingTrigger()
+        {
+            // Both trigger references of a general-purpose input are trigger file positions.
+            var product = NewD5WithDefaults(5);
+            var db = product.DBFunctions.Connection;
+            int deviceId = product.DBFunctions.GetOperatorID();
+            var trigger = db.Table<Triggers>().Where(t => t.FkDevice == deviceId).ToList().First(t => t.TriggerInd != t.FkTriggerFunction);
+            var io1 = db.Table<IoTerminalFunctions>().Single(t => t.Terminal == APPIO_TERMINAL.IO_1);
+            io1.UseHardCoded = false;
+            io1.FkHardCodedFunction = IOFunctions.GateTrigger;
+            io1.FkRisingTrigger = trigger.ID;
+            db.Update(io1);
+            Assert.True(product.WriteFilesFromDB(false, false).Key);
+
+            var result = product.WriteDBFromFiles(false);
+            Assert.True(result.Key, result.Value);
+            Assert.Equal(trigger.ID, product.DBFunctions.Connection.Table<IoTerminalFunctions>().Single(t => t.Terminal == APPIO_TERMINAL.IO_1).FkRisingTrigger);
+        }
+
+        [Theory]
+        [InlineData(5)]
+        [InlineData(6)]
+        public void WriteDBFromFiles_InvalidLogConfig_StillSavesTheDeviceFields(int major)
+        {
+            var product = NewD5WithDefaults(major);
+            var config = product.Config;
+            var db = product.DBFunctions.Connection;
+            int deviceId = product.DBFunctions.GetOperatorID();
+            var device = db.Table<Device>().Single(d => d.DeviceID == deviceId);
+            device.Name = "Front gate";
+            db.Update(device);
+            Assert.True(product.WriteFilesFromDB(false, false).Key);
+            var log = new V5.FirmwareFiles.INFRALOG_CONFIG(config.EntryAssignment, config.CrcHeaderSize, config.BinaryFolderPath, config.DebugFolderPath, config.FtpFolderPath);
+            var entry = new V5.FirmwareFiles.INFRALOG_CONFIG();
+            entry.Default();
+            entry.IsValid = false;
+            log.AddEntry(entry);
+            log.WriteBytes(false, false);
+            device.Name = "changed";
+            product.DBFunctions.Connection.Update(device);
+
+            var result = product.WriteDBFromFiles(false);
+            Assert.True(result.Key, result.Value);
+            Assert.Equal("Front gate", product.DBFunctions.Connection.Table<Device>().Single(d => d.DeviceID == deviceId).Name.TrimEnd('\0'));
+        }
+
+        [Theory]
+        [InlineData(5)]
+        [InlineData(6)]
+        public void WriteDBFromFiles_SpecialDayOnTheFirstOfAMonth(int major)
+        {
+            var product = NewD5WithDefaults(major);
+            var config = product.Config;
+            Assert.True(product.WriteFilesFromDB(false, false).Key);
+            var file = new V5.FirmwareFiles.GALTELIO_SPECIAL_DAYS_CONFIG(config.EntryAssignment, config.CrcHeaderSize, config.BinaryFolderPath, config.DebugFolderPath, config.FtpFolderPath);
+            var entry = new V5.FirmwareFiles.GALTELIO_SPECIAL_DAYS_CONFIG();
+            entry.Default();
+            entry.year = 24;
+            entry.numberOfSpecialDays = 1;
+            // Day 31 counted from 0 on 1 January is 1 February.
+            entry.specialDays = Enumerable.Repeat(0, entry.DayValid.Count).ToList();
+            entry.specialDays[0] = 31;
+            file.AddEntry(entry);
+            file.WriteBytes(false, false);
+
+            var result = product.WriteDBFromFiles(false);
+            Assert.True(result.Key, result.Value);
+            Assert.Equal(new DateTime(2024, 2, 1).ToString(), product.DBFunctions.Connection.Table<SpecialDays>().Single().SpecialDate);
+        }
+
+        [Theory]
+        [InlineData(5)]
+        [InlineData(6)]
+        public void WriteDBFromFiles_PreGateLockInSeconds_StoredInMilliseconds(int major)
+        {
+            var product = NewD5WithDefaults(major);
+            var db = product.DBFunctions.Connection;
+            int deviceId = product.DBFunctions.GetOperatorID();
+            var outputs = db.Table<Outputs>().Single(o => o.FkDevice == deviceId);
+            outputs.GateLockPreOpenUnit = GALTELIO_UNIT.SECOND;
+            outputs.GateLockPreOpenValue = 2;
+            db.Update(outputs);
+            Assert.True(product.WriteFilesFromDB(false, false).Key);
+
+            var result = product.WriteDBFromFiles(false);
+            Assert.True(result.Key, result.Value);
+            var back = product.DBFunctions.Connection.Table<Outputs>().Single(o => o.FkDevice == deviceId);
+            Assert.Equal((GALTELIO_UNIT.MILLISECOND, 2000), (back.GateLockPreOpenUnit, back.GateLockPreOpenValue));
+        }
+
+        [Theory]
+        [InlineData(5)]
+        [InlineData(6)]
+        public void WriteDBFromFiles_ValidGateConfigWithoutAutoConfigRow(int major)
+        {
+            var product = NewD5WithDefaults(major);
+            var config = product.Config;
+            Assert.True(product.WriteFilesFromDB(false, false).Key);
+            var file = new V5.FirmwareFiles.APPGATE_CONFIG(config.EntryAssignment, config.CrcHeaderSize, config.BinaryFolderPath, config.DebugFolderPath, config.FtpFolderPath);
+            var entry = new V5.FirmwareFiles.APPGATE_CONFIG();
+            entry.Default();
+            file.AddEntry(entry);
+            file.WriteBytes(false, false);
+            // A device whose gate was never set up has no auto config row.
+            product.DBFunctions.Connection.DeleteAll<GateAutoConfig>();
+
+            var result = product.WriteDBFromFiles(false);
+            Assert.True(result.Key, result.Value);
+            Assert.Single(product.DBFunctions.Connection.Table<GateProfile>().ToList());
+        }
+
         [Theory]
         [InlineData(5)]
         [InlineData(6)]
@@ -195,6 +307,26 @@ namespace SmartLibrary.Tests
             // Open is the negative direction here, so the span is close minus open: 4000 counts
             // with pinion radius 34, ratio 23 and 8 counts a turn.
             Assert.Equal((long)Math.Round(4000 * 34 * 2 * Math.PI / 23 / 8), row.GateLength);
+        }
+
+        [Theory]
+        [InlineData(5)]
+        [InlineData(6)]
+        public void ReadLogActionFile_ReadsInfraLogAction(int major)
+        {
+            var config = NewD5(major).Config;
+            config.CreateDefaultFiles(false, false);
+            var info = config.EntryAssignment[SmartFiles.INFRALOG_ACTION];
+            var bytes = new byte[info.totalSize];
+            bytes[config.CrcHeaderSize] = (byte)(1 << Flags[FwType.SYSFILE_STORAGE_BIT_VALID_FLAG].bit);
+            bytes[config.CrcHeaderSize + 2] = (byte)V5.Firmware.Fw.INFRALOG_IND.BOOTLOAD;
+            File.WriteAllBytes(Path.Combine(config.BinaryFolderPath, info.fileName), bytes);
+
+            var file = new V5.FirmwareFiles.INFRALOG_ACTION(config.EntryAssignment, config.CrcHeaderSize, config.BinaryFolderPath, config.DebugFolderPath, config.FtpFolderPath);
+            file.ReadBytes(false);
+            var entry = (V5.FirmwareFiles.INFRALOG_ACTION)file.FileEntries[0];
+            Assert.True(entry.IsValid);
+            Assert.Equal(V5.Firmware.Fw.INFRALOG_IND.BOOTLOAD, entry.log);
         }
 
         [Theory]

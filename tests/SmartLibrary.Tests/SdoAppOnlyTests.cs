@@ -107,7 +107,7 @@ namespace SmartLibrary.Tests
         {
             // The device row needs South Africa's region; without it the transaction rolls back.
             var product = NewSdo(withRegion: false);
-            product.InsertDeviceDefaultSettings();
+            Assert.False(product.InsertDeviceDefaultSettings());
             Assert.Empty(product.DBFunctions.Connection.Table<Device>().ToList());
         }
 
@@ -200,6 +200,47 @@ namespace SmartLibrary.Tests
             Assert.Equal(2, actions.Count);
             Assert.Equal((APPREMOTE_BUTTON.IND_0, APPREMOTE_PRESS_TYPE.SHORT, "TRG"), (actions[0].Button, actions[0].PressType, actions[0].TriggerName));
             Assert.Equal((APPREMOTE_BUTTON.IND_1, APPREMOTE_PRESS_TYPE.LONG, "Courtesy Light On/Off"), (actions[1].Button, actions[1].PressType, actions[1].TriggerName));
+        }
+
+        [Fact]
+        public void Sdo_WriteDbFromFiles_RemotePressMapsBackToItsTriggerRow()
+        {
+            // A trigger row already in the table puts each seeded trigger's ID one past its
+            // trigger function. The remotes file carries functions, the button action row IDs.
+            var product = NewSdo();
+            product.DBFunctions.Connection.Insert(new Triggers { FkDevice = 99, FkTriggerFunction = 5, Name = "Other" });
+            Assert.True(product.InsertDeviceDefaultSettings());
+            var db = product.DBFunctions.Connection;
+            var device = FactoryDevice(product);
+            var template = new RemoteTemplates { FkDevice = device.DeviceID, Name = "Gate" };
+            db.Insert(template);
+            db.Insert(new Remote { FkDevice = device.DeviceID, FkTemplate = template.RemoteTemplatesID, SerialNumber = "123456", Name = "Gate", IsEnabled = true });
+            var trg = db.Table<Triggers>().First(t => t.FkDevice == device.DeviceID && t.FkTriggerFunction == 1);
+            var action = new RemoteButtonActions { FkDevice = device.DeviceID, Button = APPREMOTE_BUTTON.IND_0, PressType = APPREMOTE_PRESS_TYPE.SHORT, FkTrigger = trg.ID };
+            db.Insert(action);
+            db.Insert(new RemoteTemplatesToButtonActions { FkTemplate = template.RemoteTemplatesID, FkButtonAction = action.RemoteButtonActionsID });
+            Assert.True(product.WriteFilesFromDB(false, false).Key);
+
+            var read = product.WriteDBFromFiles(false);
+            Assert.True(read.Key, read.Value);
+            db = product.DBFunctions.Connection;
+            var link = db.Table<RemoteTemplatesToButtonActions>().Single(l => l.FkTemplate == db.Table<Remote>().Single().FkTemplate);
+            Assert.Equal(trg.ID, db.Table<RemoteButtonActions>().Single(a => a.RemoteButtonActionsID == link.FkButtonAction).FkTrigger);
+        }
+
+        [Fact]
+        public void Sdo_WriteDbFromFiles_InputForTerminalNotInDb_IsImported()
+        {
+            // IO_1 is a TRG input in the file; without its terminal row the import creates one.
+            var product = NewSdoWithDefaults();
+            Assert.True(product.WriteFilesFromDB(false, false).Key);
+            var db = product.DBFunctions.Connection;
+            db.Delete(db.Table<IoTerminalFunctions>().Single(t => t.Terminal == APPIO_TERMINAL.IO_1));
+
+            var read = product.WriteDBFromFiles(false);
+            Assert.True(read.Key, read.Value);
+            var io1 = product.DBFunctions.Connection.Table<IoTerminalFunctions>().Single(t => t.Terminal == APPIO_TERMINAL.IO_1);
+            Assert.Equal(IOFunctions.Gate0, io1.FkHardCodedFunction);
         }
 
         [Fact]
