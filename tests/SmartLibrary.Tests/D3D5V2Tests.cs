@@ -17,7 +17,8 @@ namespace SmartLibrary.Tests
     /// D3 (ConfigV1_0, ConfigV2_0) and D5V2 (ConfigV1_0, ConfigV2_0) jobs, each product made through
     /// SmartProductFactory.GetDevice on temp folders. HOME points at a temp folder, so the Binary
     /// and Ftp folders (MyDocuments/...) land there too. The 1.x configs of both products share the
-    /// D5V2 ConfigV1_0 path; D5V2 2.x and D3 2.x each read the files with their own code.
+    /// D5V2 ConfigV1_0 path; D5V2 2.x and D3 2.x each read the files with their own code. Import
+    /// cases that write the same D5 ConfigV5_0 file classes run D5 5.0/6.0 here as well.
     /// </summary>
     public class D3D5V2Tests : IDisposable
     {
@@ -188,6 +189,8 @@ namespace SmartLibrary.Tests
         [InlineData(Products.D5SmartV2, 1)]
         [InlineData(Products.D5SmartV2, 2)]
         [InlineData(Products.D3Smart, 2)]
+        [InlineData(Products.D5Smart, 5)]
+        [InlineData(Products.D5Smart, 6)]
         public void WriteDBFromFiles_InvalidLogConfig_StillSavesTheDeviceFields(Products product, int major)
         {
             var device = NewWithDefaults(product, major);
@@ -245,6 +248,8 @@ namespace SmartLibrary.Tests
         [InlineData(Products.D5SmartV2, 1)]
         [InlineData(Products.D5SmartV2, 2)]
         [InlineData(Products.D3Smart, 2)]
+        [InlineData(Products.D5Smart, 5)]
+        [InlineData(Products.D5Smart, 6)]
         public void WriteDBFromFiles_ValidGateConfigWithoutAutoConfigRow(Products product, int major)
         {
             var device = NewWithDefaults(product, major);

@@ -197,33 +197,6 @@ namespace SmartLibrary.Tests
         [Theory]
         [InlineData(5)]
         [InlineData(6)]
-        public void WriteDBFromFiles_InvalidLogConfig_StillSavesTheDeviceFields(int major)
-        {
-            var product = NewD5WithDefaults(major);
-            var config = product.Config;
-            var db = product.DBFunctions.Connection;
-            int deviceId = product.DBFunctions.GetOperatorID();
-            var device = db.Table<Device>().Single(d => d.DeviceID == deviceId);
-            device.Name = "Front gate";
-            db.Update(device);
-            Assert.True(product.WriteFilesFromDB(false, false).Key);
-            var log = new V5.FirmwareFiles.INFRALOG_CONFIG(config.EntryAssignment, config.CrcHeaderSize, config.BinaryFolderPath, config.DebugFolderPath, config.FtpFolderPath);
-            var entry = new V5.FirmwareFiles.INFRALOG_CONFIG();
-            entry.Default();
-            entry.IsValid = false;
-            log.AddEntry(entry);
-            log.WriteBytes(false, false);
-            device.Name = "changed";
-            product.DBFunctions.Connection.Update(device);
-
-            var result = product.WriteDBFromFiles(false);
-            Assert.True(result.Key, result.Value);
-            Assert.Equal("Front gate", product.DBFunctions.Connection.Table<Device>().Single(d => d.DeviceID == deviceId).Name.TrimEnd('\0'));
-        }
-
-        [Theory]
-        [InlineData(5)]
-        [InlineData(6)]
         public void WriteDBFromFiles_SpecialDayOnTheFirstOfAMonth(int major)
         {
             var product = NewD5WithDefaults(major);
@@ -263,27 +236,6 @@ namespace SmartLibrary.Tests
             Assert.True(result.Key, result.Value);
             var back = product.DBFunctions.Connection.Table<Outputs>().Single(o => o.FkDevice == deviceId);
             Assert.Equal((GALTELIO_UNIT.MILLISECOND, 2000), (back.GateLockPreOpenUnit, back.GateLockPreOpenValue));
-        }
-
-        [Theory]
-        [InlineData(5)]
-        [InlineData(6)]
-        public void WriteDBFromFiles_ValidGateConfigWithoutAutoConfigRow(int major)
-        {
-            var product = NewD5WithDefaults(major);
-            var config = product.Config;
-            Assert.True(product.WriteFilesFromDB(false, false).Key);
-            var file = new V5.FirmwareFiles.APPGATE_CONFIG(config.EntryAssignment, config.CrcHeaderSize, config.BinaryFolderPath, config.DebugFolderPath, config.FtpFolderPath);
-            var entry = new V5.FirmwareFiles.APPGATE_CONFIG();
-            entry.Default();
-            file.AddEntry(entry);
-            file.WriteBytes(false, false);
-            // A device whose gate was never set up has no auto config row.
-            product.DBFunctions.Connection.DeleteAll<GateAutoConfig>();
-
-            var result = product.WriteDBFromFiles(false);
-            Assert.True(result.Key, result.Value);
-            Assert.Single(product.DBFunctions.Connection.Table<GateProfile>().ToList());
         }
 
         [Theory]
