@@ -1,4 +1,4 @@
-// The Android OS's part for the app head (001_D5ConfigAppDroid): installs the app with its private data under a
+// The Android OS's part for the app head (D5ConfigApp.Droid): installs the app with its private data under a
 // folder of this machine, starts the activity marked MainLauncher (OnCreate, OnStart, OnResume), then reads typed
 // lines and delivers each as Android would. It prints what the app shows: toasts, log lines and spoken text.
 using System;

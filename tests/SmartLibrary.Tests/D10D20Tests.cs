@@ -247,7 +247,7 @@ namespace SmartLibrary.Tests
             var v2 = SmartProductFactory.GetDevice(productType, new Version(2, 9), "d10ftp", Path.Combine(_root, "db"));
             Assert.Equal(ns + ".ConfigV2_0.Config", v2.Config.GetType().FullName);
             Assert.Equal(ns + ".ConfigV2_0.BLE.BLEObjects", v2.BLEFunctions.GetType().FullName);
-            // D20's 2.x generator is the one shipped under EvneRel, joined to D20's namespace.
+            // D20's own 2.x generator.
             Assert.Equal(ns + ".ConfigV2_0.AutoGen", v2.GetAutoGen(v2.ConfigVersion, v2.CrcHeaderSize).GetType().FullName);
             // The 2.x file tables: 100 remote templates and 10 admins.
             Assert.Equal(100, v2.Config.GetMaxRemotes());
