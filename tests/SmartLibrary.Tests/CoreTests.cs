@@ -21,7 +21,7 @@ using NagerCountry = Nager.Date.CountryCode;
 namespace SmartLibrary.Tests
 {
     /// <summary>
-    /// The library core's jobs (issue 5). Products are made as the program makes them, through
+    /// The library core's jobs. Products are made as the program makes them, through
     /// SmartProductFactory.GetDevice, with the documents folder and the DB under a temp folder.
     /// </summary>
     public class CoreTests : IDisposable
