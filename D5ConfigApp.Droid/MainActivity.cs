@@ -21,7 +21,6 @@ using Newtonsoft.Json;
 using Laerdal.Xamarin.Dfu.Android;
 
 using Android.Content;
-using BluetoothConfigurationApp.Droid.Persistence;
 
 namespace D5ConfigApp.Droid
 {
@@ -40,7 +39,6 @@ namespace D5ConfigApp.Droid
             {
                 // Flags must be set before Forms.Init, which reads them during initialisation.
                 Xamarin.Forms.Forms.SetFlags(new[] { "AppTheme_Experimental", "UseLegacyRenderers" });
-                AppDomain myDomain = AppDomain.CurrentDomain;
 
                 Xamarin.Forms.Platform.Android.FormsAppCompatActivity.TabLayoutResource = Resource.Layout.Tabbar;
                 Xamarin.Forms.Platform.Android.FormsAppCompatActivity.ToolbarResource = Resource.Layout.Toolbar;
@@ -129,10 +127,10 @@ namespace D5ConfigApp.Droid
                 });
 
                 //Allow android screens to be coloured by:
-                var k = Plugin.CurrentActivity.CrossCurrentActivity.Current.Activity as MainActivity;
+                var activity = Plugin.CurrentActivity.CrossCurrentActivity.Current.Activity as MainActivity;
                 // Throws if the current activity is not this MainActivity, which lands in the
                 // catch below and shows a toast.
-                k.SetStatusBarColor(Android.Graphics.Color.ParseColor("#689C34"));
+                activity.SetStatusBarColor(Android.Graphics.Color.ParseColor("#689C34"));
 
 
             }
@@ -143,7 +141,7 @@ namespace D5ConfigApp.Droid
             }
 
             // Create your application here
-            if ((int)Build.VERSION.SdkInt >= 26)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.O)
             {
                 InitialiseNotificationChannels();
             }
@@ -199,17 +197,17 @@ namespace D5ConfigApp.Droid
         {
             // The top page of the navigation stack decides whether a custom back handler overrides
             // the default.
-            var p = Xamarin.Forms.Application.Current.MainPage.Navigation.NavigationStack.LastOrDefault();
-            var z = p as BackButtonContentPageRenderer;
-            if (z != null)
+            var page = Xamarin.Forms.Application.Current.MainPage.Navigation.NavigationStack.LastOrDefault();
+            var backButtonPage = page as BackButtonContentPageRenderer;
+            if (backButtonPage != null)
             {
                 if (item.ItemId == Android.Resource.Id.Home)
                 {
-                    if (z?.CustomBackButtonAction != null)
+                    if (backButtonPage?.CustomBackButtonAction != null)
                     {
                         // Returning false after the custom action leaves the base handler out, so
                         // the default pop does not also happen.
-                        z?.CustomBackButtonAction();
+                        backButtonPage?.CustomBackButtonAction();
                         return false;
                     }
                     return base.OnOptionsItemSelected(item);
@@ -222,13 +220,13 @@ namespace D5ConfigApp.Droid
 
         public override void OnBackPressed()
         {
-            var p = Xamarin.Forms.Application.Current.MainPage.Navigation.NavigationStack.LastOrDefault();
-            var z = p as BackButtonContentPageRenderer;
+            var page = Xamarin.Forms.Application.Current.MainPage.Navigation.NavigationStack.LastOrDefault();
+            var backButtonPage = page as BackButtonContentPageRenderer;
             // A page with a back handler consumes the press even when its action is null, so the
             // exit prompt never shows on such pages.
-            if (z != null)
+            if (backButtonPage != null)
             {
-                z.CustomBackButtonAction?.Invoke();
+                backButtonPage.CustomBackButtonAction?.Invoke();
                 return;
             }
 
@@ -299,10 +297,10 @@ namespace D5ConfigApp.Droid
 
                 OneSignalNotification oneNotification = JsonConvert.DeserializeObject<OneSignalNotification>(message, new JsonSerializerSettings { NullValueHandling = NullValueHandling.Ignore });
 
-                var vvesd = oneNotification.NotificationType;
+                var notificationType = oneNotification.NotificationType;
                 // A null type throws here and is logged; only types containing "NOTIFICATION" are
                 // spoken and stored.
-                if (vvesd.Contains("NOTIFICATION"))
+                if (notificationType.Contains("NOTIFICATION"))
                 {
                     ProcessNotification(oneNotification, context);
                 }
@@ -319,8 +317,6 @@ namespace D5ConfigApp.Droid
         {
             Android.Util.Log.Info(LogTag, "Process Normal Notification broadcast receiver");
 
-            var cs = new ConsoleLogger();
-
             var notify = new Classes.Notification()
             {
                 NotificationText = oneNotification.NotificationBody,
@@ -334,10 +330,10 @@ namespace D5ConfigApp.Droid
                 TextToSpeech.TTS(notify.NotificationDetail + ", " + notify.NotificationText);
             }
 
-            var noti = new D5ConfigApp.Services.NotificationService();
+            var notificationService = new D5ConfigApp.Services.NotificationService();
             // Pushed alerts carry no project or device, so those fields get empty and zero values
             // and the record starts unread.
-            var qwt = new D5ConfigApp.Models.NotificationModel()
+            var notificationModel = new D5ConfigApp.Models.NotificationModel()
             {
                 DateTime = DateTime.Now,
                 NotRead = true,
@@ -346,7 +342,7 @@ namespace D5ConfigApp.Droid
                 Body = oneNotification.NotificationBody,
                 Title = oneNotification.NotificationTitle
             };
-            noti.SaveNotification(qwt);
+            notificationService.SaveNotification(notificationModel);
         }
 
 

@@ -36,8 +36,7 @@ namespace D5ConfigApp.Droid.CustomRenderers
                 // attach.
                 if (e.NewElement.IsEnabled == false)
                 {
-                    var disabledColor = DisabledColor;
-                    Control.ButtonTintList = Android.Content.Res.ColorStateList.ValueOf(disabledColor.ToAndroid());
+                    Control.ButtonTintList = Android.Content.Res.ColorStateList.ValueOf(DisabledColor.ToAndroid());
 
                 }
             }

@@ -47,14 +47,14 @@ namespace D5ConfigApp.Droid.Persistence
         {
             try
             {
-                var dir = SaveDroid(fileName, fileStream);
+                var file = SaveDroid(fileName, fileStream);
                 // The authority must match the FileProvider declared for this package, or
                 // GetUriForFile throws. Here that is caught and only logged.
-                Android.Net.Uri dirPath = FileProvider.GetUriForFile(Application.Context, Application.Context.PackageName + ".fileprovider", dir);
+                Android.Net.Uri fileUri = FileProvider.GetUriForFile(Application.Context, Application.Context.PackageName + ".fileprovider", file);
                 Intent intent = new Intent(Intent.ActionSend);
                 intent.PutExtra(Intent.ExtraSubject, subject);
-                intent.PutExtra(Intent.ExtraStream, dirPath);
-                intent.SetType(DocumentView.GetFileType(dir.Name));
+                intent.PutExtra(Intent.ExtraStream, fileUri);
+                intent.SetType(DocumentView.GetFileType(file.Name));
                 _context.StartActivity(intent);
             }
             catch (ActivityNotFoundException ex)
@@ -72,11 +72,11 @@ namespace D5ConfigApp.Droid.Persistence
         {
             try
             {
-                Java.IO.File dir = SaveDroid(fileName, fileStream);
-                string type = GetFileType(dir.Name);
+                Java.IO.File file = SaveDroid(fileName, fileStream);
+                string type = GetFileType(file.Name);
                 Intent intent = new Intent(Intent.ActionView);
-                Android.Net.Uri dirPath = FileProvider.GetUriForFile(Application.Context, Application.Context.PackageName + ".fileprovider", dir);
-                intent.SetDataAndType(dirPath, type);
+                Android.Net.Uri fileUri = FileProvider.GetUriForFile(Application.Context, Application.Context.PackageName + ".fileprovider", file);
+                intent.SetDataAndType(fileUri, type);
                 // Lets the viewer app read the content URI, which it could not open otherwise.
                 intent.AddFlags(ActivityFlags.GrantReadUriPermission);
                 _context.StartActivity(intent);

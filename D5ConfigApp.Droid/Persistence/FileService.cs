@@ -184,8 +184,8 @@ namespace D5ConfigApp.Droid.Persistence
 
             for (; count <= LOG_ENTRIES_TO_DELETE; count++)
             {
-                int line = text.IndexOf(';');
-                text = text.Remove(0, line + 1);
+                int entryEnd = text.IndexOf(';');
+                text = text.Remove(0, entryEnd + 1);
             }
 
             File.WriteAllText(filePath, text);

@@ -154,14 +154,14 @@ namespace D5ConfigApp.Droid.Persistence
                 _progressListener.StatusChanged += _dfuOnStatusChanged;
 
                 var file = new Java.IO.File(fileUrl);
-                var filePath = Android.Net.Uri.FromFile(file);
+                var fileUri = Android.Net.Uri.FromFile(file);
 
                 // Use the device Mac Address
                 var device = (BluetoothDevice)bleDevice.NativeDevice;
                 var macaddress = device.Address;
 
                 // Create firmware
-                _updater = new FirmwareUpdater(macaddress, filePath, _progressListener);
+                _updater = new FirmwareUpdater(macaddress, fileUri, _progressListener);
 
                 //Start Dfu
                 _updater.Start();

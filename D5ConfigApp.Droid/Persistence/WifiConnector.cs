@@ -31,14 +31,14 @@ namespace D5ConfigApp.Droid.Persistence
                 {
                     // On Android 10 and later the network is only suggested as WPA2. A true result
                     // means the suggestion was accepted; the system decides when to join.
-                    var specifier = new WifiNetworkSuggestion.Builder()
+                    var suggestion = new WifiNetworkSuggestion.Builder()
                        .SetSsid(ssid)
                        .SetWpa2Passphrase(password)
                        .Build();
 
                     var suggestionsList = new WifiNetworkSuggestion[]
                     {
-                        specifier
+                        suggestion
                     };
 
                     // Remove the previous network suggestions
