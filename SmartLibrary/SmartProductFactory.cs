@@ -12,14 +12,14 @@ namespace SmartLibrary
         {
             try
             {
-                Type deviceInterface = GetProductType(productType);
+                Type productClass = GetProductType(productType);
                 // Models with no mapping return null instead of throwing.
-                if(deviceInterface == null)
+                if(productClass == null)
                     return null;
 
                 // The argument order must match the subclass constructor (configVersion, dbPath,
                 // ftpPath, createDB); a mismatch throws and is reported as a missing config.
-                return Activator.CreateInstance(deviceInterface, new object[] {configVersion, dbPath, ftpPath, createDB }) as SmartProducts.SmartProduct;
+                return Activator.CreateInstance(productClass, new object[] {configVersion, dbPath, ftpPath, createDB }) as SmartProducts.SmartProduct;
             }
             catch
             {

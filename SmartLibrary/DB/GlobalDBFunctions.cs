@@ -833,10 +833,9 @@ namespace SmartLibrary.DB
 
         public int GetOperatorID()
         {
-            // Despite the name this returns the highest existing device ID, not the next free one;
-            // Max on an empty table throws.
-            int NextID = Connection.Table<Device>().Select(s => s.DeviceID).Max();
-            return NextID;
+            // This returns the highest existing device ID, not the next free one; Max on an empty
+            // table throws.
+            return Connection.Table<Device>().Select(s => s.DeviceID).Max();
         }
 
         public IEnumerable<Device> GetOperatorBySerial(string Serial)
@@ -1171,7 +1170,7 @@ namespace SmartLibrary.DB
         public Triggers GetNoneTrigger()
         {
             // The none trigger is identified by trigger function 100.
-            return Connection.Table<Triggers>().Where(s => s.FkTriggerFunction == 100).FirstOrDefault();
+            return Connection.Table<Triggers>().Where(s => s.FkTriggerFunction == (int)SmartLibrary.Enums.TriggerFunctions.none).FirstOrDefault();
         }
 
         public Triggers GetTrigger(int triggerID)
@@ -1975,8 +1974,7 @@ namespace SmartLibrary.DB
         public GateProfile GetGateProfile(int DeviceID)
         {
             // The device ID is not used; the first profile row is returned, or null.
-            var s = Connection.Table<GateProfile>().Select(x => x).FirstOrDefault();
-            return s;
+            return Connection.Table<GateProfile>().Select(x => x).FirstOrDefault();
         }
 
         public void UpdateGateProfile(GateProfile gateProfile)
@@ -2306,8 +2304,7 @@ namespace SmartLibrary.DB
         {
             try
             {
-                var v = Connection.Table<LogInfo>().Select(s => s);
-                return v;
+                return Connection.Table<LogInfo>().Select(s => s);
             }
             catch (Exception e)
             {
@@ -2384,8 +2381,7 @@ namespace SmartLibrary.DB
             Connection.BeginTransaction();
             try
             {
-                var exit = freeExit;
-                Connection.Update(exit);
+                Connection.Update(freeExit);
                 Connection.Commit();
             }
             catch { Connection.Rollback(); }
@@ -2430,12 +2426,12 @@ namespace SmartLibrary.DB
 
         public CrcValues CRCFileEntry(int id)
         {
-            return Connection.Table<CrcValues>().Where(CRCFileEntry => CRCFileEntry.CrcValuesID == id).FirstOrDefault();
+            return Connection.Table<CrcValues>().Where(crcValue => crcValue.CrcValuesID == id).FirstOrDefault();
         }
 
         public CrcValues CRCFileEntry(SmartFiles file)
         {
-            return Connection.Table<CrcValues>().Where(CRCFileEntry => CRCFileEntry.File == file).FirstOrDefault();
+            return Connection.Table<CrcValues>().Where(crcValue => crcValue.File == file).FirstOrDefault();
         }
 
         public void UpdateCRC(CrcValues crcValue)
@@ -2532,12 +2528,12 @@ namespace SmartLibrary.DB
 
         #region SGA Firmware Files Section
 
-        public void InsertFirmwareFile(FirmwareFiles deviceFirmwareVersion)
+        public void InsertFirmwareFile(FirmwareFiles firmwareFile)
         {
             Connection.BeginTransaction();
             try
             {
-                Connection.Insert(deviceFirmwareVersion);
+                Connection.Insert(firmwareFile);
                 Connection.Commit();
             }
             catch
@@ -2546,12 +2542,12 @@ namespace SmartLibrary.DB
             }
         }
 
-        public void UpdateFirmwareFile(FirmwareFiles deviceFirmwareVersion)
+        public void UpdateFirmwareFile(FirmwareFiles firmwareFile)
         {
             Connection.BeginTransaction();
             try
             {
-                Connection.Update(deviceFirmwareVersion);
+                Connection.Update(firmwareFile);
                 Connection.Commit();
             }
             catch
@@ -2644,8 +2640,7 @@ namespace SmartLibrary.DB
             try
             {
                 var c = Connection.Table<Feedback>().Where(s => s.FkHardCodedFeedback == Ind);
-                var d = c.Select(s => s).FirstOrDefault();
-                return d;
+                return c.Select(s => s).FirstOrDefault();
             }
             catch (Exception e)
             {
@@ -2783,8 +2778,8 @@ namespace SmartLibrary.DB
             var dt_msMinute = Convert.ToInt32(msMinute);
 
             dtBase = dtBase.AddMonths(dt_monthsEpoch);
-            dtBase = dtBase.AddMinutes((Int32)dt_minutesMonth);
-            dtBase = dtBase.AddMilliseconds((Int32)dt_msMinute);
+            dtBase = dtBase.AddMinutes(dt_minutesMonth);
+            dtBase = dtBase.AddMilliseconds(dt_msMinute);
 
 
             return dtBase;
@@ -3068,9 +3063,9 @@ namespace SmartLibrary.DB
         public IEnumerable<TimeWindows> GetAllTimeWindows(int deviceId)
         {
             var timewindows = new List<TimeWindows>();
-            foreach (var day in Connection.Table<TimeWindows>().Where(s => s.FkDevice == deviceId && s.IsShedule == false))
+            foreach (var timeWindow in Connection.Table<TimeWindows>().Where(s => s.FkDevice == deviceId && s.IsShedule == false))
             {
-                timewindows.Add(day);
+                timewindows.Add(timeWindow);
             }
 
             return timewindows;
@@ -3634,9 +3629,9 @@ namespace SmartLibrary.DB
             Connection.BeginTransaction();
             try
             {
-               var c = Connection.Update(model);
+               var rows = Connection.Update(model);
                 Connection.Commit();
-                return c;
+                return rows;
             }
             catch
             {

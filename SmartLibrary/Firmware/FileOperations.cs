@@ -514,18 +514,18 @@ namespace SmartLibrary.Firmware
                     Directory.CreateDirectory(this.BinaryFolderPath);
                 }
 
-                string custfilpath = Path.Combine(this.BinaryFolderPath, fileName);
+                string fullPath = Path.Combine(this.BinaryFolderPath, fileName);
 
                 // The file is deleted before writing so an older file of the same name is
                 // replaced.
-                if (File.Exists(custfilpath))
+                if (File.Exists(fullPath))
                 {
-                    File.Delete(custfilpath);
+                    File.Delete(fullPath);
                 }
 
                 // The main file is text rather than binary: bytes are written as decimals joined
                 // by ";". For example, {1, 255} becomes "1;255".
-                File.WriteAllText(custfilpath, string.Join(";", binaryFile));
+                File.WriteAllText(fullPath, string.Join(";", binaryFile));
 
                 if (!IOS)
                 {

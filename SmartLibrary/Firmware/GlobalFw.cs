@@ -1242,7 +1242,7 @@ namespace SmartLibrary.Firmware
                                 // With UintDefine the count comes from Values. For example, a
                                 // value of 8 gives length 8, and the declaration keeps the
                                 // define's name.
-                                length = (int)GlobalFw.Values[arrayLength].value;
+                                length = GlobalFw.Values[arrayLength].value;
                                 code += arrayLength.ToString();
                             }
                             break;
@@ -1300,7 +1300,7 @@ namespace SmartLibrary.Firmware
                     {
                         case FwCategory.UintDefine:
                             {
-                                length = (int)GlobalFw.Values[arrayLength].value;
+                                length = GlobalFw.Values[arrayLength].value;
                                 code += arrayLength.ToString();
                             }
                             break;
