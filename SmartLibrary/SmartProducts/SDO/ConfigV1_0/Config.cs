@@ -79,8 +79,8 @@ namespace SmartLibrary.SmartProducts.SDO.ConfigV1_0
             StringBuilder progress = new StringBuilder();
 
             #region Temporary Variables
-            bool xmrTamperPresent = false;
-            string xmrTamperSerial = String.Empty;
+            bool sgaPresent = false;
+            string sgaSerial = String.Empty;
             #endregion
 
             try
@@ -199,25 +199,25 @@ namespace SmartLibrary.SmartProducts.SDO.ConfigV1_0
                 {
                     if (bspStorageRemoteConfigEntry.IsSGA)
                     {
-                        xmrTamperPresent = true;
+                        sgaPresent = true;
                         // If several entries are flagged IsSGA, the serial from the last one is
                         // kept.
-                        xmrTamperSerial = bspStorageRemoteConfigEntry.serialNumber.ToString();
+                        sgaSerial = bspStorageRemoteConfigEntry.serialNumber.ToString();
                         continue;
                     }
                     // Unsaved slots are skipped, so empty remote slots in the file do not create
                     // rows.
                     if (!bspStorageRemoteConfigEntry.IsSaved) continue;
-                    RemoteTemplates now = new RemoteTemplates()
+                    RemoteTemplates remoteTemplate = new RemoteTemplates()
                     {
                         FkDevice = DeviceID,
                         Name = bspStorageRemoteConfigEntry.name
                     };
-                    dBFunctions.Connection.Insert(now);
+                    dBFunctions.Connection.Insert(remoteTemplate);
                     // The template is inserted first because its generated key is read back from
                     // the object. That key becomes FkTemplate for the remote and for every link
                     // row below. Each remote gets its own template named after it.
-                    Int32 thisFkTemplate = now.RemoteTemplatesID;
+                    Int32 thisFkTemplate = remoteTemplate.RemoteTemplatesID;
 
                     Remote thisRemote = new Remote
                     {
@@ -523,14 +523,14 @@ namespace SmartLibrary.SmartProducts.SDO.ConfigV1_0
                 // The SmartGuardAir serial is not in its own file. It comes from the IsSGA entry
                 // in the remotes file, so the remotes section must run before this one. A valid
                 // SmartGuardAir file with no IsSGA remote entry adds nothing.
-                if (xmrTamperPresent && appRemoteSmartGuardAirConfigEntry.IsValid)
+                if (sgaPresent && appRemoteSmartGuardAirConfigEntry.IsValid)
                 {
                     // The SmartGuardAir is inserted before its channels because each channel needs
                     // the generated SmartGuardAirID.
                     var dbSGA = new SmartGuardAir()
                     {
                         FkDevice = DeviceID,
-                        SerialNumber = xmrTamperSerial,
+                        SerialNumber = sgaSerial,
                         IsEnabled = !appRemoteSmartGuardAirConfigEntry.IsDisabled,
                         Name = appRemoteSmartGuardAirConfigEntry.name
                     };
@@ -852,7 +852,7 @@ namespace SmartLibrary.SmartProducts.SDO.ConfigV1_0
                 // number of stored admins. With no admins, an empty admin file is still written.
                 if (appAdmins.Count < numberOfAdmins) numberOfAdmins = appAdmins.Count;  //Make sure we don't overrun the list...
 
-                var appConfigFile = new APPMOBILE_ADMIN(EntryAssignment, CrcHeaderSize, BinaryFolderPath, DebugFolderPath, FtpFolderPath);
+                var adminConfigFile = new APPMOBILE_ADMIN(EntryAssignment, CrcHeaderSize, BinaryFolderPath, DebugFolderPath, FtpFolderPath);
                 for (int fileCounter = 0; fileCounter < numberOfAdmins; fileCounter++)
                 {
                     var currentUser = appAdmins[fileCounter];
@@ -864,10 +864,10 @@ namespace SmartLibrary.SmartProducts.SDO.ConfigV1_0
                     adminEntry.IsInstaller = currentUser.IsInstaller;
                     adminEntry.phoneNumber.PhoneNumber = currentUser.PhoneNumber;
                     adminEntry.name = currentUser.Name;
-                    appConfigFile.FileEntries.Add(adminEntry);
+                    adminConfigFile.FileEntries.Add(adminEntry);
                 }
-                appConfigFile.WriteBytes(iOS, toFTP);
-                progress.AppendLine($"Wrote finished: {appConfigFile.FileName}");
+                adminConfigFile.WriteBytes(iOS, toFTP);
+                progress.AppendLine($"Wrote finished: {adminConfigFile.FileName}");
                 #endregion
                 #region Sdo4Config to DB
                 SDO4Config sdo4Config = dBFunctions.Connection.Table<SDO4Config>().Where(s => s.FkDevice == DeviceID).FirstOrDefault();
@@ -973,13 +973,13 @@ namespace SmartLibrary.SmartProducts.SDO.ConfigV1_0
                     };
                     // If a group holds more than one action for the same button and press type,
                     // only the first one is written.
-                    var b1sp = remoteinDB.Buttons.Where(x => (byte)x.Button == 0 && x.PressType == GlobalFw.APPREMOTE_PRESS_TYPE.SHORT).FirstOrDefault();
+                    var b1sp = remoteinDB.Buttons.Where(x => x.Button == GlobalFw.APPREMOTE_BUTTON.IND_0 && x.PressType == GlobalFw.APPREMOTE_PRESS_TYPE.SHORT).FirstOrDefault();
                     if (b1sp != null) newRemote.button1ShortPress = b1sp.FkTriggerFunction;
 
-                    var b1lp = remoteinDB.Buttons.Where(x => (byte)x.Button == 0 && x.PressType == GlobalFw.APPREMOTE_PRESS_TYPE.LONG).FirstOrDefault();
+                    var b1lp = remoteinDB.Buttons.Where(x => x.Button == GlobalFw.APPREMOTE_BUTTON.IND_0 && x.PressType == GlobalFw.APPREMOTE_PRESS_TYPE.LONG).FirstOrDefault();
                     if (b1lp != null) newRemote.button1LongPress = b1lp.FkTriggerFunction;
 
-                    var b1dsp = remoteinDB.Buttons.Where(x => (byte)x.Button == 0 && x.PressType == GlobalFw.APPREMOTE_PRESS_TYPE.DOUBLE).FirstOrDefault();
+                    var b1dsp = remoteinDB.Buttons.Where(x => x.Button == GlobalFw.APPREMOTE_BUTTON.IND_0 && x.PressType == GlobalFw.APPREMOTE_PRESS_TYPE.DOUBLE).FirstOrDefault();
                     if (b1dsp != null) newRemote.button1DoubleShortPress = b1dsp.FkTriggerFunction;
 
                     var b2sp = remoteinDB.Buttons.Where(x => x.Button == GlobalFw.APPREMOTE_BUTTON.IND_1 && x.PressType == GlobalFw.APPREMOTE_PRESS_TYPE.SHORT).FirstOrDefault();
@@ -1071,33 +1071,33 @@ namespace SmartLibrary.SmartProducts.SDO.ConfigV1_0
                 xmrConfigFile.FileEntries.Add(bspStorageXmrConfig);
                 xmrConfigFile.WriteBytes(iOS, toFTP);
 
-                var smartRelay = dBFunctions.Connection.Table<SmartGuardAir>().Where(s => s.FkDevice == DeviceID).FirstOrDefault();
+                var dbSGA = dBFunctions.Connection.Table<SmartGuardAir>().Where(s => s.FkDevice == DeviceID).FirstOrDefault();
                 var smartGuardAirConfigFile = new APPREMOTE_SMART_GUARD_AIR(EntryAssignment, CrcHeaderSize, BinaryFolderPath, DebugFolderPath, FtpFolderPath);
                 var appRemoteSmartGuardAirEntry = new APPREMOTE_SMART_GUARD_AIR();
                 // The SmartGuardAir file is written even when the device has none; in that case it
                 // holds a default entry.
-                if (smartRelay != null)
+                if (dbSGA != null)
                 {
-                    appRemoteSmartGuardAirEntry.IsDisabled = !smartRelay.IsEnabled;
-                    appRemoteSmartGuardAirEntry.name = smartRelay.Name;
-                    int thisSgaID = smartRelay.SmartGuardAirID;
+                    appRemoteSmartGuardAirEntry.IsDisabled = !dbSGA.IsEnabled;
+                    appRemoteSmartGuardAirEntry.name = dbSGA.Name;
+                    int thisSgaID = dbSGA.SmartGuardAirID;
                     var thisChannels = dBFunctions.Connection.Table<ChannelActions>().Where(s => s.FkSmartGuardAir == thisSgaID).ToList();
                     foreach (var item in thisChannels)
                     {
                         // The channel value is used directly as the array index. A value at or
                         // beyond the length of channelConfig throws.
-                        appRemoteSmartGuardAirEntry.channelConfig[(int)(byte)item.Channel].IsValid = true;
-                        appRemoteSmartGuardAirEntry.channelConfig[(int)(byte)item.Channel].IsDisabled = !item.IsEnabled;
-                        appRemoteSmartGuardAirEntry.channelConfig[(int)(byte)item.Channel].name = item.Name;
-                        appRemoteSmartGuardAirEntry.channelConfig[(int)(byte)item.Channel].syncCount = item.SyncCount;
-                        appRemoteSmartGuardAirEntry.channelConfig[(int)(byte)item.Channel].trigger = item.FkTrigger;
+                        appRemoteSmartGuardAirEntry.channelConfig[(int)item.Channel].IsValid = true;
+                        appRemoteSmartGuardAirEntry.channelConfig[(int)item.Channel].IsDisabled = !item.IsEnabled;
+                        appRemoteSmartGuardAirEntry.channelConfig[(int)item.Channel].name = item.Name;
+                        appRemoteSmartGuardAirEntry.channelConfig[(int)item.Channel].syncCount = item.SyncCount;
+                        appRemoteSmartGuardAirEntry.channelConfig[(int)item.Channel].trigger = item.FkTrigger;
                     }
                     var sgaRemote = new BSPSTORAGE_REMOTE()
                     {
                         IsEnabled = true,
                         IsSaved = true,
                         IsSGA = true,
-                        serialNumber = Convert.ToInt64(smartRelay.SerialNumber),
+                        serialNumber = Convert.ToInt64(dbSGA.SerialNumber),
                         name = string.Empty
                     };
                     // The SmartGuardAir is saved as an extra remote entry with IsSGA set and an
@@ -1138,7 +1138,7 @@ namespace SmartLibrary.SmartProducts.SDO.ConfigV1_0
                     if (inputConfig == null) inputConfig = dbInputConfig;
                     if (ioTerminalFunction.UseHardCoded)
                     {
-                        switch ((IOFunctions)ioTerminalFunction.FkHardCodedFunction)
+                        switch (ioTerminalFunction.FkHardCodedFunction)
                         {
                             case IOFunctions.Alarm:
                                 {

@@ -110,7 +110,7 @@ namespace SmartLibrary.SmartProducts.AppOnly.ConfigV1_0.DB
         public override List<CountryProduct> GetDefaultCountryProducts()
         {
             var countries = GetAllCountries().ToList();
-            var contacts = new List<CountryProduct>();
+            var countryProducts = new List<CountryProduct>();
 
             foreach (var country in countries)
             {
@@ -118,27 +118,27 @@ namespace SmartLibrary.SmartProducts.AppOnly.ConfigV1_0.DB
                 // only.
                 if (country.CountryCode == CountryCode.ZA)
                 {
-                    contacts.Add(new CountryProduct
+                    countryProducts.Add(new CountryProduct
                     {
                         Product = Products.D5SmartV2,
                         FkCountryId = country.ID
                     });
-                    contacts.Add(new CountryProduct
+                    countryProducts.Add(new CountryProduct
                     {
                         Product = Products.D10Smart,
                         FkCountryId = country.ID
                     });
-                    contacts.Add(new CountryProduct
+                    countryProducts.Add(new CountryProduct
                     {
                         Product = Products.D10TurboSmart,
                         FkCountryId = country.ID
                     });
-                    contacts.Add(new CountryProduct
+                    countryProducts.Add(new CountryProduct
                     {
                         Product = Products.D20Smart,
                         FkCountryId = country.ID
                     });
-                    contacts.Add(new CountryProduct
+                    countryProducts.Add(new CountryProduct
                     {
                         Product = Products.SDO4Smart,
                         FkCountryId = country.ID
@@ -146,14 +146,14 @@ namespace SmartLibrary.SmartProducts.AppOnly.ConfigV1_0.DB
                 }
                 else
                 {
-                    contacts.Add(new CountryProduct
+                    countryProducts.Add(new CountryProduct
                     {
                         Product = Products.D5SmartV2,
                         FkCountryId = country.ID
                     });
                 }
             }
-            return contacts;
+            return countryProducts;
         }
         public SmartLibrary.Firmware.GlobalFw.APPCONFIG_STANDARD GetOperatingStandard(CountryCode countryCode)
         {

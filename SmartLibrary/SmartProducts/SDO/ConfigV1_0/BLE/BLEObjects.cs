@@ -76,7 +76,7 @@ namespace SmartLibrary.SmartProducts.SDO.ConfigV1_0.BLE
         {
             // The address length is 6 bytes, matching the macAddress array size in
             // INFRATP_VERSION_SDO4_INFO.
-            return 6;
+            return bleAddressLength;
         }
 
         public override Dictionary<Enum, uint> GetCommandAddresses()

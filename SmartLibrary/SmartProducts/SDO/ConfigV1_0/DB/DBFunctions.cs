@@ -59,7 +59,7 @@ namespace SmartLibrary.SmartProducts.SDO.ConfigV1_0.DB
             // List order is not ID order (Keep Open, 4, comes before Light On, 2). Rows are
             // referenced by TriggerFunctionsID, so renumbering one breaks the triggers seeded in
             // InsertDeviceDefaultSettings.
-            var testTriggerFunctions = new List<TriggerFunctions>()
+            var triggerFunctions = new List<TriggerFunctions>()
             {
                 new TriggerFunctions { TriggerFunctionsID = 0, Name="None", Description="" },
                 new TriggerFunctions { TriggerFunctionsID = 1, Name="TRG", Description="Trigger" },
@@ -73,7 +73,7 @@ namespace SmartLibrary.SmartProducts.SDO.ConfigV1_0.DB
                 new TriggerFunctions { TriggerFunctionsID = 9, Name="Clear Alarm", Description="Clear alarm" },
             };
 
-            return testTriggerFunctions;
+            return triggerFunctions;
         }
 
         /// <summary>

@@ -76,16 +76,16 @@ namespace SmartLibrary.SmartProducts.SDO.ConfigV1_0.FirmwareFiles
                 int temp = 0;
 
                 if( this.IsValid )
-                    temp |= (int)( 1 << GlobalFw.Flags[FwType.SYSFILE_STORAGE_BIT_VALID_FLAG].bit );
+                    temp |= ( 1 << GlobalFw.Flags[FwType.SYSFILE_STORAGE_BIT_VALID_FLAG].bit );
 
                 if( this.IsDisabled )
-                    temp |= (int)( 1 << GlobalFw.Flags[FwType.APPPHONE_DISABLED_FLAG].bit );
+                    temp |= ( 1 << GlobalFw.Flags[FwType.APPPHONE_DISABLED_FLAG].bit );
 
                 if( this.IsInstaller )
-                    temp |= (int)( 1 << GlobalFw.Flags[FwType.APPPHONE_INSTALLER_FLAG].bit );
+                    temp |= ( 1 << GlobalFw.Flags[FwType.APPPHONE_INSTALLER_FLAG].bit );
 
                 if( this.PreviouslyConnected )
-                    temp |= (int)( 1 << GlobalFw.Flags[FwType.APPPHONE_CONNECTED_FLAG].bit );
+                    temp |= ( 1 << GlobalFw.Flags[FwType.APPPHONE_CONNECTED_FLAG].bit );
 
                 return temp;
             }

@@ -69,10 +69,10 @@ namespace SmartLibrary.SmartProducts.SDO.ConfigV1_0.FirmwareFiles
                 int temp = 0;
 
                 if( this.IsValid )
-                    temp |= (int)( 1 << GlobalFw.Flags[FwType.SYSFILE_STORAGE_BIT_VALID_FLAG].bit );
+                    temp |= ( 1 << GlobalFw.Flags[FwType.SYSFILE_STORAGE_BIT_VALID_FLAG].bit );
 
                 if( this.IsDisabled )
-                    temp |= (int)( 1 << GlobalFw.Flags[FwType.APPREMOTE_DISABLED_FLAG].bit );
+                    temp |= ( 1 << GlobalFw.Flags[FwType.APPREMOTE_DISABLED_FLAG].bit );
 
                 return temp;
             }
@@ -105,8 +105,8 @@ namespace SmartLibrary.SmartProducts.SDO.ConfigV1_0.FirmwareFiles
             // A new channel starts not valid and not disabled, with no sync presses and timeWindow
             // and trigger at 0xffff (65535).
             this.syncCount = 0;
-            this.timeWindow = (int)0xffff;
-            this.trigger = (int)0xffff;
+            this.timeWindow = 0xffff;
+            this.trigger = 0xffff;
             this.IsValid = false;
             this.name = string.Empty;
         }
@@ -138,10 +138,10 @@ namespace SmartLibrary.SmartProducts.SDO.ConfigV1_0.FirmwareFiles
 
                 // Uses the IsValid inherited from BaseFile.
                 if( this.IsValid )
-                    temp |= (int)( 1 << GlobalFw.Flags[FwType.SYSFILE_STORAGE_BIT_VALID_FLAG].bit );
+                    temp |= ( 1 << GlobalFw.Flags[FwType.SYSFILE_STORAGE_BIT_VALID_FLAG].bit );
 
                 if( this.IsDisabled )
-                    temp |= (int)( 1 << GlobalFw.Flags[FwType.APPREMOTE_DISABLED_FLAG].bit );
+                    temp |= ( 1 << GlobalFw.Flags[FwType.APPREMOTE_DISABLED_FLAG].bit );
 
                 return temp;
             }
@@ -228,7 +228,7 @@ namespace SmartLibrary.SmartProducts.SDO.ConfigV1_0.FirmwareFiles
             // Marks the file valid, but each channel created below starts not valid. IsDisabled is
             // not reset here.
             this.IsValid = true;
-            this.contactList = (int)0xffff;
+            this.contactList = 0xffff;
             this.name = string.Empty;
             // Replaces any existing list, so earlier channel settings are dropped.
             this.channelConfig = new List<APPREMOTE_CHANNEL_CONFIG>();
