@@ -874,7 +874,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
                     // This covers terminals IO_1 up to the value below 7. Any terminal with no
                     // database row gets a default row first, so ioModels[index] always exists in
                     // the loop body.
-                    for (APPIO_TERMINAL terminal = APPIO_TERMINAL.IO_1; (byte)terminal < 7; terminal++)
+                    for (APPIO_TERMINAL terminal = APPIO_TERMINAL.IO_1; terminal < APPIO_TERMINAL.TOTAL_NUMBER; terminal++)
                     {
                         index = ioModels.FindIndex(x => x.Terminal == terminal);
                         if (index == -1)//create an entry
@@ -1886,11 +1886,11 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
 
                 // The beam flags set from the beam status file are turned off when no IO terminal
                 // was found as that beam's input.
-                if ((byte)irbcTerminal >= 7)
+                if (irbcTerminal >= APPIO_TERMINAL.TOTAL_NUMBER)
                 {
                     irbConfEntry.IrbcEnabled = false;
                 }
-                if ((byte)irboTerminal >= 7)
+                if (irboTerminal >= APPIO_TERMINAL.TOTAL_NUMBER)
                 {
                     irbConfEntry.IrboEnabled = false;
                 }

@@ -12,8 +12,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.DB
             // IDs 1, 2, 7 and 9 are left out of this version's list; the rest come back highest ID
             // first. The query is deferred, so it runs against the connection each time the result
             // is enumerated.
-            var res = Connection.Table<HardCodedIoFunctions>().Where(s => s.HardCodedIoFunctionsID != 1 && s.HardCodedIoFunctionsID != 2 && s.HardCodedIoFunctionsID != 9 && s.HardCodedIoFunctionsID != 7).OrderByDescending(s => s.HardCodedIoFunctionsID);
-            return res;
+            return Connection.Table<HardCodedIoFunctions>().Where(s => s.HardCodedIoFunctionsID != 1 && s.HardCodedIoFunctionsID != 2 && s.HardCodedIoFunctionsID != 9 && s.HardCodedIoFunctionsID != 7).OrderByDescending(s => s.HardCodedIoFunctionsID);
         }
 
         /// <summary>
@@ -27,15 +26,12 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.DB
 
         public override List<CountrySupportContact> GetDefaultCountrySupportContact()
         {
-            var lstCountrySupportContact = new List<CountrySupportContact>();
-            return lstCountrySupportContact;
+            return new List<CountrySupportContact>();
         }
 
         public override List<CountryProduct> GetDefaultCountryProducts()
         {
-            var countryProduct = new List<CountryProduct>();
-
-            return countryProduct;
+            return new List<CountryProduct>();
         }
 
         /// <summary>

@@ -17,26 +17,24 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
             public override IDictionary<FwType, Firmware.Value> GetValues()
             {
                 // Several values come from named constants declared elsewhere in this partial
-                // class instead of literals. Some of those constants are also used as structure
-                // sizes in GetSizes, so one change can affect both tables. A new dictionary is
-                // returned on each call, and a key listed twice throws ArgumentException when this
-                // method runs.
+                // class instead of literals. A new dictionary is returned on each call, and a key
+                // listed twice throws ArgumentException when this method runs.
                 return new Dictionary<FwType, Firmware.Value>()
                 {
                     // appConfig
-                    { FwType.APPCONFIG_MAX_SPECIAL_DAY_ENTRIES, new Firmware.Value(10, Block.appConfig, "Max number of special day entries which can be checked") },
-                    { FwType.APPCONFIG_MAX_DST_ENTRIES, new Firmware.Value(10, Block.appConfig, "Max number of DST entries which can be checked") },
+                    { FwType.APPCONFIG_MAX_SPECIAL_DAY_ENTRIES, new Firmware.Value(maxSpecialDays, Block.appConfig, "Max number of special day entries which can be checked") },
+                    { FwType.APPCONFIG_MAX_DST_ENTRIES, new Firmware.Value(maxDst, Block.appConfig, "Max number of DST entries which can be checked") },
 
                     // appEvent
-                    { FwType.APPEVENT_SPLIT_BRANCHES, new Firmware.Value(3, Block.appEvent, "Number of split branches allowed") },
+                    { FwType.APPEVENT_SPLIT_BRANCHES, new Firmware.Value(splitBranches, Block.appEvent, "Number of split branches allowed") },
                     { FwType.APPEVENT_CLEAR_ALARM_TRG, new Firmware.Value(ClearAlarmTrg, Block.appEvent) },
 
                     // appGate
                     { FwType.APPGATE_PLACEHOLDER_SIZE, new Firmware.Value(placeholderSize, Block.appGate, "Number of bytes for future use in gate summary") },
-                    { FwType.APPGATE_MAX_CONFIGURABLE_TRIGGERS, new Firmware.Value(6, Block.appGate, "Maximum number of user configurable gate triggers") },
+                    { FwType.APPGATE_MAX_CONFIGURABLE_TRIGGERS, new Firmware.Value(maxConfigurableTriggers, Block.appGate, "Maximum number of user configurable gate triggers") },
                     { FwType.APPGATE_OPEN_POS_DIMENSIONLESS, new Firmware.Value(openPosDimensionless, Block.appGate) },
-                    { FwType.APPGATE_MAX_RAMP_CONFIGS, new Firmware.Value(8, Block.appGate, "Maximum number of ramp configurations") },
-                    { FwType.APPGATE_OVERRIDE_FEEDBACK_TRG, new Firmware.Value(35, Block.appGate) },
+                    { FwType.APPGATE_MAX_RAMP_CONFIGS, new Firmware.Value(maxRampConfigs, Block.appGate, "Maximum number of ramp configurations") },
+                    { FwType.APPGATE_OVERRIDE_FEEDBACK_TRG, new Firmware.Value(FeedbackGateSafeOverride, Block.appGate) },
                     { FwType.APPGATE_INVALID_FILES_FEEDBACK_TRG, new Firmware.Value(FeedbackGateSafeInvalidFiles, Block.appGate) },
                     { FwType.APPGATE_LIMITS_FEEDBACK_TRG, new Firmware.Value(FeedbackGateSafeLimits, Block.appGate) },
                     { FwType.APPGATE_TEMP_FEEDBACK_TRG, new Firmware.Value(FeedbackGateSafeTenp, Block.appGate) },
@@ -49,32 +47,32 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
                     { FwType.APPGATE_SHUTDOWN_FEEDBACK_TRG, new Firmware.Value(FeedbackGateSafeShutdown, Block.appGate) },
 
                     // appIo
-                    { FwType.APPIO_BT_MAC, new Firmware.Value(8, Block.appIo, "The number of places in a bluetooth mac address") },
+                    { FwType.APPIO_BT_MAC, new Firmware.Value(btMac, Block.appIo, "The number of places in a bluetooth mac address") },
 
                     // appPhone
-                    { FwType.APPPHONE_NUMBER_OF_BUTTONS, new Firmware.Value(8, Block.appPhone, "Max number of buttons on a user app") },
+                    { FwType.APPPHONE_NUMBER_OF_BUTTONS, new Firmware.Value(numberOfButtons, Block.appPhone, "Max number of buttons on a user app") },
 
                     // appRemote
-                    { FwType.APPREMOTE_MAX_NUMBER_OF_REMOTES, new Firmware.Value(1500, Block.appRemote, "Maximum number of remotes that can be programmed in") },
-                    { FwType.APPREMOTE_MAX_NUMBER_OF_SGA, new Firmware.Value(5, Block.appRemote, "Maximum number of remotes that can be programmed in") },
+                    { FwType.APPREMOTE_MAX_NUMBER_OF_REMOTES, new Firmware.Value(maxNumberOfRemotes, Block.appRemote, "Maximum number of remotes that can be programmed in") },
+                    { FwType.APPREMOTE_MAX_NUMBER_OF_SGA, new Firmware.Value(maxNumberOfSga, Block.appRemote, "Maximum number of remotes that can be programmed in") },
                     { FwType.APPREMOTE_BATTERY_LOW_FEEDBACK_TRG, new Firmware.Value(batteryLowFeedback, Block.appRemote) },
 
                     // galteLio
-                    { FwType.GALTELIO_EPOCH_YEAR, new Firmware.Value(appPhoneFeedbackMaxCollisionsInd, Block.galteLio, "The maximum number of characters for a window name") },
-                    { FwType.GALTELIO_NUMBER_IN_COMPOSITE, new Firmware.Value(4, Block.galteLio, "The array size in a composite time window (absolute max = 4u)") },
-                    { FwType.GALTELIO_MAX_NUMBER_SPECIAL_DAYS, new Firmware.Value(35, Block.galteLio, "The array size in the special day entry array") },
+                    { FwType.GALTELIO_EPOCH_YEAR, new Firmware.Value(18, Block.galteLio, "The maximum number of characters for a window name") },
+                    { FwType.GALTELIO_NUMBER_IN_COMPOSITE, new Firmware.Value(numberOfComposites, Block.galteLio, "The array size in a composite time window (absolute max = 4u)") },
+                    { FwType.GALTELIO_MAX_NUMBER_SPECIAL_DAYS, new Firmware.Value(maxNumberSpecialDays, Block.galteLio, "The array size in the special day entry array") },
 
                     // infraLog
                     { FwType.INFRALOG_MAX_STATIC_HANDLES, new Firmware.Value(maxStaticHandles, Block.infraLog, "The number of static log handles") },
-                    { FwType.INFRALOG_DATA_LENGTH, new Firmware.Value(35, Block.infraLog, "Max bytes in log data - must include padding for log entry") },
+                    { FwType.INFRALOG_DATA_LENGTH, new Firmware.Value(logDataLength, Block.infraLog, "Max bytes in log data - must include padding for log entry") },
 
                     // infraTp
-                    { FwType.INFRATP_COMMS_VERSION, new Firmware.Value(1, Block.infraTp, "CommsVersion") },
+                    { FwType.INFRATP_COMMS_VERSION, new Firmware.Value(commsVersion, Block.infraTp, "CommsVersion") },
 
                     // sysFile
-                    { FwType.SYSFILE_CONFIG_VERSION_MAJOR, new Firmware.Value(1, Block.sysFile, "Config version major") },
-                    { FwType.SYSFILE_CONFIG_VERSION_MINOR, new Firmware.Value(0, Block.sysFile, "Config version minor") },
-                    { FwType.SYSFILE_CONFIG_VERSION_PATCH, new Firmware.Value(0, Block.sysFile, "Config version patch") },
+                    { FwType.SYSFILE_CONFIG_VERSION_MAJOR, new Firmware.Value(configVersionMajor, Block.sysFile, "Config version major") },
+                    { FwType.SYSFILE_CONFIG_VERSION_MINOR, new Firmware.Value(configVersionMinor, Block.sysFile, "Config version minor") },
+                    { FwType.SYSFILE_CONFIG_VERSION_PATCH, new Firmware.Value(configVersionPatch, Block.sysFile, "Config version patch") },
                 };
             }
 
@@ -96,49 +94,49 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
                 return new Dictionary<FwType, Firmware.StringLength>()
                 {
                     // appConfig
-                    { FwType.APPCONFIG_VERSION_LENGTH_MAX_CHAR, new Firmware.StringLength(11, Block.appConfig, "Software version length") },
-                    { FwType.APPCONFIG_DEVICE_NAME_MAX_CHAR, new Firmware.StringLength(30, Block.appConfig, "The maximum number of characters for a D5 name") },
+                    { FwType.APPCONFIG_VERSION_LENGTH_MAX_CHAR, new Firmware.StringLength(versionLength, Block.appConfig, "Software version length") },
+                    { FwType.APPCONFIG_DEVICE_NAME_MAX_CHAR, new Firmware.StringLength(deviceName, Block.appConfig, "The maximum number of characters for a D5 name") },
                     { FwType.APPCONFIG_ADDRESS_MAX_CHAR, new Firmware.StringLength(address, Block.appConfig, "The maximum number of characters for a D5 street address") },
-                    { FwType.APPCONFIG_GPS_MAX_CHAR, new Firmware.StringLength(100, Block.appConfig, "The maximum number of characters for a GPS location") },
+                    { FwType.APPCONFIG_GPS_MAX_CHAR, new Firmware.StringLength(gps, Block.appConfig, "The maximum number of characters for a GPS location") },
 
                     // appEvent
-                    { FwType.APPEVENT_NAME_MAX_CHAR, new Firmware.StringLength(30, Block.appEvent, "The maximum number of characters of a user name of a profile") },
-                    { FwType.APPEVENT_DESCRIPTION_MAX_CHAR, new Firmware.StringLength(50, Block.appEvent, "The maximum number of characters of a user name of a profile") },
+                    { FwType.APPEVENT_NAME_MAX_CHAR, new Firmware.StringLength(triggerName, Block.appEvent, "The maximum number of characters of a user name of a profile") },
+                    { FwType.APPEVENT_DESCRIPTION_MAX_CHAR, new Firmware.StringLength(triggerDescription, Block.appEvent, "The maximum number of characters of a user name of a profile") },
 
                     // appGate
-                    { FwType.APPGATE_NAME_MAX_CHAR, new Firmware.StringLength(30, Block.appGate, "The maximum number of characters for a trigger name") },
-                    { FwType.APPGATE_DESCRIPTION_MAX_CHAR, new Firmware.StringLength(150, Block.appGate, "The maximum number of characters for a trigger description") },
+                    { FwType.APPGATE_NAME_MAX_CHAR, new Firmware.StringLength(gateTriggerName, Block.appGate, "The maximum number of characters for a trigger name") },
+                    { FwType.APPGATE_DESCRIPTION_MAX_CHAR, new Firmware.StringLength(gateTriggerDescription, Block.appGate, "The maximum number of characters for a trigger description") },
 
                     // appIo
-                    { FwType.APPIO_PCB_NAME_MAX_CHAR, new Firmware.StringLength(3, Block.appIo, "The maximum number of characters of an IO PCB name") },
+                    { FwType.APPIO_PCB_NAME_MAX_CHAR, new Firmware.StringLength(pcbName, Block.appIo, "The maximum number of characters of an IO PCB name") },
 
                     // appOutput
                     { FwType.APPOUTPUT_TRIGGER_NAME_MAX_CHAR, new Firmware.StringLength(30, Block.appOutput, "The maximum number of characters of a trigger name") },
 
                     // appPhone
-                    { FwType.APPPHONE_DATE_TIME_MAX_CHAR, new Firmware.StringLength(17, Block.appPhone, "The maximum number of characters for a feedback message") },
-                    { FwType.APPPHONE_COMPANY_NAME_MAX_CHAR, new Firmware.StringLength(50, Block.appPhone, "The maximum number of characters for a company's name") },
+                    { FwType.APPPHONE_DATE_TIME_MAX_CHAR, new Firmware.StringLength(dateTime, Block.appPhone, "The maximum number of characters for a feedback message") },
+                    { FwType.APPPHONE_COMPANY_NAME_MAX_CHAR, new Firmware.StringLength(companyName, Block.appPhone, "The maximum number of characters for a company's name") },
                     { FwType.APPPHONE_WEBSITE_MAX_CHAR, new Firmware.StringLength(website, Block.appPhone, "The maximum number of characters for a website") },
-                    { FwType.APPPHONE_CONTACT_LIST_NAME_MAX_CHAR, new Firmware.StringLength(50, Block.appPhone, "The maximum number of characters for a contact list name") },
-                    { FwType.APPPHONE_USER_TRIGGER_CONFIG_NAME_MAX_CHAR, new Firmware.StringLength(50, Block.appPhone, "The maximum number of characters for a user trigger config name") },
-                    { FwType.APPPHONE_BUTTON_NAME_MAX_CHAR, new Firmware.StringLength(50, Block.appPhone, "The maximum number of characters for a button name") },
+                    { FwType.APPPHONE_CONTACT_LIST_NAME_MAX_CHAR, new Firmware.StringLength(contactListName, Block.appPhone, "The maximum number of characters for a contact list name") },
+                    { FwType.APPPHONE_USER_TRIGGER_CONFIG_NAME_MAX_CHAR, new Firmware.StringLength(userTriggerConfigName, Block.appPhone, "The maximum number of characters for a user trigger config name") },
+                    { FwType.APPPHONE_BUTTON_NAME_MAX_CHAR, new Firmware.StringLength(buttonName, Block.appPhone, "The maximum number of characters for a button name") },
                     { FwType.APPPHONE_COLOUR_MAX_CHAR, new Firmware.StringLength(colour, Block.appPhone, "The number of characters for a colour hex value") },
                     { FwType.APPPHONE_FEEDBACK_MESSAGE_MAX_CHAR, new Firmware.StringLength(feedback, Block.appPhone, "The maximum number of characters for a feedback message") },
 
                     // appRemote
-                    { FwType.APPREMOTE_REMOTE_NAME_MAX_CHAR, new Firmware.StringLength(30, Block.appRemote, "The maximum number of characters for a remote name") },
-                    { FwType.APPREMOTE_TEMPLATE_NAME_MAX_CHAR, new Firmware.StringLength(30, Block.appRemote, "The maximum number of characters for a template name") },
+                    { FwType.APPREMOTE_REMOTE_NAME_MAX_CHAR, new Firmware.StringLength(remoteName, Block.appRemote, "The maximum number of characters for a remote name") },
+                    { FwType.APPREMOTE_TEMPLATE_NAME_MAX_CHAR, new Firmware.StringLength(templateName, Block.appRemote, "The maximum number of characters for a template name") },
 
                     // galteLio
-                    { FwType.GALTELIO_NAME_MAX_CHAR, new Firmware.StringLength(30, Block.galteLio, "The maximum number of characters for a window name") },
+                    { FwType.GALTELIO_NAME_MAX_CHAR, new Firmware.StringLength(timeWindowName, Block.galteLio, "The maximum number of characters for a window name") },
 
                     // lanmeZo
-                    { FwType.LANMEZO_PHONE_USER_NAME_MAX_CHAR, new Firmware.StringLength(100, Block.lanmeZo, "The maximum number of characters for a person's name") },
-                    { FwType.LANMEZO_PHONE_USER_PHONE_NUMBER_MAX_CHAR, new Firmware.StringLength(15, Block.lanmeZo, "The maximum number of characters for a phone number") },
+                    { FwType.LANMEZO_PHONE_USER_NAME_MAX_CHAR, new Firmware.StringLength(phoneUserName, Block.lanmeZo, "The maximum number of characters for a person's name") },
+                    { FwType.LANMEZO_PHONE_USER_PHONE_NUMBER_MAX_CHAR, new Firmware.StringLength(phoneNumberLength, Block.lanmeZo, "The maximum number of characters for a phone number") },
                     { FwType.LANMEZO_PHONE_USER_EMAIL_ADDRESS_MAX_CHAR, new Firmware.StringLength(email, Block.lanmeZo, "The maximum number of characters for an email address") },
 
                     // infraLog
-                    { FwType.INFRALOG_MESSAGE_MAX_CHAR, new Firmware.StringLength(150, Block.infraLog, "The maximum number of characters for a feedback/notification message text") },
+                    { FwType.INFRALOG_MESSAGE_MAX_CHAR, new Firmware.StringLength(notificationMessage, Block.infraLog, "The maximum number of characters for a feedback/notification message text") },
                 };
             }
 
@@ -152,11 +150,8 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
             {
                 // A new dictionary is built on every call, so a caller that edits the result does
                 // not affect later callers. A key listed twice makes the collection initializer
-                // throw ArgumentException when this method runs, not at compile time. Some entries
-                // take named constants declared elsewhere in this partial class, and some of those
-                // constants are also used in GetValues; changing such a constant changes every
-                // entry that uses it. A key left out throws KeyNotFoundException for any caller
-                // that reads it with the indexer.
+                // throw ArgumentException when this method runs, not at compile time. A key left
+                // out throws KeyNotFoundException for any caller that reads it with the indexer.
                 return new Dictionary<FwType, int>()
                 {
                     // Primitives
@@ -198,7 +193,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
                     { FwType.APPEVENT_TRIGGER_CONFIG, 88 },
 
                     // AppGate
-                    { FwType.APPGATE_ACTION, appPhoneFeedbackXmrTiltInd },
+                    { FwType.APPGATE_ACTION, 16 },
                     { FwType.APPGATE_AUTO_CONFIG, 112 },
                     { FwType.APPGATE_CONFIG, 144 },
                     { FwType.APPGATE_DELAY_INFO, 8 },
@@ -211,10 +206,10 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
                     { FwType.APPGATE_RUN_INFO, 8 },
                     { FwType.APPGATE_RUN_TYPE, 1 },
                     { FwType.APPGATE_RAMP, 1 },
-                    { FwType.APPGATE_SET_DEPENDENT, appPhoneFeedbackFileInd },
+                    { FwType.APPGATE_SET_DEPENDENT, 20 },
                     { FwType.APPGATE_STATUS, 1 },
-                    { FwType.APPGATE_STATUS_CONDITION, appPhoneFeedbackXmrTiltInd },
-                    { FwType.APPGATE_STATUS_TRIGGER, appPhoneFeedbackXmrTiltInd },
+                    { FwType.APPGATE_STATUS_CONDITION, 16 },
+                    { FwType.APPGATE_STATUS_TRIGGER, 16 },
                     { FwType.APPGATE_STOP_INFO, 4 },
                     { FwType.APPGATE_SUMMARY, 2000 },
                     { FwType.APPGATE_TRIGGER_SUMMARY, 284 },
@@ -263,9 +258,9 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
                     // appRemote
                     { FwType.APPREMOTE_ACTION_TYPE, 1 },
                     { FwType.APPREMOTE_BUTTON, 1 },
-                    { FwType.APPREMOTE_BUTTON_CONFIG, appPhoneFeedbackFileInd },
+                    { FwType.APPREMOTE_BUTTON_CONFIG, 20 },
                     { FwType.APPREMOTE_CHANNEL, 1 },
-                    { FwType.APPREMOTE_CHANNEL_CONFIG, FeedbackGateSafeXmrTilt },
+                    { FwType.APPREMOTE_CHANNEL_CONFIG, 40 },
                     { FwType.APPREMOTE_COMMS, 8 },
                     { FwType.APPREMOTE_CONFIG, 8 },
                     { FwType.APPREMOTE_ENTER_LEARN, 8 },
@@ -274,7 +269,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
                     { FwType.APPREMOTE_REMOTE, 48 },
                     { FwType.APPREMOTE_SERIAL, 8 },
                     { FwType.APPREMOTE_SMART_GUARD_AIR, 636 }, 
-                    { FwType.APPREMOTE_TEMPLATE, FeedbackGateSafeFile },
+                    { FwType.APPREMOTE_TEMPLATE, 44 },
 
                     // appTime
                     { FwType.APPTIME_CANCEL_TIMER, 4 },
@@ -287,7 +282,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
 
                     // galteLio
                     { FwType.GALTELIO_DATE_TIME, 8 },
-                    { FwType.GALTELIO_DST, appPhoneFeedbackXmrTiltInd },
+                    { FwType.GALTELIO_DST, 16 },
                     { FwType.GALTELIO_DST_CONFIG, 12 },
                     { FwType.GALTELIO_LOG_MONTH_TIME_STAMP, 8 },
                     { FwType.GALTELIO_MONTH, 1 },
@@ -296,7 +291,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
                     { FwType.GALTELIO_SPECIAL_DAYS_CONFIG, 112 },
                     { FwType.GALTELIO_TIME_LENGTH, 4 },
                     { FwType.GALTELIO_TIME_STAMP_MIN, 4 },
-                    { FwType.GALTELIO_WINDOW, FeedbackGateSafeFile },
+                    { FwType.GALTELIO_WINDOW, 44 },
                     { FwType.GALTELIO_WINDOW_COMPOSITE, 8 },
                     { FwType.GALTELIO_WINDOW_PARAMETER, 8 },
                     { FwType.GALTELIO_WEEKDAY, 1 },
@@ -324,8 +319,8 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
                     { FwType.INFRATP_AUTHENTICATION_INFO, 4 },
                     { FwType.INFRATP_BOOTLOAD_STATUS, 4 },
                     { FwType.INFRATP_CONFIRM_END_STOP, 4 },
-                    { FwType.INFRATP_CONFIRM_FINAL_STATE, appPhoneFeedbackFileInd },
-                    { FwType.INFRATP_CONNECT_INFO, appPhoneFeedbackFileInd },
+                    { FwType.INFRATP_CONFIRM_FINAL_STATE, 20 },
+                    { FwType.INFRATP_CONNECT_INFO, 20 },
                     { FwType.INFRATP_CONNECT_REQUEST, 32 },
                     { FwType.INFRATP_ENTER_LIMITS_INFO, 8 },
                     { FwType.INFRATP_FILE_UPLOAD_STATUS, 4 },
@@ -333,19 +328,19 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0
                     { FwType.INFRATP_GATE_REPORT, 48 },
                     { FwType.INFRATP_GATE_STATE, 24 },
                     { FwType.INFRATP_LIMITS_FINAL, 4 },
-                    { FwType.INFRATP_LIMITS_USER_INFO, appPhoneFeedbackFileInd },
-                    { FwType.INFRATP_LIMITS_USER_REQUEST, appPhoneFeedbackFileInd },
-                    { FwType.INFRATP_LOG_ENTRY, FeedbackGateSafeFile },
+                    { FwType.INFRATP_LIMITS_USER_INFO, 20 },
+                    { FwType.INFRATP_LIMITS_USER_REQUEST, 20 },
+                    { FwType.INFRATP_LOG_ENTRY, 44 },
                     { FwType.INFRATP_LOG_REQUEST, 4 },
-                    { FwType.INFRATP_OVERVIEW, FeedbackGateSafeXmrTilt },
-                    { FwType.INFRATP_OVERVIEW_V2, FeedbackGateSafeInvalidFiles },
+                    { FwType.INFRATP_OVERVIEW, 40 },
+                    { FwType.INFRATP_OVERVIEW_V2, 36 },
                     { FwType.INFRATP_IOVIEW, 24 },
                     { FwType.INFRATP_REMOTE_COMMAND, 4 },
                     { FwType.INFRATP_RF_TRIGGER, 12 },
                     { FwType.INFRATP_SET_LIMIT_FAIL, 4 },
                     { FwType.INFRATP_SET_TIME, 12 },
                     { FwType.INFRATP_TRIGGER, 4 },
-                    { FwType.INFRATP_VERSION_INFO, FeedbackGateSafeXmrTilt },
+                    { FwType.INFRATP_VERSION_INFO, 40 },
                     { FwType.INFRATP_XMR, 4 },
                 };
             }

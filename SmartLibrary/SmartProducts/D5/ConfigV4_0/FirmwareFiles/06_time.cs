@@ -48,7 +48,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.FirmwareFiles
         {
             get
             {
-                int StampYear = (int)(2000 + GlobalFw.Values[FwType.GALTELIO_EPOCH_YEAR].value + (monthsEpoch / 12));
+                int StampYear = 2000 + GlobalFw.Values[FwType.GALTELIO_EPOCH_YEAR].value + (monthsEpoch / 12);
                 int StampMonth = (monthsEpoch % 12) + 1;
                 int StampDay = (minutesMonth / 1440) + 1;
                 int StampTime = minutesMonth % 1440;
