@@ -1002,7 +1002,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0
                             {
                                 if (appRemoteSerialEntry_.index < appRemoteSmartGuardAirEntry.FileEntries.Count)
                                 {
-                                    appRemoteSmartGuardAirEntry_ = (APPREMOTE_SMART_GUARD_AIR)appRemoteSmartGuardAirEntry.FileEntries[(int)appRemoteSerialEntry_.index];
+                                    appRemoteSmartGuardAirEntry_ = (APPREMOTE_SMART_GUARD_AIR)appRemoteSmartGuardAirEntry.FileEntries[appRemoteSerialEntry_.index];
                                     if (appRemoteSmartGuardAirEntry_.IsValid)
                                     {
                                         SmartGuardAir smartGuardAirHolder = new SmartGuardAir();
@@ -1057,7 +1057,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0
                             {
                                 if (appRemoteSerialEntry_.index < appRemoteRemoteEntry.FileEntries.Count)
                                 {
-                                    appRemoteRemoteEntry_ = (APPREMOTE_REMOTE)appRemoteRemoteEntry.FileEntries[(int)appRemoteSerialEntry_.index];
+                                    appRemoteRemoteEntry_ = (APPREMOTE_REMOTE)appRemoteRemoteEntry.FileEntries[appRemoteSerialEntry_.index];
                                     if (appRemoteRemoteEntry_.IsValid)
                                     {
                                         // The template bound is checked against the file count,
@@ -1216,7 +1216,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0
 
                 // Terminals IO_1 up to value 6 are processed. Any terminal without a row gets a
                 // default hard-coded None row, inserted so that it has an ID before being updated.
-                for (APPIO_TERMINAL terminal = APPIO_TERMINAL.IO_1; (int)terminal < 7; terminal++)
+                for (APPIO_TERMINAL terminal = APPIO_TERMINAL.IO_1; terminal < APPIO_TERMINAL.TOTAL_NUMBER; terminal++)
                 {
                     index = refIoTerminalFunction.FindIndex(x => x.Terminal == terminal);
                     if (index == -1)

@@ -48,17 +48,17 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.FirmwareFiles
 
         public override GALTELIO_BASE_WINDOW SetWindowBytes(List<byte> byteList)
         {
-            var x = (from c in byteList
+            var byteArray = (from c in byteList
                      select c).ToArray();
 
             
 
-            if (x.Length == GlobalFw.Values[FwType.GALTELIO_WINDOW_SIZE].value)
+            if (byteArray.Length == GlobalFw.Values[FwType.GALTELIO_WINDOW_SIZE].value)
             {
                 // The window is decoded only when the byte count equals GALTELIO_WINDOW_SIZE. Any
                 // other length leaves subWindow as it was, which after construction means every
                 // entry is UInt16.MaxValue.
-                subWindow = (List<int>)GetValue(typeof(GALTELIO_WINDOW_COMPOSITE), GlobalFw.Elements[FwType.GALTELIO_WINDOW_COMPOSITE]["subWindow"], x);
+                subWindow = (List<int>)GetValue(typeof(GALTELIO_WINDOW_COMPOSITE), GlobalFw.Elements[FwType.GALTELIO_WINDOW_COMPOSITE]["subWindow"], byteArray);
 
 
             }
@@ -469,7 +469,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.FirmwareFiles
                 // The window type is taken from the flags. Composite takes precedence, then
                 // AndWeekly selects Weekly, and otherwise Visitor is used. So flags must be
                 // assigned before parameters, or the bytes are decoded as the wrong type.
-                Parameters = new GALTELIO_BASE_WINDOW().CreateWindow((TimeWindowType)(Composite? (int)TimeWindowType.Composite : AndWeekly? (int)TimeWindowType.Weekly : (int)TimeWindowType.Visitor), value);
+                Parameters = new GALTELIO_BASE_WINDOW().CreateWindow(Composite? TimeWindowType.Composite : AndWeekly? TimeWindowType.Weekly : TimeWindowType.Visitor, value);
             }
 
         }

@@ -101,7 +101,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV6_0.DB
                 device.IANATimeZoneName = "SAST";
                 // SAST is two hours ahead of UTC. That offset is held as -120 minutes, so the sign
                 // is negative for this zone.
-                device.TimeZoneMinuteDifference = (int)-120;
+                device.TimeZoneMinuteDifference = -120;
                 // Links the device to the region row for its country code, so that table must
                 // already hold a row for ZA before seeding runs.
                 device.FkCountryToRegion =
