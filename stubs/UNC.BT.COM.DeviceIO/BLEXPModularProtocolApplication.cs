@@ -1,11 +1,11 @@
 // Stands in for UNC.BT.COM.DeviceIO.BLEXPModularProtocolApplication, an outside library that
 // was not shipped and is served by no registry. It holds only the three enums that
-// SmartProducts/D5/ConfigV5_0/DB/DBFunctions.2.cs names (through a `using static`).
+// SmartProducts/D5/ConfigV5_0/DB/DBFunctions.DefaultLists.cs names (through a `using static`).
 // Their values are the IDs the library itself stores for the same functions: TRIGGER_CMD
-// follows the trigger rows seeded in D5/ConfigV5_0/DB/DBFunctions.3.cs (and
+// follows the trigger rows seeded in D5/ConfigV5_0/DB/DBFunctions.DeviceDefaults.cs (and
 // SmartLibrary.Enums.TriggerFunctions), PIN_FUNCTION the IO functions listed with IDs in
 // D5/ConfigV6_0/DB/DBFunctions.cs (and SmartLibrary.Enums.IOFunctions), and WL_OPTIONS the
-// alarm output modes 1 to 4 of D5/ConfigV4_0/DB/DBFunctions.2.cs.
+// alarm output modes 1 to 4 of D5/ConfigV4_0/DB/DBFunctions.DefaultFunctions.cs.
 namespace UNC.BT.COM.DeviceIO
 {
     public static class BLEXPModularProtocolApplication
