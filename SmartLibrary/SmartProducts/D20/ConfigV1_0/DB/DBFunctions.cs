@@ -2047,23 +2047,23 @@ namespace SmartLibrary.SmartProducts.D20.ConfigV1_0.DB
                 // in the database instead of being listed here. If that table is empty, no
                 // Notifications rows are written and the method still succeeds. If the table is
                 // missing, the query throws and the whole setup is rolled back.
-                var status = Connection.CreateCommand("SELECT * FROM DefaultNotifications;").ExecuteQuery<DefaultNotifications>();
+                var defaultNotifications = Connection.CreateCommand("SELECT * FROM DefaultNotifications;").ExecuteQuery<DefaultNotifications>();
                 List<Notifications> notificationList = new List<Notifications>();
-                foreach (var notif in status)
+                foreach (var notif in defaultNotifications)
                 {
                     // Only default notifications whose Enum is below 64 are copied. Anything from
                     // 64 up is skipped, and the remaining values are cast straight to
                     // INFRALOG_NOTIF_IND without any other range check.
                     if (notif.Enum < 64)
                     {
-                        Notifications temp = new Notifications();
+                        Notifications notification = new Notifications();
 
-                        temp.FkDevice = dev.DeviceID;
-                        temp.IsEnabled = true;
-                        temp.Enum = (INFRALOG_NOTIF_IND)notif.Enum;
-                        temp.Message = notif.ErrorMessage;
+                        notification.FkDevice = dev.DeviceID;
+                        notification.IsEnabled = true;
+                        notification.Enum = (INFRALOG_NOTIF_IND)notif.Enum;
+                        notification.Message = notif.ErrorMessage;
 
-                        notificationList.Add(temp);
+                        notificationList.Add(notification);
                     }
                 }
 

@@ -27,7 +27,7 @@ namespace SmartLibrary.SmartProducts.D20.ConfigV2_0.BLE
             // ArgumentException each time the method runs, not at compile time. A new dictionary
             // is built on every call, so a caller that edits the result does not change what later
             // callers get.
-            Dictionary<Enum, uint> translated = new Dictionary<Enum, uint>
+            return new Dictionary<Enum, uint>
             {
                 { BLECommands.StartLogsTransfer, 0x8000002 },
                 { BLECommands.AuthMobilePhoneA, 0x8000004 },
@@ -100,7 +100,6 @@ namespace SmartLibrary.SmartProducts.D20.ConfigV2_0.BLE
                 { BLECommands.DisableURCBlock, 0x0800002D },
 
             };
-            return translated;
         }
 
         /// <summary>
@@ -257,7 +256,7 @@ namespace SmartLibrary.SmartProducts.D20.ConfigV2_0.BLE
             // Every key may appear only once. A repeated address name throws ArgumentException on
             // every call. A new dictionary is built each time, so a caller that edits the result
             // does not affect later calls.
-            Dictionary<Enum, uint> translated = new Dictionary<Enum, uint>
+            return new Dictionary<Enum, uint>
             {
                 { SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGICAL_ADDRESS_BIG_TEST_VARIABLE, 0x0000000 },
                 { SmartLibrary.Enums.LogicalAddresses.APPIPPMM_LOGADDR_CP_LOGS_VARIABLE, 0x0900000 },
@@ -341,7 +340,6 @@ namespace SmartLibrary.SmartProducts.D20.ConfigV2_0.BLE
                 { SmartLibrary.Enums.LogicalAddresses.FILE_APPPOWER_BATT_DEPENDENT, 0x10069433 },
 
             };
-            return translated;
         }
     }
 }
