@@ -900,7 +900,7 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV1_0
                 // Each file's logical address in BLEObjects must equal the address computed here.
                 // Any difference is written to the EntryAssignment report, and the headers are not
                 // generated.
-                if ((UInt32)flashAddrs.LogicalAddresses[item.Value.logAddress] != start)
+                if (flashAddrs.LogicalAddresses[item.Value.logAddress] != start)
                 {
                     logAddrErrors += item.Key + "  0x" + start.ToString("X") + "\n";
                 }

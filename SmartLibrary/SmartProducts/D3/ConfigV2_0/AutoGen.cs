@@ -462,14 +462,14 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV2_0
                                 structs[(int)descAttribute.block] += $"{StartShortStars}{DoxyBrief}{descAttribute.description}\n{EndShortStars}typedef struct\n{{\n";
                                 var structsize = 0;
                                 var padctr = 0;
-                                var padtmp = 0;
+                                var bluetoothIndex = 0;
                                 // The instance is discarded. This only runs the constructor, and
                                 // it throws if the type has no public parameterless constructor.
                                 Activator.CreateInstance(type);
                                 // The Bluetooth mirror is a nested class named Bluetooth. The "+"
                                 // is the reflection separator for nested type names.
                                 var bluetoothType = Type.GetType(type.FullName + "+Bluetooth");
-                                // padtmp walks these properties in step with the firmware
+                                // bluetoothIndex walks these properties in step with the firmware
                                 // elements. Every pad byte must appear as its own byte property
                                 // named pad..., in the same position as in the C struct.
                                 var properties = new PropertyInfo[0];
@@ -506,7 +506,7 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV2_0
                                                 if (bluetoothType != null)
                                                 {
                                                     bool memberPass = true;
-                                                    var line = BluetoothCheckMember(properties[padtmp], element, ref memberPass);
+                                                    var line = BluetoothCheckMember(properties[bluetoothIndex], element, ref memberPass);
                                                     valid &= memberPass;
                                                     // Whether the generated line or the FAIL text is
                                                     // emitted depends on the flag BluetoothCheckMember
@@ -520,7 +520,7 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV2_0
                                                     {
                                                         structs[(int)descAttribute.block] += line;
                                                     }
-                                                    padtmp++;
+                                                    bluetoothIndex++;
                                                 }
 
                                             }
@@ -542,7 +542,7 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV2_0
                                                     if (bluetoothType != null)
                                                     {
                                                         bool memberPass = true;
-                                                        var line = BluetoothCheckMember(properties[padtmp], element, ref memberPass);
+                                                        var line = BluetoothCheckMember(properties[bluetoothIndex], element, ref memberPass);
                                                         valid &= memberPass;
                                                         if (memberPass)
                                                         {
@@ -552,7 +552,7 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV2_0
                                                         {
                                                             structs[(int)descAttribute.block] += line;
                                                         }
-                                                        padtmp++;
+                                                        bluetoothIndex++;
                                                     }
                                                     break;
                                                 }
@@ -567,20 +567,20 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV2_0
                                                 padctr++;
                                                 if (bluetoothType != null)
                                                 {
-                                                    if (!properties[padtmp].Name.StartsWith("pad"))
+                                                    if (!properties[bluetoothIndex].Name.StartsWith("pad"))
                                                     {
                                                         structs[(int)descAttribute.block] += "FAIL! Name should be pad;\n";
                                                         valid = false;
                                                     }
-                                                    if (properties[padtmp].PropertyType != typeof(byte))
+                                                    if (properties[bluetoothIndex].PropertyType != typeof(byte))
                                                     {
                                                         structs[(int)descAttribute.block] += "FAIL! Bluetooth Type (byte);\n";
                                                         valid = false;
                                                     }
-                                                    bluetooth += "public byte " + properties[padtmp].Name + " {get;set;}\n";
-                                                    padtmp++;
+                                                    bluetooth += "public byte " + properties[bluetoothIndex].Name + " {get;set;}\n";
+                                                    bluetoothIndex++;
                                                     bool memberPass = true;
-                                                    var line = BluetoothCheckMember(properties[padtmp], element, ref memberPass);
+                                                    var line = BluetoothCheckMember(properties[bluetoothIndex], element, ref memberPass);
                                                     valid &= memberPass;
                                                     if (memberPass)
                                                     {
@@ -590,7 +590,7 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV2_0
                                                     {
                                                         structs[(int)descAttribute.block] += line;
                                                     }
-                                                    padtmp++;
+                                                    bluetoothIndex++;
                                                 }
                                             }
                                             else if (element.Value.startInd == structsize + 3)
@@ -600,44 +600,44 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV2_0
                                                 padctr++;
                                                 if (bluetoothType != null)
                                                 {
-                                                    if (!properties[padtmp].Name.StartsWith("pad"))
+                                                    if (!properties[bluetoothIndex].Name.StartsWith("pad"))
                                                     {
                                                         structs[(int)descAttribute.block] += "FAIL! Name should be pad;\n";
                                                         valid = false;
                                                     }
-                                                    if (properties[padtmp].PropertyType != typeof(byte))
+                                                    if (properties[bluetoothIndex].PropertyType != typeof(byte))
                                                     {
                                                         structs[(int)descAttribute.block] += "FAIL! Bluetooth Type (byte);\n";
                                                         valid = false;
                                                     }
-                                                    bluetooth += "public byte " + properties[padtmp].Name + " {get;set;}\n";
-                                                    padtmp++;
-                                                    if (!properties[padtmp].Name.StartsWith("pad"))
+                                                    bluetooth += "public byte " + properties[bluetoothIndex].Name + " {get;set;}\n";
+                                                    bluetoothIndex++;
+                                                    if (!properties[bluetoothIndex].Name.StartsWith("pad"))
                                                     {
                                                         structs[(int)descAttribute.block] += "FAIL! Name should be pad;\n";
                                                         valid = false;
                                                     }
-                                                    if (properties[padtmp].PropertyType != typeof(byte))
+                                                    if (properties[bluetoothIndex].PropertyType != typeof(byte))
                                                     {
                                                         structs[(int)descAttribute.block] += "FAIL! Bluetooth Type (byte);\n";
                                                         valid = false;
                                                     }
-                                                    bluetooth += "public byte " + properties[padtmp].Name + " {get;set;}\n";
-                                                    padtmp++;
-                                                    if (!properties[padtmp].Name.StartsWith("pad"))
+                                                    bluetooth += "public byte " + properties[bluetoothIndex].Name + " {get;set;}\n";
+                                                    bluetoothIndex++;
+                                                    if (!properties[bluetoothIndex].Name.StartsWith("pad"))
                                                     {
                                                         structs[(int)descAttribute.block] += "FAIL! Name should be pad;\n";
                                                         valid = false;
                                                     }
-                                                    if (properties[padtmp].PropertyType != typeof(byte))
+                                                    if (properties[bluetoothIndex].PropertyType != typeof(byte))
                                                     {
                                                         structs[(int)descAttribute.block] += "FAIL! Bluetooth Type (byte);\n";
                                                         valid = false;
                                                     }
-                                                    bluetooth += "public byte " + properties[padtmp].Name + " {get;set;}\n";
-                                                    padtmp++;
+                                                    bluetooth += "public byte " + properties[bluetoothIndex].Name + " {get;set;}\n";
+                                                    bluetoothIndex++;
                                                     bool memberPass = true;
-                                                    var line = BluetoothCheckMember(properties[padtmp], element, ref memberPass);
+                                                    var line = BluetoothCheckMember(properties[bluetoothIndex], element, ref memberPass);
                                                     valid &= memberPass;
                                                     if (memberPass)
                                                     {
@@ -647,7 +647,7 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV2_0
                                                     {
                                                         structs[(int)descAttribute.block] += line;
                                                     }
-                                                    padtmp++;
+                                                    bluetoothIndex++;
                                                 }
                                             }
                                             else
@@ -669,7 +669,7 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV2_0
                                                     if (bluetoothType != null)
                                                     {
                                                         bool memberPass = true;
-                                                        var line = BluetoothCheckMember(properties[padtmp], element, ref memberPass);
+                                                        var line = BluetoothCheckMember(properties[bluetoothIndex], element, ref memberPass);
                                                         valid &= memberPass;
                                                         if (memberPass)
                                                         {
@@ -679,7 +679,7 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV2_0
                                                         {
                                                             structs[(int)descAttribute.block] += line;
                                                         }
-                                                        padtmp++;
+                                                        bluetoothIndex++;
                                                     }
                                                     break;
                                                 }
@@ -693,32 +693,32 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV2_0
                                                 padctr++;
                                                 if (bluetoothType != null)
                                                 {
-                                                    if (!properties[padtmp].Name.StartsWith("pad"))
+                                                    if (!properties[bluetoothIndex].Name.StartsWith("pad"))
                                                     {
                                                         structs[(int)descAttribute.block] += "FAIL! Name should be pad;\n";
                                                         valid = false;
                                                     }
-                                                    if (properties[padtmp].PropertyType != typeof(byte))
+                                                    if (properties[bluetoothIndex].PropertyType != typeof(byte))
                                                     {
                                                         structs[(int)descAttribute.block] += "FAIL! Bluetooth Type (byte);\n";
                                                         valid = false;
                                                     }
-                                                    bluetooth += "public byte " + properties[padtmp].Name + " {get;set;}\n";
-                                                    padtmp++;
-                                                    if (!properties[padtmp].Name.StartsWith("pad"))
+                                                    bluetooth += "public byte " + properties[bluetoothIndex].Name + " {get;set;}\n";
+                                                    bluetoothIndex++;
+                                                    if (!properties[bluetoothIndex].Name.StartsWith("pad"))
                                                     {
                                                         structs[(int)descAttribute.block] += "FAIL! Name should be pad;\n";
                                                         valid = false;
                                                     }
-                                                    if (properties[padtmp].PropertyType != typeof(byte))
+                                                    if (properties[bluetoothIndex].PropertyType != typeof(byte))
                                                     {
                                                         structs[(int)descAttribute.block] += "FAIL! Bluetooth Type (byte);\n";
                                                         valid = false;
                                                     }
-                                                    bluetooth += "public byte " + properties[padtmp].Name + " {get;set;}\n";
-                                                    padtmp++;
+                                                    bluetooth += "public byte " + properties[bluetoothIndex].Name + " {get;set;}\n";
+                                                    bluetoothIndex++;
                                                     bool memberPass = true;
-                                                    var line = BluetoothCheckMember(properties[padtmp], element, ref memberPass);
+                                                    var line = BluetoothCheckMember(properties[bluetoothIndex], element, ref memberPass);
                                                     valid &= memberPass;
                                                     if (memberPass)
                                                     {
@@ -728,7 +728,7 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV2_0
                                                     {
                                                         structs[(int)descAttribute.block] += line;
                                                     }
-                                                    padtmp++;
+                                                    bluetoothIndex++;
                                                 }
                                             }
                                             else
@@ -750,7 +750,7 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV2_0
                                                     if (bluetoothType != null)
                                                     {
                                                         bool memberPass = true;
-                                                        var line = BluetoothCheckMember(properties[padtmp], element, ref memberPass);
+                                                        var line = BluetoothCheckMember(properties[bluetoothIndex], element, ref memberPass);
                                                         valid &= memberPass;
                                                         if (memberPass)
                                                         {
@@ -760,7 +760,7 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV2_0
                                                         {
                                                             structs[(int)descAttribute.block] += line;
                                                         }
-                                                        padtmp++;
+                                                        bluetoothIndex++;
                                                     }
                                                     break;
                                                 }
@@ -772,20 +772,20 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV2_0
                                                 padctr++;
                                                 if (bluetoothType != null)
                                                 {
-                                                    if (!properties[padtmp].Name.StartsWith("pad"))
+                                                    if (!properties[bluetoothIndex].Name.StartsWith("pad"))
                                                     {
                                                         structs[(int)descAttribute.block] += "FAIL! Name should be pad;\n";
                                                         valid = false;
                                                     }
-                                                    if (properties[padtmp].PropertyType != typeof(byte))
+                                                    if (properties[bluetoothIndex].PropertyType != typeof(byte))
                                                     {
                                                         structs[(int)descAttribute.block] += "FAIL! Bluetooth Type (byte);\n";
                                                         valid = false;
                                                     }
-                                                    bluetooth += "public byte " + properties[padtmp].Name + " {get;set;}\n";
-                                                    padtmp++;
+                                                    bluetooth += "public byte " + properties[bluetoothIndex].Name + " {get;set;}\n";
+                                                    bluetoothIndex++;
                                                     bool memberPass = true;
-                                                    var line = BluetoothCheckMember(properties[padtmp], element, ref memberPass);
+                                                    var line = BluetoothCheckMember(properties[bluetoothIndex], element, ref memberPass);
                                                     valid &= memberPass;
                                                     if (memberPass)
                                                     {
@@ -795,7 +795,7 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV2_0
                                                     {
                                                         structs[(int)descAttribute.block] += line;
                                                     }
-                                                    padtmp++;
+                                                    bluetoothIndex++;
                                                 }
                                             }
                                             else
@@ -817,18 +817,18 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV2_0
                                     {
                                         for (var ctr = 0; ctr < 4 - (structsize%4); ctr++)
                                         {
-                                            if (!properties[padtmp].Name.StartsWith("pad"))
+                                            if (!properties[bluetoothIndex].Name.StartsWith("pad"))
                                             {
                                                 structs[(int) descAttribute.block] += "FAIL! Name should be pad;\n";
                                                 valid = false;
                                             }
-                                            if (properties[padtmp].PropertyType != typeof (byte))
+                                            if (properties[bluetoothIndex].PropertyType != typeof (byte))
                                             {
                                                 structs[(int) descAttribute.block] += "FAIL! Bluetooth Type (byte);\n";
                                                 valid = false;
                                             }
-                                            bluetooth += "public byte " + properties[padtmp].Name + " {get;set;}\n";
-                                            padtmp++;
+                                            bluetooth += "public byte " + properties[bluetoothIndex].Name + " {get;set;}\n";
+                                            bluetoothIndex++;
                                         }
                                     }
                                     structsize += 4 - (structsize%4);
@@ -1008,12 +1008,12 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV2_0
 
             // Closes every block with the END AUTOGEN marker and writes its defines, enums and
             // structs files, including blocks that received no content.
-            for (var av = Block.sysFile; (int)av < 26; av++)
+            for (var block = Block.sysFile; (int)block < 26; block++)
             {
-                var name = av.ToString();
-                defines[(int)av] += $"{StartLongStars}{AutoGeneratedEnd}{EndLongStars}";
-                enums[(int)av] += $"{StartLongStars}{AutoGeneratedEnd}{EndLongStars}";
-                structs[(int)av] += $"{StartLongStars}{AutoGeneratedEnd}{EndLongStars}";
+                var name = block.ToString();
+                defines[(int)block] += $"{StartLongStars}{AutoGeneratedEnd}{EndLongStars}";
+                enums[(int)block] += $"{StartLongStars}{AutoGeneratedEnd}{EndLongStars}";
+                structs[(int)block] += $"{StartLongStars}{AutoGeneratedEnd}{EndLongStars}";
 
                 var outfilename = $@"{outputPath}\{name}_defines.txt";
                 var path = Path.GetDirectoryName(outfilename);
@@ -1021,7 +1021,7 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV2_0
                 {
                     Directory.CreateDirectory(path);
                 }
-                File.WriteAllText($@"{outputPath}\{av}_defines.txt", defines[(int)av]);
+                File.WriteAllText($@"{outputPath}\{block}_defines.txt", defines[(int)block]);
 
                 outfilename = $@"{outputPath}\{name}_enums.txt";
                 path = Path.GetDirectoryName(outfilename);
@@ -1029,7 +1029,7 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV2_0
                 {
                     Directory.CreateDirectory(path);
                 }
-                File.WriteAllText($@"{outputPath}\{av}_enums.txt", enums[(int)av]);
+                File.WriteAllText($@"{outputPath}\{block}_enums.txt", enums[(int)block]);
 
                 outfilename = $@"{outputPath}\{name}_structs.txt";
                 path = Path.GetDirectoryName(outfilename);
@@ -1037,7 +1037,7 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV2_0
                 {
                     Directory.CreateDirectory(path);
                 }
-                File.WriteAllText($@"{outputPath}\{av}_structs.txt", structs[(int)av]);
+                File.WriteAllText($@"{outputPath}\{block}_structs.txt", structs[(int)block]);
             }
 
             // The address, file table and Bluetooth files are written only when no entry, file or

@@ -129,7 +129,7 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV2_0
 				// A country id of 0, or one larger than the number of CountryCode values, leaves
 				// device.CountryCode at its stored value. For example, with 250 enum values, id
 				// 250 is accepted and id 251 is not.
-				if(appDeviceConfigEntry.countryId == 0 || (int)appDeviceConfigEntry.countryId >  Enum.GetValues(typeof(CountryCode)).Length)
+				if(appDeviceConfigEntry.countryId == 0 || appDeviceConfigEntry.countryId >  Enum.GetValues(typeof(CountryCode)).Length)
 				{
 					appDeviceConfigEntry.countryId = 247;
 				}
@@ -1091,7 +1091,7 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV2_0
 													// device has no such trigger, FirstOrDefault returns
 													// null, reading ID throws, and the whole import is
 													// rolled back.
-													channelAction.FkTrigger = triggers.Where(x => x.FkTriggerFunction == 100).FirstOrDefault().ID;
+													channelAction.FkTrigger = triggers.Where(x => x.FkTriggerFunction == (int)SmartLibrary.Enums.TriggerFunctions.none).FirstOrDefault().ID;
 												}
 												else
 												{
@@ -1387,7 +1387,7 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV2_0
 									// marked hard-coded.
 									ioTerminalFunctions[index].UseHardCoded = true;
 									ioTerminalFunctions[index].FkHardCodedFunction = IOFunctions.CourtesyToggle;
-                                    j = triggers.FindIndex(a => a.FkTriggerFunction == 65);
+                                    j = triggers.FindIndex(a => a.FkTriggerFunction == (int)SmartLibrary.Enums.TriggerFunctions.CourtesyToggle);
                                     if (j != -1)
                                     {
                                         ioTerminalFunctions[index].FkFallingTrigger = triggers[j].ID;
@@ -1396,7 +1396,7 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV2_0
 								case APPIO_FUNCTION.COURTESY_PULSE:
 									ioTerminalFunctions[index].UseHardCoded = true;
 									ioTerminalFunctions[index].FkHardCodedFunction = IOFunctions.CourtesyPulse;
-                                    j = triggers.FindIndex(a => a.FkTriggerFunction == 61);
+                                    j = triggers.FindIndex(a => a.FkTriggerFunction == (int)SmartLibrary.Enums.TriggerFunctions.CourtesyPulse);
                                     if (j != -1)
                                     {
                                         ioTerminalFunctions[index].FkFallingTrigger = triggers[j].ID;
@@ -1405,12 +1405,12 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV2_0
 								case APPIO_FUNCTION.HOLIDAY_LOCK:
 									ioTerminalFunctions[index].UseHardCoded = true;
 									ioTerminalFunctions[index].FkHardCodedFunction = IOFunctions.HolidayLock;
-                                    j = triggers.FindIndex(a => a.FkTriggerFunction == 67);
+                                    j = triggers.FindIndex(a => a.FkTriggerFunction == (int)SmartLibrary.Enums.TriggerFunctions.HolidayLockOn);
                                     if (j != -1)
                                     {
                                         ioTerminalFunctions[index].FkFallingTrigger = triggers[j].ID;
                                     }
-                                    j = triggers.FindIndex(a => a.FkTriggerFunction == 68);
+                                    j = triggers.FindIndex(a => a.FkTriggerFunction == (int)SmartLibrary.Enums.TriggerFunctions.HolidayLockOff);
                                     if (j != -1)
                                     {
                                         ioTerminalFunctions[index].FkRisingTrigger = triggers[j].ID;
@@ -1420,7 +1420,7 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV2_0
                                 // the rule used in the gate summary loop.
                                 case APPIO_FUNCTION.GATE_0:
                                     ioTerminalFunctions[index].FkHardCodedFunction = IOFunctions.Gate0;
-                                    j = triggers.FindIndex(a => a.FkTriggerFunction == 3);
+                                    j = triggers.FindIndex(a => a.FkTriggerFunction == (int)SmartLibrary.Enums.TriggerFunctions.Gate0);
                                     if (j != -1)
                                     {
                                         ioTerminalFunctions[index].FkFallingTrigger = triggers[j].ID;
@@ -1428,7 +1428,7 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV2_0
                                     break;
 								case APPIO_FUNCTION.GATE_1:
 									ioTerminalFunctions[index].FkHardCodedFunction = IOFunctions.Gate1;
-                                    j = triggers.FindIndex(a => a.FkTriggerFunction == 4);
+                                    j = triggers.FindIndex(a => a.FkTriggerFunction == (int)SmartLibrary.Enums.TriggerFunctions.Gate1);
                                     if (j != -1)
                                     {
                                         ioTerminalFunctions[index].FkFallingTrigger = triggers[j].ID;
@@ -1436,7 +1436,7 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV2_0
                                     break;
                                 case APPIO_FUNCTION.GATE_2:
                                     ioTerminalFunctions[index].FkHardCodedFunction = IOFunctions.Gate2;
-                                    j = triggers.FindIndex(a => a.FkTriggerFunction == 5);
+                                    j = triggers.FindIndex(a => a.FkTriggerFunction == (int)SmartLibrary.Enums.TriggerFunctions.Gate2);
                                     if (j != -1)
                                     {
                                         ioTerminalFunctions[index].FkFallingTrigger = triggers[j].ID;
@@ -1444,7 +1444,7 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV2_0
                                     break;
                                 case APPIO_FUNCTION.GATE_3:
                                     ioTerminalFunctions[index].FkHardCodedFunction = IOFunctions.Gate3;
-                                    j = triggers.FindIndex(a => a.FkTriggerFunction == 6);
+                                    j = triggers.FindIndex(a => a.FkTriggerFunction == (int)SmartLibrary.Enums.TriggerFunctions.Gate3);
                                     if (j != -1)
                                     {
                                         ioTerminalFunctions[index].FkFallingTrigger = triggers[j].ID;
@@ -1452,7 +1452,7 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV2_0
                                     break;
                                 case APPIO_FUNCTION.GATE_4:
                                     ioTerminalFunctions[index].FkHardCodedFunction = IOFunctions.Gate4;
-                                    j = triggers.FindIndex(a => a.FkTriggerFunction == 7);
+                                    j = triggers.FindIndex(a => a.FkTriggerFunction == (int)SmartLibrary.Enums.TriggerFunctions.Gate4);
                                     if (j != -1)
                                     {
                                         ioTerminalFunctions[index].FkFallingTrigger = triggers[j].ID;
@@ -1460,7 +1460,7 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV2_0
                                     break;
                                 case APPIO_FUNCTION.GATE_5:
                                     ioTerminalFunctions[index].FkHardCodedFunction = IOFunctions.Gate5;
-                                    j = triggers.FindIndex(a => a.FkTriggerFunction == 8);
+                                    j = triggers.FindIndex(a => a.FkTriggerFunction == (int)SmartLibrary.Enums.TriggerFunctions.Gate5);
                                     if (j != -1)
                                     {
                                         ioTerminalFunctions[index].FkFallingTrigger = triggers[j].ID;
@@ -1950,7 +1950,7 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV2_0
 				// function 5. A gate whose trigger is missing from the device gets no summary row.
 				for (gateTrg = 0; gateTrg < SmartLibrary.Firmware.GlobalFw.Values[FwType.APPGATE_MAX_CONFIGURABLE_TRIGGERS].value; gateTrg++)
 				{
-					index = triggers.FindIndex(a => a.FkTriggerFunction == (3 + gateTrg));
+					index = triggers.FindIndex(a => a.FkTriggerFunction == (int)SmartLibrary.Enums.TriggerFunctions.Gate0 + gateTrg);
 					if (index != -1)
 					{
 						GateSummary gateSum = new GateSummary();

@@ -490,11 +490,11 @@ namespace SmartLibrary.SmartProducts.D5V2.ConfigV1_0
                     }
                 }
 
-                // Time windows are rebuilt from scratch. aux keeps the inserted rows so that later
+                // Time windows are rebuilt from scratch. timeWindows keeps the inserted rows so that later
                 // sections can map a window index from the files to a database ID.
                 dBFunctions.Connection.DeleteAll<TimeWindows>();
 
-                var aux = new List<TimeWindows>();
+                var timeWindows = new List<TimeWindows>();
 
                 GALTELIO_WINDOW timeWindowConfigEntry;
 
@@ -569,11 +569,11 @@ namespace SmartLibrary.SmartProducts.D5V2.ConfigV1_0
                         window.Type = TimeWindowType.Visitor;
                     }
 
-                    // Insert fills in the auto-assigned ID. The later sections read aux[...].ID,
+                    // Insert fills in the auto-assigned ID. The later sections read timeWindows[...].ID,
                     // so windows must be inserted before they run.
                     dBFunctions.Connection.Insert(window);
 
-                    aux.Add(window);
+                    timeWindows.Add(window);
                 }
 
                 // Schedules are rebuilt. Each valid schedule entry produces one row, named after
@@ -594,14 +594,14 @@ namespace SmartLibrary.SmartProducts.D5V2.ConfigV1_0
                     // A schedule window that does not match an imported window leaves FkTimeWindow
                     // unset. A match also marks that window as used by a schedule and writes it
                     // back.
-                    var windowInd = aux.FindIndex(a => a.WindowInd == galteLioScheduleEntry.window);
+                    var windowInd = timeWindows.FindIndex(a => a.WindowInd == galteLioScheduleEntry.window);
 
                     if (windowInd != -1)
                     {
-                        scheduleDB.FkTimeWindow = aux[windowInd].ID;
-                        aux[windowInd].IsShedule = true;
+                        scheduleDB.FkTimeWindow = timeWindows[windowInd].ID;
+                        timeWindows[windowInd].IsShedule = true;
 
-                        dBFunctions.Connection.Update(aux[windowInd]);
+                        dBFunctions.Connection.Update(timeWindows[windowInd]);
                     }
 
                     // enterWindow is a trigger file index, so it is matched against the TriggerInd
@@ -982,15 +982,15 @@ namespace SmartLibrary.SmartProducts.D5V2.ConfigV1_0
                                     channelConfigDBEntry.Name = appRemoteSmartGuardAirEntry.channelConfig[channel].name;
                                     channelConfigDBEntry.IsEnabled = !appRemoteSmartGuardAirEntry.channelConfig[channel].IsDisabled;
                                     channelConfigDBEntry.SyncCount = appRemoteSmartGuardAirEntry.channelConfig[channel].syncCount;
-                                    var windowInd = aux.FindIndex(a => a.WindowInd == appRemoteSmartGuardAirEntry.channelConfig[channel].timeWindow);
+                                    var windowInd = timeWindows.FindIndex(a => a.WindowInd == appRemoteSmartGuardAirEntry.channelConfig[channel].timeWindow);
                                     if (windowInd != -1)
-                                        channelConfigDBEntry.FkTimeWindow = aux[windowInd].ID;
+                                        channelConfigDBEntry.FkTimeWindow = timeWindows[windowInd].ID;
                                     // When no trigger matches the channel, the row falls back to
                                     // the stored trigger whose function id is 100. That trigger
                                     // must exist, because its ID is read without a null check.
                                     var triggerInd = triggersDBEntries.FindIndex(a => a.TriggerInd == appRemoteSmartGuardAirEntry.channelConfig[channel].trigger);
                                     if (triggerInd == -1)
-                                        channelConfigDBEntry.FkTrigger = (triggersDBEntries.Where(x => x.FkTriggerFunction == 100).FirstOrDefault()).ID;
+                                        channelConfigDBEntry.FkTrigger = (triggersDBEntries.Where(x => x.FkTriggerFunction == (byte)TriggerFunctions.none).FirstOrDefault()).ID;
                                     else
                                         channelConfigDBEntry.FkTrigger = triggersDBEntries[triggerInd].ID;
 
@@ -1025,10 +1025,10 @@ namespace SmartLibrary.SmartProducts.D5V2.ConfigV1_0
                                 remoteDBEntry.Name = appRemoteRemoteEntry.name;
                                 remoteDBEntry.SyncCount = appRemoteRemoteEntry.syncCount;
 
-                                int windowInd = aux.FindIndex(a => a.WindowInd == appRemoteRemoteEntry.timeWindow);
+                                int windowInd = timeWindows.FindIndex(a => a.WindowInd == appRemoteRemoteEntry.timeWindow);
 
                                 if (windowInd != -1)
-                                    remoteDBEntry.FkTimeWindow = aux[windowInd].ID;
+                                    remoteDBEntry.FkTimeWindow = timeWindows[windowInd].ID;
 
                                 // templateRef is a file index. Because the list above has one
                                 // element per file entry, the same index selects the matching
@@ -1090,10 +1090,10 @@ namespace SmartLibrary.SmartProducts.D5V2.ConfigV1_0
                         phoneButton.IsEnabled = !phoneTemplateEntry.buttons[j].IsDisabled;
                         phoneButton.Name = phoneTemplateEntry.buttons[j].name;
 
-                        int windowInd = aux.FindIndex(a => a.WindowInd == phoneTemplateEntry.buttons[j].timeWindow);
+                        int windowInd = timeWindows.FindIndex(a => a.WindowInd == phoneTemplateEntry.buttons[j].timeWindow);
 
                         if (windowInd != -1)
-                            phoneButton.FkTimeWindow = aux[windowInd].ID;
+                            phoneButton.FkTimeWindow = timeWindows[windowInd].ID;
 
                         // Button windows and triggers that do not match leave their foreign keys
                         // unset instead of aborting.
@@ -1145,10 +1145,10 @@ namespace SmartLibrary.SmartProducts.D5V2.ConfigV1_0
                     userDb.IsUpdated = false;
                     userDb.StatusAllowed = appPhoneUserEntry.StatusAllowed;
 
-                    int windowInd = aux.FindIndex(a => a.WindowInd == appPhoneUserEntry.timeWindow);
+                    int windowInd = timeWindows.FindIndex(a => a.WindowInd == appPhoneUserEntry.timeWindow);
 
                     if (windowInd != -1)
-                        userDb.FkTimeWindow = aux[windowInd].ID;
+                        userDb.FkTimeWindow = timeWindows[windowInd].ID;
 
                     // The user's template is a file index. It is matched through TemplateInd, so
                     // users pointing at an invalid template get no FkTemplate.

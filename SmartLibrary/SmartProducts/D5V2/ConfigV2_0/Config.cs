@@ -889,13 +889,13 @@ namespace SmartLibrary.SmartProducts.D5V2.ConfigV2_0
                     // The first serial entry is a header, and its serialNumber field holds the
                     // number of serial records that follow. The records start at index 1, so a
                     // count of 3 reads entries 1 to 3.
-                    int count2 = (int)appRemoteSerialEntry.serialNumber;
+                    int serialCount = (int)appRemoteSerialEntry.serialNumber;
 
                     //check the serial entry is valid
                     if (appRemoteSerialEntry.IsValid)
                     {
                         //Iterate through serials
-                        for (int i = 0; i < count2; i++)
+                        for (int i = 0; i < serialCount; i++)
                         {
                             // This reuses the header variable. From here on it refers to the
                             // current serial record, not to the header.
@@ -955,7 +955,7 @@ namespace SmartLibrary.SmartProducts.D5V2.ConfigV2_0
                                                         // device has no such trigger, FirstOrDefault returns
                                                         // null, this line throws, and the whole import rolls
                                                         // back.
-                                                        channelActionsEntry.FkTrigger = triggerList.Where(x => x.FkTriggerFunction == 100).FirstOrDefault().ID;
+                                                        channelActionsEntry.FkTrigger = triggerList.Where(x => x.FkTriggerFunction == (byte)TriggerFunctions.none).FirstOrDefault().ID;
                                                     }
                                                     else
                                                     {
@@ -1039,7 +1039,7 @@ namespace SmartLibrary.SmartProducts.D5V2.ConfigV2_0
 
                             // The number of button slots per template comes from the firmware
                             // value APPPHONE_NUMBER_OF_BUTTONS.
-                            for (int i = 0; i < (int)GlobalFw.Values[FwType.APPPHONE_NUMBER_OF_BUTTONS].value; i++)
+                            for (int i = 0; i < GlobalFw.Values[FwType.APPPHONE_NUMBER_OF_BUTTONS].value; i++)
                             {
                                 if (appPhoneTemplateEntry.buttons[i].IsValid)
                                 {
@@ -1827,7 +1827,7 @@ namespace SmartLibrary.SmartProducts.D5V2.ConfigV2_0
 
                         //get the appsummaryentries
                         List<SmartLibrary.DB.Shared.GateSummary> gateSummaryList = new List<SmartLibrary.DB.Shared.GateSummary>();
-                        for (int gateTrg = 0; gateTrg < (int)GlobalFw.Values[FwType.APPGATE_MAX_CONFIGURABLE_TRIGGERS].value; gateTrg++)
+                        for (int gateTrg = 0; gateTrg < GlobalFw.Values[FwType.APPGATE_MAX_CONFIGURABLE_TRIGGERS].value; gateTrg++)
                         {
                             //validate the trigger
                             int ind = triggerList.FindIndex(a => a.FkTriggerFunction == (byte)TriggerFunctions.Gate0 + gateTrg);
