@@ -2,8 +2,6 @@ using System;
 
 namespace SmartLibrary.SmartProducts.D10Turbo.ConfigV1_0
 {
-    using crcHeader = System.Int32;
-
     /// <summary>
     /// Adds nothing to the D5V2 ConfigV1_0 Config, so this model behaves exactly like that one
     /// (as the D10 and D3 ConfigV1_0 do).
@@ -11,9 +9,9 @@ namespace SmartLibrary.SmartProducts.D10Turbo.ConfigV1_0
     public class Config : SmartLibrary.SmartProducts.D5V2.ConfigV1_0.Config
     {
         /// <summary>
-        /// crcHeader is an Int32 alias; all arguments pass unchanged to the base constructor.
+        /// All arguments pass unchanged to the base constructor.
         /// </summary>
-        public Config(crcHeader crcHeader, string binaryFolderPath, string debugFolderPath, string ftpFolderPath, string engBootFolderPath)
+        public Config(int crcHeader, string binaryFolderPath, string debugFolderPath, string ftpFolderPath, string engBootFolderPath)
                                                                    : base(crcHeader, binaryFolderPath, debugFolderPath, ftpFolderPath, engBootFolderPath)
         {
         }

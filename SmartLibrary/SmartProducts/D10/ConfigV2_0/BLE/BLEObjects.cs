@@ -110,8 +110,8 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0.BLE
         /// </summary>
         public override BeamStatuses GetIRBCStatus(object overviewObj)
         {
-            INFRATP_OVERVIEW_V2 cmdWrapper = (INFRATP_OVERVIEW_V2)overviewObj;
-            switch (cmdWrapper.irbcStatus)
+            INFRATP_OVERVIEW_V2 overview = (INFRATP_OVERVIEW_V2)overviewObj;
+            switch (overview.irbcStatus)
             {
                 case GlobalFw.APPBEAM_DISPLAY.DISABLED:
                     return BeamStatuses.Disabled;
@@ -199,8 +199,8 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0.BLE
         /// </summary>
         public override BeamStatuses GetIRBOStatus(object overviewObj)
         {
-            INFRATP_OVERVIEW_V2 cmdWrapper = (INFRATP_OVERVIEW_V2)overviewObj;
-            switch (cmdWrapper.irboStatus)
+            INFRATP_OVERVIEW_V2 overview = (INFRATP_OVERVIEW_V2)overviewObj;
+            switch (overview.irboStatus)
             {
                 case GlobalFw.APPBEAM_DISPLAY.DISABLED:
                     return BeamStatuses.Disabled;

@@ -800,7 +800,7 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0.DB
                     // Index of the TRG trigger. Remote button actions, gate summaries and IO
                     // terminal 1 all find it by this position. Inserting or removing a trigger
                     // above this point silently repoints all of them.
-                    int _g0 = 34;
+                    int gateTrgIndex = 34;
                     Triggers[34].FkDevice = device.DeviceID;
                     Triggers[34].FkTriggerFunction = 3;
                     Triggers[34].TriggerInd = 34;
@@ -823,7 +823,7 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0.DB
 
                     // Index of the PED trigger, directly after TRG. Remote buttons and IO terminal
                     // 2 reference it by position.
-                    int _g1 = 35;
+                    int gatePedIndex = 35;
                     Triggers[35].FkDevice = device.DeviceID;
                     Triggers[35].FkTriggerFunction = 4;
                     Triggers[35].TriggerInd = 35;
@@ -845,8 +845,8 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0.DB
                     Triggers[35].Description = "Pedestrian Trigger";
 
                     // Triggers 34 to 39 must stay contiguous and in this order (TRG, PED, FRX,
-                    // Custom 1, Custom 2, Custom 3). The gate summaries below read them as _g0 + 0
-                    // to _g0 + 5, giving indexes 34 to 39.
+                    // Custom 1, Custom 2, Custom 3). The gate summaries below read them as gateTrgIndex + 0
+                    // to gateTrgIndex + 5, giving indexes 34 to 39.
                     Triggers[36].FkDevice = device.DeviceID;
                     Triggers[36].FkTriggerFunction = 5;
                     Triggers[36].TriggerInd = 36;
@@ -1594,50 +1594,50 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0.DB
                     RemoteButtonActions[0].PressType = APPREMOTE_PRESS_TYPE.SHORT;
                     // This reads the ID that the trigger insert loop gave TRG. The line only works
                     // because that loop ran first.
-                    RemoteButtonActions[0].FkTrigger = Triggers[_g0].ID;
+                    RemoteButtonActions[0].FkTrigger = Triggers[gateTrgIndex].ID;
 
                     RemoteButtonActions[1].FkDevice = device.DeviceID;
                     RemoteButtonActions[1].Button = APPREMOTE_BUTTON.IND_1;
                     RemoteButtonActions[1].IsShifted = false;
                     RemoteButtonActions[1].PressType = APPREMOTE_PRESS_TYPE.SHORT;
-                    RemoteButtonActions[1].FkTrigger = Triggers[_g0].ID;
+                    RemoteButtonActions[1].FkTrigger = Triggers[gateTrgIndex].ID;
 
                     RemoteButtonActions[2].FkDevice = device.DeviceID;
                     RemoteButtonActions[2].Button = APPREMOTE_BUTTON.IND_2;
                     RemoteButtonActions[2].IsShifted = false;
                     RemoteButtonActions[2].PressType = APPREMOTE_PRESS_TYPE.SHORT;
-                    RemoteButtonActions[2].FkTrigger = Triggers[_g0].ID;
+                    RemoteButtonActions[2].FkTrigger = Triggers[gateTrgIndex].ID;
 
                     RemoteButtonActions[3].FkDevice = device.DeviceID;
                     RemoteButtonActions[3].Button = APPREMOTE_BUTTON.IND_3;
                     RemoteButtonActions[3].IsShifted = false;
                     RemoteButtonActions[3].PressType = APPREMOTE_PRESS_TYPE.SHORT;
-                    RemoteButtonActions[3].FkTrigger = Triggers[_g0].ID;
+                    RemoteButtonActions[3].FkTrigger = Triggers[gateTrgIndex].ID;
 
                     RemoteButtonActions[4].FkDevice = device.DeviceID;
                     RemoteButtonActions[4].Button = APPREMOTE_BUTTON.IND_0;
                     RemoteButtonActions[4].IsShifted = false;
                     RemoteButtonActions[4].PressType = APPREMOTE_PRESS_TYPE.SHORT;
                     // From this entry on, the same four buttons point at the PED trigger.
-                    RemoteButtonActions[4].FkTrigger = Triggers[_g1].ID;
+                    RemoteButtonActions[4].FkTrigger = Triggers[gatePedIndex].ID;
 
                     RemoteButtonActions[5].FkDevice = device.DeviceID;
                     RemoteButtonActions[5].Button = APPREMOTE_BUTTON.IND_1;
                     RemoteButtonActions[5].IsShifted = false;
                     RemoteButtonActions[5].PressType = APPREMOTE_PRESS_TYPE.SHORT;
-                    RemoteButtonActions[5].FkTrigger = Triggers[_g1].ID;
+                    RemoteButtonActions[5].FkTrigger = Triggers[gatePedIndex].ID;
 
                     RemoteButtonActions[6].FkDevice = device.DeviceID;
                     RemoteButtonActions[6].Button = APPREMOTE_BUTTON.IND_2;
                     RemoteButtonActions[6].IsShifted = false;
                     RemoteButtonActions[6].PressType = APPREMOTE_PRESS_TYPE.SHORT;
-                    RemoteButtonActions[6].FkTrigger = Triggers[_g1].ID;
+                    RemoteButtonActions[6].FkTrigger = Triggers[gatePedIndex].ID;
 
                     RemoteButtonActions[7].FkDevice = device.DeviceID;
                     RemoteButtonActions[7].Button = APPREMOTE_BUTTON.IND_3;
                     RemoteButtonActions[7].IsShifted = false;
                     RemoteButtonActions[7].PressType = APPREMOTE_PRESS_TYPE.SHORT;
-                    RemoteButtonActions[7].FkTrigger = Triggers[_g1].ID;
+                    RemoteButtonActions[7].FkTrigger = Triggers[gatePedIndex].ID;
 
                     // The button action IDs read by the template links below exist only after this
                     // loop.
@@ -1865,7 +1865,7 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0.DB
                     builder.AppendLine("Inserted Free Exit");
 
                     // Six summaries, one for each gate-action trigger from TRG through Custom 3.
-                    // Summary i is bound to trigger _g0 + i.
+                    // Summary i is bound to trigger gateTrgIndex + i.
                     List<GateSummary> GateSummaries = new List<GateSummary>();
                     for (int i = 0; i < 6; i++)
                     {
@@ -1874,12 +1874,12 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0.DB
 
                     // Triggers 34 to 39. These keys are valid only because the triggers were
                     // inserted earlier.
-                    GateSummaries[0].FkTrigger = Triggers[_g0].ID;
-                    GateSummaries[1].FkTrigger = Triggers[_g0 + 1].ID;
-                    GateSummaries[2].FkTrigger = Triggers[_g0 + 2].ID;
-                    GateSummaries[3].FkTrigger = Triggers[_g0 + 3].ID;
-                    GateSummaries[4].FkTrigger = Triggers[_g0 + 4].ID;
-                    GateSummaries[5].FkTrigger = Triggers[_g0 + 5].ID;
+                    GateSummaries[0].FkTrigger = Triggers[gateTrgIndex].ID;
+                    GateSummaries[1].FkTrigger = Triggers[gateTrgIndex + 1].ID;
+                    GateSummaries[2].FkTrigger = Triggers[gateTrgIndex + 2].ID;
+                    GateSummaries[3].FkTrigger = Triggers[gateTrgIndex + 3].ID;
+                    GateSummaries[4].FkTrigger = Triggers[gateTrgIndex + 4].ID;
+                    GateSummaries[5].FkTrigger = Triggers[gateTrgIndex + 5].ID;
 
                     GateSummaries[0].IsEnabled = true;
                     GateSummaries[1].IsEnabled = true;
@@ -2050,7 +2050,7 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0.DB
                     IoTerminalFunctions[0].UseHardCoded = true;
                     // IO_1 fires the TRG trigger on the falling edge. This uses the trigger ID
                     // assigned at insert.
-                    IoTerminalFunctions[0].FkFallingTrigger = Triggers[_g0].ID;
+                    IoTerminalFunctions[0].FkFallingTrigger = Triggers[gateTrgIndex].ID;
                     // The input config ID is read after the input config loop has inserted the
                     // rows.
                     IoTerminalFunctions[0].FkInputConfig = InputConfigs[0].ID;
@@ -2061,7 +2061,7 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0.DB
                     IoTerminalFunctions[1].Terminal = APPIO_TERMINAL.IO_2;
                     IoTerminalFunctions[1].UseHardCoded = true;
                     // IO_2 fires PED on the falling edge and uses the second input config.
-                    IoTerminalFunctions[1].FkFallingTrigger = Triggers[_g1].ID;
+                    IoTerminalFunctions[1].FkFallingTrigger = Triggers[gatePedIndex].ID;
                     IoTerminalFunctions[1].FkInputConfig = InputConfigs[1].ID;
                     IoTerminalFunctions[1].pcbName = "PED";
                     IoTerminalFunctions[1].FkHardCodedFunction = IOFunctions.Gate1;

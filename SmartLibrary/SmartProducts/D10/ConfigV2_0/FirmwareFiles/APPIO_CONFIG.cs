@@ -551,8 +551,8 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0.FirmwareFiles
             // configuration.
             for (int IO_INDEX = 0; IO_INDEX < 7; IO_INDEX++)
             {
-                type.Add((GlobalFw.APPIO_TYPE)(byte)0x00);
-                functions.Add((GlobalFw.APPIO_FUNCTION)(byte)0x00);
+                type.Add((GlobalFw.APPIO_TYPE)0x00);
+                functions.Add((GlobalFw.APPIO_FUNCTION)0x00);
                 inputConfig.Add(new APPIO_INPUT_CONFIG());
             }
 

@@ -126,11 +126,11 @@ namespace SmartLibrary.SmartProducts.D10Turbo.ConfigV2_0.BLE
         {
             // The overview has to be the INFRATP_OVERVIEW_V2 type from D5 ConfigV5_0. Passing any
             // other type, or null, throws here instead of returning Unknown.
-            var irbcEnum = (D5.ConfigV5_0.BLE.BLEObjects.INFRATP_OVERVIEW_V2)overviewObj;
+            var overview = (D5.ConfigV5_0.BLE.BLEObjects.INFRATP_OVERVIEW_V2)overviewObj;
             // Only irbcStatus is read here; GetIRBOStatus reads irboStatus from the same overview
             // type. The two switches are otherwise identical, so a new APPBEAM_DISPLAY value needs
             // a case added to both. If it is added to only one, that beam reports Unknown.
-            switch (irbcEnum.irbcStatus)
+            switch (overview.irbcStatus)
             {
                 // Each APPBEAM_DISPLAY value maps one-to-one onto the BeamStatuses value of the
                 // same meaning. The combined IO_x_BLE_y values keep the wired input state and the
@@ -203,10 +203,10 @@ namespace SmartLibrary.SmartProducts.D10Turbo.ConfigV2_0.BLE
         {
             // The same cast rule applies as for GetIRBCStatus: a null or wrongly typed overview
             // throws, it doesn't map to Unknown.
-            var irboEnum = (D5.ConfigV5_0.BLE.BLEObjects.INFRATP_OVERVIEW_V2)overviewObj;
+            var overview = (D5.ConfigV5_0.BLE.BLEObjects.INFRATP_OVERVIEW_V2)overviewObj;
             // Keep these cases in step with GetIRBCStatus so that both beams show the same status
             // for the same raw value.
-            switch (irboEnum.irboStatus)
+            switch (overview.irboStatus)
             {
                 // DISABLED and NEVER_ACTIVATED are separate states, so a beam that was never set
                 // up doesn't look the same as one the user switched off.
