@@ -183,15 +183,24 @@ namespace SmartLibrary.Firmware
                                 var tempProp2 = new byte[count2 * element.size];
                                 for (int i = 0; i < count2; i++)
                                 {
-                                    // uint32 arrays are also held as IList<int>, so each value
-                                    // must fit in int on the model side.
+                                    // uint32 arrays are also held as IList<int>; a value above
+                                    // int's range is held as its negative two's complement.
                                     var bytetemp = HelperUtilities.UInt32ToByteArray((UInt32)((IList<int>)propertyValue)[i]);
                                     Array.Copy(bytetemp, 0, tempProp2, i * element.size, bytetemp.Length < element.size ? bytetemp.Length : element.size);
                                 }
 
                                 return tempProp2;
                             case FwType.int16:
-                                return HelperUtilities.Int16ToByteArray((Int16)(int)propertyValue);
+                                // int16 arrays are held as IList<long>, as GetValue reads them.
+                                var count3 = ((IList<long>)propertyValue).Count();
+                                var tempProp3 = new byte[count3 * element.size];
+                                for (int i = 0; i < count3; i++)
+                                {
+                                    var bytetemp = HelperUtilities.Int16ToByteArray((Int16)((IList<long>)propertyValue)[i]);
+                                    Array.Copy(bytetemp, 0, tempProp3, i * element.size, bytetemp.Length < element.size ? bytetemp.Length : element.size);
+                                }
+
+                                return tempProp3;
                             case FwType.character:
                                 if (string.IsNullOrWhiteSpace((string)propertyValue))
                                 {
@@ -392,7 +401,9 @@ namespace SmartLibrary.Firmware
                         {
                             var status = new byte[element.size];
                             Array.Copy(propBytes, k, status, 0, status.Length);
-                            collection.Add(HelperUtilities.ByteArrayToUInt32(status));
+                            // Values are stored as int to match the IList<int> that GetBytes
+                            // expects for uint32 arrays.
+                            collection.Add((int)HelperUtilities.ByteArrayToUInt32(status));
                             k = k + element.size;
                         }
 
