@@ -120,7 +120,7 @@ namespace SmartLibrary.Enums
         /// </summary>
         [EnumIcon("")]
         [Description("Åland Islands")]
-        [ExtendedDescription("+1")]
+        [ExtendedDescription("+358")]
         [GenericBool(true)]
         AX, //Åland Islands
 
@@ -136,12 +136,9 @@ namespace SmartLibrary.Enums
         [GenericBool(true)]
         BA, //Bosnia and Herzegovina
 
-        /// <summary>
-        /// BB and IO both use "+246".
-        /// </summary>
         [EnumIcon("")]
         [Description("Barbados")]
-        [ExtendedDescription("+246")]
+        [ExtendedDescription("+1")]
         [GenericBool(true)]
         BB, //Barbados
 
@@ -944,7 +941,7 @@ namespace SmartLibrary.Enums
 
         [EnumIcon("")]
         [Description("Macedonia (the former Yugoslav Republic of)")]
-        [ExtendedDescription("+692")]
+        [ExtendedDescription("+389")]
         [GenericBool(true)]
         MK, //Macedonia (the former Yugoslav Republic of)
 
@@ -1460,7 +1457,7 @@ namespace SmartLibrary.Enums
 
         [EnumIcon("")]
         [Description("Trinidad and Tobago")]
-        [ExtendedDescription("+868")]
+        [ExtendedDescription("+1")]
         [GenericBool(true)]
         TT, //Trinidad and Tobago
 

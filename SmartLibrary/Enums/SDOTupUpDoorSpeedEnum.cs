@@ -5,16 +5,16 @@ namespace SmartLibrary.Enums
     /// Byte values 0 to 3. Only Normal and SafeRapid carry attributes, so Rapid and ExtremeRapid
     /// have no display text.
     /// </summary>
-    [TranslatedDescription("SDOSlowStopEnumDescription")]
+    [TranslatedDescription("SDOTupUpDoorSpeedEnumDescription")]
     public enum SDOTupUpDoorSpeedEnum : byte
     {
-        [TranslatedDescription("EnumSDOSlowStopShort")]
-        [Description("Short slow stop")]
-        [ExtendedDescription("EnumSDOSlowStopShortDesc")]
+        [TranslatedDescription("EnumSDODoorSpeedNormal")]
+        [Description("Normal")]
+        [ExtendedDescription("EnumSDODoorSpeedNormalDesc")]
         Normal = 0,
-        [TranslatedDescription("EnumSDOSlowStopLong")]
-        [Description("Long slow stop")]
-        [ExtendedDescription("EnumSDOSlowStopLongDesc")]
+        [TranslatedDescription("EnumSDODoorSpeedSafeRapid")]
+        [Description("Safe rapid")]
+        [ExtendedDescription("EnumSDODoorSpeedSafeRapidDesc")]
         SafeRapid,
         Rapid,
         ExtremeRapid
