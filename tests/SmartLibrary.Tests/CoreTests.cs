@@ -9,6 +9,7 @@ using SmartLibrary.DB.Shared;
 using SmartLibrary.DB.Shared.AppTables;
 using SmartLibrary.DateSystem;
 using SmartLibrary.Enums;
+using SmartLibrary.Firmware;
 using SmartLibrary.JSonConverters;
 using SmartLibrary.PortableObjects;
 using SmartLibrary.SmartProducts;
@@ -105,6 +106,11 @@ namespace SmartLibrary.Tests
         {
             Assert.Equal("D5 Smart", HelperUtilities.GetEnumDescription(Products.D5Smart));
             Assert.Equal("+27", HelperUtilities.GetExtendedDescription(CountryCode.ZA));
+            Assert.Equal("+358", HelperUtilities.GetExtendedDescription(CountryCode.AX));
+            Assert.Equal("+389", HelperUtilities.GetExtendedDescription(CountryCode.MK));
+            Assert.Equal("+1", HelperUtilities.GetExtendedDescription(CountryCode.BB));
+            Assert.Equal("+1", HelperUtilities.GetExtendedDescription(CountryCode.TT));
+            Assert.Equal("Safe rapid", HelperUtilities.GetEnumDescription(SDOTupUpDoorSpeedEnum.SafeRapid));
             Assert.True(HelperUtilities.GetGenericBool(CountryCode.ZA));
 
             Assert.Equal(new byte[] { 0x34, 0x12 }, HelperUtilities.UInt16ToByteArray(0x1234));
@@ -131,6 +137,17 @@ namespace SmartLibrary.Tests
             Assert.Equal(7, entry.monthsEpoch);
             Assert.Equal(new byte[] { 0xAA, 0xBB }, entry.data);
             Assert.IsType<D5V4.BLE.BLEObjects.INFRATP_LOG_ENTRY>(HelperUtilities.DeserializeLogEntry(D5(4), raw));
+        }
+
+        [Fact]
+        public void FileOperations_Int16AndUInt32ArraysWriteAndReadBack()
+        {
+            D5();
+            var files = new FileOperations(_dir, _dir, _dir);
+            var int16s = new FwElement(0, FwType.int16) { arrayLength = FwType.uint8 };
+            Assert.Equal(new List<long> { -2, 3 }, files.GetValue(typeof(List<long>), int16s, files.GetBytes(int16s, new List<long> { -2, 3 })));
+            var uint32s = new FwElement(0, FwType.uint32) { arrayLength = FwType.uint8 };
+            Assert.Equal(new List<int> { 1, -1 }, files.GetValue(typeof(List<int>), uint32s, files.GetBytes(uint32s, new List<int> { 1, -1 })));
         }
 
         [Fact]
