@@ -886,9 +886,10 @@ namespace SmartLibrary.DB
                                    GlobalFw.APPCONFIG_STANDARD OperatingStandard,
                                    bool IsLockDown = false, bool IsBootloading = false)
         {
-            // A new object is written over the whole row, so any Device column not set here, such
-            // as the name-independent GPS and GSM fields, is reset to its default value.
-            Device device = new Device();
+            // The stored row is read and only the given fields are set on it, so any Device column
+            // not set here, such as the GPS and GSM fields, keeps its stored value. The device must
+            // exist; a missing ID gives null and the property assignment throws.
+            Device device = GetOperatorByID(DeviceID);
             device.DeviceID = DeviceID;
             device.SerialNumber = SerialNumber;
             device.ComsVersion = ComsVersion;

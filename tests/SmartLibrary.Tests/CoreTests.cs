@@ -255,6 +255,13 @@ namespace SmartLibrary.Tests
             Assert.Equal("Front gate", device.Name);
             Assert.Equal("8927000000", device.SimSerial);
 
+            // The operator update sets only the fields it is given; stored GPS and GSM fields stay.
+            db.UpdateOperatorCoOrdinates(id, "-26.1", "28.0", "1600");
+            db.UpdateOperator(id, device.CountryCode, device.FkCountryToRegion, device.SerialNumber, true, "5.1", device.ComsVersion, device.ConfigVersion, "Main gate", device.OperatingStandard);
+            device = db.GetOperatorByID(id);
+            Assert.Equal(("Main gate", "5.1"), (device.Name, device.SoftwareVersion));
+            Assert.Equal(("-26.1", "0821234567", "8927000000"), (device.GpsLatitude, device.GSMPhoneNumber, device.SimSerial));
+
             var second = new Device { SerialNumber = "SN-2", Name = "Back gate" };
             Assert.True(db.AddOperator(second) > id);
             Assert.Equal(second.DeviceID, db.GetOperatorID());
