@@ -2265,9 +2265,9 @@ namespace SmartLibrary.DB
         {
             // PIRAC is checked on the first enabled gate action only; if it is on and IRBC is
             // being disabled, PIRAC is turned off on all of them. With no enabled gate action,
-            // FirstOrDefault gives null and this throws.
+            // PIRAC is left alone and the IRB settings are still saved.
             var gateSummeries = GetGateSettings(irbConfig.FkDevice);
-            if (gateSummeries.FirstOrDefault().PiracEnabled)
+            if (gateSummeries.FirstOrDefault()?.PiracEnabled == true)
             {
                 if (!irbConfig.IrbcEnabled)
                 {

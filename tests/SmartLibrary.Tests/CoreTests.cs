@@ -381,6 +381,15 @@ namespace SmartLibrary.Tests
             db.UpdateGateSummary(summary);
             Assert.False(db.GetGateSetting(summary.ID).FullLength);
             Assert.Contains(db.GetGateSettings(id), s => s.ID == summary.ID);
+
+            // A device with no enabled gate summaries still has its IRB settings saved.
+            var other = new Device { SerialNumber = "SN-2" };
+            db.AddOperator(other);
+            var irb = new IrbConfig { FkDevice = other.DeviceID };
+            db.AddIRB(irb);
+            irb.IrboEnabled = true;
+            db.UpdateIRB(irb);
+            Assert.True(db.GetIRBSettings(other.DeviceID).IrboEnabled);
         }
 
         [Fact]
