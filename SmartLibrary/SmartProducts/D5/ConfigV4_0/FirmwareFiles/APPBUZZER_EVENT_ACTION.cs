@@ -13,10 +13,23 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.FirmwareFiles
     {
         public bool IsEnabled { get; set; }
         /// <summary>
-        /// A plain stored number, unlike the packed flags of the other files. Default sets it to
-        /// the raw value 1, and IsEnabled is kept apart from it.
+        /// Packs IsValid and IsEnabled into one int, using the bit positions from GlobalFw.Flags.
         /// </summary>
-        public int flags { get; set; }
+        public int flags
+        {
+            get
+            {
+                int value = 0;
+                if (IsValid) value |= 1 << GlobalFw.Flags[FwType.SYSFILE_STORAGE_BIT_VALID_FLAG].bit;
+                if (IsEnabled) value |= 1 << GlobalFw.Flags[FwType.APPBUZZER_ENABLED].bit;
+                return value;
+            }
+            set
+            {
+                if ((value & (1 << GlobalFw.Flags[FwType.SYSFILE_STORAGE_BIT_VALID_FLAG].bit)) > 0) IsValid = true;
+                if ((value & (1 << GlobalFw.Flags[FwType.APPBUZZER_ENABLED].bit)) > 0) IsEnabled = true;
+            }
+        }
         public Fw.APPBUZZER_ACTION action { get; set; }
 
         public override SmartFiles GetFileName()
