@@ -138,12 +138,11 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.FirmwareFiles
         public GALTELIO_WINDOW_PARAMETER parameters { get; set; }
         public string name { get; set; }
         /// <summary>
-        /// The argument is not used. The new parameters object always starts as Weekly, so set
-        /// TimeWindowType afterwards if another type is needed.
+        /// Replaces the parameters with a new object of the given window type.
         /// </summary>
         public void SetType(TimeWindowType timeWindowType)
         {
-            parameters = new GALTELIO_WINDOW_PARAMETER();
+            parameters = new GALTELIO_WINDOW_PARAMETER { TimeWindowType = timeWindowType };
         }
 
         public override SmartFiles GetFileName()
