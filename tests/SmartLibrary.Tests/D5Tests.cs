@@ -222,6 +222,26 @@ namespace SmartLibrary.Tests
         }
 
         [Fact]
+        public void BuzzerEventFlags_CarryEnabledAndValid()
+        {
+            NewD5();
+            Assert.Equal(3, new APPBUZZER_EVENT_ACTION { IsEnabled = true }.flags);
+            // A read entry starts invalid; its word decides both switches.
+            var read = new APPBUZZER_EVENT_ACTION { IsValid = false, flags = 2 };
+            Assert.Equal((false, true), (read.IsValid, read.IsEnabled));
+        }
+
+        [Theory]
+        [InlineData(TimeWindowType.Visitor)]
+        [InlineData(TimeWindowType.Composite)]
+        public void WindowSetType_KeepsTheRequestedType(TimeWindowType type)
+        {
+            var window = new GALTELIO_WINDOW();
+            window.SetType(type);
+            Assert.Equal(type, window.parameters.TimeWindowType);
+        }
+
+        [Fact]
         public void WriteDBFromFiles_GeneralInput_KeepsItsRisingTrigger()
         {
             // Both trigger references of a general-purpose input are trigger file positions.
