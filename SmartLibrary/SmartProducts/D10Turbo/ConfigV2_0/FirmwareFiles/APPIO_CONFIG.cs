@@ -88,37 +88,36 @@ namespace SmartLibrary.SmartProducts.D10Turbo.ConfigV2_0.FirmwareFiles
                 return flags;
 
             }
-            // The setter only ever turns switches on. A cleared bit leaves the matching property
-            // as it was, so bits that are already set stay set unless the properties are reset
-            // first.
+            // The setter sets each switch from its bit, so a cleared bit turns the matching
+            // property off.
             set
             {
                 // Each bit is tested with "> 0" on the long value. Any set bit in the low 31
                 // positions passes this test.
-                if ((value & (1 << GlobalFw.Flags[FwType.SYSFILE_STORAGE_BIT_VALID_FLAG].bit)) > 0) { IsValid = true; }
+                IsValid = (value & (1 << GlobalFw.Flags[FwType.SYSFILE_STORAGE_BIT_VALID_FLAG].bit)) > 0;
                 
-                if ((value & (1 << GlobalFw.Flags[FwType.APPIO_EXPANDER_FLAG].bit)) > 0) { Expander = true; }
-                if ((value & (1 << GlobalFw.Flags[FwType.APPIO_EXT_IND_OPENING].bit)) > 0) { OpeningExternalIndication = true; }
-                if ((value & (1 << GlobalFw.Flags[FwType.APPIO_EXT_IND_CLOSING].bit)) > 0) { ClosingExternalIndication = true; }
-                if ((value & (1 << GlobalFw.Flags[FwType.APPIO_EXT_IND_OPEN].bit)) > 0) { OpenExternalIndication = true; }
-                if ((value & (1 << GlobalFw.Flags[FwType.APPIO_EXT_IND_CLOSED].bit)) > 0) { ClosedExternalIndication = true; }
-                if ((value & (1 << GlobalFw.Flags[FwType.APPIO_EXT_IND_PARTLY_OPEN].bit)) > 0) { PartlyOpenExternalIndication = true; }
-                if ((value & (1 << GlobalFw.Flags[FwType.APPIO_EXT_IND_PARTLY_CLOSED].bit)) > 0) { PartlyClosedExternalIndication = true; }
-                if ((value & (1 << GlobalFw.Flags[FwType.APPIO_COURTESY_ENABLED].bit)) > 0) { CourtesyEnabled = true; }
-                if ((value & (1 << GlobalFw.Flags[FwType.APPIO_GATE_LOCK_ENABLED].bit)) > 0) { GateLockEnabled = true; }
-                if ((value & (1 << GlobalFw.Flags[FwType.APPIO_AUX_ENABLED].bit)) > 0) { AuxEnabled = true; }
-                if ((value & (1 << GlobalFw.Flags[FwType.APPIO_WARNING_ENABLED].bit)) > 0) { WarningEnabled = true; }
-                if ((value & (1 << GlobalFw.Flags[FwType.APPIO_EXT_IND_ENABLED].bit)) > 0) { GateExtIndEnabled = true; }
-                if ((value & (1 << GlobalFw.Flags[FwType.APPIO_DAYLIGHT_BARRING_ENABLED].bit)) > 0) { DaylightBarringEnabled = true; }
-                if ((value & (1 << GlobalFw.Flags[FwType.APPIO_HOLIDAY_LOCK_ENABLED].bit)) > 0) { HolidayLockEnabled = true; }
-                if ((value & (1 << GlobalFw.Flags[FwType.APPIO_OPEN_EDGE_ENABLED].bit)) > 0) { OpenEdgeEnabled = true; }
-                if ((value & (1 << GlobalFw.Flags[FwType.APPIO_CLOSE_EDGE_ENABLED].bit)) > 0) { CloseEdgeEnabled = true; }
-                if ((value & (1 << GlobalFw.Flags[FwType.APPIO_EDGE_SAFE_COMMON_ENABLED].bit)) > 0) { EdgeSafeCommonEnabled = true; }
-                if ((value & (1 << GlobalFw.Flags[FwType.APPIO_FAIL_SAFE_ENABLED].bit)) > 0) { FailSafeEnabled = true; }
-                if ((value & (1 << GlobalFw.Flags[FwType.APPIO_EMERGENCY_STOP_ENABLED].bit)) > 0) { EmergencyStopEnabled = true; }
-                if ((value & (1 << GlobalFw.Flags[FwType.APPIO_HOLD_TO_RUN_ENABLED].bit)) > 0) { HoldToRunEnabled = true; }
-                if ((value & (1 << GlobalFw.Flags[FwType.APPIO_8K2_OPEN_EDGE_ENABLED].bit)) > 0) { OpenEdge8K2Enabled = true; }
-                if ((value & (1 << GlobalFw.Flags[FwType.APPIO_8K2_CLOSE_EDGE_ENABLED].bit)) > 0) { CloseEdge8K2Enabled = true; }
+                Expander = (value & (1 << GlobalFw.Flags[FwType.APPIO_EXPANDER_FLAG].bit)) > 0;
+                OpeningExternalIndication = (value & (1 << GlobalFw.Flags[FwType.APPIO_EXT_IND_OPENING].bit)) > 0;
+                ClosingExternalIndication = (value & (1 << GlobalFw.Flags[FwType.APPIO_EXT_IND_CLOSING].bit)) > 0;
+                OpenExternalIndication = (value & (1 << GlobalFw.Flags[FwType.APPIO_EXT_IND_OPEN].bit)) > 0;
+                ClosedExternalIndication = (value & (1 << GlobalFw.Flags[FwType.APPIO_EXT_IND_CLOSED].bit)) > 0;
+                PartlyOpenExternalIndication = (value & (1 << GlobalFw.Flags[FwType.APPIO_EXT_IND_PARTLY_OPEN].bit)) > 0;
+                PartlyClosedExternalIndication = (value & (1 << GlobalFw.Flags[FwType.APPIO_EXT_IND_PARTLY_CLOSED].bit)) > 0;
+                CourtesyEnabled = (value & (1 << GlobalFw.Flags[FwType.APPIO_COURTESY_ENABLED].bit)) > 0;
+                GateLockEnabled = (value & (1 << GlobalFw.Flags[FwType.APPIO_GATE_LOCK_ENABLED].bit)) > 0;
+                AuxEnabled = (value & (1 << GlobalFw.Flags[FwType.APPIO_AUX_ENABLED].bit)) > 0;
+                WarningEnabled = (value & (1 << GlobalFw.Flags[FwType.APPIO_WARNING_ENABLED].bit)) > 0;
+                GateExtIndEnabled = (value & (1 << GlobalFw.Flags[FwType.APPIO_EXT_IND_ENABLED].bit)) > 0;
+                DaylightBarringEnabled = (value & (1 << GlobalFw.Flags[FwType.APPIO_DAYLIGHT_BARRING_ENABLED].bit)) > 0;
+                HolidayLockEnabled = (value & (1 << GlobalFw.Flags[FwType.APPIO_HOLIDAY_LOCK_ENABLED].bit)) > 0;
+                OpenEdgeEnabled = (value & (1 << GlobalFw.Flags[FwType.APPIO_OPEN_EDGE_ENABLED].bit)) > 0;
+                CloseEdgeEnabled = (value & (1 << GlobalFw.Flags[FwType.APPIO_CLOSE_EDGE_ENABLED].bit)) > 0;
+                EdgeSafeCommonEnabled = (value & (1 << GlobalFw.Flags[FwType.APPIO_EDGE_SAFE_COMMON_ENABLED].bit)) > 0;
+                FailSafeEnabled = (value & (1 << GlobalFw.Flags[FwType.APPIO_FAIL_SAFE_ENABLED].bit)) > 0;
+                EmergencyStopEnabled = (value & (1 << GlobalFw.Flags[FwType.APPIO_EMERGENCY_STOP_ENABLED].bit)) > 0;
+                HoldToRunEnabled = (value & (1 << GlobalFw.Flags[FwType.APPIO_HOLD_TO_RUN_ENABLED].bit)) > 0;
+                OpenEdge8K2Enabled = (value & (1 << GlobalFw.Flags[FwType.APPIO_8K2_OPEN_EDGE_ENABLED].bit)) > 0;
+                CloseEdge8K2Enabled = (value & (1 << GlobalFw.Flags[FwType.APPIO_8K2_CLOSE_EDGE_ENABLED].bit)) > 0;
             }
         }
 
@@ -194,14 +193,14 @@ namespace SmartLibrary.SmartProducts.D10Turbo.ConfigV2_0.FirmwareFiles
                 return flags;
 
             }
-            // The setter only sets bits, the same as flags. A zero value leaves the current
-            // switches unchanged.
+            // The setter sets each switch from its bit, the same as flags. A zero value turns
+            // all four off.
             set
             {
-                if ((value & (1 << GlobalFw.Flags[FwType.APPIO_SW_ENABLED_FLAG].bit)) > 0) { BtAux1IsSwEnabled = true; }
-                if ((value & (1 << GlobalFw.Flags[FwType.APPIO_IRBO_FLAG].bit)) > 0) { BtAux1IsIrbo = true; }
-                if ((value & (1 << GlobalFw.Flags[FwType.APPIO_IRBC_FLAG].bit)) > 0) { BtAux1IsIrbc = true; }
-                if ((value & (1 << GlobalFw.Flags[FwType.APPIO_FW_ENABLED_FLAG].bit)) > 0) { BtAux1IsFwEnabled = true; }
+                BtAux1IsSwEnabled = (value & (1 << GlobalFw.Flags[FwType.APPIO_SW_ENABLED_FLAG].bit)) > 0;
+                BtAux1IsIrbo = (value & (1 << GlobalFw.Flags[FwType.APPIO_IRBO_FLAG].bit)) > 0;
+                BtAux1IsIrbc = (value & (1 << GlobalFw.Flags[FwType.APPIO_IRBC_FLAG].bit)) > 0;
+                BtAux1IsFwEnabled = (value & (1 << GlobalFw.Flags[FwType.APPIO_FW_ENABLED_FLAG].bit)) > 0;
             }
         }
 
@@ -230,10 +229,10 @@ namespace SmartLibrary.SmartProducts.D10Turbo.ConfigV2_0.FirmwareFiles
             }
             set
             {
-                if ((value & (1 << GlobalFw.Flags[FwType.APPIO_SW_ENABLED_FLAG].bit)) > 0) { BtAux2IsSwEnabled = true; }
-                if ((value & (1 << GlobalFw.Flags[FwType.APPIO_IRBO_FLAG].bit)) > 0) { BtAux2IsIrbo = true; }
-                if ((value & (1 << GlobalFw.Flags[FwType.APPIO_IRBC_FLAG].bit)) > 0) { BtAux2IsIrbc = true; }
-                if ((value & (1 << GlobalFw.Flags[FwType.APPIO_FW_ENABLED_FLAG].bit)) > 0) { BtAux2IsFwEnabled = true; }
+                BtAux2IsSwEnabled = (value & (1 << GlobalFw.Flags[FwType.APPIO_SW_ENABLED_FLAG].bit)) > 0;
+                BtAux2IsIrbo = (value & (1 << GlobalFw.Flags[FwType.APPIO_IRBO_FLAG].bit)) > 0;
+                BtAux2IsIrbc = (value & (1 << GlobalFw.Flags[FwType.APPIO_IRBC_FLAG].bit)) > 0;
+                BtAux2IsFwEnabled = (value & (1 << GlobalFw.Flags[FwType.APPIO_FW_ENABLED_FLAG].bit)) > 0;
             }
         }
 
@@ -246,9 +245,8 @@ namespace SmartLibrary.SmartProducts.D10Turbo.ConfigV2_0.FirmwareFiles
         public override SmartFiles GetFileName() { return SmartFiles.APPIO_CONFIG; }
         public override FwType GetFWType() { return FwType.APPIO_CONFIG; }
         /// <summary>
-        /// Restores factory defaults. Some switches, such as the edge, lock and warning enables,
-        /// are not reset to false here. Because the flags setter cannot clear them, any of those
-        /// switches that were already true stay true after Default().
+        /// Restores factory defaults. Every switch, the edge, lock and warning enables included, is
+        /// reset to false here, and the file is marked valid.
         /// </summary>
         public override void Default()
         {
@@ -277,8 +275,7 @@ namespace SmartLibrary.SmartProducts.D10Turbo.ConfigV2_0.FirmwareFiles
             OpenEdge8K2Enabled = false;
             CloseEdge8K2Enabled = false;
 
-            // This assignment can only add bits. It sets whichever switch owns bit 0 and clears
-            // nothing.
+            // Sets each switch from its bit: only whichever switch owns bit 0 is turned on.
             flags = 0x0001;
 
             // The warning, gate lock, edge, fail-safe, emergency-stop and hold-to-run terminals
@@ -338,8 +335,7 @@ namespace SmartLibrary.SmartProducts.D10Turbo.ConfigV2_0.FirmwareFiles
             BtAux1IsIrbc = false;
             BtAux1IsIrbo = false;
             BtAux1IsFwEnabled = false;
-            // Assigning 0 sets no bits, so this line changes nothing. The four explicit false
-            // assignments above are what actually clear the switches.
+            // Assigning 0 clears the four switches, as the false assignments above do.
             btAux1Flags = 0x00;
             btAux1 = new List<byte>();
             // BT - BT_AUX2 flags
