@@ -315,6 +315,29 @@ namespace SmartLibrary.Tests
             Assert.Equal(1000, db.Table<GateAutoConfig>().Single(g => g.FkDevice == deviceId).ClosePosition);
         }
 
+        [Theory]
+        [InlineData(Products.D3Smart, 2, typeof(SmartProducts.D3.ConfigV2_0.FirmwareFiles.APPIO_CONFIG))]
+        [InlineData(Products.D5SmartV2, 1, typeof(SmartProducts.D5.ConfigV5_0.FirmwareFiles.APPIO_CONFIG))]
+        [InlineData(Products.D5SmartV2, 2, typeof(SmartProducts.D5V2.ConfigV2_0.FirmwareFiles.APPIO_CONFIG))]
+        public void AppIoConfig_FlagsWordClearsTheSwitchesWhoseBitsAreClear(Products product, int major, Type type)
+        {
+            New(product, major);
+            // Default() marks the entry valid; the expander and two Bluetooth switches are then on.
+            dynamic config = Activator.CreateInstance(type);
+            config.Expander = true;
+            config.BtAux1IsIrbo = true;
+            config.BtAux2IsSwEnabled = true;
+            // A stored word with only the warning bit set, and Bluetooth words with no bit set.
+            int warning = 1 << Flags[FwType.APPIO_WARNING_ENABLED].bit;
+            config.flags = warning;
+            config.btAux1Flags = 0;
+            config.btAux2Flags = 0;
+            Assert.Equal(warning, (int)config.flags);
+            Assert.False(config.IsValid);
+            Assert.False(config.Expander);
+            Assert.Equal(0, (int)(config.btAux1Flags | config.btAux2Flags));
+        }
+
         /// <summary>
         /// The AutoGens write beside the library into a folder named with Windows separators,
         /// which on Linux is one file-name segment of the assembly folder.

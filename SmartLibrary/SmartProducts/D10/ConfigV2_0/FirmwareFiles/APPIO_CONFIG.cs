@@ -176,106 +176,36 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0.FirmwareFiles
                 }
                 return flags;
             }
-            // Unpacks the word. Each property is only ever set to true: a clear bit leaves the
-            // property at its current value. To load a word exactly, clear all properties before
-            // assigning it.
+            // Unpacks the word. Each property is set from its bit, so a clear bit turns the
+            // property off.
             set
             {
                 // The shift is done in int before the mask is applied to the long value, so bits
                 // above 31 are not tested. The test is "> 0", so a set bit counts only when the
                 // masked result is positive.
-                if ((value & 1 << GlobalFw.Flags[FwType.SYSFILE_STORAGE_BIT_VALID_FLAG].bit) > 0)
-                {
-                    IsValid = true;
-                }
-                if ((value & 1 << GlobalFw.Flags[FwType.APPIO_EXPANDER_FLAG].bit) > 0)
-                {
-                    Expander = true;
-                }
-                if ((value & 1 << GlobalFw.Flags[FwType.APPIO_EXT_IND_OPENING].bit) > 0)
-                {
-                    OpeningExternalIndication = true;
-                }
-                if ((value & 1 << GlobalFw.Flags[FwType.APPIO_EXT_IND_CLOSING].bit) > 0)
-                {
-                    ClosingExternalIndication = true;
-                }
-                if ((value & 1 << GlobalFw.Flags[FwType.APPIO_EXT_IND_OPEN].bit) > 0)
-                {
-                    OpenExternalIndication = true;
-                }
-                if ((value & 1 << GlobalFw.Flags[FwType.APPIO_EXT_IND_CLOSED].bit) > 0)
-                {
-                    ClosedExternalIndication = true;
-                }
-                if ((value & 1 << GlobalFw.Flags[FwType.APPIO_EXT_IND_PARTLY_OPEN].bit) > 0)
-                {
-                    PartlyOpenExternalIndication = true;
-                }
-                if ((value & 1 << GlobalFw.Flags[FwType.APPIO_EXT_IND_PARTLY_CLOSED].bit) > 0)
-                {
-                    PartlyClosedExternalIndication = true;
-                }
-                if ((value & 1 << GlobalFw.Flags[FwType.APPIO_COURTESY_ENABLED].bit) > 0)
-                {
-                    CourtesyEnabled = true;
-                }
-                if ((value & 1 << GlobalFw.Flags[FwType.APPIO_GATE_LOCK_ENABLED].bit) > 0)
-                {
-                    GateLockEnabled = true;
-                }
-                if ((value & 1 << GlobalFw.Flags[FwType.APPIO_AUX_ENABLED].bit) > 0)
-                {
-                    AuxEnabled = true;
-                }
-                if ((value & 1 << GlobalFw.Flags[FwType.APPIO_WARNING_ENABLED].bit) > 0)
-                {
-                    WarningEnabled = true;
-                }
-                if ((value & 1 << GlobalFw.Flags[FwType.APPIO_EXT_IND_ENABLED].bit) > 0)
-                {
-                    GateExtIndEnabled = true;
-                }
-                if ((value & 1 << GlobalFw.Flags[FwType.APPIO_DAYLIGHT_BARRING_ENABLED].bit) > 0)
-                {
-                    DaylightBarringEnabled = true;
-                }
-                if ((value & 1 << GlobalFw.Flags[FwType.APPIO_HOLIDAY_LOCK_ENABLED].bit) > 0)
-                {
-                    HolidayLockEnabled = true;
-                }
-                if ((value & 1 << GlobalFw.Flags[FwType.APPIO_OPEN_EDGE_ENABLED].bit) > 0)
-                {
-                    OpenEdgeEnabled = true;
-                }
-                if ((value & 1 << GlobalFw.Flags[FwType.APPIO_CLOSE_EDGE_ENABLED].bit) > 0)
-                {
-                    CloseEdgeEnabled = true;
-                }
-                if ((value & 1 << GlobalFw.Flags[FwType.APPIO_EDGE_SAFE_COMMON_ENABLED].bit) > 0)
-                {
-                    EdgeSafeCommonEnabled = true;
-                }
-                if ((value & 1 << GlobalFw.Flags[FwType.APPIO_FAIL_SAFE_ENABLED].bit) > 0)
-                {
-                    FailSafeEnabled = true;
-                }
-                if ((value & 1 << GlobalFw.Flags[FwType.APPIO_EMERGENCY_STOP_ENABLED].bit) > 0)
-                {
-                    EmergencyStopEnabled = true;
-                }
-                if ((value & 1 << GlobalFw.Flags[FwType.APPIO_HOLD_TO_RUN_ENABLED].bit) > 0)
-                {
-                    HoldToRunEnabled = true;
-                }
-                if ((value & 1 << GlobalFw.Flags[FwType.APPIO_8K2_OPEN_EDGE_ENABLED].bit) > 0)
-                {
-                    OpenEdge8K2Enabled = true;
-                }
-                if ((value & 1 << GlobalFw.Flags[FwType.APPIO_8K2_CLOSE_EDGE_ENABLED].bit) > 0)
-                {
-                    CloseEdge8K2Enabled = true;
-                }
+                IsValid = (value & 1 << GlobalFw.Flags[FwType.SYSFILE_STORAGE_BIT_VALID_FLAG].bit) > 0;
+                Expander = (value & 1 << GlobalFw.Flags[FwType.APPIO_EXPANDER_FLAG].bit) > 0;
+                OpeningExternalIndication = (value & 1 << GlobalFw.Flags[FwType.APPIO_EXT_IND_OPENING].bit) > 0;
+                ClosingExternalIndication = (value & 1 << GlobalFw.Flags[FwType.APPIO_EXT_IND_CLOSING].bit) > 0;
+                OpenExternalIndication = (value & 1 << GlobalFw.Flags[FwType.APPIO_EXT_IND_OPEN].bit) > 0;
+                ClosedExternalIndication = (value & 1 << GlobalFw.Flags[FwType.APPIO_EXT_IND_CLOSED].bit) > 0;
+                PartlyOpenExternalIndication = (value & 1 << GlobalFw.Flags[FwType.APPIO_EXT_IND_PARTLY_OPEN].bit) > 0;
+                PartlyClosedExternalIndication = (value & 1 << GlobalFw.Flags[FwType.APPIO_EXT_IND_PARTLY_CLOSED].bit) > 0;
+                CourtesyEnabled = (value & 1 << GlobalFw.Flags[FwType.APPIO_COURTESY_ENABLED].bit) > 0;
+                GateLockEnabled = (value & 1 << GlobalFw.Flags[FwType.APPIO_GATE_LOCK_ENABLED].bit) > 0;
+                AuxEnabled = (value & 1 << GlobalFw.Flags[FwType.APPIO_AUX_ENABLED].bit) > 0;
+                WarningEnabled = (value & 1 << GlobalFw.Flags[FwType.APPIO_WARNING_ENABLED].bit) > 0;
+                GateExtIndEnabled = (value & 1 << GlobalFw.Flags[FwType.APPIO_EXT_IND_ENABLED].bit) > 0;
+                DaylightBarringEnabled = (value & 1 << GlobalFw.Flags[FwType.APPIO_DAYLIGHT_BARRING_ENABLED].bit) > 0;
+                HolidayLockEnabled = (value & 1 << GlobalFw.Flags[FwType.APPIO_HOLIDAY_LOCK_ENABLED].bit) > 0;
+                OpenEdgeEnabled = (value & 1 << GlobalFw.Flags[FwType.APPIO_OPEN_EDGE_ENABLED].bit) > 0;
+                CloseEdgeEnabled = (value & 1 << GlobalFw.Flags[FwType.APPIO_CLOSE_EDGE_ENABLED].bit) > 0;
+                EdgeSafeCommonEnabled = (value & 1 << GlobalFw.Flags[FwType.APPIO_EDGE_SAFE_COMMON_ENABLED].bit) > 0;
+                FailSafeEnabled = (value & 1 << GlobalFw.Flags[FwType.APPIO_FAIL_SAFE_ENABLED].bit) > 0;
+                EmergencyStopEnabled = (value & 1 << GlobalFw.Flags[FwType.APPIO_EMERGENCY_STOP_ENABLED].bit) > 0;
+                HoldToRunEnabled = (value & 1 << GlobalFw.Flags[FwType.APPIO_HOLD_TO_RUN_ENABLED].bit) > 0;
+                OpenEdge8K2Enabled = (value & 1 << GlobalFw.Flags[FwType.APPIO_8K2_OPEN_EDGE_ENABLED].bit) > 0;
+                CloseEdge8K2Enabled = (value & 1 << GlobalFw.Flags[FwType.APPIO_8K2_CLOSE_EDGE_ENABLED].bit) > 0;
             }
         }
         /// <summary>
@@ -340,7 +270,7 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0.FirmwareFiles
         public bool BtAux1IsFwEnabled { get; set; }
         /// <summary>
         /// Packs the four BtAux1 properties the same way as flags, using the shared APPIO_*_FLAG
-        /// bit numbers. The setter also only turns properties on.
+        /// bit numbers. The setter also sets each property from its bit.
         /// </summary>
         public int btAux1Flags
         {
@@ -367,22 +297,10 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0.FirmwareFiles
             }
             set
             {
-                if ((value & 1 << GlobalFw.Flags[FwType.APPIO_SW_ENABLED_FLAG].bit) > 0)
-                {
-                    BtAux1IsSwEnabled = true;
-                }
-                if ((value & 1 << GlobalFw.Flags[FwType.APPIO_IRBO_FLAG].bit) > 0)
-                {
-                    BtAux1IsIrbo = true;
-                }
-                if ((value & 1 << GlobalFw.Flags[FwType.APPIO_IRBC_FLAG].bit) > 0)
-                {
-                    BtAux1IsIrbc = true;
-                }
-                if ((value & 1 << GlobalFw.Flags[FwType.APPIO_FW_ENABLED_FLAG].bit) > 0)
-                {
-                    BtAux1IsFwEnabled = true;
-                }
+                BtAux1IsSwEnabled = (value & 1 << GlobalFw.Flags[FwType.APPIO_SW_ENABLED_FLAG].bit) > 0;
+                BtAux1IsIrbo = (value & 1 << GlobalFw.Flags[FwType.APPIO_IRBO_FLAG].bit) > 0;
+                BtAux1IsIrbc = (value & 1 << GlobalFw.Flags[FwType.APPIO_IRBC_FLAG].bit) > 0;
+                BtAux1IsFwEnabled = (value & 1 << GlobalFw.Flags[FwType.APPIO_FW_ENABLED_FLAG].bit) > 0;
             }
         }
 
@@ -397,7 +315,7 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0.FirmwareFiles
         public bool BtAux2IsFwEnabled { get; set; }
         /// <summary>
         /// Uses the same bit numbers as btAux1Flags, so the two words are read with one layout. The
-        /// setter here also never clears a property.
+        /// setter here also sets each property from its bit.
         /// </summary>
         public int btAux2Flags
         {
@@ -424,22 +342,10 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0.FirmwareFiles
             }
             set
             {
-                if ((value & 1 << GlobalFw.Flags[FwType.APPIO_SW_ENABLED_FLAG].bit) > 0)
-                {
-                    BtAux2IsSwEnabled = true;
-                }
-                if ((value & 1 << GlobalFw.Flags[FwType.APPIO_IRBO_FLAG].bit) > 0)
-                {
-                    BtAux2IsIrbo = true;
-                }
-                if ((value & 1 << GlobalFw.Flags[FwType.APPIO_IRBC_FLAG].bit) > 0)
-                {
-                    BtAux2IsIrbc = true;
-                }
-                if ((value & 1 << GlobalFw.Flags[FwType.APPIO_FW_ENABLED_FLAG].bit) > 0)
-                {
-                    BtAux2IsFwEnabled = true;
-                }
+                BtAux2IsSwEnabled = (value & 1 << GlobalFw.Flags[FwType.APPIO_SW_ENABLED_FLAG].bit) > 0;
+                BtAux2IsIrbo = (value & 1 << GlobalFw.Flags[FwType.APPIO_IRBO_FLAG].bit) > 0;
+                BtAux2IsIrbc = (value & 1 << GlobalFw.Flags[FwType.APPIO_IRBC_FLAG].bit) > 0;
+                BtAux2IsFwEnabled = (value & 1 << GlobalFw.Flags[FwType.APPIO_FW_ENABLED_FLAG].bit) > 0;
             }
         }
         public List<byte> btAux2 { get; set; }
@@ -492,9 +398,8 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0.FirmwareFiles
             HoldToRunEnabled = false;
             OpenEdge8K2Enabled = false;
             CloseEdge8K2Enabled = false;
-            // The false assignments above must come before this line, because the setter only sets
-            // properties. Assigning 1 can switch on only the property whose table bit is 0; every
-            // other property keeps its value.
+            // Assigning 1 switches on only the property whose table bit is 0 and leaves every
+            // other property off.
             flags = 1;
 
             // TOTAL_NUMBER is used for these terminals in place of a specific terminal.
@@ -560,8 +465,7 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0.FirmwareFiles
             BtAux1IsIrbc = false;
             BtAux1IsIrbo = false;
             BtAux1IsFwEnabled = false;
-            // Assigning 0 sets no property; the false assignments above are what actually clear
-            // them.
+            // Assigning 0 clears the four properties, as the false assignments above do.
             btAux1Flags = 0;
             btAux1 = new List<byte>();
             BtAux2IsSwEnabled = false;

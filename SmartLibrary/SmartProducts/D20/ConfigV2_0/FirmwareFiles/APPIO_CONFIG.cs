@@ -227,104 +227,34 @@ namespace SmartLibrary.SmartProducts.D20.ConfigV2_0.FirmwareFiles
                 }
                 return flags;
             }
-            // The setter only ever turns properties on; a clear bit leaves the property as it was.
-            // To load a word exactly, the boolean properties must be false before assigning.
+            // The setter sets each property from its bit; a clear bit turns the property off.
             set
             {
                 // Each test masks one bit and checks it is non-zero. Bits with no entry in the
                 // table are ignored.
-                if ((value & (1 << GlobalFw.Flags[FwType.SYSFILE_STORAGE_BIT_VALID_FLAG].bit)) > 0)
-                {
-                    IsValid = true;
-                }
-                if ((value & (1 << GlobalFw.Flags[FwType.APPIO_EXPANDER_FLAG].bit)) > 0)
-                {
-                    Expander = true;
-                }
-                if ((value & (1 << GlobalFw.Flags[FwType.APPIO_EXT_IND_OPENING].bit)) > 0)
-                {
-                    OpeningExternalIndication = true;
-                }
-                if ((value & (1 << GlobalFw.Flags[FwType.APPIO_EXT_IND_CLOSING].bit)) > 0)
-                {
-                    ClosingExternalIndication = true;
-                }
-                if ((value & (1 << GlobalFw.Flags[FwType.APPIO_EXT_IND_OPEN].bit)) > 0)
-                {
-                    OpenExternalIndication = true;
-                }
-                if ((value & (1 << GlobalFw.Flags[FwType.APPIO_EXT_IND_CLOSED].bit)) > 0)
-                {
-                    ClosedExternalIndication = true;
-                }
-                if ((value & (1 << GlobalFw.Flags[FwType.APPIO_EXT_IND_PARTLY_OPEN].bit)) > 0)
-                {
-                    PartlyOpenExternalIndication = true;
-                }
-                if ((value & (1 << GlobalFw.Flags[FwType.APPIO_EXT_IND_PARTLY_CLOSED].bit)) > 0)
-                {
-                    PartlyClosedExternalIndication = true;
-                }
-                if ((value & (1 << GlobalFw.Flags[FwType.APPIO_COURTESY_ENABLED].bit)) > 0)
-                {
-                    CourtesyEnabled = true;
-                }
-                if ((value & (1 << GlobalFw.Flags[FwType.APPIO_GATE_LOCK_ENABLED].bit)) > 0)
-                {
-                    GateLockEnabled = true;
-                }
-                if ((value & (1 << GlobalFw.Flags[FwType.APPIO_AUX_ENABLED].bit)) > 0)
-                {
-                    AuxEnabled = true;
-                }
-                if ((value & (1 << GlobalFw.Flags[FwType.APPIO_WARNING_ENABLED].bit)) > 0)
-                {
-                    WarningEnabled = true;
-                }
-                if ((value & (1 << GlobalFw.Flags[FwType.APPIO_EXT_IND_ENABLED].bit)) > 0)
-                {
-                    GateExtIndEnabled = true;
-                }
-                if ((value & (1 << GlobalFw.Flags[FwType.APPIO_DAYLIGHT_BARRING_ENABLED].bit)) > 0)
-                {
-                    DaylightBarringEnabled = true;
-                }
-                if ((value & (1 << GlobalFw.Flags[FwType.APPIO_HOLIDAY_LOCK_ENABLED].bit)) > 0)
-                {
-                    HolidayLockEnabled = true;
-                }
-                if ((value & (1 << GlobalFw.Flags[FwType.APPIO_OPEN_EDGE_ENABLED].bit)) > 0)
-                {
-                    OpenEdgeEnabled = true;
-                }
-                if ((value & (1 << GlobalFw.Flags[FwType.APPIO_CLOSE_EDGE_ENABLED].bit)) > 0)
-                {
-                    CloseEdgeEnabled = true;
-                }
-                if ((value & (1 << GlobalFw.Flags[FwType.APPIO_EDGE_SAFE_COMMON_ENABLED].bit)) > 0)
-                {
-                    EdgeSafeCommonEnabled = true;
-                }
-                if ((value & (1 << GlobalFw.Flags[FwType.APPIO_FAIL_SAFE_ENABLED].bit)) > 0)
-                {
-                    FailSafeEnabled = true;
-                }
-                if ((value & (1 << GlobalFw.Flags[FwType.APPIO_EMERGENCY_STOP_ENABLED].bit)) > 0)
-                {
-                    EmergencyStopEnabled = true;
-                }
-                if ((value & (1 << GlobalFw.Flags[FwType.APPIO_HOLD_TO_RUN_ENABLED].bit)) > 0)
-                {
-                    HoldToRunEnabled = true;
-                }
-                if ((value & (1 << GlobalFw.Flags[FwType.APPIO_8K2_OPEN_EDGE_ENABLED].bit)) > 0)
-                {
-                    OpenEdge8K2Enabled = true;
-                }
-                if ((value & (1 << GlobalFw.Flags[FwType.APPIO_8K2_CLOSE_EDGE_ENABLED].bit)) > 0)
-                {
-                    CloseEdge8K2Enabled = true;
-                }
+                IsValid = (value & (1 << GlobalFw.Flags[FwType.SYSFILE_STORAGE_BIT_VALID_FLAG].bit)) > 0;
+                Expander = (value & (1 << GlobalFw.Flags[FwType.APPIO_EXPANDER_FLAG].bit)) > 0;
+                OpeningExternalIndication = (value & (1 << GlobalFw.Flags[FwType.APPIO_EXT_IND_OPENING].bit)) > 0;
+                ClosingExternalIndication = (value & (1 << GlobalFw.Flags[FwType.APPIO_EXT_IND_CLOSING].bit)) > 0;
+                OpenExternalIndication = (value & (1 << GlobalFw.Flags[FwType.APPIO_EXT_IND_OPEN].bit)) > 0;
+                ClosedExternalIndication = (value & (1 << GlobalFw.Flags[FwType.APPIO_EXT_IND_CLOSED].bit)) > 0;
+                PartlyOpenExternalIndication = (value & (1 << GlobalFw.Flags[FwType.APPIO_EXT_IND_PARTLY_OPEN].bit)) > 0;
+                PartlyClosedExternalIndication = (value & (1 << GlobalFw.Flags[FwType.APPIO_EXT_IND_PARTLY_CLOSED].bit)) > 0;
+                CourtesyEnabled = (value & (1 << GlobalFw.Flags[FwType.APPIO_COURTESY_ENABLED].bit)) > 0;
+                GateLockEnabled = (value & (1 << GlobalFw.Flags[FwType.APPIO_GATE_LOCK_ENABLED].bit)) > 0;
+                AuxEnabled = (value & (1 << GlobalFw.Flags[FwType.APPIO_AUX_ENABLED].bit)) > 0;
+                WarningEnabled = (value & (1 << GlobalFw.Flags[FwType.APPIO_WARNING_ENABLED].bit)) > 0;
+                GateExtIndEnabled = (value & (1 << GlobalFw.Flags[FwType.APPIO_EXT_IND_ENABLED].bit)) > 0;
+                DaylightBarringEnabled = (value & (1 << GlobalFw.Flags[FwType.APPIO_DAYLIGHT_BARRING_ENABLED].bit)) > 0;
+                HolidayLockEnabled = (value & (1 << GlobalFw.Flags[FwType.APPIO_HOLIDAY_LOCK_ENABLED].bit)) > 0;
+                OpenEdgeEnabled = (value & (1 << GlobalFw.Flags[FwType.APPIO_OPEN_EDGE_ENABLED].bit)) > 0;
+                CloseEdgeEnabled = (value & (1 << GlobalFw.Flags[FwType.APPIO_CLOSE_EDGE_ENABLED].bit)) > 0;
+                EdgeSafeCommonEnabled = (value & (1 << GlobalFw.Flags[FwType.APPIO_EDGE_SAFE_COMMON_ENABLED].bit)) > 0;
+                FailSafeEnabled = (value & (1 << GlobalFw.Flags[FwType.APPIO_FAIL_SAFE_ENABLED].bit)) > 0;
+                EmergencyStopEnabled = (value & (1 << GlobalFw.Flags[FwType.APPIO_EMERGENCY_STOP_ENABLED].bit)) > 0;
+                HoldToRunEnabled = (value & (1 << GlobalFw.Flags[FwType.APPIO_HOLD_TO_RUN_ENABLED].bit)) > 0;
+                OpenEdge8K2Enabled = (value & (1 << GlobalFw.Flags[FwType.APPIO_8K2_OPEN_EDGE_ENABLED].bit)) > 0;
+                CloseEdge8K2Enabled = (value & (1 << GlobalFw.Flags[FwType.APPIO_8K2_CLOSE_EDGE_ENABLED].bit)) > 0;
             }
         }
         /// <summary>
@@ -514,25 +444,13 @@ namespace SmartLibrary.SmartProducts.D20.ConfigV2_0.FirmwareFiles
                 }
                 return flags;
             }
-            // Like the main flags setter, this only sets switches to true and never clears them.
+            // Like the main flags setter, this sets each switch from its bit.
             set
             {
-                if ((value & (1 << GlobalFw.Flags[FwType.APPIO_SW_ENABLED_FLAG].bit)) > 0)
-                {
-                    BtAux1IsSwEnabled = true;
-                }
-                if ((value & (1 << GlobalFw.Flags[FwType.APPIO_IRBO_FLAG].bit)) > 0)
-                {
-                    BtAux1IsIrbo = true;
-                }
-                if ((value & (1 << GlobalFw.Flags[FwType.APPIO_IRBC_FLAG].bit)) > 0)
-                {
-                    BtAux1IsIrbc = true;
-                }
-                if ((value & (1 << GlobalFw.Flags[FwType.APPIO_FW_ENABLED_FLAG].bit)) > 0)
-                {
-                    BtAux1IsFwEnabled = true;
-                }
+                BtAux1IsSwEnabled = (value & (1 << GlobalFw.Flags[FwType.APPIO_SW_ENABLED_FLAG].bit)) > 0;
+                BtAux1IsIrbo = (value & (1 << GlobalFw.Flags[FwType.APPIO_IRBO_FLAG].bit)) > 0;
+                BtAux1IsIrbc = (value & (1 << GlobalFw.Flags[FwType.APPIO_IRBC_FLAG].bit)) > 0;
+                BtAux1IsFwEnabled = (value & (1 << GlobalFw.Flags[FwType.APPIO_FW_ENABLED_FLAG].bit)) > 0;
             }
         }
         /// <summary>
@@ -574,25 +492,13 @@ namespace SmartLibrary.SmartProducts.D20.ConfigV2_0.FirmwareFiles
                 }
                 return flags;
             }
-            // This only sets switches to true; a word of zero changes nothing.
+            // This sets each switch from its bit; a word of zero turns all four off.
             set
             {
-                if ((value & (1 << GlobalFw.Flags[FwType.APPIO_SW_ENABLED_FLAG].bit)) > 0)
-                {
-                    BtAux2IsSwEnabled = true;
-                }
-                if ((value & (1 << GlobalFw.Flags[FwType.APPIO_IRBO_FLAG].bit)) > 0)
-                {
-                    BtAux2IsIrbo = true;
-                }
-                if ((value & (1 << GlobalFw.Flags[FwType.APPIO_IRBC_FLAG].bit)) > 0)
-                {
-                    BtAux2IsIrbc = true;
-                }
-                if ((value & (1 << GlobalFw.Flags[FwType.APPIO_FW_ENABLED_FLAG].bit)) > 0)
-                {
-                    BtAux2IsFwEnabled = true;
-                }
+                BtAux2IsSwEnabled = (value & (1 << GlobalFw.Flags[FwType.APPIO_SW_ENABLED_FLAG].bit)) > 0;
+                BtAux2IsIrbo = (value & (1 << GlobalFw.Flags[FwType.APPIO_IRBO_FLAG].bit)) > 0;
+                BtAux2IsIrbc = (value & (1 << GlobalFw.Flags[FwType.APPIO_IRBC_FLAG].bit)) > 0;
+                BtAux2IsFwEnabled = (value & (1 << GlobalFw.Flags[FwType.APPIO_FW_ENABLED_FLAG].bit)) > 0;
             }
         }
         /// <summary>
@@ -622,8 +528,7 @@ namespace SmartLibrary.SmartProducts.D20.ConfigV2_0.FirmwareFiles
             return FwType.APPIO_CONFIG;
         }
         /// <summary>
-        /// Resets every setting to its factory value. The order matters: the booleans are cleared
-        /// first, because the flags setter can only turn bits on.
+        /// Resets every setting to its factory value.
         /// </summary>
         public override void Default()
         {
@@ -714,8 +619,7 @@ namespace SmartLibrary.SmartProducts.D20.ConfigV2_0.FirmwareFiles
             BtAux1IsIrbc = false;
             BtAux1IsIrbo = false;
             BtAux1IsFwEnabled = false;
-            // Assigning 0 clears nothing by itself. The slot switches are false only because of
-            // the assignments just above.
+            // Assigning 0 clears the slot switches, as the assignments just above do.
             btAux1Flags = 0;
             btAux1 = new List<byte>();
             BtAux2IsSwEnabled = false;

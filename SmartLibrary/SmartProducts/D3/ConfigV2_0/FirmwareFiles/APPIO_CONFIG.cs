@@ -190,127 +190,57 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV2_0.FirmwareFiles
                 return flagsValue;
             }
 
-            // Only sets properties whose bit is present and never clears one whose bit is absent,
-            // so assigning a word ORs it into the current state; clear the booleans first to load
-            // an exact value.
+            // Sets each property from its bit, so a property whose bit is absent is cleared and
+            // assigning a word loads exactly that value.
             set
             {
                 // The long value is masked with an int shift result; a bit at position 31 gives a
                 // negative mask, which the "> 0" test never accepts.
-                if ((value & (1 << (GlobalFw.Flags[FwType.SYSFILE_STORAGE_BIT_VALID_FLAG].bit))) > 0)
-                {
-                    IsValid = true;
-                }
+                IsValid = (value & (1 << (GlobalFw.Flags[FwType.SYSFILE_STORAGE_BIT_VALID_FLAG].bit))) > 0;
 
-                if ((value & (1 << (GlobalFw.Flags[FwType.APPIO_EXPANDER_FLAG].bit))) > 0)
-                {
-                    Expander = true;
-                }
+                Expander = (value & (1 << (GlobalFw.Flags[FwType.APPIO_EXPANDER_FLAG].bit))) > 0;
 
-                if ((value & (1 << (GlobalFw.Flags[FwType.APPIO_EXT_IND_OPENING].bit))) > 0)
-                {
-                    OpeningExternalIndication = true;
-                }
+                OpeningExternalIndication = (value & (1 << (GlobalFw.Flags[FwType.APPIO_EXT_IND_OPENING].bit))) > 0;
 
-                if ((value & (1 << (GlobalFw.Flags[FwType.APPIO_EXT_IND_CLOSING].bit))) > 0)
-                {
-                    ClosingExternalIndication = true;
-                }
+                ClosingExternalIndication = (value & (1 << (GlobalFw.Flags[FwType.APPIO_EXT_IND_CLOSING].bit))) > 0;
 
-                if ((value & (1 << (GlobalFw.Flags[FwType.APPIO_EXT_IND_OPEN].bit))) > 0)
-                {
-                    OpenExternalIndication = true;
-                }
+                OpenExternalIndication = (value & (1 << (GlobalFw.Flags[FwType.APPIO_EXT_IND_OPEN].bit))) > 0;
 
-                if ((value & (1 << (GlobalFw.Flags[FwType.APPIO_EXT_IND_CLOSED].bit))) > 0)
-                {
-                    ClosedExternalIndication = true;
-                }
+                ClosedExternalIndication = (value & (1 << (GlobalFw.Flags[FwType.APPIO_EXT_IND_CLOSED].bit))) > 0;
 
-                if ((value & (1 << (GlobalFw.Flags[FwType.APPIO_EXT_IND_PARTLY_OPEN].bit))) > 0)
-                {
-                    PartlyOpenExternalIndication = true;
-                }
+                PartlyOpenExternalIndication = (value & (1 << (GlobalFw.Flags[FwType.APPIO_EXT_IND_PARTLY_OPEN].bit))) > 0;
 
-                if ((value & (1 << (GlobalFw.Flags[FwType.APPIO_EXT_IND_PARTLY_CLOSED].bit))) > 0)
-                {
-                    PartlyClosedExternalIndication = true;
-                }
+                PartlyClosedExternalIndication = (value & (1 << (GlobalFw.Flags[FwType.APPIO_EXT_IND_PARTLY_CLOSED].bit))) > 0;
 
-                if ((value & (1 << (GlobalFw.Flags[FwType.APPIO_COURTESY_ENABLED].bit))) > 0)
-                {
-                    CourtesyEnabled = true;
-                }
+                CourtesyEnabled = (value & (1 << (GlobalFw.Flags[FwType.APPIO_COURTESY_ENABLED].bit))) > 0;
 
-                if ((value & (1 << (GlobalFw.Flags[FwType.APPIO_GATE_LOCK_ENABLED].bit))) > 0)
-                {
-                    GateLockEnabled = true;
-                }
+                GateLockEnabled = (value & (1 << (GlobalFw.Flags[FwType.APPIO_GATE_LOCK_ENABLED].bit))) > 0;
 
-                if ((value & (1 << (GlobalFw.Flags[FwType.APPIO_AUX_ENABLED].bit))) > 0)
-                {
-                    AuxEnabled = true;
-                }
+                AuxEnabled = (value & (1 << (GlobalFw.Flags[FwType.APPIO_AUX_ENABLED].bit))) > 0;
 
-                if ((value & (1 << (GlobalFw.Flags[FwType.APPIO_WARNING_ENABLED].bit))) > 0)
-                {
-                    WarningEnabled = true;
-                }
+                WarningEnabled = (value & (1 << (GlobalFw.Flags[FwType.APPIO_WARNING_ENABLED].bit))) > 0;
 
-                if ((value & (1 << (GlobalFw.Flags[FwType.APPIO_EXT_IND_ENABLED].bit))) > 0)
-                {
-                    GateExtIndEnabled = true;
-                }
+                GateExtIndEnabled = (value & (1 << (GlobalFw.Flags[FwType.APPIO_EXT_IND_ENABLED].bit))) > 0;
 
-                if ((value & (1 << (GlobalFw.Flags[FwType.APPIO_DAYLIGHT_BARRING_ENABLED].bit))) > 0)
-                {
-                    DaylightBarringEnabled = true;
-                }
+                DaylightBarringEnabled = (value & (1 << (GlobalFw.Flags[FwType.APPIO_DAYLIGHT_BARRING_ENABLED].bit))) > 0;
 
-                if ((value & (1 << (GlobalFw.Flags[FwType.APPIO_HOLIDAY_LOCK_ENABLED].bit))) > 0)
-                {
-                    HolidayLockEnabled = true;
-                }
+                HolidayLockEnabled = (value & (1 << (GlobalFw.Flags[FwType.APPIO_HOLIDAY_LOCK_ENABLED].bit))) > 0;
 
-                if ((value & (1 << (GlobalFw.Flags[FwType.APPIO_OPEN_EDGE_ENABLED].bit))) > 0)
-                {
-                    OpenEdgeEnabled = true;
-                }
+                OpenEdgeEnabled = (value & (1 << (GlobalFw.Flags[FwType.APPIO_OPEN_EDGE_ENABLED].bit))) > 0;
 
-                if ((value & (1 << (GlobalFw.Flags[FwType.APPIO_CLOSE_EDGE_ENABLED].bit))) > 0)
-                {
-                    CloseEdgeEnabled = true;
-                }
+                CloseEdgeEnabled = (value & (1 << (GlobalFw.Flags[FwType.APPIO_CLOSE_EDGE_ENABLED].bit))) > 0;
 
-                if ((value & (1 << (GlobalFw.Flags[FwType.APPIO_EDGE_SAFE_COMMON_ENABLED].bit))) > 0)
-                {
-                    EdgeSafeCommonEnabled = true;
-                }
+                EdgeSafeCommonEnabled = (value & (1 << (GlobalFw.Flags[FwType.APPIO_EDGE_SAFE_COMMON_ENABLED].bit))) > 0;
 
-                if ((value & (1 << (GlobalFw.Flags[FwType.APPIO_FAIL_SAFE_ENABLED].bit))) > 0)
-                {
-                    FailSafeEnabled = true;
-                }
+                FailSafeEnabled = (value & (1 << (GlobalFw.Flags[FwType.APPIO_FAIL_SAFE_ENABLED].bit))) > 0;
 
-                if ((value & (1 << (GlobalFw.Flags[FwType.APPIO_EMERGENCY_STOP_ENABLED].bit))) > 0)
-                {
-                    EmergencyStopEnabled = true;
-                }
+                EmergencyStopEnabled = (value & (1 << (GlobalFw.Flags[FwType.APPIO_EMERGENCY_STOP_ENABLED].bit))) > 0;
 
-                if ((value & (1 << (GlobalFw.Flags[FwType.APPIO_HOLD_TO_RUN_ENABLED].bit))) > 0)
-                {
-                    HoldToRunEnabled = true;
-                }
+                HoldToRunEnabled = (value & (1 << (GlobalFw.Flags[FwType.APPIO_HOLD_TO_RUN_ENABLED].bit))) > 0;
 
-                if ((value & (1 << (GlobalFw.Flags[FwType.APPIO_8K2_OPEN_EDGE_ENABLED].bit))) > 0)
-                {
-                    OpenEdge8K2Enabled = true;
-                }
+                OpenEdge8K2Enabled = (value & (1 << (GlobalFw.Flags[FwType.APPIO_8K2_OPEN_EDGE_ENABLED].bit))) > 0;
 
-                if ((value & (1 << (GlobalFw.Flags[FwType.APPIO_8K2_CLOSE_EDGE_ENABLED].bit))) > 0)
-                {
-                    CloseEdge8K2Enabled = true;
-                }
+                CloseEdge8K2Enabled = (value & (1 << (GlobalFw.Flags[FwType.APPIO_8K2_CLOSE_EDGE_ENABLED].bit))) > 0;
             }
         }
 
@@ -414,28 +344,16 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV2_0.FirmwareFiles
 
                 return flagsValue;
             }
-            // Like the main flags setter, this only raises switches and never lowers them.
+            // Like the main flags setter, this sets each switch from its bit.
             set
             {
-                if ((value & (1 << (GlobalFw.Flags[FwType.APPIO_SW_ENABLED_FLAG].bit))) > 0)
-                {
-                    BtAux1IsSwEnabled = true;
-                }
+                BtAux1IsSwEnabled = (value & (1 << (GlobalFw.Flags[FwType.APPIO_SW_ENABLED_FLAG].bit))) > 0;
 
-                if ((value & (1 << (GlobalFw.Flags[FwType.APPIO_IRBO_FLAG].bit))) > 0)
-                {
-                    BtAux1IsIrbo = true;
-                }
+                BtAux1IsIrbo = (value & (1 << (GlobalFw.Flags[FwType.APPIO_IRBO_FLAG].bit))) > 0;
 
-                if ((value & (1 << (GlobalFw.Flags[FwType.APPIO_IRBC_FLAG].bit))) > 0)
-                {
-                    BtAux1IsIrbc = true;
-                }
+                BtAux1IsIrbc = (value & (1 << (GlobalFw.Flags[FwType.APPIO_IRBC_FLAG].bit))) > 0;
 
-                if ((value & (1 << (GlobalFw.Flags[FwType.APPIO_FW_ENABLED_FLAG].bit))) > 0)
-                {
-                    BtAux1IsFwEnabled = true;
-                }
+                BtAux1IsFwEnabled = (value & (1 << (GlobalFw.Flags[FwType.APPIO_FW_ENABLED_FLAG].bit))) > 0;
             }
         }
         /// <summary>
@@ -482,28 +400,16 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV2_0.FirmwareFiles
 
                 return flagsValue;
             }
-            // Only raises switches; bits absent from the value leave the current state as it is.
+            // Sets each switch from its bit; bits absent from the value clear their switches.
             set
             {
-                if ((value & (1 << (GlobalFw.Flags[FwType.APPIO_SW_ENABLED_FLAG].bit))) > 0)
-                {
-                    BtAux2IsSwEnabled = true;
-                }
+                BtAux2IsSwEnabled = (value & (1 << (GlobalFw.Flags[FwType.APPIO_SW_ENABLED_FLAG].bit))) > 0;
 
-                if ((value & (1 << (GlobalFw.Flags[FwType.APPIO_IRBO_FLAG].bit))) > 0)
-                {
-                    BtAux2IsIrbo = true;
-                }
+                BtAux2IsIrbo = (value & (1 << (GlobalFw.Flags[FwType.APPIO_IRBO_FLAG].bit))) > 0;
 
-                if ((value & (1 << (GlobalFw.Flags[FwType.APPIO_IRBC_FLAG].bit))) > 0)
-                {
-                    BtAux2IsIrbc = true;
-                }
+                BtAux2IsIrbc = (value & (1 << (GlobalFw.Flags[FwType.APPIO_IRBC_FLAG].bit))) > 0;
 
-                if ((value & (1 << (GlobalFw.Flags[FwType.APPIO_FW_ENABLED_FLAG].bit))) > 0)
-                {
-                    BtAux2IsFwEnabled = true;
-                }
+                BtAux2IsFwEnabled = (value & (1 << (GlobalFw.Flags[FwType.APPIO_FW_ENABLED_FLAG].bit))) > 0;
             }
         }
         /// <summary>
@@ -534,8 +440,7 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV2_0.FirmwareFiles
         }
 
         /// <summary>
-        /// Resets the model to factory values; IsValid is set first so the flags assignment below
-        /// keeps it.
+        /// Resets the model to factory values; the flags assignment below keeps IsValid true.
         /// </summary>
         public override void Default()
         {
@@ -566,8 +471,8 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV2_0.FirmwareFiles
             OpenEdge8K2Enabled = false;
             CloseEdge8K2Enabled = false;
 
-            // The setter only ORs bits in, so the earlier false assignments stay false; this sets
-            // only whatever 1 marks in the bit table, with IsValid already true.
+            // The earlier false assignments stay false; this sets only whatever 1 marks in the bit
+            // table, IsValid included.
             flags = 1;
 
             #endregion
@@ -653,7 +558,7 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV2_0.FirmwareFiles
             BtAux1IsIrbc = false;
             BtAux1IsIrbo = false;
             BtAux1IsFwEnabled = false;
-            // Assigning zero sets no bits and leaves the switches as set on the lines above.
+            // Assigning zero clears the switches, as the lines above do.
             btAux1Flags = 0;
             btAux1 = new List<byte>();
 

@@ -35,16 +35,13 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.FirmwareFiles
                     value |= 1 << GlobalFw.Flags[FwType.APPIO_WARNING_ENABLED_FLAG].bit;
                 return value;
             }
-            // Setting only ever turns properties on; a bit that is clear leaves the matching
-            // property as it was, so a false already set survives.
+            // Sets each property from its bit; a bit that is clear turns the matching property
+            // off.
             set
             {
-                if ((value & (1 << GlobalFw.Flags[FwType.SYSFILE_STORAGE_BIT_VALID_FLAG].bit)) > 0)
-                    IsValid = true;
-                if ((value & (1 << GlobalFw.Flags[FwType.APPIO_EXPANDER_FLAG].bit)) > 0)
-                    Expander = true;
-                if ((value & (1 << GlobalFw.Flags[FwType.APPIO_WARNING_ENABLED_FLAG].bit)) > 0)
-                    WarningEnabled = true;
+                IsValid = (value & (1 << GlobalFw.Flags[FwType.SYSFILE_STORAGE_BIT_VALID_FLAG].bit)) > 0;
+                Expander = (value & (1 << GlobalFw.Flags[FwType.APPIO_EXPANDER_FLAG].bit)) > 0;
+                WarningEnabled = (value & (1 << GlobalFw.Flags[FwType.APPIO_WARNING_ENABLED_FLAG].bit)) > 0;
             }
         }
         public int alarmFkIoFunction { get; set; }
@@ -70,8 +67,8 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV4_0.FirmwareFiles
             IsValid = true;
             Expander = false;
             WarningEnabled = false;
-            // Runs after the three bools are set, so it can only add the bits set in 1 and never
-            // clears Expander or WarningEnabled.
+            // Runs after the three bools are set; it sets each of them from its bit in 1, so
+            // Expander and WarningEnabled stay off.
             flags = 1;
             alarmFkIoFunction = 0;
             warningOpenFkIoFunction = 0;

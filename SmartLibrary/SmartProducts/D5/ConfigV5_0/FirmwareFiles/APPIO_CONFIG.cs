@@ -71,27 +71,26 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.FirmwareFiles
                 if (HolidayLockEnabled) { retval |= 1 << Flags[FwType.APPIO_HOLIDAY_LOCK_ENABLED].bit; }
                 return retval;
             }
-            // A set bit turns its property on, but a clear bit leaves the property as it was.
-            // Reset the properties first if a clear bit should turn them off.
+            // A set bit turns its property on, and a clear bit turns it off.
             set
             {
                 // The `> 0` test is correct for a bit in positions 0 to 30. A flag at bit 31 would
                 // make the masked int negative and fail this test.
-                if ((value & 1 << Flags[FwType.SYSFILE_STORAGE_BIT_VALID_FLAG].bit) > 0) { IsValid = true; }
-                if ((value & 1 << Flags[FwType.APPIO_EXPANDER_FLAG].bit) > 0) { Expander = true; }
-                if ((value & 1 << Flags[FwType.APPIO_EXT_IND_OPENING].bit) > 0) { OpeningExternalIndication = true; }
-                if ((value & 1 << Flags[FwType.APPIO_EXT_IND_CLOSING].bit) > 0) { ClosingExternalIndication = true; }
-                if ((value & 1 << Flags[FwType.APPIO_EXT_IND_OPEN].bit) > 0) { OpenExternalIndication = true; }
-                if ((value & 1 << Flags[FwType.APPIO_EXT_IND_CLOSED].bit) > 0) { ClosedExternalIndication = true; }
-                if ((value & 1 << Flags[FwType.APPIO_EXT_IND_PARTLY_OPEN].bit) > 0) { PartlyOpenExternalIndication = true; }
-                if ((value & 1 << Flags[FwType.APPIO_EXT_IND_PARTLY_CLOSED].bit) > 0) { PartlyClosedExternalIndication = true; }
-                if ((value & 1 << Flags[FwType.APPIO_COURTESY_ENABLED].bit) > 0) { CourtesyEnabled = true; }
-                if ((value & 1 << Flags[FwType.APPIO_GATE_LOCK_ENABLED].bit) > 0) { GateLockEnabled = true; }
-                if ((value & 1 << Flags[FwType.APPIO_AUX_ENABLED].bit) > 0) { AuxEnabled = true; }
-                if ((value & 1 << Flags[FwType.APPIO_WARNING_ENABLED].bit) > 0) { WarningEnabled = true; }
-                if ((value & 1 << Flags[FwType.APPIO_EXT_IND_ENABLED].bit) > 0) { GateExtIndEnabled = true; }
-                if ((value & 1 << Flags[FwType.APPIO_DAYLIGHT_BARRING_ENABLED].bit) > 0) { DaylightBarringEnabled = true; }
-                if ((value & 1 << Flags[FwType.APPIO_HOLIDAY_LOCK_ENABLED].bit) > 0) { HolidayLockEnabled = true; }
+                IsValid = (value & 1 << Flags[FwType.SYSFILE_STORAGE_BIT_VALID_FLAG].bit) > 0;
+                Expander = (value & 1 << Flags[FwType.APPIO_EXPANDER_FLAG].bit) > 0;
+                OpeningExternalIndication = (value & 1 << Flags[FwType.APPIO_EXT_IND_OPENING].bit) > 0;
+                ClosingExternalIndication = (value & 1 << Flags[FwType.APPIO_EXT_IND_CLOSING].bit) > 0;
+                OpenExternalIndication = (value & 1 << Flags[FwType.APPIO_EXT_IND_OPEN].bit) > 0;
+                ClosedExternalIndication = (value & 1 << Flags[FwType.APPIO_EXT_IND_CLOSED].bit) > 0;
+                PartlyOpenExternalIndication = (value & 1 << Flags[FwType.APPIO_EXT_IND_PARTLY_OPEN].bit) > 0;
+                PartlyClosedExternalIndication = (value & 1 << Flags[FwType.APPIO_EXT_IND_PARTLY_CLOSED].bit) > 0;
+                CourtesyEnabled = (value & 1 << Flags[FwType.APPIO_COURTESY_ENABLED].bit) > 0;
+                GateLockEnabled = (value & 1 << Flags[FwType.APPIO_GATE_LOCK_ENABLED].bit) > 0;
+                AuxEnabled = (value & 1 << Flags[FwType.APPIO_AUX_ENABLED].bit) > 0;
+                WarningEnabled = (value & 1 << Flags[FwType.APPIO_WARNING_ENABLED].bit) > 0;
+                GateExtIndEnabled = (value & 1 << Flags[FwType.APPIO_EXT_IND_ENABLED].bit) > 0;
+                DaylightBarringEnabled = (value & 1 << Flags[FwType.APPIO_DAYLIGHT_BARRING_ENABLED].bit) > 0;
+                HolidayLockEnabled = (value & 1 << Flags[FwType.APPIO_HOLIDAY_LOCK_ENABLED].bit) > 0;
             }
         }
 
@@ -145,14 +144,13 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.FirmwareFiles
                     retval |= 1 << Flags[FwType.APPIO_FW_ENABLED_FLAG].bit;
                 return retval;
             }
-            // Like `flags`, this only sets the booleans whose bits are present and never clears
-            // any.
+            // Like `flags`, this sets each boolean from its bit.
             set
             {
-                if ((value & 1 << Flags[FwType.APPIO_SW_ENABLED_FLAG].bit) > 0) BtAux1IsSwEnabled = true;
-                if ((value & 1 << Flags[FwType.APPIO_IRBO_FLAG].bit) > 0) BtAux1IsIrbo = true;
-                if ((value & 1 << Flags[FwType.APPIO_IRBC_FLAG].bit) > 0) BtAux1IsIrbc = true;
-                if ((value & 1 << Flags[FwType.APPIO_FW_ENABLED_FLAG].bit) > 0) BtAux1IsFwEnabled = true;
+                BtAux1IsSwEnabled = (value & 1 << Flags[FwType.APPIO_SW_ENABLED_FLAG].bit) > 0;
+                BtAux1IsIrbo = (value & 1 << Flags[FwType.APPIO_IRBO_FLAG].bit) > 0;
+                BtAux1IsIrbc = (value & 1 << Flags[FwType.APPIO_IRBC_FLAG].bit) > 0;
+                BtAux1IsFwEnabled = (value & 1 << Flags[FwType.APPIO_FW_ENABLED_FLAG].bit) > 0;
             }
         }
         /// <summary>
@@ -185,10 +183,10 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.FirmwareFiles
             }
             set
             {
-                if ((value & 1 << Flags[FwType.APPIO_SW_ENABLED_FLAG].bit) > 0) BtAux2IsSwEnabled = true;
-                if ((value & 1 << Flags[FwType.APPIO_IRBO_FLAG].bit) > 0) BtAux2IsIrbo = true;
-                if ((value & 1 << Flags[FwType.APPIO_IRBC_FLAG].bit) > 0) BtAux2IsIrbc = true;
-                if ((value & 1 << Flags[FwType.APPIO_FW_ENABLED_FLAG].bit) > 0) BtAux2IsFwEnabled = true;
+                BtAux2IsSwEnabled = (value & 1 << Flags[FwType.APPIO_SW_ENABLED_FLAG].bit) > 0;
+                BtAux2IsIrbo = (value & 1 << Flags[FwType.APPIO_IRBO_FLAG].bit) > 0;
+                BtAux2IsIrbc = (value & 1 << Flags[FwType.APPIO_IRBC_FLAG].bit) > 0;
+                BtAux2IsFwEnabled = (value & 1 << Flags[FwType.APPIO_FW_ENABLED_FLAG].bit) > 0;
             }
         }
         public List<byte> btAux2 { get; set; }
@@ -207,8 +205,8 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV5_0.FirmwareFiles
         }
 
         /// <summary>
-        /// The booleans are set to false before `flags` is assigned, because the setter can only
-        /// turn properties on. If the assignment ran first, stale true values would survive.
+        /// The booleans are set to false before `flags` is assigned, which then turns on only the
+        /// property whose bit is set in 1.
         /// </summary>
         public override void Default()
         {

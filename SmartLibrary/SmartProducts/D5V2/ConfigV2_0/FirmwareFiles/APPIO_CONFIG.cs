@@ -111,35 +111,35 @@ namespace SmartLibrary.SmartProducts.D5V2.ConfigV2_0.FirmwareFiles
 
                 return returnValue;
             }
-            // The setter only ever sets properties to true. A clear bit in the value leaves the
-            // matching property unchanged. To load a value exactly, clear the booleans first.
+            // The setter sets each property from its bit. A clear bit in the value turns the
+            // matching property off.
             set
             {
                 // A bit counts as set when the masked value is greater than zero. With a position
                 // of 30 or less, the mask is always positive, so this test holds.
-                if ((value & (1 << Flags[FwType.SYSFILE_STORAGE_BIT_VALID_FLAG].bit)) > 0) IsValid = true;
-                if ((value & (1 << Flags[FwType.APPIO_EXPANDER_FLAG].bit)) > 0) Expander = true;
-                if ((value & (1 << Flags[FwType.APPIO_EXT_IND_OPENING].bit)) > 0) OpeningExternalIndication = true;
-                if ((value & (1 << Flags[FwType.APPIO_EXT_IND_CLOSING].bit)) > 0) ClosingExternalIndication = true;
-                if ((value & (1 << Flags[FwType.APPIO_EXT_IND_OPEN].bit)) > 0) OpenExternalIndication = true;
-                if ((value & (1 << Flags[FwType.APPIO_EXT_IND_CLOSED].bit)) > 0) ClosedExternalIndication = true;
-                if ((value & (1 << Flags[FwType.APPIO_EXT_IND_PARTLY_OPEN].bit)) > 0) PartlyOpenExternalIndication = true;
-                if ((value & (1 << Flags[FwType.APPIO_EXT_IND_PARTLY_CLOSED].bit)) > 0) PartlyClosedExternalIndication = true;
-                if ((value & (1 << Flags[FwType.APPIO_COURTESY_ENABLED].bit)) > 0) CourtesyEnabled = true;
-                if ((value & (1 << Flags[FwType.APPIO_GATE_LOCK_ENABLED].bit)) > 0) GateLockEnabled = true;
-                if ((value & (1 << Flags[FwType.APPIO_AUX_ENABLED].bit)) > 0) AuxEnabled = true;
-                if ((value & (1 << Flags[FwType.APPIO_WARNING_ENABLED].bit)) > 0) WarningEnabled = true;
-                if ((value & (1 << Flags[FwType.APPIO_EXT_IND_ENABLED].bit)) > 0) GateExtIndEnabled = true;
-                if ((value & (1 << Flags[FwType.APPIO_DAYLIGHT_BARRING_ENABLED].bit)) > 0) DaylightBarringEnabled = true;
-                if ((value & (1 << Flags[FwType.APPIO_HOLIDAY_LOCK_ENABLED].bit)) > 0) HolidayLockEnabled = true;
-                if ((value & (1 << Flags[FwType.APPIO_OPEN_EDGE_ENABLED].bit)) > 0) OpenEdgeEnabled = true;
-                if ((value & (1 << Flags[FwType.APPIO_CLOSE_EDGE_ENABLED].bit)) > 0) CloseEdgeEnabled = true;
-                if ((value & (1 << Flags[FwType.APPIO_EDGE_SAFE_COMMON_ENABLED].bit)) > 0) EdgeSafeCommonEnabled = true;
-                if ((value & (1 << Flags[FwType.APPIO_FAIL_SAFE_ENABLED].bit)) > 0) FailSafeEnabled = true;
-                if ((value & (1 << Flags[FwType.APPIO_EMERGENCY_STOP_ENABLED].bit)) > 0) EmergencyStopEnabled = true;
-                if ((value & (1 << Flags[FwType.APPIO_HOLD_TO_RUN_ENABLED].bit)) > 0) HoldToRunEnabled = true;
-                if ((value & (1 << Flags[FwType.APPIO_8K2_OPEN_EDGE_ENABLED].bit)) > 0) OpenEdge8K2Enabled = true;
-                if ((value & (1 << Flags[FwType.APPIO_8K2_CLOSE_EDGE_ENABLED].bit)) > 0) CloseEdge8K2Enabled = true;
+                IsValid = (value & (1 << Flags[FwType.SYSFILE_STORAGE_BIT_VALID_FLAG].bit)) > 0;
+                Expander = (value & (1 << Flags[FwType.APPIO_EXPANDER_FLAG].bit)) > 0;
+                OpeningExternalIndication = (value & (1 << Flags[FwType.APPIO_EXT_IND_OPENING].bit)) > 0;
+                ClosingExternalIndication = (value & (1 << Flags[FwType.APPIO_EXT_IND_CLOSING].bit)) > 0;
+                OpenExternalIndication = (value & (1 << Flags[FwType.APPIO_EXT_IND_OPEN].bit)) > 0;
+                ClosedExternalIndication = (value & (1 << Flags[FwType.APPIO_EXT_IND_CLOSED].bit)) > 0;
+                PartlyOpenExternalIndication = (value & (1 << Flags[FwType.APPIO_EXT_IND_PARTLY_OPEN].bit)) > 0;
+                PartlyClosedExternalIndication = (value & (1 << Flags[FwType.APPIO_EXT_IND_PARTLY_CLOSED].bit)) > 0;
+                CourtesyEnabled = (value & (1 << Flags[FwType.APPIO_COURTESY_ENABLED].bit)) > 0;
+                GateLockEnabled = (value & (1 << Flags[FwType.APPIO_GATE_LOCK_ENABLED].bit)) > 0;
+                AuxEnabled = (value & (1 << Flags[FwType.APPIO_AUX_ENABLED].bit)) > 0;
+                WarningEnabled = (value & (1 << Flags[FwType.APPIO_WARNING_ENABLED].bit)) > 0;
+                GateExtIndEnabled = (value & (1 << Flags[FwType.APPIO_EXT_IND_ENABLED].bit)) > 0;
+                DaylightBarringEnabled = (value & (1 << Flags[FwType.APPIO_DAYLIGHT_BARRING_ENABLED].bit)) > 0;
+                HolidayLockEnabled = (value & (1 << Flags[FwType.APPIO_HOLIDAY_LOCK_ENABLED].bit)) > 0;
+                OpenEdgeEnabled = (value & (1 << Flags[FwType.APPIO_OPEN_EDGE_ENABLED].bit)) > 0;
+                CloseEdgeEnabled = (value & (1 << Flags[FwType.APPIO_CLOSE_EDGE_ENABLED].bit)) > 0;
+                EdgeSafeCommonEnabled = (value & (1 << Flags[FwType.APPIO_EDGE_SAFE_COMMON_ENABLED].bit)) > 0;
+                FailSafeEnabled = (value & (1 << Flags[FwType.APPIO_FAIL_SAFE_ENABLED].bit)) > 0;
+                EmergencyStopEnabled = (value & (1 << Flags[FwType.APPIO_EMERGENCY_STOP_ENABLED].bit)) > 0;
+                HoldToRunEnabled = (value & (1 << Flags[FwType.APPIO_HOLD_TO_RUN_ENABLED].bit)) > 0;
+                OpenEdge8K2Enabled = (value & (1 << Flags[FwType.APPIO_8K2_OPEN_EDGE_ENABLED].bit)) > 0;
+                CloseEdge8K2Enabled = (value & (1 << Flags[FwType.APPIO_8K2_CLOSE_EDGE_ENABLED].bit)) > 0;
             }
         }
         #endregion
@@ -211,7 +211,7 @@ namespace SmartLibrary.SmartProducts.D5V2.ConfigV2_0.FirmwareFiles
         public bool BtAux1IsFwEnabled { get; set; } = false;
         /// <summary>
         /// Packs the first Bluetooth auxiliary's four booleans into one int, using shared bit
-        /// positions. The setter follows the same set-only rule as flags: clear bits are ignored.
+        /// positions. The setter sets each boolean from its bit, as flags does.
         /// </summary>
         public int btAux1Flags
         {
@@ -226,14 +226,10 @@ namespace SmartLibrary.SmartProducts.D5V2.ConfigV2_0.FirmwareFiles
             }
             set
             {
-                if ((value & (1 << Flags[FwType.APPIO_SW_ENABLED_FLAG].bit)) > 0)
-                    BtAux1IsSwEnabled = true;
-                if ((value & (1 << Flags[FwType.APPIO_IRBO_FLAG].bit)) > 0)
-                    BtAux1IsIrbo = true;
-                if ((value & (1 << Flags[FwType.APPIO_IRBC_FLAG].bit)) > 0)
-                    BtAux1IsIrbc = true;
-                if ((value & (1 << Flags[FwType.APPIO_FW_ENABLED_FLAG].bit)) > 0)
-                    BtAux1IsFwEnabled = true;
+                BtAux1IsSwEnabled = (value & (1 << Flags[FwType.APPIO_SW_ENABLED_FLAG].bit)) > 0;
+                BtAux1IsIrbo = (value & (1 << Flags[FwType.APPIO_IRBO_FLAG].bit)) > 0;
+                BtAux1IsIrbc = (value & (1 << Flags[FwType.APPIO_IRBC_FLAG].bit)) > 0;
+                BtAux1IsFwEnabled = (value & (1 << Flags[FwType.APPIO_FW_ENABLED_FLAG].bit)) > 0;
             }
         }
         /// <summary>
@@ -250,7 +246,7 @@ namespace SmartLibrary.SmartProducts.D5V2.ConfigV2_0.FirmwareFiles
         public bool BtAux2IsIrbc { get; set; } = false;
         public bool BtAux2IsFwEnabled { get; set; } = false;
         /// <summary>
-        /// Same layout and the same set-only setter as btAux1Flags, but for the second Bluetooth
+        /// Same layout and the same setter as btAux1Flags, but for the second Bluetooth
         /// auxiliary.
         /// </summary>
         public int btAux2Flags
@@ -266,14 +262,10 @@ namespace SmartLibrary.SmartProducts.D5V2.ConfigV2_0.FirmwareFiles
             }
             set
             {
-                if ((value & (1 << Flags[FwType.APPIO_SW_ENABLED_FLAG].bit)) > 0)
-                    BtAux2IsSwEnabled = true;
-                if ((value & (1 << Flags[FwType.APPIO_IRBO_FLAG].bit)) > 0)
-                    BtAux2IsIrbo = true;
-                if ((value & (1 << Flags[FwType.APPIO_IRBC_FLAG].bit)) > 0)
-                    BtAux2IsIrbc = true;
-                if ((value & (1 << Flags[FwType.APPIO_FW_ENABLED_FLAG].bit)) > 0)
-                    BtAux2IsFwEnabled = true;
+                BtAux2IsSwEnabled = (value & (1 << Flags[FwType.APPIO_SW_ENABLED_FLAG].bit)) > 0;
+                BtAux2IsIrbo = (value & (1 << Flags[FwType.APPIO_IRBO_FLAG].bit)) > 0;
+                BtAux2IsIrbc = (value & (1 << Flags[FwType.APPIO_IRBC_FLAG].bit)) > 0;
+                BtAux2IsFwEnabled = (value & (1 << Flags[FwType.APPIO_FW_ENABLED_FLAG].bit)) > 0;
             }
         }
         /// <summary>
@@ -303,14 +295,13 @@ namespace SmartLibrary.SmartProducts.D5V2.ConfigV2_0.FirmwareFiles
         }
 
         /// <summary>
-        /// Builds a fresh configuration. The order of steps matters, because the flags setter
-        /// cannot clear booleans.
+        /// Builds a fresh configuration.
         /// </summary>
         public override void Default()
         {
             IsValid = true;
-            // These explicit false assignments are what turn the flags off. The flags assignment
-            // that follows cannot do it.
+            // These explicit false assignments turn the flags off, as the flags assignment that
+            // follows does too.
             Expander = false;
             OpenExternalIndication = false;
             ClosedExternalIndication = false;
@@ -333,8 +324,7 @@ namespace SmartLibrary.SmartProducts.D5V2.ConfigV2_0.FirmwareFiles
             HoldToRunEnabled = false;
             OpenEdge8K2Enabled = false;
             CloseEdge8K2Enabled = false;
-            // Only the bits set in 1 take effect. Every boolean not cleared above keeps its
-            // previous value.
+            // Only the bits set in 1 are turned on; every other boolean is turned off.
             flags = 1;
             // These terminals are set to TOTAL_NUMBER rather than a real terminal. The warning,
             // gate lock, edge, safety and hold-to-run terminals are left untouched.
@@ -385,8 +375,7 @@ namespace SmartLibrary.SmartProducts.D5V2.ConfigV2_0.FirmwareFiles
             BtAux1IsIrbc = false;
             BtAux1IsIrbo = false;
             BtAux1IsFwEnabled = false;
-            // Assigning zero sets nothing, because of the set-only setter. The false assignments
-            // above are what clear these booleans.
+            // Assigning zero clears these booleans, as the false assignments above do.
             btAux1Flags = 0;
             btAux1 = new List<byte>();
             BtAux2IsSwEnabled = false;
