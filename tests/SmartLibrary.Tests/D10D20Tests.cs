@@ -185,13 +185,19 @@ namespace SmartLibrary.Tests
         {
             var product = New(productType, major);
             string asmDir = Path.GetDirectoryName(typeof(SmartProduct).Assembly.Location);
+            // The D5 5.0 generator's output, which this product's generator must leave alone.
+            string d5Output = Path.Combine(asmDir, "..\\..\\..\\..\\D5\\Config_V5_0\\SmartFiles.txt");
+            File.WriteAllText(d5Output, "D5");
             DateTime before = DateTime.UtcNow.AddSeconds(-1);
             product.AutoGenRun();
-            // The generators write under "..\..\..\..\D5\Config_V5_0" beside the library (one
-            // file name on Linux). The 1.x tables pass their checks and give the C files of every
-            // block; the 2.x file tables hold GALTELIO_DST, which their BLE address tables lack, so
-            // they give only the correction files, listing the addresses from GALTELIO_DST on.
-            var written = Directory.GetFiles(asmDir, "*Config_V5_0*").Where(f => File.GetLastWriteTimeUtc(f) >= before).ToList();
+            Assert.Equal("D5", File.ReadAllText(d5Output));
+            // Each generator writes under "..\..\..\..\<product>\Config_V<version>" beside the
+            // library (one file name on Linux). The 1.x tables pass their checks and give the C
+            // files of every block; the 2.x file tables hold GALTELIO_DST, which their BLE address
+            // tables lack, so they give only the correction files, listing the addresses from
+            // GALTELIO_DST on.
+            string folder = productType.ToString().Replace("Smart", "") + "\\Config_V" + major + "_0\\";
+            var written = Directory.GetFiles(asmDir).Where(f => f.Contains(folder) && File.GetLastWriteTimeUtc(f) >= before).ToList();
             if (major == 1)
             {
                 Assert.Contains(written, f => f.EndsWith("sysFileTable.txt"));

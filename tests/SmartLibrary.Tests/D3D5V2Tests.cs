@@ -339,13 +339,15 @@ namespace SmartLibrary.Tests
         }
 
         /// <summary>
-        /// The AutoGens write beside the library into a folder named with Windows separators,
-        /// which on Linux is one file-name segment of the assembly folder.
+        /// The AutoGens write beside the library into their own product and version folder (D5V2
+        /// 1.x runs the D5 5.0 one), named with Windows separators, which on Linux is one file-name
+        /// segment of the assembly folder.
         /// </summary>
-        private static string AutoGenFile(string name)
+        private static string AutoGenFile(Products product, int major, string name)
         {
             string asmDir = Path.GetDirectoryName(typeof(SmartProduct).Assembly.Location);
-            return Path.GetFullPath(Path.Combine(asmDir, "..\\..\\..\\..\\D5\\Config_V5_0")) + "\\" + name;
+            string folder = product == Products.D5SmartV2 && major == 1 ? "D5\\Config_V5_0" : product.ToString().Replace("Smart", "") + "\\Config_V" + major + "_0";
+            return Path.GetFullPath(Path.Combine(asmDir, "..\\..\\..\\..\\" + folder)) + "\\" + name;
         }
 
         [Theory]
@@ -354,7 +356,7 @@ namespace SmartLibrary.Tests
         public void AutoGenRun_WritesTheCFiles(Products product, int major)
         {
             var device = New(product, major);
-            string structs = AutoGenFile("appGate_structs.txt");
+            string structs = AutoGenFile(product, major, "appGate_structs.txt");
             File.Delete(structs);
             device.AutoGenRun();
             Assert.True(File.Exists(structs));
@@ -370,8 +372,8 @@ namespace SmartLibrary.Tests
             // AutoGen reports it (and the files after it, whose addresses shift) instead of
             // writing headers.
             var device = New(product, major);
-            string report = AutoGenFile("EntryAssignment.txt");
-            string structs = AutoGenFile("appGate_structs.txt");
+            string report = AutoGenFile(product, major, "EntryAssignment.txt");
+            string structs = AutoGenFile(product, major, "appGate_structs.txt");
             File.Delete(report);
             File.Delete(structs);
             device.AutoGenRun();

@@ -324,12 +324,12 @@ namespace SmartLibrary.Tests
         [InlineData(6)]
         public void AutoGenRun_WritesTheCFiles(int major)
         {
-            // Both versions write into a Config_V5_0 folder four levels above the assembly; its
-            // path is joined with '\', so off Windows the files land beside the assembly under
-            // names that carry that path.
+            // Each version writes into its own Config_V5_0 or Config_V6_0 folder four levels above
+            // the assembly; its path is joined with '\', so off Windows the files land beside the
+            // assembly under names that carry that path.
             string asmDir = Path.GetDirectoryName(typeof(SmartProduct).Assembly.Location);
-            string outDir = Path.GetFullPath(Path.Combine(asmDir, "..\\..\\..\\..\\D5\\Config_V5_0"));
-            foreach (var old in Directory.GetFiles(asmDir, "*Config_V5_0*")) File.Delete(old);
+            string outDir = Path.GetFullPath(Path.Combine(asmDir, "..\\..\\..\\..\\D5\\Config_V" + major + "_0"));
+            foreach (var old in Directory.GetFiles(asmDir, "*Config_V" + major + "_0*")) File.Delete(old);
 
             NewD5(major).AutoGenRun();
 

@@ -238,7 +238,7 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV1_0
             string debugName = string.Empty;
             // Output goes to a folder relative to the running assembly, built with Windows
             // backslash separators. It is created if missing.
-            string directory = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), @"..\..\..\..\D5\Config_V5_0"));
+            string directory = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), @"..\..\..\..\D10\Config_V1_0"));
             if (!Directory.Exists(directory))
             {
                 Directory.CreateDirectory(directory);

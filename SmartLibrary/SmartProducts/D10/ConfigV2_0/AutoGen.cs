@@ -256,7 +256,7 @@ namespace SmartLibrary.SmartProducts.D10.ConfigV2_0
             // Output goes to a folder four levels above the running assembly. If it is missing it
             // is created; if it exists, the fixed-name outputs from an earlier run are deleted
             // first, so a report file left on disk always belongs to the current run.
-            string infraPath = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), @"..\..\..\..\D5\Config_V5_0"));
+            string infraPath = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), @"..\..\..\..\D10\Config_V2_0"));
             if (!Directory.Exists(infraPath))
             {
                 Directory.CreateDirectory(infraPath);

@@ -229,9 +229,9 @@ namespace SmartLibrary.SmartProducts.D10Turbo.ConfigV1_0
             var bleObjects = "bleObjects";
             string filePath = string.Empty;
 
-            // Output goes four directories above the running assembly, into D5\Config_V5_0. The
-            // path uses Windows separators throughout.
-            var assemblyPath = System.IO.Path.GetFullPath(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), @"..\..\..\..\D5\Config_V5_0"));
+            // Output goes four directories above the running assembly, into D10Turbo\Config_V1_0.
+            // The path uses Windows separators throughout.
+            var assemblyPath = System.IO.Path.GetFullPath(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), @"..\..\..\..\D10Turbo\Config_V1_0"));
 
             // Earlier outputs are deleted first. The correction files are written only when a
             // mismatch exists, so a leftover file from an earlier run would otherwise look like a

@@ -293,7 +293,7 @@ namespace SmartLibrary.SmartProducts.D10Turbo.ConfigV2_0
             string FileName = string.Empty;
             // Output goes to a folder relative to the executing assembly, and the folder is
             // created if it is missing.
-            string folder = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), @"..\..\..\..\D5\Config_V5_0"));
+            string folder = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), @"..\..\..\..\D10Turbo\Config_V2_0"));
             if (!Directory.Exists(folder))
             {
                 Directory.CreateDirectory(folder);

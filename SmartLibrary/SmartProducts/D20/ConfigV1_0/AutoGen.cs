@@ -297,7 +297,7 @@ namespace SmartLibrary.SmartProducts.D20.ConfigV1_0
         }
 
         /// <summary>
-        /// Builds the whole set of firmware text files into the D5 Config_V5_0 folder, which is
+        /// Builds the whole set of firmware text files into the D20 Config_V1_0 folder, which is
         /// resolved four levels up from the running assembly. It returns false when any file,
         /// address or size check fails. If there are entries for the correction lists, only those
         /// lists are written and the method returns before the per-block files and tables are
@@ -315,7 +315,7 @@ namespace SmartLibrary.SmartProducts.D20.ConfigV1_0
             var path = string.Empty;
             // This path is relative to the assembly location, so the output folder moves if the
             // build output depth changes.
-            var workingDirectory = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), @"..\..\..\..\D5\Config_V5_0"));
+            var workingDirectory = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), @"..\..\..\..\D20\Config_V1_0"));
             // Old outputs are deleted first so that a failed run leaves only the correction lists
             // it writes now, not stale results from an earlier run.
             if (!Directory.Exists(workingDirectory)){Directory.CreateDirectory(workingDirectory);}

@@ -229,7 +229,7 @@ namespace SmartLibrary.SmartProducts.D20.ConfigV2_0
             string fileToDelete = string.Empty;
             // Output goes to a folder four levels above the running assembly, created if missing.
             // The path uses backslashes, so it assumes Windows separators.
-            string dir = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), @"..\..\..\..\D5\Config_V5_0"));
+            string dir = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), @"..\..\..\..\D20\Config_V2_0"));
             if (!Directory.Exists(dir))
             {
                 Directory.CreateDirectory(dir);

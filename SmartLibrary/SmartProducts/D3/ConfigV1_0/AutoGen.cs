@@ -241,7 +241,7 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV1_0
 
             String missingEntries = String.Empty;
             //Get the folder path , and move up 4 folders
-            String folderPath = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "..\\..\\..\\..\\D5\\Config_V5_0"));
+            String folderPath = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "..\\..\\..\\..\\D3\\Config_V1_0"));
             // Reports from an earlier run are deleted first. This way, a report file present after
             // this run always comes from this run.
             if (!Directory.Exists(folderPath))

@@ -268,7 +268,7 @@ namespace SmartLibrary.SmartProducts.D3.ConfigV2_0
 
             // Output goes four levels above the executing assembly's folder, so the result depends
             // on where the built assembly sits.
-            var outputPath = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), @"..\..\..\..\D5\Config_V5_0"));            
+            var outputPath = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), @"..\..\..\..\D3\Config_V2_0"));            
 
             // Stale outputs are removed before generation starts. If the folder has just been
             // created, there is nothing to remove.

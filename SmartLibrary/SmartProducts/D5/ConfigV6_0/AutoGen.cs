@@ -279,7 +279,7 @@ namespace SmartLibrary.SmartProducts.D5.ConfigV6_0
             // The path is resolved relative to the executing assembly, so the output location
             // depends on the build output layout. The folder is created when it is missing; when
             // it exists, the earlier shared outputs are removed.
-            var projPath = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), @"..\..\..\..\D5\Config_V5_0"));
+            var projPath = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), @"..\..\..\..\D5\Config_V6_0"));
             if (!Directory.Exists(projPath))
             {
                 Directory.CreateDirectory(projPath);

@@ -263,7 +263,7 @@ namespace SmartLibrary.SmartProducts.D5V2.ConfigV2_0
 
             // The output folder sits four directory levels above the running assembly. The paths
             // use backslashes, so this layout assumes Windows.
-            String startDir = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "..\\..\\..\\..\\D5\\Config_V5_0"));
+            String startDir = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "..\\..\\..\\..\\D5V2\\Config_V2_0"));
 
             // Old outputs are deleted first, so files left over from an earlier run can't be
             // mistaken for this run's results when this run stops early.
