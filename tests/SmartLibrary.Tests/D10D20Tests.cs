@@ -241,29 +241,6 @@ namespace SmartLibrary.Tests
         }
 
         [Theory]
-        [InlineData(Products.D10Smart, typeof(SmartProducts.D10.ConfigV2_0.FirmwareFiles.APPIO_CONFIG))]
-        [InlineData(Products.D10TurboSmart, typeof(SmartProducts.D10Turbo.ConfigV2_0.FirmwareFiles.APPIO_CONFIG))]
-        [InlineData(Products.D20Smart, typeof(SmartProducts.D20.ConfigV2_0.FirmwareFiles.APPIO_CONFIG))]
-        public void AppIoConfig_FlagsWordClearsTheSwitchesWhoseBitsAreClear(Products productType, Type type)
-        {
-            New(productType, 2);
-            // Default() marks the entry valid; the expander and two Bluetooth switches are then on.
-            dynamic config = Activator.CreateInstance(type);
-            config.Expander = true;
-            config.BtAux1IsIrbo = true;
-            config.BtAux2IsSwEnabled = true;
-            // A stored word with only the warning bit set, and Bluetooth words with no bit set.
-            int warning = 1 << Flags[FwType.APPIO_WARNING_ENABLED].bit;
-            config.flags = warning;
-            config.btAux1Flags = 0;
-            config.btAux2Flags = 0;
-            Assert.Equal(warning, (int)config.flags);
-            Assert.False(config.IsValid);
-            Assert.False(config.Expander);
-            Assert.Equal(0, (int)(config.btAux1Flags | config.btAux2Flags));
-        }
-
-        [Theory]
         [InlineData(Products.D10Smart)]
         [InlineData(Products.D10TurboSmart)]
         [InlineData(Products.D20Smart)]

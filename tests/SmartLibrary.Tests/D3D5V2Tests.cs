@@ -319,6 +319,9 @@ namespace SmartLibrary.Tests
         [InlineData(Products.D3Smart, 2, typeof(SmartProducts.D3.ConfigV2_0.FirmwareFiles.APPIO_CONFIG))]
         [InlineData(Products.D5SmartV2, 1, typeof(SmartProducts.D5.ConfigV5_0.FirmwareFiles.APPIO_CONFIG))]
         [InlineData(Products.D5SmartV2, 2, typeof(SmartProducts.D5V2.ConfigV2_0.FirmwareFiles.APPIO_CONFIG))]
+        [InlineData(Products.D10Smart, 2, typeof(SmartProducts.D10.ConfigV2_0.FirmwareFiles.APPIO_CONFIG))]
+        [InlineData(Products.D10TurboSmart, 2, typeof(SmartProducts.D10Turbo.ConfigV2_0.FirmwareFiles.APPIO_CONFIG))]
+        [InlineData(Products.D20Smart, 2, typeof(SmartProducts.D20.ConfigV2_0.FirmwareFiles.APPIO_CONFIG))]
         public void AppIoConfig_FlagsWordClearsTheSwitchesWhoseBitsAreClear(Products product, int major, Type type)
         {
             New(product, major);
